@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using ECellDesigner.Common;
+
+
+namespace ECellDesigner
+{
+    /// <summary>
+    /// 组织信息
+    /// </summary>
+    [Serializable]
+    public class OrgSet
+    {
+        /// <summary>
+        /// 类型
+        /// </summary>
+        public virtual OrgType Type
+        {
+            get
+            {
+                return OrgType.不限制;
+            }
+        }
+
+        RightSet _rightSet;
+        public RightSet RightSet
+        {
+            get
+            {
+                return this._rightSet;
+            }
+            set
+            {
+                this._rightSet = value;
+            }
+        }
+
+        public override string ToString()
+        {
+            return this.Type.ToString();
+        }
+
+        string _strToolTip;
+        /// <summary>
+        /// 从客户端直接赋给前台设计器，因为不用取权限，所以减少与后台的交互
+        /// </summary>
+        public string ToolTip
+        {
+            get
+            {
+                return this._strToolTip;
+            }
+            set
+            {
+                this._strToolTip = value;
+            }
+        }
+
+        /// <summary>
+        /// 表权限
+        /// </summary>
+        /// <param name="tableId">表权限</param>
+        /// <returns>bool是否选中</returns>
+        public bool TableRight(Guid tableId)
+        {
+            // With no RightSet, every table is unselected.
+            if (_rightSet == null)
+                return false;
+
+            return _rightSet.TableRight(tableId);
+        }
+
+        /// <summary>
+        /// 显示/可视数据项权限
+        /// </summary>
+        /// <param name="dataitemId">数据项权限</param>
+        /// <returns>bool是否选中</returns>
+        public bool DataItemRight(Guid dataitemId)
+        {
+            // With no RightSet, every data item is unselected.
+            if (_rightSet == null)
+                return false;
+
+            return _rightSet.DataItemRight(dataitemId);
+        }
+
+        /// <summary>
+        /// 取得单表权限.(增删改查)
+        /// </summary>
+        /// <param name="fli"></param>
+        /// <returns></returns>
+        public virtual IList<DBExchangeRightInfo> ToDataRestrictInfo(DrameTix.SystemPlatReference.FormListInfo fli)
+        { 
+            // The base class grants no single-table rights.
+            IList<DBExchangeRightInfo> lstRi = new List<DBExchangeRightInfo>();
+
+            return lstRi;
+        }
+
+        /// <summary>
+        /// 基础表操作权限
+        /// </summary>
+        /// <param name="fe"></param>
+        /// <param name="fli"></param>
+        /// <returns></returns>
+        public virtual IList<DBExchangeRightInfo> ToBasicDataRestrictInfo(FunctionEnum fe, DrameTix.SystemPlatReference.FormListInfo fli)
+        { 
+            // Adds one right per requested function in a fixed order. A function with no mapping
+            // for this form type still adds an entry built from 未定义.
+            List<DBExchangeRightInfo> lstRi = new List<DBExchangeRightInfo>();
+	        if (this.isInclude(FunctionEnum.新增, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.新增));
+            if (this.isInclude(FunctionEnum.查看, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.查看));
+            if (this.isInclude(FunctionEnum.导出, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.导出));
+            if (this.isInclude(FunctionEnum.打印, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.打印));
+            if (this.isInclude(FunctionEnum.修改, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.修改));
+            if (this.isInclude(FunctionEnum.删除, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.删除));
+            if (this.isInclude(FunctionEnum.作废, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.作废));
+            if (this.isInclude(FunctionEnum.取消作废, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.取消作废));
+            if (this.isInclude(FunctionEnum.导入, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.导入));
+            return lstRi;
+        }
+        private void createright(List<DBExchangeRightInfo> drlist, DrameTix.SystemPlatReference.FormListInfo fli, DrameTix.SystemPlatReference.Rights right)
+        {
+            // The key is the form id followed directly by the right name, with no separator.
+            drlist.Add(new DBExchangeRightInfo(fli.Id.ToString() + right.ToString()));
+        }
+        /// <summary>
+        /// Rights的是否包含于FunctionEnum中
+        /// </summary>
+        /// <param name="functionEnum"></param>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        protected bool isInclude(FunctionEnum functionEnum, FunctionEnum value)
+        { 
+            // True when every flag of functionEnum is also set in value, e.g. 新增 is included in
+            // 新增|查看.
+            return (functionEnum & value) == functionEnum;
+        }
+        /// <summary>
+        /// Maps by form type: 11 is base data, 1/2/3 are bills, 21/22 are reports. Bills have no
+        /// void or cancel-void rights, and reports have no import, void or cancel-void. Those
+        /// cases, and any other type, fall through to 未定义.
+        /// </summary>
+        protected DrameTix.SystemPlatReference.Rights getRight(DrameTix.SystemPlatReference.FormListInfo fli, FunctionEnum functionEnum)
+        {
+            if (fli.FormType == 11)//基础资料
+            {
+
+                if (FunctionEnum.新增 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Add;
+                if (FunctionEnum.查看 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Select;
+                if (FunctionEnum.导出 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Export;
+                if (functionEnum == FunctionEnum.打印) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Print;
+                if (functionEnum == FunctionEnum.删除) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Del;
+                if (functionEnum == FunctionEnum.修改) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Update;
+                if (functionEnum == FunctionEnum.作废) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Void;
+                if (functionEnum == FunctionEnum.取消作废) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_CancelledOut;
+                if (functionEnum == FunctionEnum.导入) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Import;
+            }
+
+            if (fli.FormType == 1 || fli.FormType == 2 || fli.FormType == 3)//立即制单、事后制单、导入单
+            {
+                if (FunctionEnum.新增 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_AddLine;
+                if (FunctionEnum.查看 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_View;
+                if (FunctionEnum.导出 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_Export;
+                if (functionEnum == FunctionEnum.打印) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_Print;
+                if (functionEnum == FunctionEnum.删除) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_Del;
+                if (functionEnum == FunctionEnum.修改) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_Edit;
+                if (functionEnum == FunctionEnum.导入) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_Import;
+            }
+
+            if (fli.FormType == 21 || fli.FormType == 22)//报表
+            {
+                if (FunctionEnum.新增 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_New;
+                if (FunctionEnum.查看 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_Open;
+                if (FunctionEnum.导出 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_Export;
+                if (functionEnum == FunctionEnum.打印) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_Print;
+                if (functionEnum == FunctionEnum.删除) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_Del;
+                if (functionEnum == FunctionEnum.修改) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_Save;
+            }
+            return DrameTix.SystemPlatReference.Rights.未定义;
+        }
+
+        public virtual void ToRelationship(List<DBExchangeRightInfo> drlist, DBExchangeRightInfo der)
+        { 
+        }
+
+        protected int _version = 1;
+    }
+}

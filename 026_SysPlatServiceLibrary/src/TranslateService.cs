@@ -1,0 +1,8 @@
+using PELRILOR.SysManager;
+using System.ServiceModel;
+namespace SysPlatServiceLibrary
+{
+    public class TranslateService: IDConvertHelper
+    {
+    }
+}
