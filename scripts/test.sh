@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Builds every project in ECell.sln and runs the xunit tests under Mono.
+# Prints "N passed, N failed" from the runner's -xml counts; exits non-zero when a test fails.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+dotnet build ECell.sln -nologo -v q -clp:ErrorsOnly
+started_db=
+if [ -x scripts/db-start.sh ]; then scripts/db-start.sh && started_db=1; fi
+trap '[ -z "$started_db" ] || scripts/db-stop.sh || true' EXIT
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+mapfile -t dlls < <(ls tests/*/bin/Debug/net48/*.Tests.dll)
+mkdir -p .run
+rc=0
+mono --debug "$runner" "${dlls[@]}" -nologo -noappdomain -xml .run/tests.xml || rc=$?
+count() { grep -o '<assembly [^>]*' .run/tests.xml | grep -oE " ($1)=\"[0-9]+\"" | grep -oE '[0-9]+' | awk '{s+=$1} END {print s+0}'; }
+passed=$(count passed); failed=$(count 'failed|errors')
+echo "${passed:-0} passed, ${failed:-0} failed"
+[ "$rc" -eq 0 ] && [ "${failed:-0}" -eq 0 ]
