@@ -1,0 +1,196 @@
+// Stand-in for Telerik.WinControls.RadControl / RadItemsControl / RadItem / RadItemCollection and the helper
+// classes TelerikHelper and TelerikPaintHelper: a Windows Forms control that hosts a tree of elements.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Telerik.WinControls.Paint;
+
+namespace Telerik.WinControls
+{
+    /// <summary>Root of the element tree of a RadControl; it always fills the control.</summary>
+    public class RootRadElement : VisualElement { }
+
+    public class RadControl : Control, ISupportInitialize
+    {
+        readonly RootRadElement _root = new RootRadElement();
+        int _update;
+        public RadControl()
+        {
+            _root._hostControl = this;
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+        }
+        [Browsable(false)]
+        public RootRadElement RootElement { get { return _root; } }
+        public string ThemeName { get; set; }
+        public virtual bool AutoScroll { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        public virtual void BeginUpdate() { _update++; }
+        public virtual void EndUpdate() { if (_update > 0) _update--; if (_update == 0) { PerformLayout(); Invalidate(); } }
+        protected bool IsUpdating { get { return _update > 0; } }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (_update > 0) return;
+            _root.Bounds = ClientRectangle;
+            _root.PerformLayout();
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!BackColor.IsEmpty) e.Graphics.Clear(BackColor);
+            _root.PaintTree(new RadGdiGraphics(e.Graphics));
+        }
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            RadElement hit = _root.HitTest(e.Location);
+            if (hit != null) hit.CallMouseDown(e);
+        }
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            RadElement hit = _root.HitTest(e.Location);
+            if (hit != null) hit.CallMouseUp(e);
+        }
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            RadElement hit = _root.HitTest(PointToClient(MousePosition));
+            if (hit != null && hit != _root) hit.CallDoClick(e);
+        }
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            RadElement hit = _root.HitTest(PointToClient(MousePosition));
+            if (hit != null && hit != _root) hit.CallDoDoubleClick(e);
+        }
+    }
+
+    /// <summary>A RadControl that shows one element (used to put elements into tool strips and menus).</summary>
+    internal class ElementHostControl : RadControl
+    {
+        readonly RadElement _element;
+        public ElementHostControl(RadElement element)
+        {
+            _element = element;
+            RootElement.Children.Add(element);
+            element.AutoSizeMode = RadAutoSizeMode.FitToAvailableSize;
+            Size s = element.AutoSize ? element.GetPreferredSize(new Size(400, 400)) : element.Bounds.Size;
+            Size = new Size(Math.Max(s.Width, 16), Math.Max(s.Height, 16));
+        }
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            // a layout element may resize its parent (the hosted element): follow it
+            Size s = _element.Bounds.Size;
+            if (s.Height > 0 && s != ClientSize) ClientSize = s;
+        }
+    }
+
+    public class RadItemsControl : RadControl
+    {
+        readonly RadItemCollection _items = new RadItemCollection();
+        public RadItemsControl() { _items.ItemsChanged += delegate { OnItemsChanged(); }; }
+        public virtual RadItemCollection Items { get { return _items; } }
+        protected virtual void OnItemsChanged() { PerformLayout(); Invalidate(); }
+    }
+
+    public class RadItemCollection : Collection<RadItem>
+    {
+        internal RadElement ChildOwner;
+        public event ItemChangedDelegate ItemsChanged;
+        public Type[] ItemTypes { get; set; }
+
+        public void AddRange(params RadItem[] items) { foreach (RadItem i in items) Add(i); }
+        public void AddRange(IEnumerable<RadItem> items) { foreach (RadItem i in items) Add(i); }
+        public RadItem[] ToArray() { RadItem[] a = new RadItem[Count]; CopyTo(a, 0); return a; }
+        public void Sort(Comparison<RadItem> comparison)
+        {
+            List<RadItem> l = new List<RadItem>(this); l.Sort(comparison);
+            Clear(); AddRange(l);
+        }
+
+        protected override void InsertItem(int index, RadItem item)
+        {
+            base.InsertItem(index, item);
+            if (ChildOwner != null) ChildOwner.Children.Insert(Math.Min(index, ChildOwner.Children.Count), item);
+            Changed(item, ItemsChangeOperation.Inserted);
+        }
+        protected override void RemoveItem(int index)
+        {
+            RadItem item = this[index];
+            base.RemoveItem(index);
+            if (ChildOwner != null) ChildOwner.Children.Remove(item);
+            Changed(item, ItemsChangeOperation.Removed);
+        }
+        protected override void SetItem(int index, RadItem item) { RemoveItem(index); InsertItem(index, item); }
+        protected override void ClearItems()
+        {
+            List<RadItem> old = new List<RadItem>(this);
+            base.ClearItems();
+            if (ChildOwner != null) foreach (RadItem i in old) ChildOwner.Children.Remove(i);
+            Changed(null, ItemsChangeOperation.Cleared);
+        }
+        void Changed(RadItem item, ItemsChangeOperation op) { if (ItemsChanged != null) ItemsChanged(this, item, op); }
+    }
+
+    /// <summary>An item collection whose items become children of the Owner element.</summary>
+    public class RadItemOwnerCollection : RadItemCollection
+    {
+        public RadItemOwnerCollection() { }
+        public RadItemOwnerCollection(RadElement owner) { Owner = owner; }
+        public RadElement Owner
+        {
+            get { return ChildOwner; }
+            set { ChildOwner = value; if (value != null) foreach (RadItem i in this) value.Children.Add(i); }
+        }
+    }
+
+    public static class TelerikHelper
+    {
+        /// <summary>The control under a screen point, searched through all open forms (deepest child first).</summary>
+        public static Control ControlAtPoint(Point screenPoint)
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (!f.Visible || !f.Bounds.Contains(screenPoint)) continue;
+                Control c = f;
+                for (Control child = c; child != null; )
+                {
+                    c = child;
+                    child = c.GetChildAtPoint(c.PointToClient(screenPoint), GetChildAtPointSkip.Invisible);
+                }
+                return c;
+            }
+            return null;
+        }
+        /// <summary>A borderless top-most window used to show a dragged item's outline.</summary>
+        public static RadShimControl CreateOutlineForm1() { return new RadShimControl(); }
+    }
+
+    public static class TelerikPaintHelper
+    {
+        public static Bitmap CreateBitmap(Control control)
+        {
+            Bitmap bmp = new Bitmap(Math.Max(1, control.Width), Math.Max(1, control.Height));
+            control.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+            return bmp;
+        }
+    }
+
+    /// <summary>Borderless, top-most, non-activating window (outline shown while dragging).</summary>
+    public class RadShimControl : Form
+    {
+        public RadShimControl()
+        {
+            FormBorderStyle = FormBorderStyle.None; ShowInTaskbar = false; TopMost = true;
+            StartPosition = FormStartPosition.Manual; Opacity = 0.6;
+        }
+        protected override bool ShowWithoutActivation { get { return true; } }
+    }
+}
