@@ -801,7 +801,7 @@ namespace DrameTix
                     }
                     // The filtered tree is assembled in memory rather than loaded, so it is marked
                     // as modified once its children have been added.
-                    tree.Initialize(DataState.Modified);
+                    tree.Initialize(DataState.Modify);
                     break;
                 case OrganizationType.Groups:
                     foreach (var item in OrganizationMap.Child)
@@ -811,7 +811,7 @@ namespace DrameTix
                             ((IComponent<OrganizationInfo>)tree).Add(item);
                         }
                     }
-                    tree.Initialize(DataState.Modified);
+                    tree.Initialize(DataState.Modify);
                     break;
                 default:
                     tree = (IDbComponent<OrganizationInfo>)OrganizationMap;

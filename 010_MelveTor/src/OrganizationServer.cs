@@ -70,7 +70,7 @@ namespace MelveTor
                 {
                     // The Add flag is ORed into the existing state so that other flags stay set;
                     // Update later uses it to insert the row.
-                    item.DataState = item.DataState | DataState.Add;
+                    item.DataState = item.DataState | DataState.New;
                     composite.Add(new CmdComposite<OrganizationInfo>(item, this.factory.CreatOrganization(item).Command));
                 }
             }
@@ -106,7 +106,7 @@ namespace MelveTor
                         composite = tryfandnode(item.Parentid.Value);
                         if (composite != null)
                         {
-                            item.DataState = item.DataState | DataState.Add;
+                            item.DataState = item.DataState | DataState.New;
                             composite.Add(new CmdComposite<OrganizationInfo>(item, this.factory.CreatOrganization(item).Command));
                         }
                     }
@@ -129,7 +129,7 @@ namespace MelveTor
             composite = tryfandnode(item.Parentid.Value);
             if (composite != null)
             {
-                item.DataState = item.DataState | DataState.Add;
+                item.DataState = item.DataState | DataState.New;
                 composite.Add(new CmdComposite<OrganizationInfo>(item, this.factory.CreatOrganization(item).Command));
                 composite.Update();
             }
@@ -149,7 +149,7 @@ namespace MelveTor
                     composite = tryfandnode(item.Parentid.Value);
                     if (composite != null)
                     {
-                        item.DataState = item.DataState | DataState.Add;
+                        item.DataState = item.DataState | DataState.New;
                         composite.Add(new CmdComposite<OrganizationInfo>(item, this.factory.CreatOrganization(item).Command));
                     }
                 }

@@ -43,7 +43,7 @@ namespace PELRILOR.Common
                     Component<T>.ParentIdpucker.SetValue(icComponent.DataItem, Component<T>.Idpucker.GetValue(data));
                 }
 
-                if((data.DataState &DataState.DeleteState)>0)
+                if((data.DataState &DataState.Delete)>0)
                 {
                     if (_pendingdeletes.ContainsKey(this.Command))
                     {
@@ -66,7 +66,7 @@ namespace PELRILOR.Common
                 return;
             }
             CmdComponent<T> child = null;
-            data.DataState |= DataState.InsertState;
+            data.DataState |= DataState.New;
             Component<T>.ParentIdpucker.SetValue(data, Component<T>.Idpucker.GetValue(DataItem));
             if (isleaf)
             {
@@ -94,7 +94,7 @@ namespace PELRILOR.Common
             CmdComponent<T> child = null;
             foreach (T data in datalist)
             {
-                data.DataState |= DataState.InsertState;
+                data.DataState |= DataState.New;
                 Component<T>.ParentIdpucker.SetValue(data, Component<T>.Idpucker.GetValue(DataItem));
                 if (isleaf)
                 {
@@ -301,7 +301,7 @@ namespace PELRILOR.Common
                 {
                    foreach(T item in ListGui[key])
                    {
-                       item.DataState |= DataState.DeleteState;
+                       item.DataState |= DataState.Delete;
                    }
                 }
                 Dictionary<ILinqCommand<T>, List<T>> pendingdeletes = ToPendingDeletes();

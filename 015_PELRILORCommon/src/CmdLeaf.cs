@@ -43,7 +43,7 @@ namespace PELRILOR.Common
                 {
                     T newitem = DbExecuteHelper.Replace(ref data, value);
                     ParentIdpucker.SetValue(newitem, ParentIdpucker.GetValue(data));
-                    if ((data.DataState & DataState.Deleted) > 0)
+                    if ((data.DataState & DataState.Delete) > 0)
                     {
                         if (_pendingdeletes.ContainsKey(Command))
                             _pendingdeletes[Command].Add(data);
@@ -93,7 +93,7 @@ namespace PELRILOR.Common
         /// </summary>
         public override Dictionary<ILinqCommand<T>, List<T>> ToPendingDeletes()
         {
-            if ((data.DataState & DataState.Deleted) > 0)
+            if ((data.DataState & DataState.Delete) > 0)
             {
                 _pendingdeletes.Add(Command, new List<T>() { data });
             }
@@ -116,7 +116,7 @@ namespace PELRILOR.Common
                 return;
             if (_syncdatabase && (data.DataState & DataState.New) > 0)
             { 
-                data.DataState |= DataState.Deleted;
+                data.DataState |= DataState.Delete;
                 if (Parent != null)
                 {
                     Dictionary<ILinqCommand<T>, List<T>> lsParentDel = ((CmdComponent<T>)Parent).PendingDeletes;

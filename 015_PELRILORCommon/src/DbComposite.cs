@@ -67,7 +67,7 @@ namespace PELRILOR.Common
                     Component<T>.ParentIdpucker.SetValue(item.DataItem, Component<T>.Idpucker.GetValue(tmpvalue));
                 }
                 //如果data本身被删除，则将其加入待删列表中
-                if ((data.DataState & DataState.Del) > 0)
+                if ((data.DataState & DataState.Delete) > 0)
                 {
                     // The outgoing item is queued under this node's own command before it is
                     // overwritten, so a deleted record can still be reached for the delete.
@@ -95,7 +95,7 @@ namespace PELRILOR.Common
             if (_readonly) return;
             DbComponent<T> tmpdata = null;
             //1、设置默认状态
-            data.DataState = data.DataState | DataState.Add;
+            data.DataState = data.DataState | DataState.New;
             //2、设置父节点ID
             Component<T>.ParentIdpucker.SetValue(data, Component<T>.Idpucker.GetValue(this.DataItem));
             //3、构造子树的节点，并添加至列表中
@@ -133,7 +133,7 @@ namespace PELRILOR.Common
             DbComponent<T> tmpdata = null;
             foreach (T item in datalist)
             {
-                item.DataState = item.DataState | DataState.Add;
+                item.DataState = item.DataState | DataState.New;
                 Component<T>.ParentIdpucker.SetValue(item, Component<T>.Idpucker.GetValue(this.DataItem));
                 if (isleaf)
                 {
@@ -167,7 +167,7 @@ namespace PELRILOR.Common
             else
             {
                 T value = item.DataItem;
-                value.DataState = value.DataState | DataState.Update;
+                value.DataState = value.DataState | DataState.Modify;
             }
             this.Add(item);
         }
@@ -456,7 +456,7 @@ namespace PELRILOR.Common
                 }
             }
             //0.如果被删除节点状态为：未改动 则向其子节点传递
-            if (_syncdatabase && (data.DataState & DataState.Sync) > 0)
+            if (_syncdatabase && (data.DataState & DataState.Normal) > 0)
             {
                 // At this point ToUpdates contains only this node's item, since the children have
                 // already detached themselves.
@@ -469,7 +469,7 @@ namespace PELRILOR.Common
                     {
                         // Del is OR-ed onto the existing flags, so Sync stays set and DoUpdate can
                         // still tell that the row exists.
-                        value.DataState = value.DataState | DataState.Del;
+                        value.DataState = value.DataState | DataState.Delete;
                     }
 
 

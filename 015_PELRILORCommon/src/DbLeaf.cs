@@ -56,7 +56,7 @@ namespace PELRILOR.Common
                 // stays linked to the same parent record.
                 Component<T>.ParentIdpucker.SetValue(tmpvalue, Component<T>.ParentIdpucker.GetValue(this.data));
                 //如果data本身被删除，则将其加入待删列表中
-                if ((data.DataState & DataState.Del) > 0)
+                if ((data.DataState & DataState.Delete) > 0)
                 {
                     // The old item is queued under this node's own command before data is
                     // overwritten; once line 67 runs, the deleted record can no longer be reached
@@ -129,7 +129,7 @@ namespace PELRILOR.Common
 		{
 			// Unlike the setter, this adds with Add rather than appending, so a second call while
 			// the item is still deleted meets an existing command key and throws.
-			if ((data.DataState & DataState.Del) > 0)//被删除的数据
+			if ((data.DataState & DataState.Delete) > 0)//被删除的数据
 				_pendingdeletes.Add(Command, new System.Collections.Generic.List<T> {				            
 				        this.data});
 
@@ -173,9 +173,9 @@ namespace PELRILOR.Common
 		{
             if (_readonly) return;
             //0.如果删除节点状态为：未改动 正常数据状态 则持续化删除
-            if (_syncdatabase && (data.DataState & DataState.Sync) > 0)
+            if (_syncdatabase && (data.DataState & DataState.Normal) > 0)
             {
-                data.DataState = (data.DataState | DataState.Del);
+                data.DataState = (data.DataState | DataState.Delete);
                 // With a parent, the delete is deferred into the parent's queue and runs on the
                 // parent's Update. At the root it runs at once, since no node above would ever
                 // flush it.

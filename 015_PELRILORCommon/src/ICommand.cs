@@ -16,4 +16,11 @@ namespace PELRILOR.Common
         /// </summary>
         void Undo();
     }
+
+    /// <summary>
+    /// 实体的增删改存命令：单项和批量
+    /// </summary>
+    public interface ICommand<T> : ISingleCommand<T>, IDoubleCommand<T>
+    {
+    }
 }

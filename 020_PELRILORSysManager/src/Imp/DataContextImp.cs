@@ -244,7 +244,7 @@ namespace PELRILOR.SysManager.Imp
                 // A root that has no stored department row is marked for adding, so a later save
                 // inserts it instead of updating it.
                 if (dao.OrganizationInfo.OfType<DepartementInfo>().Where(a => a.Id == root.Id).Count() < 1)
-                    root.DataState = DataState.Add;
+                    root.DataState = DataState.New;
                 return root;
             }
         }

@@ -138,7 +138,7 @@ namespace PELRILOR.SysManager.Imp
                 // flagged Deleted but still returned, so callers must test DataState.
                 if((from a in db.OrganizationInfo.OfType<GroupInfo>()where a.Id==root.Id select a).Count()<1)
                 {
-                    root.DataState=DataState.Deleted;
+                    root.DataState=DataState.Delete;
                 }
                 return root;
             }

@@ -392,7 +392,7 @@ namespace PELRILOR.SysManager.Imp
             {
                 root.AddList(groups.Child);
             }
-            root.Initialize(DataState.OnReady);
+            root.Initialize(DataState.Normal);
             root.Syncdatabase = true;
             return root;
         }
@@ -521,7 +521,7 @@ namespace PELRILOR.SysManager.Imp
                 // A root not yet stored is marked Append so the tree builder will insert it.
                 if (context.OrganizationInfo.OfType<CompanyInfo>().Where(a => a.Id == root.Id).Count() < 1)
                 {
-                    root.DataState = DataState.Append;
+                    root.DataState = DataState.New;
                 }
                 return root;
             }

@@ -318,7 +318,7 @@ namespace PELRILOR.SysManager.Model
             // the defaults.
             this.PropertyChanged += delegate(object sender, PropertyChangedEventArgs e)
             {
-                this._dbstate = (PELRILOR.Common.DataState)(this._dbstate | PELRILOR.Common.DataState.Modified);
+                this._dbstate = (PELRILOR.Common.DataState)(this._dbstate | PELRILOR.Common.DataState.Modify);
             };
         }
 
