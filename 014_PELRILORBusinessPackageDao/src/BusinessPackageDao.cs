@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using PELRILOR.DataAccess;
 using PELRILOR.Model;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace PELRILOR.BusinessPackage.Dao
 {

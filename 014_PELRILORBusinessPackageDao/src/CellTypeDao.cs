@@ -4,7 +4,7 @@ using PELRILOR.Model;
 using NHibernate;
 using NHibernate.Cfg;
 using NHibernate.Type;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using System.Collections.Generic;
 using System.Data;
 using PELRILOR.Common.Exceptions;

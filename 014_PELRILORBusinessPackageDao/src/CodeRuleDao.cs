@@ -60,11 +60,11 @@ namespace PELRILOR.BusinessPackage.Dao
         /// <returns></returns>
         public bool ExistRuleName(string ruleName, Guid ruleId)
         {
-            IList<NHibernate.Expression.ICriterion> iClist = new List<NHibernate.Expression.ICriterion>();
+            IList<NHibernate.Criterion.ICriterion> iClist = new List<NHibernate.Criterion.ICriterion>();
             // Excludes the rule being edited, so saving a rule under its own name is not reported
             // as a duplicate.
-            iClist.Add(NHibernate.Expression.Expression.Sql("Id <>'" + ruleId + "'"));
-            iClist.Add(NHibernate.Expression.Expression.Eq("RuleName", ruleName));
+            iClist.Add(NHibernate.Criterion.Expression.Sql("Id <>'" + ruleId + "'"));
+            iClist.Add(NHibernate.Criterion.Expression.Eq("RuleName", ruleName));
 
             return this.GetListByCustom(iClist, null).Count == 0 ? false : true;
         }

@@ -5,7 +5,7 @@ using PELRILOR.Model;
 using NHibernate;
 using NHibernate.Cfg;
 using NHibernate.Type;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using System.IO;
 using PELRILOR.Common.Exceptions;
 using log4net;
@@ -44,7 +44,7 @@ namespace PELRILOR.BusinessPackage.Dao
             try
             {
                 // Runs only when the table is missing, so the seed row is inserted once.
-                if (!this.SqlBasic.CheckTableExist("DbUpdate"))
+                if (!SqlBasic.CheckTableExist("DbUpdate"))
                 {
                     TableMapDao.Instance.ExecuteSql(strSql);
                 }

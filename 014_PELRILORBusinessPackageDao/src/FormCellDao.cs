@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using PELRILOR.Model;
 using PELRILOR.DataAccess;
 using System.Data.SqlClient;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using PELRILOR.Model;
 using PELRILOR.DataAccess;
 using PELRILOR.Common.Exceptions;

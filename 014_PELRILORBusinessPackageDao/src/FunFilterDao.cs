@@ -30,10 +30,10 @@ namespace PELRILOR.BusinessPackage.Dao
 
         public IList<FunFilterInfo> GetListByFunId(string funId)
         {
-            IList<NHibernate.Expression.ICriterion> iClist = new List<NHibernate.Expression.ICriterion>();
+            IList<NHibernate.Criterion.ICriterion> iClist = new List<NHibernate.Criterion.ICriterion>();
             // The list may be written with or without single quotes, for example "'a','b'" or
             // "a,b"; ParseFunIds accepts both.
-            iClist.Add(NHibernate.Expression.Expression.In("FunId", ParseFunIds(funId)));
+            iClist.Add(NHibernate.Criterion.Expression.In("FunId", ParseFunIds(funId)));
             return this.GetListByCustom(iClist, null);
         }
 
@@ -82,16 +82,16 @@ namespace PELRILOR.BusinessPackage.Dao
         /// <returns></returns>
         public bool ExistFieldChild(Guid fieldId, string strFunId)
         {
-            IList<NHibernate.Expression.ICriterion> iClist = new List<NHibernate.Expression.ICriterion>();
+            IList<NHibernate.Criterion.ICriterion> iClist = new List<NHibernate.Criterion.ICriterion>();
             // With no function list, nothing is excluded, and any filter on the field counts as a
             // child.
             if (!string.IsNullOrEmpty(strFunId))
             {
                 // Filters that belong to the listed functions are ignored, so only uses elsewhere
                 // are counted.
-                iClist.Add(NHibernate.Expression.Expression.Not(NHibernate.Expression.Expression.In("FunId", ParseFunIds(strFunId))));
+                iClist.Add(NHibernate.Criterion.Expression.Not(NHibernate.Criterion.Expression.In("FunId", ParseFunIds(strFunId))));
             }
-            iClist.Add(NHibernate.Expression.Expression.Eq("Fieldid", fieldId));
+            iClist.Add(NHibernate.Criterion.Expression.Eq("Fieldid", fieldId));
             return this.GetListByCustom(iClist, null).Count > 0;
         }
     }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PELRILOR.Model;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace PELRILOR.BusinessPackage.Dao
 {

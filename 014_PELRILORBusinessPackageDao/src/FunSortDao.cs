@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using PELRILOR.DataAccess;
 using PELRILOR.Model;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace PELRILOR.BusinessPackage.Dao
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using PELRILOR.Common.Exceptions;
 using PELRILOR.DataAccess;
 using PELRILOR.Model;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace PELRILOR.BusinessPackage.Dao
 {

@@ -5,7 +5,7 @@ namespace PELRILOR.BusinessPackage.Dao
     using System.Collections.Generic;
     using PELRILOR.Model;
     using PELRILOR.DataAccess;
-    using NHibernate.Expression;
+    using NHibernate.Criterion;
 
     public class ParamRangeDao : DataAccess<ParamRangeInfo>
     {

@@ -4,7 +4,7 @@ using PELRILOR.DataAccess;
 using PELRILOR.Model;
 using PELRILOR.Common;
 using System.Xml;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace PELRILOR.BusinessPackage.Dao
 {

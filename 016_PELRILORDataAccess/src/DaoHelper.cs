@@ -1,5 +1,5 @@
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using log4net;
 using PELRILOR.DataAccess;
 

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using log4net;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 namespace PELRILOR.DataAccess
 {
     /// <summary>
@@ -251,6 +251,43 @@ namespace PELRILOR.DataAccess
                 {
                     throw exp;
                 }
+            }
+        }
+        /// <summary>
+        /// 保存一个项目(新增或更新)
+        /// </summary>
+        /// <param name="item"></param>
+        public virtual void Save(T item)
+        {
+            Save(new T[] { item });
+        }
+
+        /// <summary>
+        /// 保存一个项目组(新增或更新),在同一事务中
+        /// </summary>
+        /// <param name="items"></param>
+        public virtual void Save(IEnumerable<T> items)
+        {
+            ITransaction transaction = null;
+            try
+            {
+                SessionManage sm = new SessionManage();
+                NHibernate.ISession session = sm.CurrentSession;
+                transaction = session.BeginTransaction();
+                foreach (T item in items)
+                {
+                    session.SaveOrUpdate(item);
+                }
+                transaction.Commit();
+            }
+            catch (Exception exp)
+            {
+                if (transaction != null)
+                {
+                    transaction.Rollback();
+                }
+                log.Debug("DataAccess", exp);
+                throw exp;
             }
         }
         /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using NHibernate;
 using NHibernate.Cfg;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using log4net;
 
 namespace PELRILOR.DataAccess
