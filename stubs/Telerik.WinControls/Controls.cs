@@ -6,28 +6,99 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
+using PushButtonState = System.Windows.Forms.VisualStyles.PushButtonState;
 using Telerik.WinControls.Enumerations;
 
 namespace Telerik.WinControls.UI
 {
-    public class RadButton : Button
+    /// <summary>A push button drawn by the system renderer, with image and text.</summary>
+    public class RadButton : RadControl, IButtonControl
     {
+        Image _image;
+        PushButtonState _state = PushButtonState.Normal;
+        bool _default;
+        public RadButton()
+        {
+            SetStyle(ControlStyles.Selectable | ControlStyles.StandardClick, true);
+            Size = new Size(75, 23);
+            TextAlignment = ContentAlignment.MiddleCenter; ImageAlignment = ContentAlignment.MiddleLeft;
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+        public DialogResult DialogResult { get; set; }
         public DisplayStyle DisplayStyle { get; set; }
-        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
-        public RootRadElement RootElement { get; } = new RootRadElement();
+        public Image Image { get { return _image; } set { _image = value; Invalidate(); } }
+        public ContentAlignment ImageAlignment { get; set; }
+        public ContentAlignment TextAlignment { get; set; }
+        public TextImageRelation TextImageRelation { get; set; }
+        public void NotifyDefault(bool value) { _default = value; Invalidate(); }
+        public void PerformClick() { if (CanSelect) OnClick(EventArgs.Empty); }
+        protected override void OnClick(EventArgs e)
+        {
+            Form f = FindForm();
+            if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult;
+            base.OnClick(e);
+        }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }
+        protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); SetState(PushButtonState.Hot); }
+        protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); SetState(PushButtonState.Normal); }
+        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); if (e.Button == MouseButtons.Left) { Focus(); SetState(PushButtonState.Pressed); } }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); SetState(ClientRectangle.Contains(e.Location) ? PushButtonState.Hot : PushButtonState.Normal); }
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter) PerformClick();
+        }
+        void SetState(PushButtonState s) { _state = s; Invalidate(); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            PushButtonState s = !Enabled ? PushButtonState.Disabled : _state == PushButtonState.Normal && _default ? PushButtonState.Default : _state;
+            ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, Focused, s);
+            Rectangle r = Rectangle.Inflate(ClientRectangle, -4, -2);
+            if (_image != null && DisplayStyle != DisplayStyle.Text)
+            {
+                Point p = new Point(r.X, r.Y + (r.Height - _image.Height) / 2);
+                if (ImageAlignment == ContentAlignment.MiddleCenter || ImageAlignment == ContentAlignment.TopCenter || ImageAlignment == ContentAlignment.BottomCenter)
+                    p.X = r.X + (r.Width - _image.Width) / 2;
+                if (Enabled) e.Graphics.DrawImage(_image, p.X, p.Y, _image.Width, _image.Height);
+                else ControlPaint.DrawImageDisabled(e.Graphics, _image, p.X, p.Y, BackColor);
+                if (TextImageRelation == TextImageRelation.ImageBeforeText) r = new Rectangle(p.X + _image.Width + 2, r.Y, r.Right - p.X - _image.Width - 2, r.Height);
+            }
+            if (DisplayStyle != DisplayStyle.Image)
+                TextRenderer.DrawText(e.Graphics, Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, RadLabel.Flags(TextAlignment) | TextFormatFlags.EndEllipsis);
+        }
     }
 
-    public class RadLabel : Label
+    /// <summary>Text drawn with TextAlignment; sizes itself to the text when AutoSize.</summary>
+    public class RadLabel : RadControl
     {
-        public RadLabel() { AutoSize = true; }
-        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
-        public RootRadElement RootElement { get; } = new RootRadElement();
+        ContentAlignment _align = ContentAlignment.MiddleLeft;
+        public RadLabel() { AutoSize = true; SetStyle(ControlStyles.Selectable, false); }
+        public ContentAlignment TextAlignment { get { return _align; } set { _align = value; Invalidate(); } }
+        public bool BorderVisible { get; set; }
+        public override Size GetPreferredSize(Size proposedSize) { return TextRenderer.MeasureText(Text ?? "", Font) + Padding.Size; }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (AutoSize) Size = GetPreferredSize(Size.Empty); Invalidate(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); if (AutoSize) Size = GetPreferredSize(Size.Empty); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (BackColor.A == 255) e.Graphics.Clear(BackColor);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, Flags(_align) | TextFormatFlags.WordBreak);
+            if (BorderVisible) ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+        }
+        internal static TextFormatFlags Flags(ContentAlignment a)
+        {
+            TextFormatFlags f = (a & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0 ? TextFormatFlags.HorizontalCenter
+                : (a & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0 ? TextFormatFlags.Right : TextFormatFlags.Left;
+            return f | ((a & (ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight)) != 0 ? TextFormatFlags.VerticalCenter
+                : (a & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0 ? TextFormatFlags.Bottom : TextFormatFlags.Top);
+        }
     }
 
     public class RadTextBox : TextBox
     {
         public RootRadElement RootElement { get; } = new RootRadElement();
         public string NullText { get; set; }
+        public bool AutoScroll { get; set; }
         public event TextChangingEventHandler TextChanging;
         /// <summary>Typed characters first go through TextChanging, which may cancel them.</summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
@@ -52,6 +123,7 @@ namespace Telerik.WinControls.UI
         public event StateChangedEventHandler ToggleStateChanged;
         public DisplayStyle DisplayStyle { get; set; }
         public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
+        public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
         public ToggleState ToggleState
         {
             get { return CheckState == CheckState.Checked ? ToggleState.On : CheckState == CheckState.Indeterminate ? ToggleState.Indeterminate : ToggleState.Off; }
@@ -70,6 +142,7 @@ namespace Telerik.WinControls.UI
         public event StateChangedEventHandler ToggleStateChanged;
         public DisplayStyle DisplayStyle { get; set; }
         public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
+        public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
         public ContentAlignment RadioCheckAlignment { get { return CheckAlign; } set { CheckAlign = value; } }
         public ToggleState ToggleState { get { return Checked ? ToggleState.On : ToggleState.Off; } set { Checked = value == ToggleState.On; } }
         public bool IsChecked { get { return Checked; } set { Checked = value; } }
@@ -182,7 +255,7 @@ namespace Telerik.WinControls.UI
         public AutoCompleteMode AutoCompleteMode { get { return _element.AutoCompleteMode; } set { _element.AutoCompleteMode = value; } }
         public int MaxLength { get { return _element.MaxLength; } set { _element.MaxLength = value; } }
         public SizingMode DropDownSizingMode { get; set; }
-        public bool Sorted { get { return _element.Sorted; } set { _element.Sorted = value; } }
+        public SortStyle Sorted { get { return _element.Sorted; } set { _element.Sorted = value; } }
         public override string Text { get { return _element.Combo.Text; } set { _element.Text = value; } }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); _element.Combo.Enabled = Enabled; }
         protected override void OnLayout(LayoutEventArgs levent)

@@ -66,6 +66,7 @@ namespace Telerik.WinControls
         public int ZIndex { get; set; }
         public SizeF ScaleTransform { get; set; }
         public float AngleTransform { get; set; }
+        public SizeF PositionOffset { get; set; }
         public Size AvailableSize { get { return _bounds.Size - Padding.Size; } }
 
         public virtual Rectangle Bounds
@@ -207,6 +208,26 @@ namespace Telerik.WinControls
         /// <summary>Paints this element only, in its own coordinates.</summary>
         protected virtual void PaintOverride(IGraphics graphics, Rectangle clipRectangle, float angle, SizeF scale, bool useRelativeTransformation) { }
 
+        /// <summary>A picture of this element as it is shown now.</summary>
+        public Bitmap GetAsBitmap(Brush background, float totalAngle, SizeF totalScale)
+        {
+            if (Size.Width <= 0 || Size.Height <= 0) return null;
+            Bitmap bmp = new Bitmap(Size.Width, Size.Height);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.FillRectangle(background, 0, 0, bmp.Width, bmp.Height);
+                RadControl c = ElementTree;
+                if (c != null && c.Width > 0 && c.Height > 0)
+                    using (Bitmap all = new Bitmap(c.Width, c.Height))
+                    {
+                        c.DrawToBitmap(all, new Rectangle(Point.Empty, all.Size));
+                        g.DrawImage(all, new Rectangle(Point.Empty, bmp.Size), ControlBoundingRectangle, GraphicsUnit.Pixel);
+                    }
+                else { g.TranslateTransform(-ControlLocation.X, -ControlLocation.Y); PaintTree(new RadGdiGraphics(g)); }
+            }
+            return bmp;
+        }
+
         internal RadElement HitTest(Point controlPoint)
         {
             if (Visibility != ElementVisibility.Visible) return null;
@@ -271,6 +292,7 @@ namespace Telerik.WinControls
         }
         public virtual Color BackColor { get { return _backColor; } set { _backColor = value; OnStateChanged(); Invalidate(); } }
         public float Opacity { get; set; }
+        public Size DefaultSize { get; set; }
     }
 }
 
@@ -282,6 +304,8 @@ namespace Telerik.WinControls.Paint
         object UnderlayGraphics { get; }
         void DrawString(string s, Rectangle rect, Font font, Color color, ContentAlignment alignment, StringFormat sf, bool showShadow, Color shadowColor, Point shadowOffset);
         void DrawImage(Point location, Image image, bool enabled);
+        void DrawPath(System.Drawing.Drawing2D.GraphicsPath path, Color color, System.Drawing.Drawing2D.PenAlignment penAlignment, float penWidth);
+        void FillOfficeGlassRectangle(Rectangle rect, Color color1, Color color2, Color color3, Color color4, float gradientPercentage, float gradientPercentage2, bool drawEllipse);
         void FillRectangle(Rectangle rect, Color color);
         void DrawRectangle(Rectangle rect, Color color);
     }
@@ -299,6 +323,17 @@ namespace Telerik.WinControls.Paint
         {
             if (enabled) _g.DrawImage(image, location.X, location.Y, image.Width, image.Height);
             else ControlPaint.DrawImageDisabled(_g, image, location.X, location.Y, Color.Transparent);
+        }
+        public void DrawPath(System.Drawing.Drawing2D.GraphicsPath path, Color color, System.Drawing.Drawing2D.PenAlignment penAlignment, float penWidth)
+        {
+            using (Pen p = new Pen(color, penWidth) { Alignment = penAlignment }) _g.DrawPath(p, path);
+        }
+        /// <summary>Glass look: a vertical gradient from color3 to color2 inside a color1 border.</summary>
+        public void FillOfficeGlassRectangle(Rectangle rect, Color color1, Color color2, Color color3, Color color4, float gradientPercentage, float gradientPercentage2, bool drawEllipse)
+        {
+            if (rect.Width <= 0 || rect.Height <= 0) return;
+            using (Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(rect, color3, color2, 90f)) _g.FillRectangle(b, rect);
+            using (Pen p = new Pen(color1)) _g.DrawRectangle(p, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
         }
         public void FillRectangle(Rectangle rect, Color color) { using (Brush b = new SolidBrush(color)) _g.FillRectangle(b, rect); }
         public void DrawRectangle(Rectangle rect, Color color) { using (Pen p = new Pen(color)) _g.DrawRectangle(p, rect); }

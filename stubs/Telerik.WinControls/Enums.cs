@@ -10,6 +10,7 @@ namespace Telerik.WinControls
     public enum RadAutoSizeMode { Auto, FitToAvailableSize, WrapAroundChildren }
     public enum RadEasingType { Default, Linear, InQuad, OutQuad, InOutQuad }
     public enum RadDropDownStyle { DropDown, DropDownList }
+    public enum ClickMode { Release, Press, Hover }
     public enum ItemsChangeOperation { Inserted, Removed, Set, Cleared }
 
     public class TextChangingEventArgs : CancelEventArgs
@@ -61,7 +62,6 @@ namespace Telerik.WinControls.UI
     public enum RadDirection { Left, Right, Up, Down }
     public enum TabScrollButtonsPosition { LeftAndRight, RightBottom, BothAtLeft, BothAtRight }
     public enum TabPositions { Top, Bottom, Left, Right }
-    public enum ClickMode { Release, Press, Hover }
 
     public class StateChangedEventArgs : EventArgs
     {

@@ -45,7 +45,7 @@ namespace Telerik.WinControls
         public TextImageRelation TextImageRelation { get; set; }
         public ContentAlignment ImageAlignment { get; set; }
         public ContentAlignment TextAlignment { get; set; }
-        public Size DefaultSize { get; set; }
+        public string AccessibleName { get; set; }
         public override string ToString() { return Text; }
 
         bool ShowsText { get { return DisplayStyle != DisplayStyle.Image && DisplayStyle != DisplayStyle.None && !string.IsNullOrEmpty(Text); } }
@@ -250,8 +250,8 @@ namespace Telerik.WinControls.UI
 
     public class RadDropDownButtonElement : RadButtonItem
     {
-        readonly RadItemCollection _items = new RadItemCollection();
-        public RadItemCollection Items { get { return _items; } }
+        readonly RadItemOwnerCollection _items = new RadItemOwnerCollection();
+        public RadItemOwnerCollection Items { get { return _items; } }
         public event EventHandler DropDownOpening;
         public RadDirection DropDownDirection { get; set; }
         public Size ArrowButtonMinSize { get; set; }
@@ -339,7 +339,7 @@ namespace Telerik.WinControls.UI
         public int DropDownWidth { get { return Combo.DropDownWidth; } set { if (value > 0) Combo.DropDownWidth = value; } }
         public int DropDownHeight { get { return Combo.DropDownHeight; } set { if (value > 0) Combo.DropDownHeight = value; } }
         public int MaxDropDownItems { get { return Combo.MaxDropDownItems; } set { if (value > 0) Combo.MaxDropDownItems = value; } }
-        public bool Sorted { get; set; }
+        public SortStyle Sorted { get; set; }
         public SizingMode DropDownSizingMode { get; set; }
         public int ArrowButtonMinWidth { get; set; }
         public bool IsDroppedDown { get { return Combo.DroppedDown; } }
@@ -366,7 +366,7 @@ namespace Telerik.WinControls.UI
             Children.Add(new BorderPrimitive { Width = 0 });
         }
         public object Value { get; set; }
-        public RadComboBoxElement OwnerComboElement { get; internal set; }
+        public RadComboBoxElement OwnerComboElement { get; set; }
     }
 
     /// <summary>An element that holds a real TextBox.</summary>

@@ -10,8 +10,8 @@ namespace Telerik.WinControls.UI
 {
     public class RadMenuItemBase : RadButtonItem
     {
-        readonly RadItemCollection _items = new RadItemCollection();
-        public RadItemCollection Items { get { return _items; } }
+        readonly RadItemOwnerCollection _items = new RadItemOwnerCollection();
+        public RadItemOwnerCollection Items { get { return _items; } }
         public bool HasTwoColumnDropDown { get; set; }
         public bool IsMainMenuItem { get; set; }
         public RadDropDownMenu DropDownMenu { get; set; }
@@ -69,7 +69,6 @@ namespace Telerik.WinControls.UI
     public class RadMenuSeparatorItem : RadMenuItemBase
     {
         public int SweepAngle { get; set; }
-        public Point PositionOffset { get; set; }
         internal override ToolStripItem CreateStripItem() { return new ToolStripSeparator(); }
         public override Size GetPreferredSizeCore(Size proposedSize) { return new Size(10, 3); }
     }
@@ -137,13 +136,14 @@ namespace Telerik.WinControls.UI
     /// <summary>A button that drops down its items.</summary>
     public class RadDropDownButton : Button
     {
-        readonly RadItemCollection _items = new RadItemCollection();
+        readonly RadItemOwnerCollection _items = new RadItemOwnerCollection();
         readonly RadDropDownMenuHelper _menu;
         public RadDropDownButton() { _menu = new RadDropDownMenuHelper(_items); }
-        public RadItemCollection Items { get { return _items; } }
+        public RadItemOwnerCollection Items { get { return _items; } }
         public RadDirection DropDownDirection { get; set; }
         public DisplayStyle DisplayStyle { get; set; }
         public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
+        public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);

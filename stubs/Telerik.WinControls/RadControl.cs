@@ -25,6 +25,8 @@ namespace Telerik.WinControls
         [Browsable(false)]
         public RootRadElement RootElement { get { return _root; } }
         public string ThemeName { get; set; }
+        public bool EnableKeyMap { get; set; }
+        public RadElement GetChildAt(int index) { return _root.Children[index]; }
         public virtual bool AutoScroll { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
@@ -94,48 +96,49 @@ namespace Telerik.WinControls
 
     public class RadItemsControl : RadControl
     {
-        readonly RadItemCollection _items = new RadItemCollection();
+        readonly RadItemOwnerCollection _items = new RadItemOwnerCollection();
         public RadItemsControl() { _items.ItemsChanged += delegate { OnItemsChanged(); }; }
-        public virtual RadItemCollection Items { get { return _items; } }
+        public virtual RadItemOwnerCollection Items { get { return _items; } }
         protected virtual void OnItemsChanged() { PerformLayout(); Invalidate(); }
     }
 
-    public class RadItemCollection : Collection<RadItem>
+    public class RadItemCollection : System.Collections.CollectionBase
     {
         internal RadElement ChildOwner;
         public event ItemChangedDelegate ItemsChanged;
         public Type[] ItemTypes { get; set; }
 
+        public RadItem this[int index] { get { return (RadItem)List[index]; } set { List[index] = value; } }
+        public int Add(RadItem item) { return List.Add(item); }
         public void AddRange(params RadItem[] items) { foreach (RadItem i in items) Add(i); }
-        public void AddRange(IEnumerable<RadItem> items) { foreach (RadItem i in items) Add(i); }
-        public RadItem[] ToArray() { RadItem[] a = new RadItem[Count]; CopyTo(a, 0); return a; }
-        public void Sort(Comparison<RadItem> comparison)
-        {
-            List<RadItem> l = new List<RadItem>(this); l.Sort(comparison);
-            Clear(); AddRange(l);
-        }
+        public void AddRange(RadItemCollection items) { foreach (RadItem i in items.ToArray()) Add(i); }
+        public void Insert(int index, RadItem item) { List.Insert(index, item); }
+        public void Remove(RadItem item) { if (List.Contains(item)) List.Remove(item); }
+        public bool Contains(RadItem item) { return List.Contains(item); }
+        public int IndexOf(RadElement item) { return List.IndexOf(item); }
+        public RadItem[] ToArray() { RadItem[] a = new RadItem[Count]; InnerList.CopyTo(a, 0); return a; }
 
-        protected override void InsertItem(int index, RadItem item)
+        protected override void OnInsertComplete(int index, object value)
         {
-            base.InsertItem(index, item);
+            RadItem item = (RadItem)value;
             if (ChildOwner != null) ChildOwner.Children.Insert(Math.Min(index, ChildOwner.Children.Count), item);
             Changed(item, ItemsChangeOperation.Inserted);
         }
-        protected override void RemoveItem(int index)
+        protected override void OnRemoveComplete(int index, object value)
         {
-            RadItem item = this[index];
-            base.RemoveItem(index);
+            RadItem item = (RadItem)value;
             if (ChildOwner != null) ChildOwner.Children.Remove(item);
             Changed(item, ItemsChangeOperation.Removed);
         }
-        protected override void SetItem(int index, RadItem item) { RemoveItem(index); InsertItem(index, item); }
-        protected override void ClearItems()
+        protected override void OnSetComplete(int index, object oldValue, object newValue)
         {
-            List<RadItem> old = new List<RadItem>(this);
-            base.ClearItems();
-            if (ChildOwner != null) foreach (RadItem i in old) ChildOwner.Children.Remove(i);
-            Changed(null, ItemsChangeOperation.Cleared);
+            OnRemoveComplete(index, oldValue); OnInsertComplete(index, newValue);
         }
+        protected override void OnClear()
+        {
+            if (ChildOwner != null) foreach (RadItem i in InnerList) ChildOwner.Children.Remove(i);
+        }
+        protected override void OnClearComplete() { Changed(null, ItemsChangeOperation.Cleared); }
         void Changed(RadItem item, ItemsChangeOperation op) { if (ItemsChanged != null) ItemsChanged(this, item, op); }
     }
 
@@ -175,6 +178,7 @@ namespace Telerik.WinControls
 
     public static class TelerikPaintHelper
     {
+        public static Graphics CreateMeasurementGraphics() { return Graphics.FromImage(new Bitmap(1, 1)); }
         public static Bitmap CreateBitmap(Control control)
         {
             Bitmap bmp = new Bitmap(Math.Max(1, control.Width), Math.Max(1, control.Height));

@@ -72,10 +72,13 @@ namespace Telerik.WinControls.UI
             }
             base.OnItemsChanged();
         }
-        public TabItem SelectedTab
+        public RadElement SelectedTab
         {
             get { return _selected; }
-            set
+            set { Select(value as TabItem); }
+        }
+        void Select(TabItem value)
+        {
             {
                 if (value == _selected || value == null) return;
                 TabCancelEventArgs e = new TabCancelEventArgs(value);
@@ -98,6 +101,9 @@ namespace Telerik.WinControls.UI
             if (_selected != null) _selected.ContentPanel.Bounds = new Rectangle(0, _header.Height, ClientSize.Width, Math.Max(0, ClientSize.Height - _header.Height));
         }
     }
+
+    /// <summary>The ribbon's element; its Text is shown at the right of the tab headers.</summary>
+    public class RadRibbonBarElement : RadItem { }
 
     public class RadRibbonBarButtonGroup : RadItem
     {
@@ -138,9 +144,13 @@ namespace Telerik.WinControls.UI
         readonly RadItemCollection _contextual = new RadItemCollection(), _startMenu = new RadItemCollection(), _quickAccess = new RadItemCollection();
         RadRibbonBarCommandTab _selected;
 
+        readonly RadRibbonBarElement _element = new RadRibbonBarElement();
+        readonly ToolStripLabel _caption = new ToolStripLabel { Alignment = ToolStripItemAlignment.Right };
         public RadRibbonBar()
         {
             Controls.Add(_header); Controls.Add(_body);
+            RootElement.Children.Add(_element);
+            _element.TextChanged += delegate { _caption.Text = _element.Text; };
             ExitButton = new RadButtonElement("Exit"); OptionsButton = new RadButtonElement("Options");
             _startMenu.ItemsChanged += delegate { BuildHeader(); };
             _quickAccess.ItemsChanged += delegate { BuildHeader(); };
@@ -179,6 +189,7 @@ namespace Telerik.WinControls.UI
                 start.DropDownOpening += delegate { RadItem.FillStrip(start.DropDownItems, _startMenu); };
                 _header.Items.Add(start);
             }
+            _header.Items.Add(_caption);
             foreach (RadItem i in _quickAccess) _header.Items.Add(i.GetStripItem());
             if (_header.Items.Count > 0) _header.Items.Add(new ToolStripSeparator());
             foreach (RadRibbonBarCommandTab tab in _commandTabs)
