@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PELRILOR.Common;
+using Xunit;
+
+namespace Common.Tests
+{
+    public class Node : IDbState
+    {
+        public Guid Id { get; set; }
+        public Guid Parentid { get; set; }
+        public string Name { get; set; }
+        public DataState DataState { get; set; }
+        public static Node Of(string name, Node parent = null)
+        {
+            return new Node { Id = Guid.NewGuid(), Parentid = parent == null ? Guid.Empty : parent.Id, Name = name, DataState = DataState.Normal };
+        }
+    }
+
+    // Reads the tree from a flat list by Parentid, as the system parts' creators read their tables.
+    class Creator : ITreeCreator<Node>
+    {
+        readonly List<Node> rows;
+        public Creator(params Node[] rows) { this.rows = rows.ToList(); }
+        public IList<Node> GetChilds(Node parent) { return rows.Where(r => r.Parentid == parent.Id).ToList(); }
+        public Node CreateRoot() { return rows[0]; }
+        public Node GetRoot(Node root) { return root; }
+        public IComponent<Node> BuildTree(Node root) { throw new NotSupportedException(); }
+        public IComponent<Node> BuildTree() { throw new NotSupportedException(); }
+        public void SetBuilder(IComponentBuilder<Node> builder) { }
+    }
+
+    // Records what the database tree hands to its command.
+    class Recorder : IDoubleCommand<Node>
+    {
+        public readonly List<string> Log = new List<string>();
+        void Write(string op, IEnumerable<Node> data) { Log.Add(op + ":" + string.Join(",", data.Select(n => n.Name))); }
+        public void Save(IEnumerable<Node> data) { Write("Save", data); }
+        public void Add(IEnumerable<Node> data) { Write("Add", data); }
+        public void Update(IEnumerable<Node> data) { Write("Update", data); }
+        public void Remove(IEnumerable<Node> data) { Write("Remove", data); }
+    }
+
+    public class TreeTests
+    {
+        static IEnumerable<string> Names(IComponent<Node> tree) { return tree.ToList().Select(n => n.Name); }
+
+        [Fact]
+        public void BuilderBuildsTreeFromCreator()
+        {
+            Node root = Node.Of("公司"), a = Node.Of("财务部", root), a1 = Node.Of("出纳组", a), b = Node.Of("人事部", root);
+            IComponent<Node> tree = new ComponentBuilder<Node>(new Creator(root, a, a1, b)).DefaultTree();
+
+            Assert.Equal(new[] { "公司", "财务部", "出纳组", "人事部" }, Names(tree));
+            IComponent<Node> cashier = tree.FindByDataId(a1.Id);
+            Assert.Equal(2, cashier.Depth);
+            Assert.Equal(2, tree.getMaxDepth());
+            Assert.Same(tree, cashier.GetRoot());
+
+            tree.FindByDataId(a.Id).Remove();
+            Assert.Equal(new[] { "公司", "人事部" }, Names(tree));
+        }
+
+        [Fact]
+        public void DbTreeHandsAddsUpdatesAndDeletesToItsCommand()
+        {
+            Recorder cmd = new Recorder();
+            Node root = Node.Of("公司");
+            DbComposite<Node> tree = new DbComposite<Node>(root, cmd);
+            tree.Add(Node.Of("财务部"), false);
+            tree.Child[0].Add(Node.Of("出纳组"), true);
+            tree.Add(Node.Of("人事部"), false);
+            tree.Child[1].Add(Node.Of("招聘组"), true);
+            tree.Update();                                   // new rows, parents before children
+
+            Node finance = tree.Child[0].DataItem;
+            tree.Child[0].DataItem = new Node { Id = finance.Id, Name = "财务中心" };
+            tree.Update();                                   // same id: an update, still under the root
+            Assert.Equal(root.Id, tree.Child[0].DataItem.Parentid);
+
+            tree.Child[1].Remove();
+            tree.Update();                                   // children deleted before their parent
+
+            Assert.Equal(new[] { "Add:财务部,出纳组,人事部,招聘组", "Update:财务中心", "Remove:招聘组,人事部" }, cmd.Log);
+            Assert.Equal(new[] { "公司", "财务中心", "出纳组" }, tree.ToList().Select(n => n.Name));
+        }
+    }
+}
