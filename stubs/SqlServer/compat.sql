@@ -1,0 +1,42 @@
+-- Stands in for SQL Server's built-ins and system views that the T-SQL rewriter leaves to PostgreSQL
+-- (loaded by scripts/db-start.sh into every database it creates, before db/*.sql).
+CREATE SCHEMA compat;
+ALTER DATABASE :"DBNAME" SET search_path = public, compat;
+SET search_path = compat;
+UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype; -- bit columns take 0/1
+CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat);                                     -- string +
+CREATE FUNCTION charindex(text, text, int DEFAULT 1) RETURNS int LANGUAGE sql IMMUTABLE AS
+  $$ SELECT CASE WHEN strpos(substr($2, $3), $1) = 0 THEN 0 ELSE strpos(substr($2, $3), $1) + greatest($3, 1) - 1 END $$;
+CREATE FUNCTION space(int) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT repeat(' ', $1) $$;
+CREATE FUNCTION dateadd(text, int, timestamp) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$
+  SELECT $3 + $2 * CASE $1 WHEN 'year' THEN interval '1 year' WHEN 'yy' THEN interval '1 year' WHEN 'month' THEN interval '1 month' WHEN 'mm' THEN interval '1 month'
+    WHEN 'day' THEN interval '1 day' WHEN 'dd' THEN interval '1 day' WHEN 'd' THEN interval '1 day' WHEN 'week' THEN interval '1 week' WHEN 'wk' THEN interval '1 week'
+    WHEN 'hour' THEN interval '1 hour' WHEN 'hh' THEN interval '1 hour' WHEN 'minute' THEN interval '1 minute' WHEN 'mi' THEN interval '1 minute'
+    WHEN 'second' THEN interval '1 second' WHEN 'ss' THEN interval '1 second' WHEN 'ms' THEN interval '1 millisecond' WHEN 'millisecond' THEN interval '1 millisecond' END $$;
+CREATE FUNCTION datepart(text, timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS $$
+  SELECT CASE WHEN $1 IN ('dw', 'weekday') THEN extract(dow FROM $2)::int + 1 ELSE date_part(
+    (CASE $1 WHEN 'yy' THEN 'year' WHEN 'mm' THEN 'month' WHEN 'dd' THEN 'day' WHEN 'd' THEN 'day' WHEN 'hh' THEN 'hour' WHEN 'mi' THEN 'minute'
+      WHEN 'ss' THEN 'second' WHEN 'ms' THEN 'milliseconds' WHEN 'dy' THEN 'doy' WHEN 'dayofyear' THEN 'doy' WHEN 'wk' THEN 'week' ELSE $1 END), $2)::int END $$;
+CREATE FUNCTION datediff(text, timestamp, timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS $$
+  SELECT CASE WHEN $1 IN ('year', 'yy') THEN datepart('year', $3) - datepart('year', $2)
+    WHEN $1 IN ('month', 'mm') THEN (datepart('year', $3) - datepart('year', $2)) * 12 + datepart('month', $3) - datepart('month', $2)
+    WHEN $1 IN ('day', 'dd', 'd') THEN $3::date - $2::date
+    ELSE floor(extract(epoch FROM date_trunc(CASE WHEN $1 IN ('hour', 'hh') THEN 'hour' WHEN $1 IN ('minute', 'mi') THEN 'minute' ELSE 'second' END, $3))
+      - extract(epoch FROM date_trunc(CASE WHEN $1 IN ('hour', 'hh') THEN 'hour' WHEN $1 IN ('minute', 'mi') THEN 'minute' ELSE 'second' END, $2)))::int
+      / CASE WHEN $1 IN ('hour', 'hh') THEN 3600 WHEN $1 IN ('minute', 'mi') THEN 60 ELSE 1 END END $$;
+CREATE FUNCTION year(timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS $$ SELECT extract(year FROM $1)::int $$;
+CREATE FUNCTION month(timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS $$ SELECT extract(month FROM $1)::int $$;
+CREATE FUNCTION day(timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS $$ SELECT extract(day FROM $1)::int $$;
+CREATE FUNCTION object_id(text) RETURNS int LANGUAGE sql STABLE AS $$
+  SELECT c.oid::int FROM pg_class c WHERE c.relnamespace = 'public'::regnamespace
+    AND lower(c.relname) = lower(regexp_replace($1, '^(\[?dbo\]?\.)?\[?([^\]]*)\]?$', '\2')) LIMIT 1 $$;
+CREATE VIEW sysobjects AS
+  SELECT c.oid::int AS id, c.relname::text AS name, (CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END)::char(2) AS xtype,
+    (CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END)::char(2) AS type, to_timestamp(c.oid::int8)::timestamp AS crdate
+  FROM pg_class c WHERE c.relnamespace = 'public'::regnamespace AND c.relkind IN ('r', 'v', 'p')
+  UNION ALL SELECT p.oid::int, p.proname::text, 'P', 'P', to_timestamp(p.oid::int8)::timestamp FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace;
+CREATE VIEW sysdatabases AS SELECT oid::int AS dbid, datname::text AS "Name" FROM pg_database; -- named as the callers write them
+CREATE VIEW sysprocesses AS
+  SELECT a.pid AS spid, d.oid::int AS dbid, a.usename::text AS loginame FROM pg_stat_activity a JOIN pg_database d ON d.datname = a.datname;
+CREATE FUNCTION sp_who() RETURNS TABLE (spid int, status text, loginame text, hostname text, blk text, dbname text, cmd text) LANGUAGE sql AS
+  $$ SELECT pid, state, usename::text, client_addr::text, '0', datname::text, left(query, 16) FROM pg_stat_activity WHERE datname IS NOT NULL $$;
