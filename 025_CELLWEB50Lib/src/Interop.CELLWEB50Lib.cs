@@ -16,7 +16,7 @@ namespace CELLWEB50Lib
 	[InterfaceType(2)]
 	[TypeLibType(0x1010)]
 	[Guid("7AE5825D-0F2C-4833-928D-C91B9606E7F8")]
-	public interface _DCellWeb
+	public partial interface _DCellWeb
 	{
 		/// <summary>
 		/// Every member carries InternalCall with MethodCodeType.Runtime. This means the body is

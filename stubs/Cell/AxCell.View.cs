@@ -77,13 +77,13 @@ namespace AxCELL50Lib_ECELL
                     if (m != null && (m[0] != c || m[1] != r)) continue;
                     Rectangle rc = CellRect(c, r, xs, ys);
                     if (rc.Width <= 0 || rc.Height <= 0) continue;
-                    bool label = r == 0 || c == 0;
+                    bool label = r == 0 || c == 0, button = A(c, r, curSheet, "button") != null;
                     string text = GetCellString(c, r, curSheet);
                     if (label && text == "" && r + c > 0) text = r == 0 ? ColName(c) : r.ToString();
                     Color back = label ? SystemColors.Control : c >= c1 && c <= c2 && r >= r1 && r <= r2 ? Color.FromArgb(220, 230, 250)
                         : GetCellInput(c, r, curSheet) == 5 ? ColorTranslator.FromWin32(RdonlyCellColor) : Color.Empty;
                     if (!back.IsEmpty) using (SolidBrush b = new SolidBrush(back)) g.FillRectangle(b, rc);
-                    if (A(c, r, curSheet, "button") != null)
+                    if (button)
                     {
                         ControlPaint.DrawButton(g, Rectangle.Inflate(rc, -1, -1), ButtonState.Normal);
                         text = A(c, r, curSheet, "button");
@@ -94,7 +94,7 @@ namespace AxCELL50Lib_ECELL
                         rc = new Rectangle(rc.X + 18, rc.Y, rc.Width - 18, rc.Height);
                         text = A(c, r, curSheet, "check");
                     }
-                    TextRenderer.DrawText(g, text, Font, rc, ForeColor, Align(label ? 36 : AI(c, r, curSheet, "align")));
+                    TextRenderer.DrawText(g, text, Font, rc, ForeColor, Align(label || button ? 36 : AI(c, r, curSheet, "align")));
                     if (label || Flag(curSheet, "gridline") != 0) g.DrawRectangle(SystemPens.ControlDark, rc.X, rc.Y, rc.Width - 1, rc.Height - 1);
                     if (A(c, r, curSheet, "border") != null) g.DrawRectangle(Pens.Black, rc.X, rc.Y, rc.Width - 1, rc.Height - 1);
                 }
