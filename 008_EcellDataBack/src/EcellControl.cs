@@ -595,7 +595,7 @@ namespace EcellDataBack
                 try
                 {
                     initionEncypt();
-                    HardId = PELRILOR.Common.LocalManchineUtil.GetHard();
+                    HardId = PELRILOR.Common.LocalManchineUtil.getFirstDiskID();
                     mac = PELRILOR.Common.LocalManchineUtil.GetCustomerMac();
                     WebLimit = _WebLimit;
                     WinLimit = _WinLimit;
