@@ -16,7 +16,7 @@ namespace PELRILOR.SysManager.DataContext.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=LOGIN;Initial Catalog=ECell_systemPlat;User ID=sa")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa")]
         public string ECellConnectionString {
             get {
                 return ((string)(this["ECellConnectionString"]));
