@@ -76,7 +76,8 @@ namespace Telerik.WinControls
             {
                 if (_bounds == value) return;
                 Rectangle old = _bounds; _bounds = value;
-                OnBoundsChanged(new RadPropertyChangedEventArgs("Bounds", old, value));
+                // like the original, only elements that are loaded in a control's tree get the notification
+                if (ElementTree != null) OnBoundsChanged(new RadPropertyChangedEventArgs("Bounds", old, value));
                 Invalidate();
             }
         }
@@ -111,6 +112,8 @@ namespace Telerik.WinControls
 
         public RadElement GetChildAt(int index) { return Children[index]; }
 
+        /// <summary>Primitives and layout panels do not take mouse input; the item they belong to does.</summary>
+        internal virtual bool HitTestable { get { return !(this is Primitives.FillPrimitive || this is Primitives.BorderPrimitive || this is Primitives.TextPrimitive || this is Layouts.LayoutPanel); } }
         internal virtual Point ChildOffset { get { return Point.Empty; } }
         /// <summary>Top-left corner of this element in the coordinates of the hosting control.</summary>
         internal Point ControlLocation
@@ -144,7 +147,7 @@ namespace Telerik.WinControls
         internal void InvalidateLayout()
         {
             RadControl c = ElementTree;
-            if (c != null) { c.PerformLayout(); c.Invalidate(); }
+            if (c != null) { if (!c.InLayout) c.PerformLayout(); c.Invalidate(); }
         }
         internal virtual void OnStateChanged() { }
 
@@ -236,7 +239,7 @@ namespace Telerik.WinControls
                 RadElement hit = Children[i].HitTest(controlPoint);
                 if (hit != null) return hit;
             }
-            return ControlBoundingRectangle.Contains(controlPoint) ? this : null;
+            return HitTestable && ControlBoundingRectangle.Contains(controlPoint) ? this : null;
         }
 
         public event EventHandler Click;

@@ -101,7 +101,7 @@ namespace Telerik.WinControls.UI
 
     public class RadListBox : RadControl
     {
-        readonly VScrollBar _bar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
+        readonly VScrollBar _bar = new VScrollBar { Visible = false };
         readonly RadListBoxElement _element;
         readonly RadItemCollection _items = new RadItemCollection();
         RadItem _selected;
@@ -147,10 +147,21 @@ namespace Telerik.WinControls.UI
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            if (IsUpdating) return;
             base.OnLayout(levent);
-            _element.Bounds = new Rectangle(0, 0, ClientSize.Width - (_bar.Visible ? _bar.Width : 0), ClientSize.Height);
-            _element.PerformLayout();
+            if (IsUpdating || InLayout) return;
+            InLayout = true;
+            try
+            {
+                for (int pass = 0; pass < 2; pass++)
+                {
+                    bool barShown = _bar.Visible;
+                    _element.Bounds = new Rectangle(0, 0, ClientSize.Width - (barShown ? _bar.Width : 0), ClientSize.Height);
+                    _element.PerformLayout();
+                    if (_bar.Visible == barShown) break;
+                }
+                _bar.Bounds = new Rectangle(ClientSize.Width - _bar.Width, 0, _bar.Width, ClientSize.Height);
+            }
+            finally { InLayout = false; }
         }
         protected override void OnMouseDown(MouseEventArgs e)
         {

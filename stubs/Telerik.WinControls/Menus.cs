@@ -15,6 +15,8 @@ namespace Telerik.WinControls.UI
         public bool HasTwoColumnDropDown { get; set; }
         public bool IsMainMenuItem { get; set; }
         public RadDropDownMenu DropDownMenu { get; set; }
+        /// <summary>Derived items that draw their own children are shown as painted elements.</summary>
+        internal override ToolStripItem CreateStripItem() { return new ToolStripControlHost(new ElementHostControl(this)); }
     }
 
     public class RadMenuItem : RadMenuItemBase

@@ -20,7 +20,8 @@ namespace Telerik.WinControls
         public RadControl()
         {
             _root._hostControl = this;
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            // no OptimizedDoubleBuffer: under Mono its buffers are finalized after the display is gone and crash at exit
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
         }
         [Browsable(false)]
         public RootRadElement RootElement { get { return _root; } }
@@ -34,12 +35,14 @@ namespace Telerik.WinControls
         public virtual void EndUpdate() { if (_update > 0) _update--; if (_update == 0) { PerformLayout(); Invalidate(); } }
         protected bool IsUpdating { get { return _update > 0; } }
 
+        internal bool InLayout;
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
-            if (_update > 0) return;
-            _root.Bounds = ClientRectangle;
-            _root.PerformLayout();
+            if (_update > 0 || InLayout) return;
+            InLayout = true;
+            try { _root.Bounds = ClientRectangle; _root.PerformLayout(); }
+            finally { InLayout = false; }
         }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -84,6 +87,14 @@ namespace Telerik.WinControls
             element.AutoSizeMode = RadAutoSizeMode.FitToAvailableSize;
             Size s = element.AutoSize ? element.GetPreferredSize(new Size(400, 400)) : element.Bounds.Size;
             Size = new Size(Math.Max(s.Width, 16), Math.Max(s.Height, 16));
+        }
+        /// <summary>A click on a button inside a drop-down closes the drop-down, as a menu item does.</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            RadElement hit = RootElement.HitTest(PointToClient(MousePosition));
+            ToolStripDropDown dropDown = Parent as ToolStripDropDown;
+            if (hit is UI.RadButtonElement && dropDown != null) dropDown.Close(ToolStripDropDownCloseReason.ItemClicked);
         }
         protected override void OnLayout(LayoutEventArgs levent)
         {
