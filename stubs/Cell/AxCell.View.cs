@@ -16,7 +16,7 @@ namespace AxCELL50Lib_ECELL
         List<string> images = new List<string>();
         Dictionary<string, int[]> floatIcons = new Dictionary<string, int[]>();
         Control editor;
-        int edCol, edRow;
+        int edCol, edRow, sizingRow = -1;
 
         public AxCell()
         {
@@ -118,6 +118,7 @@ namespace AxCELL50Lib_ECELL
             bool hit = HitTest(e.Location, out col, out row);
             if (e.Button == MouseButtons.Right) { if (MouseRClick != null) MouseRClick(this, new _DCell2000Events_MouseRClickEvent(col, row, 1)); return; }
             if (e.Button != MouseButtons.Left) return;
+            if (hit && col == 0 && row > 0 && e.Y - AutoScrollPosition.Y >= RowTop(row) + RowH(row) - 3) { sizingRow = row; return; }
             if (hit && col > 0 && row > 0)
             {
                 SaveEdit();
@@ -138,6 +139,15 @@ namespace AxCELL50Lib_ECELL
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            if (sizingRow > 0)
+            {
+                // Dragging a row's lower edge in the side label resizes it, if AllowSizeRow approves.
+                _DCell2000Events_AllowSizeRowEvent a = new _DCell2000Events_AllowSizeRowEvent(0, sizingRow, 1);
+                if (AllowSizeRow != null) AllowSizeRow(this, a);
+                if (Convert.ToInt32(a.approve) != 0) SetRowHeight(1, Math.Max(4, e.Y - AutoScrollPosition.Y - RowTop(sizingRow)), sizingRow, curSheet);
+                sizingRow = -1;
+                return;
+            }
             int col, row;
             HitTest(e.Location, out col, out row);
             if (e.Button == MouseButtons.Left && MouseLClick != null) MouseLClick(this, new _DCell2000Events_MouseLClickEvent(col, row, 0));
@@ -149,7 +159,7 @@ namespace AxCELL50Lib_ECELL
             int col, row;
             HitTest(e.Location, out col, out row);
             if (MouseDClick != null) MouseDClick(this, new _DCell2000Events_MouseDClickEvent(col, row));
-            if (col > 0 && row > 0) BeginEdit(null);
+            if (col > 0 && row > 0) { MoveToCell(col, row); BeginEdit(null); }
         }
 
         protected override bool IsInputKey(Keys keyData)
