@@ -66,15 +66,12 @@ namespace Common.Tests
         public void DbTreeHandsAddsUpdatesAndDeletesToItsCommand()
         {
             Recorder cmd = new Recorder();
-            Node root = Node.Of("公司");
-            DbComposite<Node> tree = new DbComposite<Node>(root, cmd);
-            tree.Add(Node.Of("财务部"), false);
-            tree.Child[0].Add(Node.Of("出纳组"), true);
+            Node root = Node.Of("公司"), finance = Node.Of("财务部", root), cashier = Node.Of("出纳组", finance);
+            IDbComponent<Node> tree = (IDbComponent<Node>)new DbComponentBuilder<Node>(cmd, new Creator(root, finance, cashier)).DefaultTree();
             tree.Add(Node.Of("人事部"), false);
             tree.Child[1].Add(Node.Of("招聘组"), true);
-            tree.Update();                                   // new rows, parents before children
+            tree.Update();                                   // only the new rows, parents before children
 
-            Node finance = tree.Child[0].DataItem;
             tree.Child[0].DataItem = new Node { Id = finance.Id, Name = "财务中心" };
             tree.Update();                                   // same id: an update, still under the root
             Assert.Equal(root.Id, tree.Child[0].DataItem.Parentid);
@@ -82,8 +79,8 @@ namespace Common.Tests
             tree.Child[1].Remove();
             tree.Update();                                   // children deleted before their parent
 
-            Assert.Equal(new[] { "Add:财务部,出纳组,人事部,招聘组", "Update:财务中心", "Remove:招聘组,人事部" }, cmd.Log);
-            Assert.Equal(new[] { "公司", "财务中心", "出纳组" }, tree.ToList().Select(n => n.Name));
+            Assert.Equal(new[] { "Add:人事部,招聘组", "Update:财务中心", "Remove:招聘组,人事部" }, cmd.Log);
+            Assert.Equal(new[] { "公司", "财务中心", "出纳组" }, Names(tree));
         }
     }
 }
