@@ -2,7 +2,11 @@
 # Stops the SQL Server stand-in and PostgreSQL started by scripts/db-start.sh. Idempotent.
 cd "$(dirname "$0")/.."
 PGBIN=${ECELL_PG_BIN:-/usr/lib/postgresql/15/bin}
-if [ -f .run/sqlserver.pid ]; then kill "$(cat .run/sqlserver.pid)" 2>/dev/null; rm -f .run/sqlserver.pid; fi
+if [ -f .run/sqlserver.pid ]; then
+  pid=$(cat .run/sqlserver.pid); kill "$pid" 2>/dev/null
+  for i in $(seq 40); do kill -0 "$pid" 2>/dev/null || break; sleep 0.25; done
+  rm -f .run/sqlserver.pid
+fi
 if [ -f .pgdata/PG_VERSION ]; then
   if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$PGBIN/pg_ctl" -D .pgdata -m fast stop >/dev/null 2>&1; else "$PGBIN/pg_ctl" -D .pgdata -m fast stop >/dev/null 2>&1; fi
 fi

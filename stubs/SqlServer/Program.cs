@@ -40,7 +40,7 @@ namespace SqlServerStandIn
             "Host=127.0.0.1;Port=" + PgPort + ";Username=postgres;Enlist=false;Timeout=30;Command Timeout=0;Database=" + db;
     }
 
-    public class Param { public string Name; public byte Status; public object Value; }
+    public class Param { public string Name; public byte Status; public object Value; public int Ordinal; }
 
     class Reader
     {
@@ -223,14 +223,17 @@ namespace SqlServerStandIn
                 r.U16();
                 var ps = new List<Param>();
                 while (r.More && r.B[r.P] != 0xFF && r.B[r.P] != 0x80)
-                    ps.Add(new Param { Name = r.Str(r.U8()), Status = r.U8(), Value = ReadValue(r) });
+                    ps.Add(new Param { Ordinal = ps.Count, Name = r.Str(r.U8()), Status = r.U8(), Value = ReadValue(r) });
                 bool more = r.More; if (more) r.U8();
+                outs.Clear();
                 if (Program.Log) Console.Error.WriteLine("RPC " + name + " " + string.Join(", ", ps.Select(p => p.Name + "=" + (p.Value + "").Substring(0, Math.Min((p.Value + "").Length, 200)))));
                 if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
                     Batch((string)ps[0].Value, ps.Skip(2).ToList(), true, more);
                 else
                 {
-                    bool ok = Guard("EXEC " + name, () => Proc(name, ps.Where(p => p.Name != "").Select(p => (p.Name.TrimStart('@'), p.Name, p)).ToList(), ps));
+                    int status = 0;
+                    bool ok = Guard("EXEC " + name, () => status = Proc(name, ps.Where(p => p.Name != "").Select(p => (p.Name.TrimStart('@'), p.Name, (p.Status & 1) != 0 ? p : null)).ToList(), ps));
+                    if (ok) { B(0x79); w.Write(status); Outputs(); }
                     Done(0xFE, (ok ? 0 : 2) | (more ? 1 : 0), 0, 0);
                 }
             }
@@ -249,7 +252,8 @@ namespace SqlServerStandIn
                 if (!(ok = Guard(TSql.Text(st).Trim(), () => Statement(st, ps ?? new List<Param>(), rpc)))) break;
             if (off("FMTONLY")) fmtOnly = false;
             if (off("NO_BROWSETABLE")) keyInfo = false;
-            if (rpc) { B(0x79); w.Write(0); }
+            if (rpc) { B(0x79); w.Write(0); Outputs(); }
+            outs.Clear();
             Done(rpc ? 0xFE : 0xFD, (ok ? 0 : 2) | (more ? 1 : 0), 0, 0);
         }
 
@@ -269,7 +273,7 @@ namespace SqlServerStandIn
         }
 
         static readonly Regex Disk = new Regex(@"^\s*(BACKUP|RESTORE)\s+DATABASE\s+(\[[^\]]+\]|""[^""]+""|@\w+|\w+)\s+(TO|FROM)\s+DISK\s*=\s*(N?'(?:[^']|'')*'|@\w+)", RegexOptions.IgnoreCase);
-        static readonly Regex Exec = new Regex(@"^\s*(?:EXEC(?:UTE)?\s+)?(?:(?:\[?dbo\]?)\.)?\[?(\w+)\]?\s*(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex Exec = new Regex(@"^\s*(?:EXEC(?:UTE)?\s+)?(?:(@\w+)\s*=\s*)?((?:\[[^\]]+\]|""[^""]+""|[\w#]+)(?:\.(?:\[[^\]]+\]|""[^""]+""|[\w#]+))*)\s*(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         void Statement(List<Tok> st, List<Param> ps, bool rpc)
         {
@@ -283,10 +287,24 @@ namespace SqlServerStandIn
             else if ((words[0].Is("exec") || words[0].Is("execute") || words.Count == 1 && words[0].K == K.Word && !TSql.Text(words).Contains(" ")
                 && !Regex.IsMatch(text, "^(begin|commit|rollback|go)$", RegexOptions.IgnoreCase)) && (m = Exec.Match(text)).Success)
             {
-                var args = new List<(string, string, Param)>();
-                foreach (Match a in Regex.Matches(m.Groups[2].Value, @"(?:(@\w+)\s*=\s*)?('(?:[^']|'')*'|[^,]+)"))
-                    args.Add((a.Groups[1].Success ? a.Groups[1].Value.TrimStart('@') : null, TSql.Rewrite(TSql.Lex(a.Groups[2].Value.Trim()), Catalogs[db]), null));
-                Proc(m.Groups[1].Value, args, null);
+                // EXEC [@status =] proc [@arg =] value [OUTPUT], ...
+                var args = new List<(string, string, Param)>(); var cur = new List<Tok>(); int d = 0;
+                Param Var(Tok x) => x?.K == K.Var ? ps.FirstOrDefault(p => p.Name.Equals(x.T, StringComparison.OrdinalIgnoreCase)) : null;
+                foreach (var x in TSql.Lex(m.Groups[3].Value + ",").Where(x => x.K != K.Sp))
+                {
+                    d += x.T == "(" ? 1 : x.T == ")" ? -1 : 0;
+                    if (d > 0 || x.T != ",") { cur.Add(x); continue; }
+                    if (cur.Count == 0) continue;
+                    string an = cur.Count > 2 && cur[0].K == K.Var && cur[1].T == "=" ? cur[0].T.TrimStart('@') : null;
+                    if (an != null) cur.RemoveRange(0, 2);
+                    bool output = cur.Count > 1 && (cur.Last().Is("output") || cur.Last().Is("out"));
+                    if (output) cur.RemoveAt(cur.Count - 1);
+                    args.Add((an, TSql.Rewrite(cur, Catalogs[db]), output ? Var(cur[0]) : null));
+                    cur = new List<Tok>();
+                }
+                int status = Proc(m.Groups[2].Value, args, ps);
+                var sp = Var(new Tok(K.Var, m.Groups[1].Value));
+                if (sp != null) outs.Add((sp, status));
                 Done(0xFF, 1, 0, 0);
                 return;
             }
@@ -316,9 +334,9 @@ namespace SqlServerStandIn
         // A stored procedure is a PostgreSQL function of that name: its IN/INOUT arguments are matched by name
         // (or position); OUT arguments go back to the output parameters, one named return_value to the return status,
         // an integer result is the return status, a set or other result is sent as a result set.
-        void Proc(string name, List<(string arg, string expr, Param p)> args, List<Param> rpcParams)
+        int Proc(string name, List<(string arg, string expr, Param outTo)> args, List<Param> ps)
         {
-            name = Regex.Replace(name, @"^(\[?dbo\]?\.)", "", RegexOptions.IgnoreCase).Trim('[', ']');
+            name = name.Split('.').Last().Trim('[', ']', '"');
             string pname = null, ret = null; bool set = false; string[] argNames = null, modes = null, types = null;
             using (var c = new NpgsqlCommand("select proname::text, proretset, format_type(prorettype,null), coalesce(proargnames,'{}'), coalesce(proargmodes::text[],'{}'), " +
                 "array(select format_type(t,null) from unnest(coalesce(proallargtypes, proargtypes::oid[])) with ordinality u(t,o) order by o) " +
@@ -330,21 +348,20 @@ namespace SqlServerStandIn
             }
             if (pname == null) throw new PostgresException("Could not find stored procedure '" + name + "'.", "ERROR", "ERROR", "42883");
             var inputs = Enumerable.Range(0, types.Length).Where(k => modes.Length == 0 || "ibv".Contains(modes[k])).ToList();
-            var parts = new List<string>(); var ps = new List<Param>(); int pos = 0;
+            var parts = new List<string>(); int pos = 0;
             foreach (var a in args)
             {
                 int k = a.arg == null ? (pos < inputs.Count ? inputs[pos++] : -1)
                     : inputs.Where(i => i < argNames.Length && argNames[i].Equals(a.arg, StringComparison.OrdinalIgnoreCase)).DefaultIfEmpty(-1).First();
-                if (k < 0 && a.p != null && (a.p.Status & 1) != 0) continue; // output-only: an OUT argument
+                if (k < 0 && a.outTo != null) continue; // output-only: an OUT argument
                 if (k < 0) throw new Exception(a.arg == null ? "too many arguments for " + name : "@" + a.arg + " is not a parameter for procedure " + name);
                 string cast = "CAST(" + a.expr + " AS " + types[k] + ")";
                 parts.Add(a.arg == null ? cast : "\"" + argNames[k] + "\" => " + cast);
-                if (a.p != null) ps.Add(a.p);
             }
             bool outs = modes.Any(x => x == "o" || x == "b"), table = set || modes.Contains("t");
             string sql = "SELECT * FROM \"" + pname + "\"(" + string.Join(", ", parts) + ")";
             if (Program.Log) Console.Error.WriteLine("  PG " + sql);
-            int status = 0; var results = new List<(Param, object)>();
+            int status = 0;
             using (var c = Command(sql, ps))
             using (var r = c.ExecuteReader(fmtOnly ? CommandBehavior.SchemaOnly : CommandBehavior.Default))
             {
@@ -352,18 +369,24 @@ namespace SqlServerStandIn
                 else if (r.Read())
                     for (int i = 0; i < r.FieldCount; i++)
                     {
-                        var p = rpcParams?.FirstOrDefault(x => (x.Status & 1) != 0 && x.Name.TrimStart('@').Equals(r.GetName(i), StringComparison.OrdinalIgnoreCase));
+                        var p = args.FirstOrDefault(a => a.outTo != null && a.arg != null && a.arg.Equals(r.GetName(i), StringComparison.OrdinalIgnoreCase)).outTo;
                         if (outs ? r.GetName(i) == "return_value" : ret != "void") status = r.IsDBNull(i) ? 0 : Convert.ToInt32(r.GetValue(i));
-                        else if (p != null) results.Add((p, r.GetValue(i)));
+                        else if (p != null) this.outs.Add((p, r.GetValue(i)));
                     }
             }
-            if (rpcParams == null) return;
-            B(0x79); w.Write(status);
-            foreach (var (p, v) in results)
+            return status;
+        }
+
+        // Output parameters set by the request, as RETURNVALUE tokens.
+        readonly List<(Param p, object v)> outs = new List<(Param, object)>();
+        void Outputs()
+        {
+            foreach (var (p, v) in outs)
             {
                 var col = new Col { Name = p.Name }; var vals = new[] { Norm(v) }; Kind(col, typeof(object), vals.ToList(), 0);
-                B(0xAC); U16(rpcParams.IndexOf(p)); BVar(p.Name); B(1); w.Write(0); U16(9); TypeInfo(col); Value(col, vals[0]);
+                B(0xAC); U16(p.Ordinal); BVar(p.Name); B(1); w.Write(0); U16(9); TypeInfo(col); Value(col, vals[0]);
             }
+            outs.Clear();
         }
 
         // Backs up or restores the PostgreSQL database with pg_dump / pg_restore.
