@@ -61,7 +61,7 @@ namespace AxCELL50Lib_ECELL
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            CellSheet s = Sh(curSheet);
+            CellBook.Sheet s = Sh(curSheet);
             int[] xs = Edges(false), ys = Edges(true);
             Size total = new Size(xs[xs.Length - 1], ys[ys.Length - 1]);
             if (AutoScrollMinSize != total) AutoScrollMinSize = total;

@@ -19,7 +19,7 @@ namespace AxCELL50Lib_ECELL
         CellBook book = new CellBook();
         int curSheet, curCol = 1, curRow = 1, selCol2 = 1, selRow2 = 1;
         bool modified;
-        List<KeyValuePair<long, CellData>> clip;   // copied cells, keyed by offset from the copied range
+        List<KeyValuePair<long, CellBook.Item>> clip;   // copied cells, keyed by offset from the copied range
         int[] cutFrom;                             // sheet, c1, r1, c2, r2 of a cut waiting for its paste
 
         public event _DCell2000Events_SelChangedEventHandler SelChanged;
@@ -59,11 +59,11 @@ namespace AxCELL50Lib_ECELL
         /// <summary>The licence login of the control: the stand-in takes any values.</summary>
         public int Login(string username, string serverdns, string productid, string password) { return 1; }
 
-        CellSheet Sh(int sheet) { return book.Sheets[sheet]; }
-        CellData W(int col, int row, int sheet) { modified = true; Invalidate(); return Sh(sheet).At(col, row); }
+        CellBook.Sheet Sh(int sheet) { return book.Sheets[sheet]; }
+        CellBook.Item W(int col, int row, int sheet) { modified = true; Invalidate(); return Sh(sheet).At(col, row); }
         string A(int col, int row, int sheet, string key)
         {
-            CellData c = Sh(sheet).Get(col, row);
+            CellBook.Item c = Sh(sheet).Get(col, row);
             string v;
             return c != null && c.Attr.TryGetValue(key, out v) ? v : null;
         }
@@ -73,15 +73,15 @@ namespace AxCELL50Lib_ECELL
         void SetFlag(int sheet, string key, int value) { Sh(sheet).Flags[key] = value; Invalidate(); }
 
         // ---- values ----
-        public void S(int col, int row, int sheet, string str) { CellData c = W(col, row, sheet); c.Text = str; c.Num = null; }
+        public void S(int col, int row, int sheet, string str) { CellBook.Item c = W(col, row, sheet); c.Text = str; c.Num = null; }
         public void SetCellString(int col, int row, int sheet, string strValue) { S(col, row, sheet, strValue); }
-        public void D(int col, int row, int sheet, double value) { CellData c = W(col, row, sheet); c.Num = value; c.Text = null; }
+        public void D(int col, int row, int sheet, double value) { CellBook.Item c = W(col, row, sheet); c.Num = value; c.Text = null; }
         public void SetCellDouble(int col, int row, int sheet, double dblValue) { D(col, row, sheet, dblValue); }
 
         /// <summary>The text as shown: numbers with the cell's decimal places when set.</summary>
         public string GetCellString(int col, int row, int sheet)
         {
-            CellData c = Sh(sheet).Get(col, row);
+            CellBook.Item c = Sh(sheet).Get(col, row);
             if (c == null) return "";
             if (c.Num.HasValue)
                 return A(col, row, sheet, "digital") == null ? c.Num.Value.ToString(CultureInfo.InvariantCulture) : c.Num.Value.ToString("F" + AI(col, row, sheet, "digital"), CultureInfo.InvariantCulture);
@@ -91,13 +91,13 @@ namespace AxCELL50Lib_ECELL
         /// <summary>The value as entered.</summary>
         public string GetCellString2(int col, int row, int sheet)
         {
-            CellData c = Sh(sheet).Get(col, row);
+            CellBook.Item c = Sh(sheet).Get(col, row);
             return c == null ? "" : c.Num.HasValue ? c.Num.Value.ToString(CultureInfo.InvariantCulture) : c.Text ?? "";
         }
 
         public double GetCellDouble(int col, int row, int sheet)
         {
-            CellData c = Sh(sheet).Get(col, row);
+            CellBook.Item c = Sh(sheet).Get(col, row);
             double d;
             if (c == null) return 0;
             return c.Num ?? (double.TryParse(c.Text, NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : 0);
@@ -105,7 +105,7 @@ namespace AxCELL50Lib_ECELL
 
         public double GetCellDouble2(int col, int row, int sheet) { return GetCellDouble(col, row, sheet); }
         public void SetCellNote(int col, int row, int sheet, string note) { W(col, row, sheet).Note = note; }
-        public string GetCellNote(int col, int row, int sheet) { CellData c = Sh(sheet).Get(col, row); return c == null ? "" : c.Note ?? ""; }
+        public string GetCellNote(int col, int row, int sheet) { CellBook.Item c = Sh(sheet).Get(col, row); return c == null ? "" : c.Note ?? ""; }
 
         /// <summary>Formulas are kept as text; the stand-in does not evaluate them.</summary>
         public int SetFormula(int col, int row, int sheet, string text) { W(col, row, sheet).Formula = text; return 1; }
@@ -181,9 +181,9 @@ namespace AxCELL50Lib_ECELL
         public void InsertRow(int startrow, int count, int sheetindex)
         {
             InsertCleanRow(startrow, count, sheetindex);
-            CellSheet s = Sh(sheetindex);
+            CellBook.Sheet s = Sh(sheetindex);
             if (startrow < 2) return;
-            foreach (KeyValuePair<long, CellData> kv in s.Cells.Where(kv => (int)(uint)kv.Key == startrow - 1).ToList())
+            foreach (KeyValuePair<long, CellBook.Item> kv in s.Cells.Where(kv => (int)(uint)kv.Key == startrow - 1).ToList())
                 for (int r = startrow; r < startrow + count; r++)
                     s.At((int)(kv.Key >> 32), r).Attr = new Dictionary<string, string>(kv.Value.Attr);
         }
@@ -271,13 +271,13 @@ namespace AxCELL50Lib_ECELL
         {
             int c1 = 0, r1 = 0, c2 = 0, r2 = 0;
             GetSelectRange(ref c1, ref r1, ref c2, ref r2);
-            CellSheet s = Sh(curSheet);
+            CellBook.Sheet s = Sh(curSheet);
             for (int c = c1; c <= c2; c++)
                 for (int r = r1; r <= r2; r++)
                 {
-                    CellData d = s.Get(c, r);
+                    CellBook.Item d = s.Get(c, r);
                     if (d == null) continue;
-                    if (option == 32) s.Cells.Remove(CellSheet.Key(c, r));
+                    if (option == 32) s.Cells.Remove(CellBook.Sheet.Key(c, r));
                     else if (option == 1) { d.Text = null; d.Num = null; }
                     else if (option == 2) d.Formula = d.Formula2 = null;
                     else if (option == 1000) d.Note = null;
@@ -292,7 +292,7 @@ namespace AxCELL50Lib_ECELL
         void Copy(int col1, int row1, int col2, int row2)
         {
             clip = Sh(curSheet).Cells.Where(kv => { int c = (int)(kv.Key >> 32), r = (int)(uint)kv.Key; return c >= col1 && c <= col2 && r >= row1 && r <= row2; })
-                .Select(kv => new KeyValuePair<long, CellData>(CellSheet.Key((int)(kv.Key >> 32) - col1, (int)(uint)kv.Key - row1), kv.Value.Clone())).ToList();
+                .Select(kv => new KeyValuePair<long, CellBook.Item>(CellBook.Sheet.Key((int)(kv.Key >> 32) - col1, (int)(uint)kv.Key - row1), kv.Value.Clone())).ToList();
         }
 
         public void Paste(int col, int row, int type, int samesize, int skipblank) { mfPaste(col, row, curSheet, type, skipblank); }
@@ -303,21 +303,21 @@ namespace AxCELL50Lib_ECELL
             if (clip == null) return;
             if (cutFrom != null)
             {
-                CellSheet src = Sh(cutFrom[0]);
+                CellBook.Sheet src = Sh(cutFrom[0]);
                 foreach (long k in src.Cells.Keys.Where(k => { int c = (int)(k >> 32), r = (int)(uint)k; return c >= cutFrom[1] && c <= cutFrom[3] && r >= cutFrom[2] && r <= cutFrom[4]; }).ToList())
                     src.Cells.Remove(k);
                 cutFrom = null;
             }
-            foreach (KeyValuePair<long, CellData> kv in clip)
+            foreach (KeyValuePair<long, CellBook.Item> kv in clip)
                 if (skipblank == 0 || kv.Value.Text != null || kv.Value.Num != null)
-                    Sh(sheet).Cells[CellSheet.Key(col + (int)(kv.Key >> 32), row + (int)(uint)kv.Key)] = kv.Value.Clone();
+                    Sh(sheet).Cells[CellBook.Sheet.Key(col + (int)(kv.Key >> 32), row + (int)(uint)kv.Key)] = kv.Value.Clone();
             Changed();
         }
 
         // ---- variables ----
-        public bool DefineCellVar(string name, int col, int row, int sheet) { return book.DefineVar(new CellVar { Name = name, Type = 2, Sheet = sheet, C1 = col, R1 = row, C2 = col, R2 = row }); }
-        public bool DefineAreaVar(string name, int col1, int row1, int col2, int row2, int sheet) { return book.DefineVar(new CellVar { Name = name, Type = 3, Sheet = sheet, C1 = col1, R1 = row1, C2 = col2, R2 = row2 }); }
-        public bool DefineStringVar(string name, string @string) { return book.DefineVar(new CellVar { Name = name, Type = 1, Str = @string }); }
+        public bool DefineCellVar(string name, int col, int row, int sheet) { return book.DefineVar(new CellBook.Var { Name = name, Type = 2, Sheet = sheet, C1 = col, R1 = row, C2 = col, R2 = row }); }
+        public bool DefineAreaVar(string name, int col1, int row1, int col2, int row2, int sheet) { return book.DefineVar(new CellBook.Var { Name = name, Type = 3, Sheet = sheet, C1 = col1, R1 = row1, C2 = col2, R2 = row2 }); }
+        public bool DefineStringVar(string name, string @string) { return book.DefineVar(new CellBook.Var { Name = name, Type = 1, Str = @string }); }
         public int GetVarCount() { return book.Vars.Count; }
 
         public bool EnumVar(int index, ref string name, ref int type)
@@ -329,7 +329,7 @@ namespace AxCELL50Lib_ECELL
 
         public bool GetCellVar(string name, ref int col, ref int row, ref int sheet)
         {
-            CellVar v = book.FindVar(name, 2);
+            CellBook.Var v = book.FindVar(name, 2);
             if (v == null) return false;
             col = v.C1; row = v.R1; sheet = v.Sheet;
             return true;
@@ -337,7 +337,7 @@ namespace AxCELL50Lib_ECELL
 
         public bool GetAreaVar(string name, ref int col1, ref int row1, ref int col2, ref int row2, ref int sheet)
         {
-            CellVar v = book.FindVar(name, 3);
+            CellBook.Var v = book.FindVar(name, 3);
             if (v == null) return false;
             col1 = v.C1; row1 = v.R1; col2 = v.C2; row2 = v.R2; sheet = v.Sheet;
             return true;
@@ -382,7 +382,7 @@ namespace AxCELL50Lib_ECELL
         public void ChangeFormulaName(string oldname, string newname)
         {
             Regex re = new Regex(@"\b" + Regex.Escape(oldname) + @"(?=\s*\()");
-            foreach (CellData c in book.Sheets.SelectMany(s => s.Cells.Values))
+            foreach (CellBook.Item c in book.Sheets.SelectMany(s => s.Cells.Values))
             {
                 if (c.Formula != null) c.Formula = re.Replace(c.Formula, newname);
                 if (c.Formula2 != null) c.Formula2 = re.Replace(c.Formula2, newname);

@@ -10,76 +10,77 @@ using System.Text;
 
 namespace AxCELL50Lib_ECELL
 {
-    /// <summary>One cell: its value (text or number), formulas, note and format attributes.</summary>
-    public class CellData
-    {
-        public string Text;
-        public double? Num;
-        public string Formula, Formula2, Note;
-        public Dictionary<string, string> Attr = new Dictionary<string, string>();
-
-        public CellData Clone()
-        {
-            CellData c = (CellData)MemberwiseClone();
-            c.Attr = new Dictionary<string, string>(Attr);
-            return c;
-        }
-    }
-
-    /// <summary>A named variable: 1 string, 2 cell, 3 area (the types EnumVar reports).</summary>
-    public class CellVar
-    {
-        public string Name, Str;
-        public int Type, Sheet, C1, R1, C2, R2;
-    }
-
-    /// <summary>One sheet. Row 0 and column 0 are the label row and column.</summary>
-    public class CellSheet
-    {
-        public int Cols = 10, Rows = 20;
-        public Dictionary<long, CellData> Cells = new Dictionary<long, CellData>();
-        public Dictionary<int, int> ColWidth = new Dictionary<int, int>(), RowHeight = new Dictionary<int, int>();
-        public HashSet<int> Hidden = new HashSet<int>();
-        public List<int[]> Merges = new List<int[]>();   // c1, r1, c2, r2
-        public Dictionary<string, int> Flags = new Dictionary<string, int>();
-
-        public static long Key(int col, int row) { return ((long)col << 32) | (uint)row; }
-
-        public CellData Get(int col, int row)
-        {
-            CellData c;
-            Cells.TryGetValue(Key(col, row), out c);
-            return c;
-        }
-
-        public CellData At(int col, int row)
-        {
-            long k = Key(col, row);
-            CellData c;
-            if (!Cells.TryGetValue(k, out c)) Cells[k] = c = new CellData();
-            return c;
-        }
-
-        public int[] MergeAt(int col, int row)
-        {
-            return Merges.FirstOrDefault(m => col >= m[0] && col <= m[2] && row >= m[1] && row <= m[3]);
-        }
-    }
-
     /// <summary>The document: sheets, variables and user functions, with the buffer format.</summary>
     public class CellBook
     {
         const string Magic = "CELLSTUB1";
-        public List<CellSheet> Sheets = new List<CellSheet> { new CellSheet() };
-        public List<CellVar> Vars = new List<CellVar>();
+
+        /// <summary>One cell: its value (text or number), formulas, note and format attributes.</summary>
+        public class Item
+        {
+            public string Text;
+            public double? Num;
+            public string Formula, Formula2, Note;
+            public Dictionary<string, string> Attr = new Dictionary<string, string>();
+
+            public Item Clone()
+            {
+                Item c = (Item)MemberwiseClone();
+                c.Attr = new Dictionary<string, string>(Attr);
+                return c;
+            }
+        }
+
+        /// <summary>A named variable: 1 string, 2 cell, 3 area (the types EnumVar reports).</summary>
+        public class Var
+        {
+            public string Name, Str;
+            public int Type, Sheet, C1, R1, C2, R2;
+        }
+
+        /// <summary>One sheet. Row 0 and column 0 are the label row and column.</summary>
+        public class Sheet
+        {
+            public int Cols = 10, Rows = 20;
+            public Dictionary<long, Item> Cells = new Dictionary<long, Item>();
+            public Dictionary<int, int> ColWidth = new Dictionary<int, int>(), RowHeight = new Dictionary<int, int>();
+            public HashSet<int> Hidden = new HashSet<int>();
+            public List<int[]> Merges = new List<int[]>();   // c1, r1, c2, r2
+            public Dictionary<string, int> Flags = new Dictionary<string, int>();
+
+            public static long Key(int col, int row) { return ((long)col << 32) | (uint)row; }
+
+            public Item Get(int col, int row)
+            {
+                Item c;
+                Cells.TryGetValue(Key(col, row), out c);
+                return c;
+            }
+
+            public Item At(int col, int row)
+            {
+                long k = Key(col, row);
+                Item c;
+                if (!Cells.TryGetValue(k, out c)) Cells[k] = c = new Item();
+                return c;
+            }
+
+            public int[] MergeAt(int col, int row)
+            {
+                return Merges.FirstOrDefault(m => col >= m[0] && col <= m[2] && row >= m[1] && row <= m[3]);
+            }
+        }
+
+        public List<Sheet> Sheets = new List<Sheet> { new Sheet() };
+        public List<Var> Vars = new List<Var>();
         public Dictionary<string, string> Functions = new Dictionary<string, string>();   // name -> category
 
-        public CellVar FindVar(string name, int type)
+        public Var FindVar(string name, int type)
         {
             return Vars.FirstOrDefault(v => v.Name == name && (type == 0 || v.Type == type));
         }
 
-        public bool DefineVar(CellVar v)
+        public bool DefineVar(Var v)
         {
             Vars.RemoveAll(o => o.Name == v.Name);
             Vars.Add(v);
@@ -90,15 +91,15 @@ namespace AxCELL50Lib_ECELL
         /// sizes, merges and variables of that sheet the way a spreadsheet moves references.</summary>
         public void Shift(int sheet, bool rows, int at, int n)
         {
-            CellSheet s = Sheets[sheet];
+            Sheet s = Sheets[sheet];
             int d = -n;
-            Dictionary<long, CellData> cells = new Dictionary<long, CellData>();
-            foreach (KeyValuePair<long, CellData> kv in s.Cells)
+            Dictionary<long, Item> cells = new Dictionary<long, Item>();
+            foreach (KeyValuePair<long, Item> kv in s.Cells)
             {
                 int c = (int)(kv.Key >> 32), r = (int)(uint)kv.Key, v = rows ? r : c;
                 if (n < 0 && v >= at && v < at + d) continue;
                 if (v >= at) v += n;
-                cells[rows ? CellSheet.Key(c, v) : CellSheet.Key(v, r)] = kv.Value;
+                cells[rows ? Sheet.Key(c, v) : Sheet.Key(v, r)] = kv.Value;
             }
             s.Cells = cells;
             Dictionary<int, int> sizes = rows ? s.RowHeight : s.ColWidth, moved = new Dictionary<int, int>();
@@ -112,7 +113,7 @@ namespace AxCELL50Lib_ECELL
             if (rows) s.Rows += n; else s.Cols += n;
         }
 
-        static bool AdjustVar(CellVar v, bool rows, int at, int n)
+        static bool AdjustVar(Var v, bool rows, int at, int n)
         {
             int[] m = v.Type == 2 ? new[] { v.C1, v.R1, v.C1, v.R1 } : new[] { v.C1, v.R1, v.C2, v.R2 };
             if (!Adjust(m, rows ? 1 : 0, at, n)) return false;
@@ -145,7 +146,7 @@ namespace AxCELL50Lib_ECELL
             BinaryWriter w = new BinaryWriter(ms, Encoding.UTF8);
             w.Write(Magic);
             w.Write(Sheets.Count);
-            foreach (CellSheet s in Sheets)
+            foreach (Sheet s in Sheets)
             {
                 w.Write(s.Cols); w.Write(s.Rows);
                 WriteMap(w, s.ColWidth); WriteMap(w, s.RowHeight);
@@ -153,9 +154,9 @@ namespace AxCELL50Lib_ECELL
                 w.Write(s.Merges.Count); foreach (int[] m in s.Merges) foreach (int x in m) w.Write(x);
                 w.Write(s.Flags.Count); foreach (KeyValuePair<string, int> f in s.Flags) { w.Write(f.Key); w.Write(f.Value); }
                 w.Write(s.Cells.Count);
-                foreach (KeyValuePair<long, CellData> kv in s.Cells)
+                foreach (KeyValuePair<long, Item> kv in s.Cells)
                 {
-                    CellData c = kv.Value;
+                    Item c = kv.Value;
                     w.Write(kv.Key);
                     Str(w, c.Text); w.Write(c.Num.HasValue); w.Write(c.Num ?? 0);
                     Str(w, c.Formula); Str(w, c.Formula2); Str(w, c.Note);
@@ -163,7 +164,7 @@ namespace AxCELL50Lib_ECELL
                 }
             }
             w.Write(Vars.Count);
-            foreach (CellVar v in Vars)
+            foreach (Var v in Vars)
             {
                 w.Write(v.Name); Str(w, v.Str);
                 w.Write(v.Type); w.Write(v.Sheet); w.Write(v.C1); w.Write(v.R1); w.Write(v.C2); w.Write(v.R2);
@@ -182,7 +183,7 @@ namespace AxCELL50Lib_ECELL
             b.Sheets.Clear();
             for (int n = r.ReadInt32(); n > 0; n--)
             {
-                CellSheet s = new CellSheet { Cols = r.ReadInt32(), Rows = r.ReadInt32() };
+                Sheet s = new Sheet { Cols = r.ReadInt32(), Rows = r.ReadInt32() };
                 s.ColWidth = ReadMap(r); s.RowHeight = ReadMap(r);
                 for (int i = r.ReadInt32(); i > 0; i--) s.Hidden.Add(r.ReadInt32());
                 for (int i = r.ReadInt32(); i > 0; i--) s.Merges.Add(new[] { r.ReadInt32(), r.ReadInt32(), r.ReadInt32(), r.ReadInt32() });
@@ -190,7 +191,7 @@ namespace AxCELL50Lib_ECELL
                 for (int i = r.ReadInt32(); i > 0; i--)
                 {
                     long k = r.ReadInt64();
-                    CellData c = new CellData { Text = Str(r) };
+                    Item c = new Item { Text = Str(r) };
                     bool hasNum = r.ReadBoolean(); double num = r.ReadDouble();
                     if (hasNum) c.Num = num;
                     c.Formula = Str(r); c.Formula2 = Str(r); c.Note = Str(r);
@@ -200,7 +201,7 @@ namespace AxCELL50Lib_ECELL
                 b.Sheets.Add(s);
             }
             for (int n = r.ReadInt32(); n > 0; n--)
-                b.Vars.Add(new CellVar { Name = r.ReadString(), Str = Str(r), Type = r.ReadInt32(), Sheet = r.ReadInt32(), C1 = r.ReadInt32(), R1 = r.ReadInt32(), C2 = r.ReadInt32(), R2 = r.ReadInt32() });
+                b.Vars.Add(new Var { Name = r.ReadString(), Str = Str(r), Type = r.ReadInt32(), Sheet = r.ReadInt32(), C1 = r.ReadInt32(), R1 = r.ReadInt32(), C2 = r.ReadInt32(), R2 = r.ReadInt32() });
             return b;
         }
 
