@@ -42,6 +42,13 @@ namespace Common.Tests
         public void Remove(IEnumerable<Node> data) { Write("Remove", data); }
     }
 
+    // Stores an entry as a link row, as a person's posts are stored as person-post rows.
+    class LinkConvertor : IConvertor<Node, Node>
+    {
+        public Node Convert(Node data) { return new Node { Name = "link-" + data.Name }; }
+        public IList<Node> Convert(IList<Node> datalist) { return datalist.Select(Convert).ToList(); }
+    }
+
     public class TreeTests
     {
         static IEnumerable<string> Names(IComponent<Node> tree) { return tree.ToList().Select(n => n.Name); }
@@ -81,6 +88,27 @@ namespace Common.Tests
 
             Assert.Equal(new[] { "Add:人事部,招聘组", "Update:财务中心", "Remove:招聘组,人事部" }, cmd.Log);
             Assert.Equal(new[] { "公司", "财务中心", "出纳组" }, Names(tree));
+        }
+
+        [Fact]
+        public void EntryListWritesBackWhatChanged()
+        {
+            Recorder cmd = new Recorder();
+            Node a = Node.Of("张三"), b = Node.Of("李四"), c = Node.Of("王五");
+            IEntryList<Node> persons = EntryList<Node>.Parse(new[] { a, b }, cmd, false);
+            persons.Add(c);
+            persons.Remove(a);
+            b.DataState = DataState.Modify;
+            persons.Update();
+            persons.ReplaceWith(new[] { c }, false);
+            persons.Update();
+            Assert.Equal(new[] { "Remove:张三", "Add:王五", "Update:李四", "Remove:李四" }, cmd.Log);
+
+            Recorder links = new Recorder();
+            IEntryList<Node> posts = EntryList<Node, Node>.Parse(new[] { a }, links, new LinkConvertor());
+            posts.Add(b);
+            posts.Update();
+            Assert.Equal(new[] { "Add:link-李四" }, links.Log);
         }
     }
 }
