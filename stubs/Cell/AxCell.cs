@@ -198,7 +198,7 @@ namespace AxCELL50Lib_ECELL
         public void SetColWidth(int type, int w, int col, int sheet) { Sh(sheet).ColWidth[col] = w; Changed(); }
         public int GetColWidth(int type, int col, int sheet) { int w; return Sh(sheet).ColWidth.TryGetValue(col, out w) ? w : DefaultColWidth; }
         public void SetRowHeight(int type, int h, int row, int sheet) { Sh(sheet).RowHeight[row] = h; Changed(); }
-        public int GetRowHeight(int row, int sheet) { int h; return Sh(sheet).Hidden.Contains(row) ? 0 : Sh(sheet).RowHeight.TryGetValue(row, out h) ? h : DefaultRowHeight; }
+        int GetRowHeight(int row, int sheet) { int h; return Sh(sheet).Hidden.Contains(row) ? 0 : Sh(sheet).RowHeight.TryGetValue(row, out h) ? h : DefaultRowHeight; }
 
         /// <summary>The height the row's tallest text needs.</summary>
         public int GetRowBestHeight(int row)
