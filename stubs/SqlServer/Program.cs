@@ -80,7 +80,7 @@ namespace SqlServerStandIn
         NpgsqlConnection pg; string db; int spid; long txId;
         bool keyInfo, fmtOnly;
 
-        public Session(TcpClient c) { tcp = c; ns = c.GetStream(); w = new BinaryWriter(ob); }
+        public Session(TcpClient c) { tcp = c; c.NoDelay = true; ns = c.GetStream(); w = new BinaryWriter(ob); }
 
         public void Run()
         {

@@ -214,7 +214,7 @@ namespace SqlServerStandIn
                     }
                     continue;
                 }
-                if (!Keywords.Contains(x.T.ToLower()) && !Types.ContainsKey(x.T)) t[i] = cat.Bare(x.T);
+                if (!Keywords.Contains(x.T.ToLower())) t[i] = cat.Bare(x.T);
             }
             for (int i = 0; i < t.Count; i++)
                 if (t[i].K == K.Id)
