@@ -40,6 +40,40 @@ namespace PELRILOR.Model
        [EnumMember]       
        图片=14,
        [EnumMember]       
-       附件=15
+       附件=15,
+       General = 常规,
+       Text = 文本,
+       BarCode = 条形码框,
+       Numeric = 数字,
+       Currency = 货币,
+       Percent = 百分比,
+       SciNotation = 科学计数,
+       Scientific = 科学计数,
+       ShortDate = 短日期,
+       Date = 短日期,
+       LongDate = 长日期,
+       Time = 时间,
+       Radio = 单选框,
+       Check = 检查框,
+       Drop = 下拉框,
+       AutoNumber = 自动编号,
+       Picture = 图片,
+       Attach = 附件,
+       [EnumMember]
+       Null = -1,
+       [EnumMember]
+       Char = 16,
+       [EnumMember]
+       Label = 17,
+       [EnumMember]
+       BLOB = 18,
+       [EnumMember]
+       File = 19,
+       [EnumMember]
+       EvalPictrue = 20,
+       [EnumMember]
+       Decimal = 21,
+       [EnumMember]
+       DateTime = 22
     }
 }

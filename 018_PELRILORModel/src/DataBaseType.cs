@@ -27,6 +27,13 @@ namespace PELRILOR.Model
         /// Sybase数据库
         /// </summary>
         [EnumMember]
-        Sybase = 3
+        Sybase = 3,
+        SqlServer = MSSQL,
+        SQLSERVER = MSSQL,
+        MsSql2005 = MSSQL,
+        [EnumMember]
+        OleDb = 4,
+        [EnumMember]
+        SQLLite = 5
     }
 }

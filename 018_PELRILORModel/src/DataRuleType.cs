@@ -17,6 +17,9 @@ namespace PELRILOR.Model
         [EnumMember]
         BusinessRule = 1,
         [EnumMember]
-        CustomRule = 2
+        CustomRule = 2,
+        FIXEDDATA = FixedRule,
+        QUERY = BusinessRule,
+        CUSTOM = CustomRule
     }
 }

@@ -14,6 +14,8 @@ namespace PELRILOR.Model
         [EnumMember]
         OneListToTree = 0,
         [EnumMember]
-        TreeToOneList = 1
+        TreeToOneList = 1,
+        Tree = OneListToTree,
+        List = TreeToOneList
     }
 }

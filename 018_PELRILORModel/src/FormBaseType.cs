@@ -27,8 +27,26 @@ namespace PELRILOR.Model
         [EnumMember]
         GeneralReport = 21,
         [EnumMember]
-        ComplexReport = 22
+        ComplexReport = 22,
         #endregion
-
+        BD_Form = BaseData,
+        BD_TreeForm = TreeBaseData,
+        BD_MachForm = SubjectBaseData,
+        [EnumMember]
+        Enterprise = 31,
+        [EnumMember]
+        NormalList = 32,
+        [EnumMember]
+        clsdjbmxxb = 41,
+        [EnumMember]
+        clsdjfbxxb = 42,
+        [EnumMember]
+        clsdjzbxxb = 43,
+        [EnumMember]
+        ddsjb = 44,
+        [EnumMember]
+        scxdyb = 45,
+        [EnumMember]
+        szsjzdzb = 46
     }
 }
