@@ -47,7 +47,7 @@ namespace PELRILOR.SysManager.Model
 
         protected void SendPropertyChanged(string propertyName)
         {
-            this._dbstate = this._dbstate | DataState.Modified;
+            this._dbstate = this._dbstate | DataState.Modify;
             if (this.PropertyChanged != null)
                 this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
