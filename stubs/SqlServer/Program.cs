@@ -266,6 +266,7 @@ namespace SqlServerStandIn
             }
             catch (Exception e) when (!(e is IOException) && pg.State == ConnectionState.Open)
             {
+                if (Program.Log) Console.Error.WriteLine(e);
                 Error(50000, "The SQL Server stand-in could not run the statement: " + e.Message + " (statement: " + stmt + ")");
             }
             Done(0xFF, 2, 0, 0);
@@ -281,6 +282,15 @@ namespace SqlServerStandIn
             var words = st.Where(x => x.K != K.Sp).ToList();
             if (words[0].Is("use") || words[0].Is("set") && words.Count > 1 && words[1].K == K.Word && !words[1].Is("transaction"))
             { Done(0xFF, 1, 0, 0); return; }
+            if (words[0].Is("if"))
+            {   // the condition is asked of PostgreSQL, then the chosen branch runs
+                var (cond, then, els, rest) = TSql.If(st);
+                var q = TSql.Lex("SELECT CASE WHEN "); q.AddRange(cond); q.AddRange(TSql.Lex(" THEN 1 ELSE 0 END"));
+                bool yes;
+                using (var c = Command(TSql.Rewrite(q, Catalogs[db]), ps)) yes = Convert.ToInt32(c.ExecuteScalar()) == 1;
+                foreach (var s in TSql.Split(yes ? then : els).Concat(TSql.Split(rest))) Statement(s, ps, rpc);
+                return;
+            }
             if (words[0].Is("kill"))
                 text = "SELECT pg_terminate_backend(" + int.Parse(words[1].T) + ") WHERE " + words[1].T + " <> pg_backend_pid()";
             else if ((m = Disk.Match(text)).Success) { Dump(m, ps); Done(0xFF, 1, 0, 0); return; }

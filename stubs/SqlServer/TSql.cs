@@ -102,29 +102,61 @@ namespace SqlServerStandIn
             "select insert update delete create alter drop begin commit rollback set use kill backup restore exec execute go truncate declare print if".Split(' '));
 
         // Splits a batch at ';', at GO and at a line that starts a new statement at the top level.
+        // Splits a batch at ';', at GO and at a line that starts a new statement at the top level (not inside BEGIN...END
+        // or CASE...END, nor the statement of an IF or ELSE).
         public static List<List<Tok>> Split(List<Tok> t)
         {
-            var all = new List<List<Tok>>(); var cur = new List<Tok>(); int depth = 0;
+            var all = new List<List<Tok>>(); var cur = new List<Tok>(); int depth = 0, block = 0, starters = 0;
             Func<List<Tok>, Tok> first = l => l.FirstOrDefault(x => x.K != K.Sp);
             for (int i = 0; i < t.Count; i++)
             {
                 var x = t[i];
                 if (x.K == K.Op && x.T == "(") depth++;
                 if (x.K == K.Op && x.T == ")") depth--;
-                if (depth == 0 && x.K == K.Op && x.T == ";") { all.Add(cur); cur = new List<Tok>(); continue; }
-                if (depth == 0 && x.K == K.Word && Starters.Contains(x.T.ToLower()) && first(cur) != null && (i == 0 || t[i - 1].K == K.Sp && t[i - 1].T.Contains("\n")))
+                bool start = depth == 0 && block == 0 && x.K == K.Word && Starters.Contains(x.T.ToLower());
+                if (depth == 0 && block == 0 && x.K == K.Op && x.T == ";") { all.Add(cur); cur = new List<Tok>(); starters = 0; continue; }
+                if (start && first(cur) != null && (i == 0 || t[i - 1].K == K.Sp && t[i - 1].T.Contains("\n")))
                 {
                     var f = first(cur); var prev = cur.LastOrDefault(y => y.K != K.Sp);
-                    bool keep = prev != null && (prev.Is("union") || prev.Is("all") || prev.Is("except") || prev.Is("as"))
+                    bool keep = prev != null && (prev.Is("union") || prev.Is("all") || prev.Is("except") || prev.Is("as") || prev.Is("else"))
+                        || f.Is("if") && starters == 0
                         || x.Is("select") && f.Is("insert") && !cur.Any(y => y.Is("values"))
                         || x.Is("set") && f.Is("update") && !cur.Any(y => y.Is("set"));
-                    if (!keep) { all.Add(cur); cur = new List<Tok>(); }
+                    if (!keep) { all.Add(cur); cur = new List<Tok>(); starters = 0; }
                 }
                 if (x.Is("go") && first(cur) == null) continue;
+                if (start && first(cur) != null) starters++;
+                if (Block(t, i)) block++; else if (x.Is("end") && block > 0) block--;
                 cur.Add(x);
             }
             all.Add(cur);
             return all.Where(l => first(l) != null).ToList();
+        }
+
+        static bool Block(List<Tok> t, int i) => t[i].Is("case") || t[i].Is("begin") && !(Next(t, i) < t.Count && (t[Next(t, i)].Is("tran") || t[Next(t, i)].Is("transaction")));
+
+        // IF cond stmt|BEGIN...END [ELSE stmt|BEGIN...END] rest → its parts.
+        public static (List<Tok> cond, List<Tok> then, List<Tok> els, List<Tok> rest) If(List<Tok> t)
+        {
+            int k = Next(t, -1) + 1, s = k;
+            for (int d = 0; k < t.Count && !(d == 0 && t[k].K == K.Word && Starters.Contains(t[k].T.ToLower())); k++)
+                d += OpAt(t, k, "(") ? 1 : OpAt(t, k, ")") ? -1 : 0;
+            var cond = t.GetRange(s, k - s);
+            List<Tok> Branch()
+            {
+                int b = k;
+                if (k < t.Count && Block(t, k))
+                {
+                    for (int n = 0; k < t.Count; k++) { if (Block(t, k)) n++; else if (t[k].Is("end") && --n == 0) break; }
+                    return t.GetRange(b + 1, Math.Min(k++, t.Count) - b - 1);
+                }
+                for (int n = 0; k < t.Count && !(n == 0 && t[k].Is("else")); k++) n += Block(t, k) ? 1 : t[k].Is("end") ? -1 : 0;
+                return t.GetRange(b, k - b);
+            }
+            var then = Branch(); var els = new List<Tok>();
+            k = Next(t, k - 1);
+            if (k < t.Count && t[k].Is("else")) { k = Next(t, k); els = Branch(); }
+            return (cond, then, els, t.GetRange(Math.Min(k, t.Count), t.Count - Math.Min(k, t.Count)));
         }
 
         public static string Text(IEnumerable<Tok> t) => string.Concat(t.Select(x => x.ToString()));
@@ -158,6 +190,7 @@ namespace SqlServerStandIn
         {
             var t = new List<Tok>(st);
             bool ddl = t.First(x => x.K != K.Sp).Is("create") || t.First(x => x.K != K.Sp).Is("alter");
+            var aliases = t.Where((x, i) => x.K == K.Word && Prev(t, i) >= 0 && t[Prev(t, i)].Is("as") && !Types.ContainsKey(x.T) && !Keywords.Contains(x.T.ToLower())).Select(x => x.T).ToList();
             for (int i = 0; i < t.Count; i++)
             {
                 var x = t[i]; int n = Next(t, i);
@@ -214,7 +247,10 @@ namespace SqlServerStandIn
                     }
                     continue;
                 }
-                if (!Keywords.Contains(x.T.ToLower())) t[i] = cat.Bare(x.T);
+                if (Keywords.Contains(x.T.ToLower())) continue;
+                t[i] = cat.Bare(x.T);  // an alias keeps the case written after AS
+                var alias = t[i].K == K.Word && (p >= 0 && t[p].Is("as") || t.Take(i).Any(y => y.Is("order"))) ? aliases.FirstOrDefault(a => a.Equals(x.T, StringComparison.OrdinalIgnoreCase)) : null;
+                if (alias != null) t[i] = new Tok(K.Id, alias);
             }
             for (int i = 0; i < t.Count; i++)
                 if (t[i].K == K.Id)
