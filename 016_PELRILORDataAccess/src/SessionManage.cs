@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using NHibernate;
 using NHibernate.Cfg;
+using Configuration = NHibernate.Cfg.Configuration;
 
 namespace PELRILOR.DataAccess
 {

@@ -1,6 +1,7 @@
 using System;
 using NHibernate;
 using NHibernate.Cfg;
+using Configuration = NHibernate.Cfg.Configuration;
 using System.Configuration;
 
 namespace PELRILOR.DataAccess
