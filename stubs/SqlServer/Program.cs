@@ -78,7 +78,7 @@ namespace SqlServerStandIn
         readonly TcpClient tcp; readonly NetworkStream ns;
         readonly MemoryStream ob = new MemoryStream(); readonly BinaryWriter w;
         NpgsqlConnection pg; string db; int spid; long txId;
-        bool keyInfo, fmtOnly;
+        bool keyInfo, fmtOnly, tx;
 
         public Session(TcpClient c) { tcp = c; c.NoDelay = true; ns = c.GetStream(); w = new BinaryWriter(ob); }
 
@@ -206,7 +206,7 @@ namespace SqlServerStandIn
             else if (type == 8) { r.U8(); int n = r.More ? r.U8() : 0; sql = n > 0 ? "ROLLBACK TO SAVEPOINT \"" + r.Str(n) + "\"" : "ROLLBACK"; }
             else if (type == 9) { int n = r.U8(); sql = "SAVEPOINT \"" + r.Str(n) + "\""; }
             else { Error(50000, "Unsupported transaction request " + type); Done(0xFD, 2, 0, 0); return; }
-            try { using (var c = new NpgsqlCommand(sql, pg)) c.ExecuteNonQuery(); }
+            try { Run(sql); tx = type == 5 || tx && type != 7 && !(type == 8 && !sql.Contains("SAVEPOINT")); }
             catch (Exception e) { Error(50000, e.Message); Done(0xFD, 2, 0, 0); return; }
             if (type == 5) EnvB(8, id, new byte[0]);
             if (type == 7) EnvB(9, new byte[0], id);
@@ -327,7 +327,10 @@ namespace SqlServerStandIn
                 if (!rows) Done(rpc ? 0xFF : 0xFD, r.RecordsAffected >= 0 ? 0x11 : 1, 0xC3, Math.Max(r.RecordsAffected, 0));
             }
             if (words[0].Is("create") || words[0].Is("alter") || words[0].Is("drop")) LoadCatalog();
+            if (words[0].Is("begin") || words[0].Is("commit") || words[0].Is("rollback")) tx = words[0].Is("begin");
         }
+
+        void Run(string sql) { using (var c = new NpgsqlCommand(sql, pg)) c.ExecuteNonQuery(); }
 
         NpgsqlCommand Command(string sql, List<Param> ps)
         {
@@ -371,11 +374,16 @@ namespace SqlServerStandIn
             bool outs = modes.Any(x => x == "o" || x == "b"), table = set || modes.Contains("t");
             string sql = "SELECT * FROM \"" + pname + "\"(" + string.Join(", ", parts) + ")";
             if (Program.Log) Console.Error.WriteLine("  PG " + sql);
-            int status = 0;
+            int status = 0; var cursors = new List<string>();
+            bool own = ret == "refcursor" && !tx; // cursors live until the end of the transaction
+            if (own) Run("BEGIN");
+            try
+            {
             using (var c = Command(sql, ps))
             using (var r = c.ExecuteReader(fmtOnly ? CommandBehavior.SchemaOnly : CommandBehavior.Default))
             {
-                if (table || !outs && !Regex.IsMatch(ret, "^(integer|smallint|bigint|void)$")) Results(r);
+                if (ret == "refcursor") while (r.Read()) cursors.Add(r.GetString(0));
+                else if (table || !outs && !Regex.IsMatch(ret, "^(integer|smallint|bigint|void)$")) Results(r);
                 else if (r.Read())
                     for (int i = 0; i < r.FieldCount; i++)
                     {
@@ -384,6 +392,11 @@ namespace SqlServerStandIn
                         else if (p != null) this.outs.Add((p, r.GetValue(i)));
                     }
             }
+            foreach (var n in cursors.Select(x => "\"" + x.Replace("\"", "\"\"") + "\""))
+                using (var c = new NpgsqlCommand("FETCH ALL FROM " + n + "; CLOSE " + n, pg)) using (var r = c.ExecuteReader()) Results(r);
+            if (own) Run("COMMIT");
+            }
+            catch { if (own) Run("ROLLBACK"); throw; }
             return status;
         }
 
