@@ -29,11 +29,16 @@ CREATE TABLE "CellFunction" (
   PRIMARY KEY ("Name", "ParamOrder")
 );
 
-CREATE TABLE "FormRadio" (
+CREATE TABLE "CellType" (
   "Id" uuid,
   "Formid" uuid,
   "X" integer,
   "Y" integer,
+  PRIMARY KEY ("Id")
+);
+
+CREATE TABLE "FormRadio" (
+  "Id" uuid,
   "ReferColumn" uuid,
   "ReferSource" smallint,
   "ReferSourceid" uuid,
@@ -42,9 +47,6 @@ CREATE TABLE "FormRadio" (
 
 CREATE TABLE "FormDrop" (
   "Id" uuid,
-  "Formid" uuid,
-  "X" integer,
-  "Y" integer,
   "Gradeid" uuid,
   "CellType" smallint,
   "LinkGroup" text,
@@ -57,9 +59,6 @@ CREATE TABLE "FormDrop" (
 
 CREATE TABLE "FormImage" (
   "Id" uuid,
-  "Formid" uuid,
-  "X" integer,
-  "Y" integer,
   "Size" numeric,
   "ImageType" text,
   "IsPicture" smallint,
@@ -68,9 +67,6 @@ CREATE TABLE "FormImage" (
 
 CREATE TABLE "FormCode" (
   "Id" uuid,
-  "Formid" uuid,
-  "X" integer,
-  "Y" integer,
   "Ruleid" uuid,
   PRIMARY KEY ("Id")
 );
