@@ -40,3 +40,10 @@ CREATE VIEW sysprocesses AS
   SELECT a.pid AS spid, d.oid::int AS dbid, a.usename::text AS loginame FROM pg_stat_activity a JOIN pg_database d ON d.datname = a.datname;
 CREATE FUNCTION sp_who() RETURNS TABLE (spid int, status text, loginame text, hostname text, blk text, dbname text, cmd text) LANGUAGE sql AS
   $$ SELECT pid, state, usename::text, client_addr::text, '0', datname::text, left(query, 16) FROM pg_stat_activity WHERE datname IS NOT NULL $$;
+-- SqlConnection.GetSchema("DataTypes") (NHibernate reads it at start-up) asks for CLR and table types: there are none.
+CREATE FUNCTION assemblyproperty(text, text) RETURNS text LANGUAGE sql AS $$ SELECT NULL::text $$;
+CREATE SCHEMA sys;
+CREATE VIEW sys.assemblies AS SELECT ''::text AS name, 0 AS assembly_id WHERE false;
+CREATE VIEW sys.assembly_types AS
+  SELECT ''::text AS assembly_class, 0 AS assembly_id, false AS is_nullable, false AS is_fixed_length, 0 AS max_length WHERE false;
+CREATE VIEW sys.types AS SELECT ''::text AS name, false AS is_nullable, 0 AS max_length, false AS is_table_type WHERE false;
