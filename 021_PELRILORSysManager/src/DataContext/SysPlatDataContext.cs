@@ -159,7 +159,7 @@ namespace PELRILOR.SysManager.DataContext
 
         /// <summary>
         /// 按映射生成一条带参数的语句并执行：主键列作为WHERE条件，其余映射列作为插入或更新的值
-        /// (数据库生成的列不写入)。IsExists返回按主键找到的行数，其余返回受影响的行数。
+        /// (数据库生成的列不写入；空值直接写NULL，因为LINQ to SQL不接受无类型的空参数)。IsExists返回按主键找到的行数，其余返回受影响的行数。
         /// </summary>
         private int Execute(object item, ContextHelper.Opter opter)
         {
@@ -168,6 +168,8 @@ namespace PELRILOR.SysManager.DataContext
             Func<MetaDataMember, string> param = m =>
             {
                 object value = m.IsDiscriminator && type.HasInheritanceCode ? type.InheritanceCode : m.MemberAccessor.GetBoxedValue(item);
+                if (value == null)
+                    return "NULL";
                 values.Add(value is Binary ? ((Binary)value).ToArray() : value);
                 return "{" + (values.Count - 1) + "}";
             };
