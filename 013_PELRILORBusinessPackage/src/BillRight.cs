@@ -7,7 +7,6 @@ using PELRILOR.BusinessPackage.Dao;
 using PELRILOR.Common.Exceptions;
 using PELRILOR.SysManager.Imp;
 using log4net;
-using PELRILOR.SysManager.Imp.Right;
 
 namespace PELRILOR.BusinessPackage
 {

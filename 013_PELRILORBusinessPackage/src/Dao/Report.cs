@@ -6,8 +6,6 @@ using System.Data;
 using System.Collections;
 using PELRILOR.Common;
 using PELRILOR.Model;
-using PELRILOR.BusinessPackage.QueryHandle;
-using PELRILOR.BusinessPackage.Attach;
 using PELRILOR.SysManager;
 using AxCELL50Lib_ECELL;
 using PELRILOR.Common.Exceptions;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PELRILOR.DataAccess;
 using PELRILOR.Common;
-using PELRILOR.Common.Const;
 using PELRILOR.BusinessPackage.Dao;
 using System.Runtime.Remoting.Lifetime;
 using System.EnterpriseServices;

@@ -6,7 +6,6 @@ using System.EnterpriseServices;
 using log4net;
 using PELRILOR.DataAccess;
 using PELRILOR.Common;
-using PELRILOR.Common.Const;
 using PELRILOR.Common.Exceptions;
 using PELRILOR.BusinessPackage.Dao;
 using PELRILOR.BusinessPackage;

@@ -311,7 +311,17 @@ namespace PELRILOR.BusinessPackage.Imp
         /// </summary>
         /// <param name="tableName">表名</param>
         /// <param name="etList">列表</param>
-        public bool FindExternalTablePlaceholderUnused_DoNotEmit(string tableName, IList<ExternalTableInfo> etList) { return false; }
+        public bool FindExternalTable(string tableName, IList<ExternalTableInfo> etList) { return etList.Any(et => et.TableName == tableName); }
+        /// <summary>
+        /// 得到表的字段：已保存的字段优先，否则读取数据库中的表字段
+        /// </summary>
+        public IList<ExternalFieldInfo> GetTableField(ExternalTableInfo et)
+        {
+            IList<ExternalFieldInfo> efList = ExternalFieldDao.Instance.GetListByEt(et.Id);
+            return efList.Count > 0 ? efList : DataSourceDao.Instance.GetTableField(et);
+        }
+        public void SaveExternalTable(ExternalTableInfo et) { ExternalTableDao.Instance.Save(et); }
+        public void SaveExternalField(ExternalFieldInfo ef) { ExternalFieldDao.Instance.Save(ef); }
         #endregion
     }
 }

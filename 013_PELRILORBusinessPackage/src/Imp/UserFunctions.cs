@@ -123,7 +123,7 @@ namespace PELRILOR.BusinessPackage.Imp
         /// <param name="funId">函数ID</param>
         public void Delete(Guid funId)
         {
-            Dal.Delete(funId);
+            Dal.DeleteUserFunction(funId);
         }
 
         /// <summary>
