@@ -78,7 +78,7 @@ namespace SqlServerStandIn
         readonly TcpClient tcp; readonly NetworkStream ns;
         readonly MemoryStream ob = new MemoryStream(); readonly BinaryWriter w;
         NpgsqlConnection pg; string db; int spid; long txId;
-        bool keyInfo, fmtOnly, tx;
+        bool keyInfo, fmtOnly, tx, reset;
 
         public Session(TcpClient c) { tcp = c; c.NoDelay = true; ns = c.GetStream(); w = new BinaryWriter(ob); }
 
@@ -90,6 +90,8 @@ namespace SqlServerStandIn
                 {
                     var m = ReadMessage(out type);
                     if (m == null) break;
+                    if (reset && tx) { Run("ROLLBACK"); tx = false; } // a pooled connection handed out again
+                    if (reset) fmtOnly = keyInfo = false;
                     switch (type)
                     {
                         case 0x12: Prelogin(); break;
@@ -117,6 +119,7 @@ namespace SqlServerStandIn
                 var h = Full(8);
                 if (h == null) return null;
                 type = h[0];
+                if (ms.Length == 0) reset = (h[1] & 0x18) != 0;
                 var d = Full((h[2] << 8 | h[3]) - 8);
                 if (d == null) return null;
                 ms.Write(d, 0, d.Length);
@@ -247,9 +250,9 @@ namespace SqlServerStandIn
             bool off(string o) => Regex.IsMatch(sql, @"\bSET\s+" + o + @"\s+OFF\b", RegexOptions.IgnoreCase);
             fmtOnly = on("FMTONLY") || fmtOnly && !off("FMTONLY");
             keyInfo = on("NO_BROWSETABLE") || keyInfo && !off("NO_BROWSETABLE");
-            bool ok = true;
+            bool ok = true;  // like SQL Server, a failed statement does not stop the batch (nor, in a transaction, undo the others)
             foreach (var st in TSql.Split(TSql.Lex(Regex.Replace(sql, @"\bSET\s+(FMTONLY|NO_BROWSETABLE)\s+(ON|OFF)\b\s*;?", "", RegexOptions.IgnoreCase))))
-                if (!(ok = Guard(TSql.Text(st).Trim(), () => Statement(st, ps ?? new List<Param>(), rpc)))) break;
+                ok &= Guard(TSql.Text(st).Trim(), () => Statement(st, ps ?? new List<Param>(), rpc));
             if (off("FMTONLY")) fmtOnly = false;
             if (off("NO_BROWSETABLE")) keyInfo = false;
             if (rpc) { B(0x79); w.Write(0); Outputs(); }
@@ -259,7 +262,14 @@ namespace SqlServerStandIn
 
         bool Guard(string stmt, Action a)
         {
-            try { a(); return true; }
+            bool sp = tx && !Regex.IsMatch(stmt, @"^(begin|commit|rollback|save)\b", RegexOptions.IgnoreCase);
+            try
+            {
+                if (sp) Run("SAVEPOINT stmt");
+                a();
+                if (sp) Run("RELEASE SAVEPOINT stmt");
+                return true;
+            }
             catch (PostgresException e)
             {
                 Error(Numbers.TryGetValue(e.SqlState, out var n) ? n : 50000, e.MessageText + (e.Detail != null ? " " + e.Detail : "") + " (statement: " + stmt + ")");
@@ -269,6 +279,7 @@ namespace SqlServerStandIn
                 if (Program.Log) Console.Error.WriteLine(e);
                 Error(50000, "The SQL Server stand-in could not run the statement: " + e.Message + " (statement: " + stmt + ")");
             }
+            if (sp && pg.State == ConnectionState.Open) Run("ROLLBACK TO SAVEPOINT stmt");
             Done(0xFF, 2, 0, 0);
             return false;
         }
@@ -280,7 +291,7 @@ namespace SqlServerStandIn
         {
             string text = TSql.Text(st).Trim(); Match m;
             var words = st.Where(x => x.K != K.Sp).ToList();
-            if (words[0].Is("use") || words[0].Is("set") && words.Count > 1 && words[1].K == K.Word && !words[1].Is("transaction"))
+            if (words[0].Is("use") || words[0].Is("set") && words.Count > 1 && words[1].K == K.Word)
             { Done(0xFF, 1, 0, 0); return; }
             if (words[0].Is("if"))
             {   // the condition is asked of PostgreSQL, then the chosen branch runs

@@ -26,7 +26,8 @@ namespace SqlServerStandIn
             "alter add drop column constraint primary key foreign references default unique check index view procedure function " +
             "return returns begin commit rollback transaction tran if while declare exec execute with nolock identity collate clustered " +
             "nonclustered over partition limit offset escape cast convert true false go for cascade kill use backup restore database " +
-            "disk print truncate some any except intersect fetch next rows only localtimestamp current_timestamp max").Split(' '));
+            "disk print truncate some any except intersect fetch next rows only localtimestamp current_timestamp max level isolation read " +
+            "committed uncommitted repeatable serializable snapshot output out percent ties nulls action no row work of current lateral using").Split(' '));
 
         // T-SQL type → PostgreSQL type (in CAST/CONVERT and in column definitions of DDL).
         static readonly Dictionary<string, string> Types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) {

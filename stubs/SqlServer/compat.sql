@@ -5,6 +5,10 @@ ALTER DATABASE :"DBNAME" SET search_path = public, compat;
 SET search_path = compat;
 UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype; -- bit columns take 0/1
 CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat);                                     -- string +
+CREATE FUNCTION add_days(timestamp, numeric) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$ SELECT $1 + $2 * interval '1 day' $$;
+CREATE FUNCTION sub_days(timestamp, numeric) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$ SELECT $1 - $2 * interval '1 day' $$;
+CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = numeric, FUNCTION = add_days);                            -- datetime + days
+CREATE OPERATOR - (LEFTARG = timestamp, RIGHTARG = numeric, FUNCTION = sub_days);
 CREATE FUNCTION charindex(text, text, int DEFAULT 1) RETURNS int LANGUAGE sql IMMUTABLE AS
   $$ SELECT CASE WHEN strpos(substr($2, $3), $1) = 0 THEN 0 ELSE strpos(substr($2, $3), $1) + greatest($3, 1) - 1 END $$;
 CREATE FUNCTION space(int) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT repeat(' ', $1) $$;
@@ -15,8 +19,9 @@ CREATE FUNCTION dateadd(text, int, timestamp) RETURNS timestamp LANGUAGE sql IMM
     WHEN 'second' THEN interval '1 second' WHEN 'ss' THEN interval '1 second' WHEN 'ms' THEN interval '1 millisecond' WHEN 'millisecond' THEN interval '1 millisecond' END $$;
 CREATE FUNCTION datepart(text, timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS $$
   SELECT CASE WHEN $1 IN ('dw', 'weekday') THEN extract(dow FROM $2)::int + 1 ELSE date_part(
-    (CASE $1 WHEN 'yy' THEN 'year' WHEN 'mm' THEN 'month' WHEN 'dd' THEN 'day' WHEN 'd' THEN 'day' WHEN 'hh' THEN 'hour' WHEN 'mi' THEN 'minute'
-      WHEN 'ss' THEN 'second' WHEN 'ms' THEN 'milliseconds' WHEN 'dy' THEN 'doy' WHEN 'dayofyear' THEN 'doy' WHEN 'wk' THEN 'week' ELSE $1 END), $2)::int END $$;
+    (CASE WHEN $1 IN ('yy', 'yyyy') THEN 'year' WHEN $1 IN ('q', 'qq') THEN 'quarter' WHEN $1 IN ('mm', 'm') THEN 'month' WHEN $1 IN ('dd', 'd') THEN 'day'
+      WHEN $1 = 'hh' THEN 'hour' WHEN $1 IN ('mi', 'n') THEN 'minute' WHEN $1 IN ('ss', 's') THEN 'second' WHEN $1 = 'ms' THEN 'milliseconds'
+      WHEN $1 IN ('dy', 'y', 'dayofyear') THEN 'doy' WHEN $1 IN ('wk', 'ww') THEN 'week' ELSE $1 END), $2)::int END $$;
 CREATE FUNCTION datediff(text, timestamp, timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS $$
   SELECT CASE WHEN $1 IN ('year', 'yy') THEN datepart('year', $3) - datepart('year', $2)
     WHEN $1 IN ('month', 'mm') THEN (datepart('year', $3) - datepart('year', $2)) * 12 + datepart('month', $3) - datepart('month', $2)
