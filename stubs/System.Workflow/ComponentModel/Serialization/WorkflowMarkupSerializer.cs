@@ -1,7 +1,8 @@
 // Stand-in for System.Workflow.ComponentModel.Serialization.WorkflowMarkupSerializer (Windows Workflow Foundation 3).
 // Writes and reads workflow markup (XOML): one element per activity, x:Name for its name, its simple properties as
 // attributes (skipping values equal to [DefaultValue] and properties marked DesignerSerializationVisibility.Hidden)
-// and a composite's child activities as child elements. Types of this assembly's System.Workflow.* namespaces use
+// and a composite's child activities as child elements. A bound dependency property is written as
+// "{ActivityBind Name,Path=Path}" and a Type value as "{x:Type Namespace.Name, Assembly}", and read back so. Types of this assembly's System.Workflow.* namespaces use
 // the workflow XML namespace; other types use "clr-namespace:<namespace>;Assembly=<assembly>", as WF3 does.
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
@@ -55,7 +56,19 @@ namespace System.Workflow.ComponentModel.Serialization
                 element.SetAttributeValue(XName.Get("Name", XamlNs), activity.Name);
             foreach (PropertyDescriptor p in WritableProperties(type))
             {
+                DependencyProperty dp = activity == null ? null : DependencyProperty.FromName(p.Name, type);
+                ActivityBind bind = dp == null ? null : activity.GetBinding(dp);
+                if (bind != null)
+                {
+                    element.SetAttributeValue(p.Name, bind.ToString());
+                    continue;
+                }
                 object value = p.GetValue(obj);
+                if (value is Type)
+                {
+                    element.SetAttributeValue(p.Name, "{x:Type " + ((Type)value).FullName + ", " + ((Type)value).Assembly.GetName().Name + "}");
+                    continue;
+                }
                 DefaultValueAttribute defaultValue = (DefaultValueAttribute)p.Attributes[typeof(DefaultValueAttribute)];
                 if (value == null || defaultValue != null && Equals(defaultValue.Value, value))
                     continue;
@@ -90,7 +103,19 @@ namespace System.Workflow.ComponentModel.Serialization
                     PropertyDescriptor p = properties[attribute.Name.LocalName];
                     if (p == null || p.IsReadOnly)
                         throw new XmlException("Type " + type.FullName + " has no writable property " + attribute.Name.LocalName);
-                    p.SetValue(obj, p.Converter.ConvertFromInvariantString(attribute.Value));
+                    string text = attribute.Value;
+                    if (text.StartsWith("{ActivityBind ") && text.EndsWith("}"))
+                    {
+                        string[] parts = text.Substring(14, text.Length - 15).Split(new[] { ",Path=" }, StringSplitOptions.None);
+                        DependencyProperty dp = DependencyProperty.FromName(p.Name, type);
+                        if (dp == null || parts.Length != 2)
+                            throw new XmlException("Cannot bind " + type.FullName + "." + p.Name + " to " + text);
+                        ((Activity)obj).SetBinding(dp, new ActivityBind(parts[0], parts[1]));
+                    }
+                    else if (text.StartsWith("{x:Type ") && text.EndsWith("}"))
+                        p.SetValue(obj, Type.GetType(text.Substring(8, text.Length - 9), true));
+                    else
+                        p.SetValue(obj, p.Converter.ConvertFromInvariantString(text));
                 }
             }
             foreach (XElement child in element.Elements())
