@@ -5,7 +5,7 @@ using PELRILOR.SysManager;
 namespace PELRILOR.Factory
 {
 	[Serializable]
-	public class SystemFactory: SysFactory
+	public partial class SystemFactory: SysFactory
 	{
 		/// <summary>
 		/// Runs once, on first use of SystemFactory itself, assigning the shared Instance.

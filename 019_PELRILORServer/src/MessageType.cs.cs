@@ -32,5 +32,17 @@ public enum MessageType
     /// 短信
     /// </summary>
     [EnumMember]
-    SMS =8
+    SMS =8,
+
+    /// <summary>
+    /// 提醒箱（站内通知）
+    /// </summary>
+    [EnumMember]
+    ReminderBox = 16,
+
+    /// <summary>
+    /// 工作箱（流程待办）
+    /// </summary>
+    [EnumMember]
+    WorkBox = 32
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections;
 using PELRILOR.Common;
@@ -8,7 +9,7 @@ namespace PELRILOR.SysManager
     /// <summary>
     /// 组织层级管理用户界面规范
     /// </summary>
-    public interface ILevels : ILinqCommand<LevelInfo>
+    public interface ILevels : ILinqCommand<LevelInfo>, IDbQuery<LevelInfo, Guid>
     {
         /// <summary>
         /// 获取某层级编码的指定步长层级对象。

@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PELRILOR.Common;
-using PELRILOR.Common.Entity;
-using PELRILOR.Common.Non_sql;
-using PELRILOR.Common.Interface.Sys;
-using PELRILOR.Framework.Business.Common;
 
 namespace PELRILOR.SysManager
 {

@@ -13,6 +13,26 @@ namespace PELRILOR.SysManager
     [Serializable]
     public class SysFactory :ISystemFactory
     {
+        private static ISystemFactory _instance;
+        /// <summary>
+        /// 全局的系统工厂，由继承它的工厂（PELRILOR.Factory.SystemFactory）在其静态构造中设置；
+        /// 经派生类名读取时派生类的静态构造并不运行，所以第一次读取时先运行它
+        /// </summary>
+        public static ISystemFactory Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    Type factory = Type.GetType("PELRILOR.Factory.SystemFactory, PELRILOR.Factory");
+                    if (factory != null)
+                        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(factory.TypeHandle);
+                }
+                return _instance;
+            }
+            set { _instance = value; }
+        }
+
         /// <summary>
         /// 无用户关联的系统对象
         /// </summary>

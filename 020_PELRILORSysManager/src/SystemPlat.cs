@@ -264,7 +264,7 @@ namespace PELRILOR.SysManager
                     && a.OwnerType == DataRestrictType.Personal.ToString() && a.IsActive).FirstOrDefault();
                 if (ma != null)
                 {
-                    menu = Imp.Menu.Create(CurrentUser.CurrentInstanceInfo, userdefine).BuildTree(new MenuInfo() { Id = ma.MenuRoot });
+                    menu = Menu.Create(CurrentUser.CurrentInstanceInfo, userdefine).BuildTree(new MenuInfo() { Id = ma.MenuRoot });
                 }
             }
             return menu;
@@ -281,7 +281,7 @@ namespace PELRILOR.SysManager
                         && a.OwnerType == DataRestrictType.Organization.ToString() && a.IsActive).FirstOrDefault();
                     if (ma != null)
                     {
-                        menu = Imp.Menu.Create(org, UserDefineType.Assign).BuildTree(new MenuInfo() { Id = ma.MenuRoot });
+                        menu = Menu.Create(org, UserDefineType.Assign).BuildTree(new MenuInfo() { Id = ma.MenuRoot });
                         break;
                     }
                 }
@@ -300,7 +300,7 @@ namespace PELRILOR.SysManager
                         && a.OwnerType == DataRestrictType.Post.ToString() && a.IsActive).FirstOrDefault();
                     if (ma != null)
                     {
-                        menu = Imp.Menu.Create(post, userdefine).BuildTree(new MenuInfo() { Id = ma.MenuRoot });
+                        menu = Menu.Create(post, userdefine).BuildTree(new MenuInfo() { Id = ma.MenuRoot });
                         break;
                     }
                 }
@@ -319,7 +319,7 @@ namespace PELRILOR.SysManager
                         && a.OwnerType == DataRestrictType.Level.ToString() && a.IsActive).FirstOrDefault();
                     if (ma != null)
                     {
-                        menu = Imp.Menu.Create(le, userdefine).BuildTree(new MenuInfo() { Id = ma.MenuRoot });
+                        menu = Menu.Create(le, userdefine).BuildTree(new MenuInfo() { Id = ma.MenuRoot });
                         break;
                     }
                 }
@@ -391,7 +391,7 @@ namespace PELRILOR.SysManager
                 ls.Message = "用户名密码错误";
                 return ls;
             }
-            else if (insPer.State == (short)PersonState.Enable || clienttype != ClientType.BSForm)
+            else if (insPer.State == (short)PersonState.Enable || clienttype != ClientType.Browser)
             {
                 if (loginId.Equals("admin") || !string.IsNullOrEmpty(insPer.Manages) || clienttype != ClientType.WindowForm)
                 {
@@ -420,7 +420,7 @@ namespace PELRILOR.SysManager
                     _currentUser = Factory.CreatPerson();
                     _currentUser.CurrentInstanceInfo = insPer;
                     
-                    log.Warn(loginId+"用" + (clienttype==ClientType.BSForm?"客户端":"设计器") + "成功登陆系统。");
+                    log.Warn(loginId+"用" + (clienttype==ClientType.Browser?"客户端":"设计器") + "成功登陆系统。");
                     hasLogin = true;
                     _LoginInfo = new LoginInfo()
                     {

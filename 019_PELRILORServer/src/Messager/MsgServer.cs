@@ -5,7 +5,6 @@ using PELRILOR.SysManager.Model;
 using PELRILOR.Common;
 using log4net;
 using PELRILOR.SysManager.DataContext;
-using PELRILOR.Common.Configuration;
 
 namespace PELRILOR.Server.Messager
 {

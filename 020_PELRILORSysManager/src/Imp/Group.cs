@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using PELRILOR.Common.Exceptions;
 using PELRILOR.SysManager.DataContext;
 using PELRILOR.Common;
-using PELRILOR.Common.DataBase;
 using System.Data.SqlClient;
 using System.Data;
 using log4net;

@@ -21,6 +21,22 @@ namespace PELRILOR.SysManager.Imp
             }
         }
         
+        public System.Collections.Generic.List<LogInfo> OperateLogs(DateTime from, DateTime to)
+        {
+            using (SysPlatDataContext dao = new SysPlatDataContext())
+            {
+                return (from a in dao.LogInfos where a.Date >= @from && a.Date <= to orderby a.Date descending select a).ToList();
+            }
+        }
+
+        public System.Collections.Generic.List<LogInfo> OperateLogs(string logger, DateTime from, DateTime to)
+        {
+            using (SysPlatDataContext dao = new SysPlatDataContext())
+            {
+                return (from a in dao.LogInfos where a.Logger == logger && a.Date >= @from && a.Date <= to orderby a.Date descending select a).ToList();
+            }
+        }
+
         public Model.LogInfo GetaLog(string logger, DateTime date)
         {
             using (SysPlatDataContext dao = new SysPlatDataContext())

@@ -17,7 +17,7 @@ namespace PELRILOR.SysManager.Imp
         protected SysPlatDataContext dao = DaoHelper.Context;
 
 
-        public DataContext Context
+        public System.Data.Linq.DataContext Context
         {
             get {
                 return this.dao;

@@ -44,6 +44,14 @@ namespace PELRILOR.SysManager.Imp
             return false;
         }
 
+        /// <summary>
+        /// 取回当前用户保存的密码
+        /// </summary>
+        public string FindPassword()
+        {
+            return _person == null ? null : _person.Password;
+        }
+
         #region properity
         /// <summary>
         /// 职务集合

@@ -617,7 +617,7 @@ namespace PELRILOR.SysManager.Imp
             /// <summary>
             /// 返回数据仓库
             /// </summary>
-            public DataContext Context
+            public System.Data.Linq.DataContext Context
             {
                 get { return dao; }
                 

@@ -24,59 +24,31 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Id", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid Id
-        {
-            get { return this._Id; }
-            set { this.Set(ref this._Id, value, "Id"); }
-        }
+        public Guid Id { get { return this._Id; } set { this.Set(ref this._Id, value, "Id"); } }
 
         [Column(Storage = "_MessagerId", DbType = "UniqueIdentifier NOT NULL")]
         [DataMember(Order = 2)]
-        public Guid MessagerId
-        {
-            get { return this._MessagerId; }
-            set { this.Set(ref this._MessagerId, value, "MessagerId"); }
-        }
+        public Guid MessagerId { get { return this._MessagerId; } set { this.Set(ref this._MessagerId, value, "MessagerId"); } }
 
         [Column(Storage = "_Title", DbType = "NVarChar(256)")]
         [DataMember(Order = 3)]
-        public string Title
-        {
-            get { return this._Title; }
-            set { this.Set(ref this._Title, value, "Title"); }
-        }
+        public string Title { get { return this._Title; } set { this.Set(ref this._Title, value, "Title"); } }
 
         [Column(Storage = "_MsgFrom", DbType = "NVarChar(100)")]
         [DataMember(Order = 4)]
-        public string MsgFrom
-        {
-            get { return this._MsgFrom; }
-            set { this.Set(ref this._MsgFrom, value, "MsgFrom"); }
-        }
+        public string MsgFrom { get { return this._MsgFrom; } set { this.Set(ref this._MsgFrom, value, "MsgFrom"); } }
 
         [Column(Storage = "_MsgTo", DbType = "NVarChar(100)")]
         [DataMember(Order = 5)]
-        public string MsgTo
-        {
-            get { return this._MsgTo; }
-            set { this.Set(ref this._MsgTo, value, "MsgTo"); }
-        }
+        public string MsgTo { get { return this._MsgTo; } set { this.Set(ref this._MsgTo, value, "MsgTo"); } }
 
         [Column(Storage = "_ReceiveAt", DbType = "DateTime")]
         [DataMember(Order = 6)]
-        public DateTime? ReceiveAt
-        {
-            get { return this._ReceiveAt; }
-            set { this.Set(ref this._ReceiveAt, value, "ReceiveAt"); }
-        }
+        public DateTime? ReceiveAt { get { return this._ReceiveAt; } set { this.Set(ref this._ReceiveAt, value, "ReceiveAt"); } }
 
         [Column(Storage = "_hasCheck", DbType = "Bit")]
         [DataMember(Order = 7)]
-        public bool? hasCheck
-        {
-            get { return this._hasCheck; }
-            set { this.Set(ref this._hasCheck, value, "hasCheck"); }
-        }
+        public bool? hasCheck { get { return this._hasCheck; } set { this.Set(ref this._hasCheck, value, "hasCheck"); } }
 
         [Association(Name = "MessagerInfo_ReceiveBoxInfo", Storage = "_MessagerInfo", ThisKey = "MessagerId", IsForeignKey = true)]
         public MessagerInfo MessagerInfo
@@ -112,59 +84,31 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Id", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid Id
-        {
-            get { return this._Id; }
-            set { this.Set(ref this._Id, value, "Id"); }
-        }
+        public Guid Id { get { return this._Id; } set { this.Set(ref this._Id, value, "Id"); } }
 
         [Column(Storage = "_MessagerId", DbType = "UniqueIdentifier NOT NULL")]
         [DataMember(Order = 2)]
-        public Guid MessagerId
-        {
-            get { return this._MessagerId; }
-            set { this.Set(ref this._MessagerId, value, "MessagerId"); }
-        }
+        public Guid MessagerId { get { return this._MessagerId; } set { this.Set(ref this._MessagerId, value, "MessagerId"); } }
 
         [Column(Storage = "_Title", DbType = "NVarChar(256)")]
         [DataMember(Order = 3)]
-        public string Title
-        {
-            get { return this._Title; }
-            set { this.Set(ref this._Title, value, "Title"); }
-        }
+        public string Title { get { return this._Title; } set { this.Set(ref this._Title, value, "Title"); } }
 
         [Column(Storage = "_MsgFrom", DbType = "NVarChar(100)")]
         [DataMember(Order = 4)]
-        public string MsgFrom
-        {
-            get { return this._MsgFrom; }
-            set { this.Set(ref this._MsgFrom, value, "MsgFrom"); }
-        }
+        public string MsgFrom { get { return this._MsgFrom; } set { this.Set(ref this._MsgFrom, value, "MsgFrom"); } }
 
         [Column(Storage = "_MsgTo", DbType = "NVarChar(100)")]
         [DataMember(Order = 5)]
-        public string MsgTo
-        {
-            get { return this._MsgTo; }
-            set { this.Set(ref this._MsgTo, value, "MsgTo"); }
-        }
+        public string MsgTo { get { return this._MsgTo; } set { this.Set(ref this._MsgTo, value, "MsgTo"); } }
 
         [Column(Storage = "_SendAt", DbType = "DateTime")]
         [DataMember(Order = 6)]
-        public DateTime? SendAt
-        {
-            get { return this._SendAt; }
-            set { this.Set(ref this._SendAt, value, "SendAt"); }
-        }
+        public DateTime? SendAt { get { return this._SendAt; } set { this.Set(ref this._SendAt, value, "SendAt"); } }
 
         [Column(Storage = "_hasSent", DbType = "Bit")]
         [DataMember(Order = 7)]
-        public bool? hasSent
-        {
-            get { return this._hasSent; }
-            set { this.Set(ref this._hasSent, value, "hasSent"); }
-        }
+        public bool? hasSent { get { return this._hasSent; } set { this.Set(ref this._hasSent, value, "hasSent"); } }
 
         [Association(Name = "MessagerInfo_SendBoxInfo", Storage = "_MessagerInfo", ThisKey = "MessagerId", IsForeignKey = true)]
         public MessagerInfo MessagerInfo
@@ -195,19 +139,16 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Id", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid Id
-        {
-            get { return this._Id; }
-            set { this.Set(ref this._Id, value, "Id"); }
-        }
+        public Guid Id { get { return this._Id; } set { this.Set(ref this._Id, value, "Id"); } }
 
         [Column(Storage = "_MessagerId", DbType = "UniqueIdentifier NOT NULL")]
         [DataMember(Order = 2)]
-        public Guid MessagerId
-        {
-            get { return this._MessagerId; }
-            set { this.Set(ref this._MessagerId, value, "MessagerId"); }
-        }
+        public Guid MessagerId { get { return this._MessagerId; } set { this.Set(ref this._MessagerId, value, "MessagerId"); } }
+
+        private string _FileName;
+        [Column(Storage = "_FileName", DbType = "NVarChar(256)")]
+        [DataMember(Order = 3)]
+        public string FileName { get { return this._FileName; } set { this.Set(ref this._FileName, value, "FileName"); } }
 
         [Association(Name = "MessagerInfo_AccessoryInfo", Storage = "_MessagerInfo", ThisKey = "MessagerId", IsForeignKey = true)]
         public MessagerInfo MessagerInfo

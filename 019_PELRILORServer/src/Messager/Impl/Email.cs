@@ -1,6 +1,5 @@
 using System;
 using PELRILOR.Common;
-using PELRILOR.Common.Configuration;
 
 namespace PELRILOR.Server.Messager.Impl
 {

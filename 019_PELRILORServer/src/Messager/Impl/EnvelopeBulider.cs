@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using PELRILOR.SysManager.Model;
 using PELRILOR.SysManager.DataContext;
 using PELRILOR.Common;
@@ -76,6 +77,49 @@ namespace PELRILOR.Server.Messager.Impl
         public void RemoveReceiver(string userId)
         {
             this._receivers.Remove(userId);
+        }
+
+        private Guid _messagerId = Guid.NewGuid();
+        private List<string> _accessories = new List<string>();
+
+        /// <summary>
+        /// 加载发件箱中的一封信：标题、内容、接收者与附件
+        /// </summary>
+        public void Load(Guid sendboxinfoId)
+        {
+            using (SysPlatDataContext dao = new SysPlatDataContext())
+            {
+                SendBoxInfo sent = dao.SendBoxInfo.Where(a => a.Id == sendboxinfoId).FirstOrDefault();
+                if (sent == null)
+                    return;
+                MessagerInfo msg = dao.MessagerInfo.Where(a => a.MessagerId == sent.MessagerId).First();
+                this._messagerId = msg.MessagerId;
+                this._titel = msg.Title;
+                this._txtmsg = msg.Information;
+                this._htmlMsg = msg.HtmlBody;
+                this._receivers = dao.SendBoxInfo.Where(a => a.MessagerId == msg.MessagerId).Select(a => a.MsgTo).ToList();
+                this._accessories = dao.AccessoryInfo.Where(a => a.MessagerId == msg.MessagerId).Select(a => a.FileName).ToList();
+            }
+        }
+
+        public void AddAccessory(string fileName)
+        {
+            this._accessories.Add(fileName);
+        }
+
+        public void RemoveAccessory(string fileName)
+        {
+            this._accessories.Remove(fileName);
+        }
+
+        /// <summary>
+        /// 每个接收者一封信，共用同一信件与附件
+        /// </summary>
+        public IList<Envelope> GetEnvelope()
+        {
+            MessagerInfo msg = new MessagerInfo() { MessagerId = _messagerId, Title = _titel, Information = _txtmsg, HtmlBody = _htmlMsg, CreateAt = DateTime.Now, MessageType = (int)MessageType.Infomation };
+            List<AccessoryInfo> accessories = _accessories.Select(f => new AccessoryInfo() { Id = Guid.NewGuid(), MessagerId = _messagerId, FileName = f }).ToList();
+            return _receivers.Select(to => new Envelope() { From = _userId, To = to, Message = msg, Accessories = accessories }).ToList();
         }
     }
 

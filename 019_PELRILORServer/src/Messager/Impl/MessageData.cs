@@ -153,6 +153,17 @@ namespace PELRILOR.Server.Messager.Impl
             dao.Delete(data);
         }
 
+        /// <summary>
+        /// 依据标题查找信件，类型不高于msgtype（与收发箱的筛选相同）
+        /// </summary>
+        public IList<MessagerInfo> GetMessageByTitle(string title, MessageType msgtype)
+        {
+            using (var context = new SysPlatDataContext())
+            {
+                return context.MessagerInfo.Where(a => a.Title == title && (int)msgtype >= a.MessageType).ToList();
+            }
+        }
+
         public void Clear()
         {
             // Attachments and inbox and outbox entries are deleted before the messages themselves,
