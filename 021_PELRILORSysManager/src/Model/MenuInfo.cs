@@ -24,59 +24,31 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Id", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid Id
-        {
-            get { return this._Id; }
-            set { this.Set(ref this._Id, value, "Id"); }
-        }
+        public Guid Id { get { return this._Id; } set { this.Set(ref this._Id, value, "Id"); } }
 
         [Column(Storage = "_Name", DbType = "NVarChar(100)")]
         [DataMember(Order = 2)]
-        public string Name
-        {
-            get { return this._Name; }
-            set { this.Set(ref this._Name, value, "Name"); }
-        }
+        public string Name { get { return this._Name; } set { this.Set(ref this._Name, value, "Name"); } }
 
         [Column(Storage = "_Parentid", DbType = "UniqueIdentifier")]
         [DataMember(Order = 3)]
-        public Guid? Parentid
-        {
-            get { return this._Parentid; }
-            set { this.Set(ref this._Parentid, value, "Parentid"); }
-        }
+        public Guid? Parentid { get { return this._Parentid; } set { this.Set(ref this._Parentid, value, "Parentid"); } }
 
         [Column(Storage = "_Type", DbType = "SmallInt")]
         [DataMember(Order = 4)]
-        public short? Type
-        {
-            get { return this._Type; }
-            set { this.Set(ref this._Type, value, "Type"); }
-        }
+        public short? Type { get { return this._Type; } set { this.Set(ref this._Type, value, "Type"); } }
 
         [Column(Storage = "_Serial", DbType = "Int NOT NULL")]
         [DataMember(Order = 5)]
-        public int Serial
-        {
-            get { return this._Serial; }
-            set { this.Set(ref this._Serial, value, "Serial"); }
-        }
+        public int Serial { get { return this._Serial; } set { this.Set(ref this._Serial, value, "Serial"); } }
 
         [Column(Storage = "_KeyName", DbType = "NVarChar(200)")]
         [DataMember(Order = 6)]
-        public string KeyName
-        {
-            get { return this._KeyName; }
-            set { this.Set(ref this._KeyName, value, "KeyName"); }
-        }
+        public string KeyName { get { return this._KeyName; } set { this.Set(ref this._KeyName, value, "KeyName"); } }
 
         [Column(Storage = "_Remark", DbType = "NVarChar(500)")]
         [DataMember(Order = 7)]
-        public string Remark
-        {
-            get { return this._Remark; }
-            set { this.Set(ref this._Remark, value, "Remark"); }
-        }
+        public string Remark { get { return this._Remark; } set { this.Set(ref this._Remark, value, "Remark"); } }
 
         [Association(Name = "MenuInfo_MenuAdapter", Storage = "_MenuAdapters", ThisKey = "Id", OtherKey = "MenuRoot", IsUnique = true, IsForeignKey = false)]
         public MenuAdapter MenuAdapters
@@ -115,59 +87,31 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Id", DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
         [DataMember(Order = 1)]
-        public int Id
-        {
-            get { return this._Id; }
-            set { this.Set(ref this._Id, value, "Id"); }
-        }
+        public int Id { get { return this._Id; } set { this.Set(ref this._Id, value, "Id"); } }
 
         [Column(Storage = "_Date", DbType = "DateTime")]
         [DataMember(Order = 2)]
-        public DateTime? Date
-        {
-            get { return this._Date; }
-            set { this.Set(ref this._Date, value, "Date"); }
-        }
+        public DateTime? Date { get { return this._Date; } set { this.Set(ref this._Date, value, "Date"); } }
 
         [Column(Storage = "_Thread", DbType = "VarChar(255)")]
         [DataMember(Order = 3)]
-        public string Thread
-        {
-            get { return this._Thread; }
-            set { this.Set(ref this._Thread, value, "Thread"); }
-        }
+        public string Thread { get { return this._Thread; } set { this.Set(ref this._Thread, value, "Thread"); } }
 
         [Column(Storage = "_Level", DbType = "VarChar(50)")]
         [DataMember(Order = 4)]
-        public string Level
-        {
-            get { return this._Level; }
-            set { this.Set(ref this._Level, value, "Level"); }
-        }
+        public string Level { get { return this._Level; } set { this.Set(ref this._Level, value, "Level"); } }
 
         [Column(Storage = "_Logger", DbType = "VarChar(255)")]
         [DataMember(Order = 5)]
-        public string Logger
-        {
-            get { return this._Logger; }
-            set { this.Set(ref this._Logger, value, "Logger"); }
-        }
+        public string Logger { get { return this._Logger; } set { this.Set(ref this._Logger, value, "Logger"); } }
 
         [Column(Storage = "_Message", DbType = "VarChar(4000)")]
         [DataMember(Order = 6)]
-        public string Message
-        {
-            get { return this._Message; }
-            set { this.Set(ref this._Message, value, "Message"); }
-        }
+        public string Message { get { return this._Message; } set { this.Set(ref this._Message, value, "Message"); } }
 
         [Column(Storage = "_Exception", DbType = "VarChar(2000)")]
         [DataMember(Order = 7)]
-        public string Exception
-        {
-            get { return this._Exception; }
-            set { this.Set(ref this._Exception, value, "Exception"); }
-        }
+        public string Exception { get { return this._Exception; } set { this.Set(ref this._Exception, value, "Exception"); } }
     }
 
     /// <summary>
@@ -184,26 +128,14 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_DictName", DbType = "NVarChar(100) NOT NULL", IsPrimaryKey = true, CanBeNull = false)]
         [DataMember(Order = 1)]
-        public string DictName
-        {
-            get { return this._DictName; }
-            set { this.Set(ref this._DictName, value, "DictName"); }
-        }
+        public string DictName { get { return this._DictName; } set { this.Set(ref this._DictName, value, "DictName"); } }
 
         [Column(Storage = "_DictKey", DbType = "NVarChar(100) NOT NULL", IsPrimaryKey = true, CanBeNull = false)]
         [DataMember(Order = 2)]
-        public string DictKey
-        {
-            get { return this._DictKey; }
-            set { this.Set(ref this._DictKey, value, "DictKey"); }
-        }
+        public string DictKey { get { return this._DictKey; } set { this.Set(ref this._DictKey, value, "DictKey"); } }
 
         [Column(Storage = "_DictValue", DbType = "NVarChar(1000)")]
         [DataMember(Order = 3)]
-        public string DictValue
-        {
-            get { return this._DictValue; }
-            set { this.Set(ref this._DictValue, value, "DictValue"); }
-        }
+        public string DictValue { get { return this._DictValue; } set { this.Set(ref this._DictValue, value, "DictValue"); } }
     }
 }

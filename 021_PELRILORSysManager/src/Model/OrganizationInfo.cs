@@ -47,90 +47,46 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Id", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid Id
-        {
-            get { return this._Id; }
-            set { this.Set(ref this._Id, value, "Id"); }
-        }
+        public Guid Id { get { return this._Id; } set { this.Set(ref this._Id, value, "Id"); } }
 
         [Column(Storage = "_Name", DbType = "NVarChar(100)")]
         [DataMember(Order = 2)]
-        public string Name
-        {
-            get { return this._Name; }
-            set { this.Set(ref this._Name, value, "Name"); }
-        }
+        public string Name { get { return this._Name; } set { this.Set(ref this._Name, value, "Name"); } }
 
         [Column(Storage = "_Parentid", DbType = "UniqueIdentifier")]
         [DataMember(Order = 3)]
-        public Guid? Parentid
-        {
-            get { return this._Parentid; }
-            set { this.Set(ref this._Parentid, value, "Parentid"); }
-        }
+        public Guid? Parentid { get { return this._Parentid; } set { this.Set(ref this._Parentid, value, "Parentid"); } }
 
         [Column(Storage = "_OrgType", DbType = "NVarChar(20) NOT NULL", CanBeNull = false, IsDiscriminator = true)]
-        public string OrgType
-        {
-            get { return this._OrgType; }
-            set { this.Set(ref this._OrgType, value, "OrgType"); }
-        }
+        public string OrgType { get { return this._OrgType; } set { this.Set(ref this._OrgType, value, "OrgType"); } }
 
         [Column(Storage = "_Code", DbType = "NVarChar(50)")]
         [DataMember(Order = 4)]
-        public string Code
-        {
-            get { return this._Code; }
-            set { this.Set(ref this._Code, value, "Code"); }
-        }
+        public string Code { get { return this._Code; } set { this.Set(ref this._Code, value, "Code"); } }
 
         [Column(Storage = "_Address", DbType = "NVarChar(200)")]
         [DataMember(Order = 5)]
-        public string Address
-        {
-            get { return this._Address; }
-            set { this.Set(ref this._Address, value, "Address"); }
-        }
+        public string Address { get { return this._Address; } set { this.Set(ref this._Address, value, "Address"); } }
 
         [Column(Storage = "_Tel", DbType = "NVarChar(50)")]
         [DataMember(Order = 6)]
-        public string Tel
-        {
-            get { return this._Tel; }
-            set { this.Set(ref this._Tel, value, "Tel"); }
-        }
+        public string Tel { get { return this._Tel; } set { this.Set(ref this._Tel, value, "Tel"); } }
 
         [Column(Storage = "_Fax", DbType = "NVarChar(50)")]
         [DataMember(Order = 7)]
-        public string Fax
-        {
-            get { return this._Fax; }
-            set { this.Set(ref this._Fax, value, "Fax"); }
-        }
+        public string Fax { get { return this._Fax; } set { this.Set(ref this._Fax, value, "Fax"); } }
 
         [Column(Storage = "_Zip", DbType = "NVarChar(20)")]
         [DataMember(Order = 8)]
-        public string Zip
-        {
-            get { return this._Zip; }
-            set { this.Set(ref this._Zip, value, "Zip"); }
-        }
+        public string Zip { get { return this._Zip; } set { this.Set(ref this._Zip, value, "Zip"); } }
 
         [Column(Storage = "_Email", DbType = "NVarChar(100)")]
         [DataMember(Order = 9)]
-        public string Email
-        {
-            get { return this._Email; }
-            set { this.Set(ref this._Email, value, "Email"); }
-        }
+        public string Email { get { return this._Email; } set { this.Set(ref this._Email, value, "Email"); } }
 
         [Column(Storage = "_Remark", DbType = "NVarChar(500)")]
         [DataMember(Order = 10)]
-        public string Remark
-        {
-            get { return this._Remark; }
-            set { this.Set(ref this._Remark, value, "Remark"); }
-        }
+        public string Remark { get { return this._Remark; } set { this.Set(ref this._Remark, value, "Remark"); } }
 
         [Association(Name = "OrganizationInfo_PersonInfo", Storage = "_PersonInfo", OtherKey = "Deptid")]
         public EntitySet<PersonInfo> PersonInfo
@@ -165,19 +121,11 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Url", DbType = "NVarChar(200)")]
         [DataMember(Order = 1)]
-        public string Url
-        {
-            get { return this._Url; }
-            set { this.Set(ref this._Url, value, "Url"); }
-        }
+        public string Url { get { return this._Url; } set { this.Set(ref this._Url, value, "Url"); } }
 
         [Column(Storage = "_TaxNo", DbType = "NVarChar(50)")]
         [DataMember(Order = 2)]
-        public string TaxNo
-        {
-            get { return this._TaxNo; }
-            set { this.Set(ref this._TaxNo, value, "TaxNo"); }
-        }
+        public string TaxNo { get { return this._TaxNo; } set { this.Set(ref this._TaxNo, value, "TaxNo"); } }
     }
 
     /// <summary>

@@ -22,51 +22,27 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Id", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid Id
-        {
-            get { return this._Id; }
-            set { this.Set(ref this._Id, value, "Id"); }
-        }
+        public Guid Id { get { return this._Id; } set { this.Set(ref this._Id, value, "Id"); } }
 
         [Column(Storage = "_Name", DbType = "NVarChar(100)")]
         [DataMember(Order = 2)]
-        public string Name
-        {
-            get { return this._Name; }
-            set { this.Set(ref this._Name, value, "Name"); }
-        }
+        public string Name { get { return this._Name; } set { this.Set(ref this._Name, value, "Name"); } }
 
         [Column(Storage = "_Parentid", DbType = "UniqueIdentifier")]
         [DataMember(Order = 3)]
-        public Guid? Parentid
-        {
-            get { return this._Parentid; }
-            set { this.Set(ref this._Parentid, value, "Parentid"); }
-        }
+        public Guid? Parentid { get { return this._Parentid; } set { this.Set(ref this._Parentid, value, "Parentid"); } }
 
         [Column(Storage = "_Levelid", DbType = "UniqueIdentifier")]
         [DataMember(Order = 4)]
-        public Guid? Levelid
-        {
-            get { return this._Levelid; }
-            set { this.Set(ref this._Levelid, value, "Levelid"); }
-        }
+        public Guid? Levelid { get { return this._Levelid; } set { this.Set(ref this._Levelid, value, "Levelid"); } }
 
         [Column(Storage = "_Orgid", DbType = "UniqueIdentifier NOT NULL")]
         [DataMember(Order = 5)]
-        public Guid Orgid
-        {
-            get { return this._Orgid; }
-            set { this.Set(ref this._Orgid, value, "Orgid"); }
-        }
+        public Guid Orgid { get { return this._Orgid; } set { this.Set(ref this._Orgid, value, "Orgid"); } }
 
         [Column(Storage = "_OrgType", DbType = "NVarChar(20)")]
         [DataMember(Order = 6)]
-        public string OrgType
-        {
-            get { return this._OrgType; }
-            set { this.Set(ref this._OrgType, value, "OrgType"); }
-        }
+        public string OrgType { get { return this._OrgType; } set { this.Set(ref this._OrgType, value, "OrgType"); } }
     }
 
     /// <summary>
@@ -89,27 +65,15 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Id", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid Id
-        {
-            get { return this._Id; }
-            set { this.Set(ref this._Id, value, "Id"); }
-        }
+        public Guid Id { get { return this._Id; } set { this.Set(ref this._Id, value, "Id"); } }
 
         [Column(Storage = "_Name", DbType = "NVarChar(100)")]
         [DataMember(Order = 2)]
-        public string Name
-        {
-            get { return this._Name; }
-            set { this.Set(ref this._Name, value, "Name"); }
-        }
+        public string Name { get { return this._Name; } set { this.Set(ref this._Name, value, "Name"); } }
 
         [Column(Storage = "_OrderNo", DbType = "SmallInt")]
         [DataMember(Order = 3)]
-        public short? OrderNo
-        {
-            get { return this._OrderNo; }
-            set { this.Set(ref this._OrderNo, value, "OrderNo"); }
-        }
+        public short? OrderNo { get { return this._OrderNo; } set { this.Set(ref this._OrderNo, value, "OrderNo"); } }
 
         [Association(Name = "LevelInfo_PostInfo", Storage = "_PostInfo", OtherKey = "Levelid")]
         public EntitySet<PostInfo> PostInfo
@@ -145,19 +109,11 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Userid", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid Userid
-        {
-            get { return this._Userid; }
-            set { this.Set(ref this._Userid, value, "Userid"); }
-        }
+        public Guid Userid { get { return this._Userid; } set { this.Set(ref this._Userid, value, "Userid"); } }
 
         [Column(Storage = "_Postid", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 2)]
-        public Guid Postid
-        {
-            get { return this._Postid; }
-            set { this.Set(ref this._Postid, value, "Postid"); }
-        }
+        public Guid Postid { get { return this._Postid; } set { this.Set(ref this._Postid, value, "Postid"); } }
 
         [Association(Name = "PersonInfo_UserPost", Storage = "_PersonInfo", ThisKey = "Userid", IsForeignKey = true)]
         public PersonInfo PersonInfo
@@ -212,19 +168,11 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Userid", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid Userid
-        {
-            get { return this._Userid; }
-            set { this.Set(ref this._Userid, value, "Userid"); }
-        }
+        public Guid Userid { get { return this._Userid; } set { this.Set(ref this._Userid, value, "Userid"); } }
 
         [Column(Storage = "_Groupid", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 2)]
-        public Guid Groupid
-        {
-            get { return this._Groupid; }
-            set { this.Set(ref this._Groupid, value, "Groupid"); }
-        }
+        public Guid Groupid { get { return this._Groupid; } set { this.Set(ref this._Groupid, value, "Groupid"); } }
 
         [Association(Name = "PersonInfo_GrpUser", Storage = "_PersonInfo", ThisKey = "Userid", IsForeignKey = true)]
         public PersonInfo PersonInfo

@@ -21,35 +21,19 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Code", DbType = "NVarChar(200) NOT NULL", IsPrimaryKey = true, CanBeNull = false)]
         [DataMember(Order = 1)]
-        public string Code
-        {
-            get { return this._Code; }
-            set { this.Set(ref this._Code, value, "Code"); }
-        }
+        public string Code { get { return this._Code; } set { this.Set(ref this._Code, value, "Code"); } }
 
         [Column(Storage = "_Name", DbType = "NVarChar(100)")]
         [DataMember(Order = 2)]
-        public string Name
-        {
-            get { return this._Name; }
-            set { this.Set(ref this._Name, value, "Name"); }
-        }
+        public string Name { get { return this._Name; } set { this.Set(ref this._Name, value, "Name"); } }
 
         [Column(Storage = "_Parentid", DbType = "NVarChar(200)")]
         [DataMember(Order = 3)]
-        public string Parentid
-        {
-            get { return this._Parentid; }
-            set { this.Set(ref this._Parentid, value, "Parentid"); }
-        }
+        public string Parentid { get { return this._Parentid; } set { this.Set(ref this._Parentid, value, "Parentid"); } }
 
         [Column(Storage = "_State", DbType = "NVarChar(20)")]
         [DataMember(Order = 4)]
-        public string State
-        {
-            get { return this._State; }
-            set { this.Set(ref this._State, value, "State"); }
-        }
+        public string State { get { return this._State; } set { this.Set(ref this._State, value, "State"); } }
 
         [Association(Name = "RightInfo_UserRight", Storage = "_UserRights", ThisKey = "Code", OtherKey = "Code", IsUnique = true, IsForeignKey = false)]
         public UserRight UserRights
@@ -74,27 +58,15 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_Userid", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid Userid
-        {
-            get { return this._Userid; }
-            set { this.Set(ref this._Userid, value, "Userid"); }
-        }
+        public Guid Userid { get { return this._Userid; } set { this.Set(ref this._Userid, value, "Userid"); } }
 
         [Column(Storage = "_Code", DbType = "NVarChar(200) NOT NULL", IsPrimaryKey = true, CanBeNull = false)]
         [DataMember(Order = 2)]
-        public string Code
-        {
-            get { return this._Code; }
-            set { this.Set(ref this._Code, value, "Code"); }
-        }
+        public string Code { get { return this._Code; } set { this.Set(ref this._Code, value, "Code"); } }
 
         [Column(Storage = "_Flags", DbType = "Bit NOT NULL")]
         [DataMember(Order = 3)]
-        public bool Flags
-        {
-            get { return this._Flags; }
-            set { this.Set(ref this._Flags, value, "Flags"); }
-        }
+        public bool Flags { get { return this._Flags; } set { this.Set(ref this._Flags, value, "Flags"); } }
 
         [Association(Name = "PersonInfo_UserRight", Storage = "_PersonInfo", ThisKey = "Userid", IsForeignKey = true)]
         public PersonInfo PersonInfo
@@ -125,27 +97,15 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_PostId", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid PostId
-        {
-            get { return this._PostId; }
-            set { this.Set(ref this._PostId, value, "PostId"); }
-        }
+        public Guid PostId { get { return this._PostId; } set { this.Set(ref this._PostId, value, "PostId"); } }
 
         [Column(Storage = "_Code", DbType = "NVarChar(200) NOT NULL", IsPrimaryKey = true, CanBeNull = false)]
         [DataMember(Order = 2)]
-        public string Code
-        {
-            get { return this._Code; }
-            set { this.Set(ref this._Code, value, "Code"); }
-        }
+        public string Code { get { return this._Code; } set { this.Set(ref this._Code, value, "Code"); } }
 
         [Column(Storage = "_Flags", DbType = "Bit NOT NULL")]
         [DataMember(Order = 3)]
-        public bool Flags
-        {
-            get { return this._Flags; }
-            set { this.Set(ref this._Flags, value, "Flags"); }
-        }
+        public bool Flags { get { return this._Flags; } set { this.Set(ref this._Flags, value, "Flags"); } }
     }
 
     /// <summary>
@@ -162,27 +122,15 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_LevelId", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid LevelId
-        {
-            get { return this._LevelId; }
-            set { this.Set(ref this._LevelId, value, "LevelId"); }
-        }
+        public Guid LevelId { get { return this._LevelId; } set { this.Set(ref this._LevelId, value, "LevelId"); } }
 
         [Column(Storage = "_Code", DbType = "NVarChar(200) NOT NULL", IsPrimaryKey = true, CanBeNull = false)]
         [DataMember(Order = 2)]
-        public string Code
-        {
-            get { return this._Code; }
-            set { this.Set(ref this._Code, value, "Code"); }
-        }
+        public string Code { get { return this._Code; } set { this.Set(ref this._Code, value, "Code"); } }
 
         [Column(Storage = "_Flags", DbType = "Bit NOT NULL")]
         [DataMember(Order = 3)]
-        public bool Flags
-        {
-            get { return this._Flags; }
-            set { this.Set(ref this._Flags, value, "Flags"); }
-        }
+        public bool Flags { get { return this._Flags; } set { this.Set(ref this._Flags, value, "Flags"); } }
     }
 
     /// <summary>
@@ -200,35 +148,19 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_OrgId", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid OrgId
-        {
-            get { return this._OrgId; }
-            set { this.Set(ref this._OrgId, value, "OrgId"); }
-        }
+        public Guid OrgId { get { return this._OrgId; } set { this.Set(ref this._OrgId, value, "OrgId"); } }
 
         [Column(Storage = "_Code", DbType = "NVarChar(200) NOT NULL", IsPrimaryKey = true, CanBeNull = false)]
         [DataMember(Order = 2)]
-        public string Code
-        {
-            get { return this._Code; }
-            set { this.Set(ref this._Code, value, "Code"); }
-        }
+        public string Code { get { return this._Code; } set { this.Set(ref this._Code, value, "Code"); } }
 
         [Column(Storage = "_Flags", DbType = "Bit NOT NULL")]
         [DataMember(Order = 3)]
-        public bool Flags
-        {
-            get { return this._Flags; }
-            set { this.Set(ref this._Flags, value, "Flags"); }
-        }
+        public bool Flags { get { return this._Flags; } set { this.Set(ref this._Flags, value, "Flags"); } }
 
         [Column(Storage = "_WithChild", DbType = "Bit NOT NULL")]
         [DataMember(Order = 4)]
-        public bool WithChild
-        {
-            get { return this._WithChild; }
-            set { this.Set(ref this._WithChild, value, "WithChild"); }
-        }
+        public bool WithChild { get { return this._WithChild; } set { this.Set(ref this._WithChild, value, "WithChild"); } }
     }
 
     /// <summary>
@@ -244,18 +176,10 @@ namespace PELRILOR.SysManager.Model
 
         [Column(Storage = "_FormId", DbType = "UniqueIdentifier NOT NULL", IsPrimaryKey = true)]
         [DataMember(Order = 1)]
-        public Guid FormId
-        {
-            get { return this._FormId; }
-            set { this.Set(ref this._FormId, value, "FormId"); }
-        }
+        public Guid FormId { get { return this._FormId; } set { this.Set(ref this._FormId, value, "FormId"); } }
 
         [Column(Storage = "_Config", DbType = "Image", UpdateCheck = UpdateCheck.Never)]
         [DataMember(Order = 2)]
-        public Binary Config
-        {
-            get { return this._Config; }
-            set { this.Set(ref this._Config, value, "Config"); }
-        }
+        public Binary Config { get { return this._Config; } set { this.Set(ref this._Config, value, "Config"); } }
     }
 }
