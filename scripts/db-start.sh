@@ -1,12 +1,14 @@
 #!/bin/bash
 # Starts PostgreSQL (cluster in .pgdata, created with the database ECell from db/*.sql on first use) and the
 # SQL Server stand-in (stubs/SqlServer) on 127.0.0.1. Idempotent. Ports: ECELL_PG_PORT (54330), ECELL_SQL_PORT (14330).
+# --reset drops the database ECell first, so that it is created again from db/*.sql.
 set -e
 cd "$(dirname "$0")/.."
 ROOT=$PWD PGBIN=${ECELL_PG_BIN:-/usr/lib/postgresql/15/bin} PGDATA=$PWD/.pgdata RUN=$PWD/.run
 export ECELL_PG_PORT=${ECELL_PG_PORT:-54330} ECELL_SQL_PORT=${ECELL_SQL_PORT:-14330} ECELL_PG_BIN=$PGBIN
 mkdir -p "$RUN"
 aspg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
+aspg test -x "$ROOT" || { echo "db-start: user postgres cannot enter $ROOT" >&2; exit 1; }
 if [ ! -f "$PGDATA/PG_VERSION" ]; then
   mkdir -p "$PGDATA"; [ "$(id -u)" = 0 ] && chown postgres: "$PGDATA"
   aspg "$PGBIN/initdb" -D "$PGDATA" -U postgres -A trust -E UTF8 --locale=C.UTF-8 >/dev/null
@@ -15,6 +17,7 @@ if ! aspg "$PGBIN/pg_ctl" -D "$PGDATA" status >/dev/null 2>&1; then
   aspg "$PGBIN/pg_ctl" -D "$PGDATA" -l "$PGDATA/server.log" -w -o "-p $ECELL_PG_PORT -k $PGDATA -c listen_addresses=127.0.0.1" start >/dev/null
 fi
 PSQL="psql -h 127.0.0.1 -p $ECELL_PG_PORT -U postgres -v ON_ERROR_STOP=1 -q"
+[ "${1:-}" = --reset ] && $PSQL -d postgres -c 'DROP DATABASE IF EXISTS "ECell" WITH (FORCE)'
 for db in master ECell; do
   if [ -z "$($PSQL -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '$db'")" ]; then
     $PSQL -d postgres -c "CREATE DATABASE \"$db\""
@@ -24,7 +27,7 @@ for db in master ECell; do
   fi
 done
 EXE=stubs/SqlServer/bin/Debug/net48/SqlServer.exe
-[ -f $EXE ] || dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly >&2
+[ -f $EXE ] || dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q >"$RUN/build.log" 2>&1 || { cat "$RUN/build.log" >&2; exit 1; }
 if ! { [ -f "$RUN/sqlserver.pid" ] && kill -0 "$(cat "$RUN/sqlserver.pid")" 2>/dev/null; }; then
   MONO_IOMAP=all nohup mono --debug $EXE >"$RUN/sqlserver.log" 2>&1 </dev/null &
   echo $! >"$RUN/sqlserver.pid"
