@@ -178,7 +178,7 @@ CREATE TABLE "FormItem" (
 
 CREATE TABLE "FormRecord" (
   "Id" uuid,
-  "FormId" uuid,
+  "Formid" uuid,
   "CreateDept" uuid,
   "CreateUser" uuid,
   "CreateDate" timestamp(3),
@@ -225,7 +225,7 @@ CREATE TABLE "FunParameter" (
 CREATE TABLE "FunSort" (
   "Id" uuid,
   "FunId" uuid,
-  "FieldId" uuid,
+  "Fieldid" uuid,
   "SortType" smallint,
   "OrderNo" smallint,
   PRIMARY KEY ("Id")
@@ -234,7 +234,7 @@ CREATE TABLE "FunSort" (
 CREATE TABLE "PageLayout" (
   "Id" uuid,
   "UserId" uuid,
-  "FormId" uuid,
+  "Formid" uuid,
   "ColName" text,
   "OrderNo" smallint,
   "ColWidth" integer,
@@ -419,7 +419,7 @@ CREATE TABLE "FormList" (
 
 CREATE TABLE "UserFunctions" (
   "Id" uuid,
-  "FormId" uuid,
+  "Formid" uuid,
   "Name" text,
   "Remark" text,
   "FillType" smallint,
@@ -490,7 +490,7 @@ CREATE TABLE "FieldGroup" (
 CREATE TABLE "FunField" (
   "Id" uuid,
   "FunId" uuid,
-  "FieldId" uuid,
+  "Fieldid" uuid,
   "SourceId" uuid,
   "Source" smallint,
   "Operate" smallint,

@@ -53,9 +53,15 @@ namespace PELRILOR.BusinessPackage.Dao
             return GetListByCustom(list, null);
         }
 
+        /// <summary>
+        /// 按实际名取数据项(同SQL Server,不分大小写)
+        /// </summary>
         public FieldMapInfo GetByTrueName(Guid tableId, string trueName)
         {
-            return Get("Tableid", tableId, "TrueName", trueName);
+            IList<ICriterion> list = new List<ICriterion>();
+            list.Add(Expression.Eq("Tableid", tableId));
+            list.Add(Expression.Eq("TrueName", trueName).IgnoreCase());
+            return GetListByCustom(list, null).FirstOrDefault();
         }
 
         public bool ExistFieldName(string name, Guid tableId, Guid fieldId)
@@ -229,20 +235,20 @@ namespace PELRILOR.BusinessPackage.Dao
             }
         }
         /// <summary>
-        /// 单据主表:ID、FrId、State,以及序号和人员两个数据项
+        /// 单据主表:Id、FrId、State,以及序号和人员两个数据项
         /// </summary>
-        public void MainTableField(Guid tableId, ref IList<FieldMapInfo> list) { AddSystemFields(tableId, ref list, "ID", "FrId", "State", "Row", "UserId"); }
+        public void MainTableField(Guid tableId, ref IList<FieldMapInfo> list) { AddSystemFields(tableId, ref list, "Id", "FrId", "State", "Row", "UserId"); }
         /// <summary>
-        /// 单据明细表:ID、FrId、ParentID、序号
+        /// 单据明细表:Id、FrId、ParentId、State、序号
         /// </summary>
-        public void DetailTableField(Guid tableId, ref IList<FieldMapInfo> list) { AddSystemFields(tableId, ref list, "ID", "FrId", "ParentID", "Row"); }
-        public void BaseDataField(Guid tableId, ref IList<FieldMapInfo> list) { AddSystemFields(tableId, ref list, "ID", "FrId", "State"); }
-        public void TreeBaseField(Guid tableId, ref IList<FieldMapInfo> list) { AddSystemFields(tableId, ref list, "ID", "ParentID", "FrId", "State"); }
+        public void DetailTableField(Guid tableId, ref IList<FieldMapInfo> list) { AddSystemFields(tableId, ref list, "Id", "FrId", "ParentId", "State", "Row"); }
+        public void BaseDataField(Guid tableId, ref IList<FieldMapInfo> list) { AddSystemFields(tableId, ref list, "Id", "FrId", "State"); }
+        public void TreeBaseField(Guid tableId, ref IList<FieldMapInfo> list) { AddSystemFields(tableId, ref list, "Id", "ParentId", "FrId", "State"); }
         /// <summary>
-        /// 附加到已有表的单据主表/明细表:只追加单据记录号
+        /// 附加到已有表的单据主表/明细表:追加单据记录号和状态
         /// </summary>
-        public void AppendMainTableField(TableMapInfo tableMap, ref IList<FieldMapInfo> list) { AddSystemFields(tableMap.Id, ref list, "FrId"); }
-        public void AppendDetailTableField(TableMapInfo tableMap, ref IList<FieldMapInfo> list) { AddSystemFields(tableMap.Id, ref list, "FrId"); }
+        public void AppendMainTableField(TableMapInfo tableMap, ref IList<FieldMapInfo> list) { AddSystemFields(tableMap.Id, ref list, "FrId", "State"); }
+        public void AppendDetailTableField(TableMapInfo tableMap, ref IList<FieldMapInfo> list) { AddSystemFields(tableMap.Id, ref list, "FrId", "State"); }
 
         /// <summary>
         /// 为日期数据项追加年、月两个默认计算项

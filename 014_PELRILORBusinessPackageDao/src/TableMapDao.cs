@@ -225,7 +225,7 @@ namespace PELRILOR.BusinessPackage.Dao
                 default: type = field.DataType; break;
             }
             return "[" + SpecialCharReplace(field.TrueName) + "] " + type
-                + (field.TrueName == "ID" ? " NOT NULL PRIMARY KEY" : " NULL");
+                + (field.IsCalculate == 2 && field.TrueName == "Id" ? " NOT NULL PRIMARY KEY" : " NULL");
         }
 
         /// <summary>
