@@ -206,7 +206,7 @@ namespace SqlServerStandIn
             int type = r.U16(); string sql; byte[] id = BitConverter.GetBytes(txId);
             if (type == 5) { sql = "BEGIN"; id = BitConverter.GetBytes(++txId); }
             else if (type == 7) sql = "COMMIT";
-            else if (type == 8) { r.U8(); int n = r.More ? r.U8() : 0; sql = n > 0 ? "ROLLBACK TO SAVEPOINT \"" + r.Str(n) + "\"" : "ROLLBACK"; }
+            else if (type == 8) { int n = r.U8(); sql = n > 0 ? "ROLLBACK TO SAVEPOINT \"" + r.Str(n) + "\"" : "ROLLBACK"; }
             else if (type == 9) { int n = r.U8(); sql = "SAVEPOINT \"" + r.Str(n) + "\""; }
             else { Error(50000, "Unsupported transaction request " + type); Done(0xFD, 2, 0, 0); return; }
             try { Run(sql); tx = type == 5 || tx && type != 7 && !(type == 8 && !sql.Contains("SAVEPOINT")); }
@@ -222,7 +222,7 @@ namespace SqlServerStandIn
             while (r.More)
             {
                 int n = r.U16();
-                string name = n == 0xFFFF ? (r.U16() == 10 ? "sp_executesql" : "?") : r.Str(n);
+                string name = n != 0xFFFF ? r.Str(n) : (n = r.U16()) == 10 ? "sp_executesql" : "(RPC procedure id " + n + ")";
                 r.U16();
                 var ps = new List<Param>();
                 while (r.More && r.B[r.P] != 0xFF && r.B[r.P] != 0x80)
@@ -242,7 +242,7 @@ namespace SqlServerStandIn
             }
         }
 
-        // Runs a T-SQL batch statement by statement; stops at the first error.
+        // Runs a T-SQL batch statement by statement.
         void Batch(string sql, List<Param> ps, bool rpc, bool more = false)
         {
             if (Program.Log) Console.Error.WriteLine("SQL " + sql);
@@ -566,7 +566,7 @@ namespace SqlServerStandIn
                         bool pos = r.U8() == 1; var m = new byte[16]; Array.Copy(r.Bytes(len - 1), m, len - 1);
                         return new decimal(BitConverter.ToInt32(m, 0), BitConverter.ToInt32(m, 4), BitConverter.ToInt32(m, 8), !pos, scale);
                     }
-                case 0x6F: r.U8(); len = r.U8(); return len == 0 ? null : len == 4 ? Epoch.AddDays(r.U16()).AddMinutes(r.U16()) : (object)Epoch.AddDays(r.I32()).AddTicks((long)Math.Round((uint)r.I32() * (1e7 / 300)));
+                case 0x6F: r.U8(); len = r.U8(); return len == 0 ? null : len == 4 ? Epoch.AddDays(r.U16()).AddMinutes(r.U16()) : (object)Epoch.AddDays(r.I32()).AddMilliseconds(Math.Round((uint)r.I32() * 10 / 3.0));
                 case 0x24: r.U8(); len = r.U8(); return len == 0 ? null : (object)new Guid(r.Bytes(16));
                 case 0x28: case 0x29: case 0x2A: case 0x2B:
                     {
@@ -577,7 +577,9 @@ namespace SqlServerStandIn
                         var time = TimeSpan.FromTicks(BitConverter.ToInt64(x, 0) * (long)Math.Pow(10, 7 - scale));
                         if (t == 0x29) return time;
                         var date = new DateTime(1, 1, 1).AddDays(b[tl] | b[tl + 1] << 8 | b[tl + 2] << 16) + time;
-                        return t == 0x2B ? (object)new DateTimeOffset(date.AddMinutes(BitConverter.ToInt16(b, tl + 3)), TimeSpan.FromMinutes(BitConverter.ToInt16(b, tl + 3))) : date;
+                        // datetime2 values are stored as a datetime column would hold them (.000, .003, .007 s)
+                        return t == 0x2B ? (object)new DateTimeOffset(date.AddMinutes(BitConverter.ToInt16(b, tl + 3)), TimeSpan.FromMinutes(BitConverter.ToInt16(b, tl + 3)))
+                            : date.Date.AddSeconds(Math.Floor(date.TimeOfDay.TotalSeconds)).AddMilliseconds(Math.Round(Math.Round(date.TimeOfDay.Ticks % 10000000 * 0.00003) * 10 / 3.0));
                     }
                 case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:
                     {

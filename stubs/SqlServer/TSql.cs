@@ -43,7 +43,7 @@ namespace SqlServerStandIn
 
         // Calls without arguments and @@ variables.
         static readonly Dictionary<string, string> Niladic = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) {
-            {"getdate","LOCALTIMESTAMP(3)"},{"getutcdate","(now() at time zone 'utc')"},{"newid","gen_random_uuid()"},{"scope_identity","lastval()"},
+            {"getutcdate","(now() at time zone 'utc')"},{"newid","gen_random_uuid()"},{"scope_identity","lastval()"},
             {"db_name","current_database()"},{"user_name","current_user"},{"suser_sname","current_user"},{"@@identity","lastval()"},
             {"@@spid","pg_backend_pid()"},{"@@version","version()"},{"@@servername","'ECELL'"}};
 

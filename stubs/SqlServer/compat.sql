@@ -5,6 +5,9 @@ ALTER DATABASE :"DBNAME" SET search_path = public, compat;
 SET search_path = compat;
 UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype; -- bit columns take 0/1
 CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat);                                     -- string +
+CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql STABLE AS                                          -- datetime steps: .000 .003 .007
+  $$ SELECT date_trunc('second', t) + round(round((extract(microseconds FROM t)::numeric % 1000000) * 0.0003) * 10 / 3)::float8 * interval '1 ms'
+     FROM (SELECT LOCALTIMESTAMP AS t) x $$;
 CREATE FUNCTION add_days(timestamp, numeric) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$ SELECT $1 + $2 * interval '1 day' $$;
 CREATE FUNCTION sub_days(timestamp, numeric) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$ SELECT $1 - $2 * interval '1 day' $$;
 CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = numeric, FUNCTION = add_days);                            -- datetime + days
