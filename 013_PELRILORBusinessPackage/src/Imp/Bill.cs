@@ -2262,6 +2262,7 @@ namespace PELRILOR.BusinessPackage.Imp
                 FunFieldDao.Instance.AddItem(funFieldList);
                 FunSortDao.Instance.AddItem(funSortList);
                 ParamRangeDao.Instance.AddItem(paramRangeList);
+                UserFunctionsDao.Instance.AllUserFunctions = null;
 
                 return;
             }

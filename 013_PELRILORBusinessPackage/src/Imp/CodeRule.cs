@@ -98,7 +98,7 @@ namespace PELRILOR.BusinessPackage.Imp
             }
             // Without a stored maximum the counter stays empty, and padding turns it into all
             // zeros, for example "000" when OrderNo is 3.
-            codeMaxInfo = codeMax.getInstance(_CodeRule.Id);
+            codeMaxInfo = codeMax.getInstance(new Model.IdCodeMax(_CodeRule.Id, DateTime.Today));
             if (codeMaxInfo != null)
             {
                 orderNo = codeMaxInfo.MaxCode;

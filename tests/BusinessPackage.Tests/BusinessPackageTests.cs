@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using AxCELL50Lib_ECELL;
+using PELRILOR.BusinessPackage;
+using PELRILOR.BusinessPackage.Dao;
+using PELRILOR.BusinessPackage.Imp;
+using PELRILOR.Common.Exceptions;
+using PELRILOR.Factory;
+using PELRILOR.Model;
+using Xunit;
+
+namespace BusinessPackage.Tests
+{
+    public class BusinessPackageTests
+    {
+        IList<FieldMapInfo> fields;
+
+        public BusinessPackageTests() { Db.Start(); }
+
+        static DataTable Call(string funName)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("name");
+            dt.Columns.Add("params");
+            dt.Columns.Add("results");
+            dt.Rows.Add(funName, "<document></document>", "");
+            return dt;
+        }
+
+        static string Run(Guid formId, UserFunctionsInfo fun, params FunParameterInfo[] param)
+        {
+            new Bill().SaveFun(formId, new List<UserFunctionsInfo> { fun }, param.ToList(), new List<FunFilterInfo>());
+            return (string)BillFactory.Instance.CreateFormList().ExeUserFunction(formId, Call(fun.Name), null).Rows[0]["results"];
+        }
+
+        [Fact]
+        public void PackageWithFormAndTwoFields()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo form = Db.NewBill(bp, new[] { "Name", "Qty" }, new[] { "文本", "数字" }, out fields);
+
+            Assert.Contains(BillFactory.Instance.CreateBusenessPackge().GetAll(), p => p.Id == bp);
+            Assert.Equal(new[] { form.Id }, BillFactory.Instance.CreateFormList().GetListByBpid(bp).Select(f => f.Id));
+            Assert.Equal(new[] { "Name", "Qty", "登记日期" }, new FormList().GetFormParentField(form.Id).Select(f => f.Name).Take(3));
+        }
+
+        [Fact]
+        public void CellTypesGiveColumnTypesInTheTableDdl()
+        {
+            FormListInfo form = Db.NewBill(Db.NewPackage(), new[] { "T", "M", "D", "P" }, new[] { "文本", "货币", "短日期", "图片" }, out fields);
+
+            string ddl = TableMapDao.Instance.CreateTableSql(fields[0].Tableid, FormBaseType.Bill);
+            Assert.Contains("[FT] nvarchar(50)", ddl);
+            Assert.Contains("[FM] decimal", ddl);
+            Assert.Contains("[FD] datetime", ddl);
+            Assert.Contains("[FP] image", ddl);
+        }
+
+        [Fact]
+        public void BillSavedAndLoaded()
+        {
+            FormListInfo form = Db.NewBill(Db.NewPackage(), new[] { "Name", "Qty" }, new[] { "文本", "数字" }, out fields);
+            IFormList bills = BillFactory.Instance.CreateFormList();
+
+            Guid id = bills.SetBillXML(form.Id, Db.BillXml(fields, "螺丝", "5"), "", Db.User, "");
+            Assert.Equal(id, bills.SetBillXML(form.Id, Db.BillXml(fields, "螺丝", "7"), id.ToString(), Db.User, ""));
+
+            DataRow row = Assert.Single(new FormList().GetFormParentData(0, 10, 0, form.Id, null, null).Rows.Cast<DataRow>());
+            Assert.Equal("螺丝", row["Name"]);
+            Assert.Equal(7m, Convert.ToDecimal(row["Qty"]));
+            Assert.Contains("value=\"7\"", bills.GetFormRecordXml(form.Id, id));
+        }
+
+        [Fact]
+        public void AutoNumberDrawnTwice()
+        {
+            CodeRuleInfo rule = new CodeRuleInfo { Id = Guid.NewGuid(), RuleName = Db.Unique("单号"), Pre = "PO", YmdStyle = 4, OrderNo = 3, InitNum = 1, StepLength = 1, Bpid = Db.NewPackage() };
+            CodeRule codes = new CodeRule();
+            codes.Save(rule);
+
+            string day = DateTime.Today.ToString("yyyyMMdd");
+            Assert.Equal("PO" + day + "000", codes.GenerateId(rule.RuleName));
+            Assert.Equal("PO" + day + "001", codes.GenerateId(rule.RuleName));
+        }
+
+        [Fact]
+        public void CodeCounterKeepsItsDigitsAndWraps()
+        {
+            CodeRuleInfo rule = new CodeRuleInfo { Id = Guid.NewGuid(), RuleName = Db.Unique("号"), Pre = "X", YmdStyle = 1, OrderNo = 1, InitNum = 1, StepLength = 1, Bpid = Db.NewPackage() };
+            CodeRule codes = new CodeRule();
+            codes.Save(rule);
+
+            IList<string> drawn = Enumerable.Range(0, 11).Select(i => codes.GenerateId(rule.RuleName)).ToList();
+            Assert.Equal("X" + DateTime.Today.ToString("yyMM") + "9", drawn[9]);
+            Assert.Equal("X" + DateTime.Today.ToString("yyMM") + "0", drawn[10]);
+        }
+
+        [Fact]
+        public void LookupListsTheFixedValuesOfARefer()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo form = Db.NewBill(bp, new[] { "Color" }, new[] { "文本" }, out fields);
+            ReferInfo refer = new ReferInfo { Id = Guid.NewGuid(), Name = Db.Unique("颜色"), SourceType = 0, IdType = 1, Oid = bp, Formid = form.Id };
+            new Refer().Save(refer, new List<ReferValueSetInfo> { new ReferValueSetInfo { ReferValue = "红", ParentReferValue = "", OrderNo = 1 }, new ReferValueSetInfo { ReferValue = "绿", ParentReferValue = "", OrderNo = 2 } });
+
+            UserFunctionsInfo fun = new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = form.Id, Name = "颜色列表", FillType = 1, Source = 1, SourceId = refer.Id, IsQuery = 2 };
+            Assert.Equal("红\t红\r\n绿\t绿\r\n", Run(form.Id, fun));
+        }
+
+        [Fact]
+        public void UserFunctionReadsTheSavedBill()
+        {
+            FormListInfo form = Db.NewBill(Db.NewPackage(), new[] { "Name", "Qty" }, new[] { "文本", "数字" }, out fields);
+            BillFactory.Instance.CreateFormList().SetBillXML(form.Id, Db.BillXml(fields, "螺丝", "5"), "", Db.User, "");
+
+            UserFunctionsInfo fun = new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = form.Id, Name = "名称", FillType = 1, Source = 0, SourceId = fields[0].Tableid, IsQuery = 2 };
+            FunParameterInfo result = new FunParameterInfo { Id = Guid.NewGuid(), FunId = fun.Id, Name = "fanhui", IsReturn = 1, ParamType = 1, ParamValue = fields[0].Id.ToString() };
+            Assert.Equal("螺丝", Run(form.Id, fun, result));
+        }
+
+        [Fact]
+        public void UnknownFunctionNameIsRefused()
+        {
+            WarningException ex = Assert.Throws<WarningException>(() => new FormList().ExeUserFunction(Guid.NewGuid(), Call("没有的函数"), null));
+            Assert.Contains("没有的函数", ex.Message);
+        }
+
+        /// <summary>A general report on the bill table, optionally filtered; returns every text in the filled sheet.</summary>
+        string[] Report(IList<ReportFilterInfo> filters, params string[] names)
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo bill = Db.NewBill(bp, new[] { "Name" }, new[] { "文本" }, out fields);
+            foreach (string name in names)
+                BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, name), "", Db.User, "");
+
+            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 21, WebUse = 1, UpdTime = DateTime.Now };
+            byte[] sheet = Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0));
+            foreach (ReportFilterInfo f in filters) { f.Formid = report.Id; f.Fieldid = fields[0].Id; }
+            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", sheet, bp, 0),
+                new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[0].Id, Bpid = bp, SortType = 0, OrderNo = 1, Total = "" } },
+                filters, new List<ReportFilterrtInfo>(), new List<ReportValueInfo>(), new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp }, new List<ReportCellInfo>());
+
+            AxCell cell = new AxCell();
+            cell.CreateControl();
+            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            return (from r in Enumerable.Range(0, cell.GetRows(0)) from c in Enumerable.Range(0, cell.GetCols(0)) select cell.GetCellString(c, r, 0)).ToArray();
+        }
+
+        [Fact]
+        public void ReportFilled()
+        {
+            string[] texts = Report(new List<ReportFilterInfo>(), "螺丝", "螺母");
+            Assert.Contains("Name", texts);
+            Assert.Contains("螺丝", texts);
+            Assert.Contains("螺母", texts);
+        }
+
+        [Fact]
+        public void ReportFilterKeepsOnlyMatchingRows()
+        {
+            string[] texts = Report(new List<ReportFilterInfo> { new ReportFilterInfo { Id = Guid.NewGuid(), OperSign = (short)OpSignType.EQUAL, Value1 = "螺丝", Value2 = "", V1Type = 0 } }, "螺丝", "螺母");
+            Assert.Contains("螺丝", texts);
+            Assert.DoesNotContain("螺母", texts);
+        }
+    }
+}
