@@ -8,7 +8,7 @@ namespace PELRILOR.SysManager
     [Serializable]
     public enum PersonState : short
     {
-        Enable = 1,
+        Enable = 0,
         Normal = Enable
     }
 }

@@ -67,6 +67,12 @@ namespace PELRILOR.SysManager.Model
                 }
             }
         }
+
+        /// <summary>
+        /// 同一MenuInfo（Id相同）即相等：树中查找、去重和包含判断按键比较
+        /// </summary>
+        public override bool Equals(object obj) { MenuInfo other = obj as MenuInfo; return other != null && Equals(this._Id, other._Id); }
+        public override int GetHashCode() { return this._Id.GetHashCode(); }
     }
 
     /// <summary>

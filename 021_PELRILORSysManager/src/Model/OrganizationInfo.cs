@@ -105,6 +105,12 @@ namespace PELRILOR.SysManager.Model
         {
             this.Initialize();
         }
+
+        /// <summary>
+        /// 同一OrganizationInfo（Id相同）即相等：树中查找、去重和包含判断按键比较
+        /// </summary>
+        public override bool Equals(object obj) { OrganizationInfo other = obj as OrganizationInfo; return other != null && Equals(this._Id, other._Id); }
+        public override int GetHashCode() { return this._Id.GetHashCode(); }
     }
 
     /// <summary>

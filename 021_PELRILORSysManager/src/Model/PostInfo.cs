@@ -43,6 +43,12 @@ namespace PELRILOR.SysManager.Model
         [Column(Storage = "_OrgType", DbType = "NVarChar(20)")]
         [DataMember(Order = 6)]
         public string OrgType { get { return this._OrgType; } set { this.Set(ref this._OrgType, value, "OrgType"); } }
+
+        /// <summary>
+        /// 同一PostInfo（Id相同）即相等：树中查找、去重和包含判断按键比较
+        /// </summary>
+        public override bool Equals(object obj) { PostInfo other = obj as PostInfo; return other != null && Equals(this._Id, other._Id); }
+        public override int GetHashCode() { return this._Id.GetHashCode(); }
     }
 
     /// <summary>
@@ -92,6 +98,12 @@ namespace PELRILOR.SysManager.Model
         {
             this.Initialize();
         }
+
+        /// <summary>
+        /// 同一LevelInfo（Id相同）即相等：树中查找、去重和包含判断按键比较
+        /// </summary>
+        public override bool Equals(object obj) { LevelInfo other = obj as LevelInfo; return other != null && Equals(this._Id, other._Id); }
+        public override int GetHashCode() { return this._Id.GetHashCode(); }
     }
 
     /// <summary>

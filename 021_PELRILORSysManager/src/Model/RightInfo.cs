@@ -41,6 +41,12 @@ namespace PELRILOR.SysManager.Model
             get { return this._UserRights.Entity; }
             set { this._UserRights.Entity = value; }
         }
+
+        /// <summary>
+        /// 同一RightInfo（Code相同）即相等：树中查找、去重和包含判断按键比较
+        /// </summary>
+        public override bool Equals(object obj) { RightInfo other = obj as RightInfo; return other != null && Equals(this._Code, other._Code); }
+        public override int GetHashCode() { return this._Code == null ? 0 : this._Code.GetHashCode(); }
     }
 
     /// <summary>
