@@ -16,7 +16,7 @@ namespace PELRILOR.SysManager.DataContext
     /// <summary>
     /// 系统平台(人员、组织、岗位、级别、菜单、权限、数据限制、日志、消息)的LINQ to SQL数据上下文。
     /// IContext的增删改存立即写入数据库：每条记录按映射的主键生成带参数的INSERT/UPDATE/DELETE语句；
-    /// 已由本上下文跟踪的记录则交给SubmitChanges，使跟踪的原值与数据库保持一致。
+    /// 更新后本上下文缓存的同键记录按数据库刷新，删除本上下文跟踪的记录则交给SubmitChanges，使缓存与数据库一致。
     /// </summary>
     [Serializable]
     public class SysPlatDataContext : System.Data.Linq.DataContext, IContext
@@ -142,12 +142,7 @@ namespace PELRILOR.SysManager.DataContext
         public void Update(object item)
         {
             if (item is IEnumerable)
-            {
                 this.Update((IEnumerable)item);
-                return;
-            }
-            if (this.TableOf(item).GetOriginalEntityState(item) != null)
-                this.SubmitChanges();
             else
                 this.Execute(item, ContextHelper.Opter.Update);
         }
@@ -193,10 +188,19 @@ namespace PELRILOR.SysManager.DataContext
                     sql = "SELECT COUNT(*) FROM " + table;
                     break;
             }
-            sql += " WHERE " + string.Join(" AND ", type.IdentityMembers.Select(m => "[" + m.MappedName + "] = " + param(m)).ToArray());
+            Func<string> where = () => " WHERE " + string.Join(" AND ", type.IdentityMembers.Select(m => "[" + m.MappedName + "] = " + param(m)).ToArray());
+            sql += where();
             if (opter == ContextHelper.Opter.IsExists)
                 return this.ExecuteQuery<int>(sql, values.ToArray()).First();
-            return this.ExecuteCommand(sql, values.ToArray());
+            int count = this.ExecuteCommand(sql, values.ToArray());
+            if (opter == ContextHelper.Opter.Update)
+            {
+                // 本上下文缓存的同键记录按新值刷新，之后的查询不会读到旧值
+                values.Clear();
+                foreach (object cached in this.ExecuteQuery(type.InheritanceRoot.Type, "SELECT * FROM " + table + where(), values.ToArray()).Cast<object>().ToList())
+                    this.Refresh(RefreshMode.OverwriteCurrentValues, cached);
+            }
+            return count;
         }
 
         #endregion
