@@ -40,7 +40,7 @@ namespace SqlServerStandIn
             "Host=127.0.0.1;Port=" + PgPort + ";Username=postgres;Enlist=false;Timeout=30;Command Timeout=0;Database=" + db;
     }
 
-    public class Param { public string Name; public byte Status; public object Value; public int Ordinal; }
+    public class Param { public string Name; public byte Status; public object Value; public int Ordinal; public byte Type; }
 
     class Reader
     {
@@ -71,6 +71,10 @@ namespace SqlServerStandIn
         static readonly Dictionary<string, Catalog> Catalogs = new Dictionary<string, Catalog>();
         static readonly DateTime Epoch = new DateTime(1900, 1, 1);
         static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+        static readonly Dictionary<byte, NpgsqlDbType> NullTypes = new Dictionary<byte, NpgsqlDbType> {
+            {0x26,NpgsqlDbType.Integer},{0x68,NpgsqlDbType.Boolean},{0x6D,NpgsqlDbType.Double},{0x6E,NpgsqlDbType.Numeric},{0x6A,NpgsqlDbType.Numeric},
+            {0x6C,NpgsqlDbType.Numeric},{0x6F,NpgsqlDbType.Timestamp},{0x2A,NpgsqlDbType.Timestamp},{0x28,NpgsqlDbType.Date},{0x24,NpgsqlDbType.Uuid},
+            {0xA5,NpgsqlDbType.Bytea},{0xAD,NpgsqlDbType.Bytea},{0x22,NpgsqlDbType.Bytea}};
         // PostgreSQL SQLSTATE → SQL Server error number.
         static readonly Dictionary<string, int> Numbers = new Dictionary<string, int> {
             {"23505",2627},{"23503",547},{"23502",515},{"42P01",208},{"42703",207},{"42883",2812},{"42601",102},{"22012",8134},{"40001",1205},{"40P01",1205}};
@@ -226,7 +230,7 @@ namespace SqlServerStandIn
                 r.U16();
                 var ps = new List<Param>();
                 while (r.More && r.B[r.P] != 0xFF && r.B[r.P] != 0x80)
-                    ps.Add(new Param { Ordinal = ps.Count, Name = r.Str(r.U8()), Status = r.U8(), Value = ReadValue(r) });
+                    ps.Add(new Param { Ordinal = ps.Count, Name = r.Str(r.U8()), Status = r.U8(), Type = r.B[r.P], Value = ReadValue(r) });
                 bool more = r.More; if (more) r.U8();
                 outs.Clear();
                 if (Program.Log) Console.Error.WriteLine("RPC " + name + " " + string.Join(", ", ps.Select(p => p.Name + "=" + (p.Value + "").Substring(0, Math.Min((p.Value + "").Length, 200)))));
@@ -349,7 +353,8 @@ namespace SqlServerStandIn
             foreach (var p in ps.Where(p => p.Name != ""))
             {
                 var np = new NpgsqlParameter(p.Name.TrimStart('@'), p.Value ?? DBNull.Value);
-                if (p.Value == null || p.Value is string) np.NpgsqlDbType = NpgsqlDbType.Unknown;
+                // strings (and string NULLs) take the type the statement gives them; other NULLs keep their own type
+                if (p.Value is string || p.Value == null) np.NpgsqlDbType = p.Value == null && NullTypes.TryGetValue(p.Type, out var nt) ? nt : NpgsqlDbType.Unknown;
                 c.Parameters.Add(np);
             }
             return c;
