@@ -581,3 +581,18 @@ BEGIN
   END IF;
   RETURN c;
 END $$;
+
+-- SQL Server 的 sp_rename(TableMapDao 改表名、改列名时调用):objtype 为 COLUMN 时 objname 为"表.列"。名称不分大小写
+CREATE FUNCTION sp_rename(objname text, newname text, objtype text DEFAULT NULL) RETURNS integer LANGUAGE plpgsql AS $$
+DECLARE n text := replace(replace(objname, '[', ''), ']', ''); t text; c text;
+BEGIN
+  IF upper(coalesce(objtype, '')) = 'COLUMN' THEN
+    SELECT relname INTO t FROM pg_class WHERE relnamespace = 'public'::regnamespace AND lower(relname) = lower(split_part(n, '.', 1));
+    SELECT attname INTO c FROM pg_attribute WHERE attrelid = format('%I', t)::regclass AND lower(attname) = lower(split_part(n, '.', 2)) AND attnum > 0;
+    EXECUTE format('ALTER TABLE %I RENAME COLUMN %I TO %I', t, c, newname);
+  ELSE
+    SELECT relname INTO t FROM pg_class WHERE relnamespace = 'public'::regnamespace AND lower(relname) = lower(n);
+    EXECUTE format('ALTER TABLE %I RENAME TO %I', t, newname);
+  END IF;
+  RETURN 0;
+END $$;
