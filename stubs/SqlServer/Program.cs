@@ -179,7 +179,7 @@ namespace SqlServerStandIn
             try
             {
                 pg = new NpgsqlConnection(Program.PgConn(db)); pg.Open(); spid = pg.ProcessID;
-                lock (Catalogs) if (!Catalogs.ContainsKey(db)) LoadCatalog();
+                LoadCatalog();
             }
             catch (Exception e)
             {
@@ -203,6 +203,8 @@ namespace SqlServerStandIn
             using (var r = c.ExecuteReader()) while (r.Read()) names.Add(r.GetString(0));
             lock (Catalogs) Catalogs[db] = new Catalog(names);
         }
+
+        Catalog Cat { get { lock (Catalogs) return Catalogs[db]; } }
 
         // ---- requests
         void Tm(Reader r)
@@ -295,20 +297,20 @@ namespace SqlServerStandIn
         {
             string text = TSql.Text(st).Trim(); Match m;
             var words = st.Where(x => x.K != K.Sp).ToList();
-            if (words[0].Is("use") || words[0].Is("set") && words.Count > 1 && words[1].K == K.Word)
+            if (words[0].Is("use") || words[0].Is("print") || words[0].Is("set") && words.Count > 1 && words[1].K == K.Word)
             { Done(0xFF, 1, 0, 0); return; }
             if (words[0].Is("if"))
             {   // the condition is asked of PostgreSQL, then the chosen branch runs
                 var (cond, then, els, rest) = TSql.If(st);
                 var q = TSql.Lex("SELECT CASE WHEN "); q.AddRange(cond); q.AddRange(TSql.Lex(" THEN 1 ELSE 0 END"));
                 bool yes;
-                using (var c = Command(TSql.Rewrite(q, Catalogs[db]), ps)) yes = Convert.ToInt32(c.ExecuteScalar()) == 1;
+                using (var c = Command(TSql.Rewrite(q, Cat), ps)) yes = Convert.ToInt32(c.ExecuteScalar()) == 1;
                 foreach (var s in TSql.Split(yes ? then : els).Concat(TSql.Split(rest))) Statement(s, ps, rpc);
                 return;
             }
             if (words[0].Is("kill"))
                 text = "SELECT pg_terminate_backend(" + int.Parse(words[1].T) + ") WHERE " + words[1].T + " <> pg_backend_pid()";
-            else if ((m = Disk.Match(text)).Success) { Dump(m, ps); Done(0xFF, 1, 0, 0); return; }
+            else if ((m = Disk.Match(text)).Success) { Dump(m, ps); LoadCatalog(); Done(0xFF, 1, 0, 0); return; }
             else if ((words[0].Is("exec") || words[0].Is("execute") || words.Count == 1 && words[0].K == K.Word && !TSql.Text(words).Contains(" ")
                 && !Regex.IsMatch(text, "^(begin|commit|rollback|go)$", RegexOptions.IgnoreCase)) && (m = Exec.Match(text)).Success)
             {
@@ -324,7 +326,7 @@ namespace SqlServerStandIn
                     if (an != null) cur.RemoveRange(0, 2);
                     bool output = cur.Count > 1 && (cur.Last().Is("output") || cur.Last().Is("out"));
                     if (output) cur.RemoveAt(cur.Count - 1);
-                    args.Add((an, TSql.Rewrite(cur, Catalogs[db]), output ? Var(cur[0]) : null));
+                    args.Add((an, TSql.Rewrite(cur, Cat), output ? Var(cur[0]) : null));
                     cur = new List<Tok>();
                 }
                 int status = Proc(m.Groups[2].Value, args, ps);
@@ -333,7 +335,7 @@ namespace SqlServerStandIn
                 Done(0xFF, 1, 0, 0);
                 return;
             }
-            else text = TSql.Rewrite(st, Catalogs[db]);
+            else text = TSql.Rewrite(st, Cat);
             if (Program.Log) Console.Error.WriteLine("  PG " + text);
             using (var c = Command(text, ps))
             using (var r = c.ExecuteReader((fmtOnly ? CommandBehavior.SchemaOnly : 0) | (keyInfo ? CommandBehavior.KeyInfo : 0)))
