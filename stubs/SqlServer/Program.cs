@@ -37,7 +37,7 @@ namespace SqlServerStandIn
         }
 
         public static string PgConn(string db) =>
-            "Host=127.0.0.1;Port=" + PgPort + ";Username=postgres;Enlist=false;Timeout=30;Command Timeout=0;Database=" + db;
+            "Host=127.0.0.1;Port=" + PgPort + ";Username=postgres;Pooling=false;Enlist=false;Timeout=30;Command Timeout=0;Database=" + db;
     }
 
     public class Param { public string Name; public byte Status; public object Value; public int Ordinal; public byte Type; }
