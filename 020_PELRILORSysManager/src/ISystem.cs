@@ -195,7 +195,8 @@ namespace PELRILOR.SysManager
         DataRestoreBill,
 
         [EnumMember]
-        DataBackupPlan
+        DataBackupPlan,
+        Read = PackageView, BusinessDesign = PackageDesign // 业务包的查看、设计权限（013 用这两个名称）
 
     }
 
@@ -276,7 +277,8 @@ namespace PELRILOR.SysManager
         /// 设计
         /// </summary>
         [EnumMember]
-        Desiging = 512
+        Desiging = 512,
+        Bill = Form, GridForm = Form, ControlForm = Form, NormalForm = Form // 各类表单的数据权限（013 BillRight 用这些名称）
     }
 
     /// <summary>
