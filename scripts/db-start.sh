@@ -4,7 +4,7 @@
 # --reset drops the database ECell first, so that it is created again from db/*.sql.
 set -e
 cd "$(dirname "$0")/.."
-ROOT=$PWD PGBIN=${ECELL_PG_BIN:-/usr/lib/postgresql/15/bin} PGDATA=$PWD/.pgdata RUN=$PWD/.run
+ROOT=$PWD PGBIN=${ECELL_PG_BIN:-$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)} PGDATA=$PWD/.pgdata RUN=$PWD/.run
 export ECELL_PG_PORT=${ECELL_PG_PORT:-54330} ECELL_SQL_PORT=${ECELL_SQL_PORT:-14330} ECELL_PG_BIN=$PGBIN
 mkdir -p "$RUN"
 aspg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }

@@ -1,7 +1,7 @@
 #!/bin/bash
 # Stops the SQL Server stand-in and PostgreSQL started by scripts/db-start.sh. Idempotent.
 cd "$(dirname "$0")/.."
-PGBIN=${ECELL_PG_BIN:-/usr/lib/postgresql/15/bin}
+PGBIN=${ECELL_PG_BIN:-$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)}
 if [ -f .run/sqlserver.pid ]; then
   pid=$(cat .run/sqlserver.pid); kill "$pid" 2>/dev/null
   for i in $(seq 40); do kill -0 "$pid" 2>/dev/null || break; sleep 0.25; done
