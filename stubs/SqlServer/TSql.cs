@@ -97,6 +97,7 @@ namespace SqlServerStandIn
             return r;
         }
 
+        static readonly HashSet<string> SetOps = new HashSet<string> { "union", "except", "intersect" };
         static readonly HashSet<string> TableBefore = new HashSet<string>("into table insert references on from join update".Split(' '));
 
         static readonly HashSet<string> Starters = new HashSet<string>(
@@ -213,9 +214,12 @@ namespace SqlServerStandIn
                     {
                         if (OpAt(t, k, "(")) d++;
                         else if (OpAt(t, k, ")") && --d < 0) break;
-                        else if (d == 0 && (t[k].Is("union") || t[k].Is("except") || t[k].Is("intersect"))) break;
+                        else if (d == 0 && SetOps.Contains(t[k].T.ToLower())) break;
                     }
                     t.Insert(k, new Tok(K.Word, " LIMIT " + Text(lim) + " "));
+                    int sel = t[Prev(t, i)].Is("distinct") ? Prev(t, Prev(t, i)) : Prev(t, i), before = Prev(t, sel);
+                    if (k + 1 < t.Count && SetOps.Contains(t[Next(t, k)].T.ToLower()) || before >= 0 && (SetOps.Contains(t[before].T.ToLower()) || t[before].Is("all")))
+                    { t.Insert(k + 1, new Tok(K.Op, ")")); t.Insert(sel, new Tok(K.Op, "(")); i++; } // a branch of UNION/EXCEPT/INTERSECT
                     i--; continue;
                 }
                 // types after AS (CAST) and in column definitions
