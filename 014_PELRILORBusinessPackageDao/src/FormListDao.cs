@@ -179,7 +179,9 @@ namespace PELRILOR.BusinessPackage.Dao
             foreach (TableMapInfo table in TableMapDao.Instance.GetFormTable(formId))
             {
                 if (detailOnly && table.OtherType == 11) continue;
-                DataTable dt = DataAccess.DataAccess.ExecuteQuery("SELECT * FROM [" + table.TrueName + "] WHERE FrId='" + dataId + "'");
+                IList<QueryParamInfo> param = new List<QueryParamInfo>();
+                param.Add(new QueryParamInfo("@frId", dataId, FieldDataType.Uniqueidentifier));
+                DataTable dt = DataAccess.DataAccess.ExecuteQuery("SELECT * FROM [" + TableMapDao.Instance.SpecialCharReplace(table.TrueName) + "] WHERE FrId=@frId", param);
                 dt.TableName = table.TrueName;
                 ds.Tables.Add(dt);
             }

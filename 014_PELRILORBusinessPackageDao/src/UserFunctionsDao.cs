@@ -149,12 +149,19 @@ namespace PELRILOR.BusinessPackage.Dao
                     FieldMapInfo target = FieldMapDao.Instance.Get(ff.FieldId);
                     if (col != null && target != null) cols.Add(col + " AS [F_" + target.TrueName + "]");
                 }
+                IList<QueryParamInfo> param = new List<QueryParamInfo>();
+                param.Add(new QueryParamInfo("@frId", frId, FieldDataType.Uniqueidentifier));
                 foreach (FunFilterInfo filter in FunFilterDao.Instance.GetFunFilterList(fun.Id))
                 {
                     FieldMapInfo target = FieldMapDao.Instance.Get(filter.Fieldid);
                     if (target == null) continue;
                     string col = RegexExpression.IsGuid(filter.FieldValue) ? SourceColumn(new Guid(filter.FieldValue), tables) : null;
-                    cols.Add((col ?? "'" + (filter.FieldValue ?? "").Replace("'", "''") + "'") + " AS [W_" + target.TrueName + "]");
+                    if (col == null)
+                    {
+                        col = "@w" + param.Count;
+                        param.Add(new QueryParamInfo(col, filter.FieldValue ?? "", FieldDataType.NVarChar));
+                    }
+                    cols.Add(col + " AS [W_" + target.TrueName + "]");
                 }
                 if (tables.Count == 0) continue;
                 StringBuilder sql = new StringBuilder("SELECT " + string.Join(",", cols.ToArray()) + " FROM [" + tables[0].TrueName + "]");
@@ -162,9 +169,9 @@ namespace PELRILOR.BusinessPackage.Dao
                 {
                     sql.Append(" LEFT JOIN [" + tables[i].TrueName + "] ON [" + tables[i].TrueName + "].FrId=[" + tables[0].TrueName + "].FrId");
                 }
-                sql.Append(" WHERE [" + tables[0].TrueName + "].FrId='" + frId + "'");
+                sql.Append(" WHERE [" + tables[0].TrueName + "].FrId=@frId");
                 if (!string.IsNullOrEmpty(strWhere)) sql.Append(" AND " + strWhere);
-                DataTable dt = DataAccess.DataAccess.ExecuteQuery(sql.ToString());
+                DataTable dt = DataAccess.DataAccess.ExecuteQuery(sql.ToString(), param);
                 dt.TableName = fun.Id.ToString();
                 ds.Tables.Add(dt);
             }
