@@ -83,7 +83,8 @@ namespace BusinessPackage.Tests
                 fields.Add(field);
                 items.Add(new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, field.Id, 0, i + 1, 1, 0, cellTypes[i]));
             }
-            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); });
+            IList<FieldMapInfo> list = fields;
+            byte[] sheet = Sheet(c => { for (int i = 0; i < list.Count; i++) c.SetCellNote(i + 1, 1, 0, list[i].Id.ToString()); });
             FormCellInfo formCell = new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bpId, 0);
             new Bill().SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo>(fields), formCell, items, new List<CellTypeInfo>());
             return form;
