@@ -11,7 +11,7 @@ namespace PELRILOR.Workflows.DataModel
     /// Tracking entity whose mapped key is WorkName plus TrackId. Equals and GetHashCode use
     /// TrackId alone, so rows with the same TrackId and a different WorkName compare equal.
     /// </summary>
-    [Table(Name = "")]   
+    [Table(Name = "dbo.WorkItemsTracking")]
     [DataContract]
     public class WorkItemsTracking : INotifyPropertyChanging, INotifyPropertyChanged
     {
