@@ -11,9 +11,9 @@ namespace PELRILOR.Common
     public abstract class Component<T> : IComponent<T>
     {
         /// <summary>
-        /// 取/设数据项的ID与父ID（按属性名依次尝试）
+        /// 取/设数据项的ID与父ID（按属性名依次尝试；权限以Code为ID）
         /// </summary>
-        public static readonly EntryHelper Idpucker = new EntryHelper("Id|ID|id|Userid");
+        public static readonly EntryHelper Idpucker = new EntryHelper("Id|ID|id|Userid|Code");
         public static readonly EntryHelper ParentIdpucker = new EntryHelper("Parentid|ParentId|ParentID|Pid");
 
         protected T data;
