@@ -2,6 +2,9 @@ using System.ServiceModel;
 
 
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace DrameTix
 {

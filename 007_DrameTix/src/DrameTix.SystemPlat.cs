@@ -5,6 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 using PELRILOR.Common;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace DrameTix
 {

@@ -2,20 +2,22 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PELRILOR.Common;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace DrameTix
 {
     /// <summary>
     /// 提供对级别资料操作的类
     /// </summary>
-    public class LevelProxy : IDoubleCommand<SystemPlatReference.LevelInfo>, IDoubleSave<SystemPlatReference.LevelInfo>, IDoubleEdit<SystemPlatReference.LevelInfo>, IDbQuery<SystemPlatReference.LevelInfo, Guid>
+    public class LevelProxy : IDoubleCommand<LevelInfo>, IDoubleSave<LevelInfo>, IDoubleEdit<LevelInfo>, IDbQuery<LevelInfo, Guid>
     {
         SystemPlatReference.IClientProxy _client;
         /// <summary>
         /// Filled on first read of LevelCollection and never refreshed, so later adds or removes
         /// through this proxy are not reflected until a new proxy is made.
         /// </summary>
-        IEntryList<SystemPlatReference.LevelInfo> _listLevels;
+        IEntryList<LevelInfo> _listLevels;
         /// <summary>
         /// 初始化类LevelProxy的实例
         /// </summary>
@@ -39,7 +41,7 @@ namespace DrameTix
         /// <summary>
         /// 获取级别集合
         /// </summary>
-        public IEntryList<SystemPlatReference.LevelInfo> LevelCollection
+        public IEntryList<LevelInfo> LevelCollection
         {
             get
             {
@@ -47,7 +49,7 @@ namespace DrameTix
                 {
                     // The list is bound back to this proxy as its command target, so edits made
                     // through the list call Add, Update and Remove below.
-                    _listLevels = EntryList<SystemPlatReference.LevelInfo>.Parse(this.GetAll(), this, false);
+                    _listLevels = EntryList<LevelInfo>.Parse(this.GetAll(), this, false);
                 }
                 return _listLevels;
             }
@@ -57,7 +59,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="Id">Guid类型的Id标识</param>
         /// <returns>返回获取的级别</returns>
-        public SystemPlatReference.LevelInfo getInstance(Guid Id)
+        public LevelInfo getInstance(Guid Id)
         {
             // Each call goes to the service; nothing is cached, so repeated lookups of the same id
             // cost a round trip each.
@@ -68,7 +70,7 @@ namespace DrameTix
         /// 获取所有级别
         /// </summary>
         /// <returns>返回获取的所有级别</returns>
-        public IList<SystemPlatReference.LevelInfo> GetAll()
+        public IList<LevelInfo> GetAll()
         {
             return _client.SystemServer.getAllLevel();
         }
@@ -76,7 +78,7 @@ namespace DrameTix
         /// 保存级别
         /// </summary>
         /// <param name="data">要保持的级别</param>
-        public void Save(IEnumerable<SystemPlatReference.LevelInfo> data)
+        public void Save(IEnumerable<LevelInfo> data)
         {
             // Null input is ignored rather than treated as an error; the same rule holds for Add,
             // Update and Remove.
@@ -87,7 +89,7 @@ namespace DrameTix
         /// 添加级别
         /// </summary>
         /// <param name="data">要添加的级别</param>
-        public void Add(IEnumerable<SystemPlatReference.LevelInfo> data)
+        public void Add(IEnumerable<LevelInfo> data)
         {
             if (data != null)
                 _client.SystemServer.AddLevels(data.ToList());
@@ -96,7 +98,7 @@ namespace DrameTix
         /// 修改级别
         /// </summary>
         /// <param name="data">要修改的级别</param>
-        public void Update(IEnumerable<SystemPlatReference.LevelInfo> data)
+        public void Update(IEnumerable<LevelInfo> data)
         {
             if (data != null)
                 _client.SystemServer.UpdateLevels(data.ToList());
@@ -105,7 +107,7 @@ namespace DrameTix
         /// 删除级别
         /// </summary>
         /// <param name="data">要删除的级别集合</param>
-        public void Remove(IEnumerable<SystemPlatReference.LevelInfo> data)
+        public void Remove(IEnumerable<LevelInfo> data)
         {
             if (data != null)
                 _client.SystemServer.RemoveLevels(data.ToList());

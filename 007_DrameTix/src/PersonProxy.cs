@@ -3,22 +3,24 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using PELRILOR.Common;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace DrameTix
 {
     /// <summary>
     /// 提供对人员的操作
     /// </summary>
-    public class PersonProxy : IDoubleCommand<SystemPlatReference.PersonInfo>, IDoubleSave<SystemPlatReference.PersonInfo>,
-        IDoubleEdit<SystemPlatReference.PersonInfo>,IState<SystemPlatReference.PersonInfo>,IDbQuery<SystemPlatReference.PersonInfo,Guid>
+    public class PersonProxy : IDoubleCommand<PersonInfo>, IDoubleSave<PersonInfo>,
+        IDoubleEdit<PersonInfo>,IState<PersonInfo>,IDbQuery<PersonInfo,Guid>
     {
-        SystemPlatReference.PersonInfo _person;
+        PersonInfo _person;
         private Type _rightType;
-        private IEntryList<SystemPlatReference.RightInfo> _useright;
-        private IEntryList<SystemPlatReference.PostInfo> _userpost;
-        private SystemPlatReference.OrganizationInfo _userprmorg;
-        private IList<SystemPlatReference.OrganizationInfo> _userpostOrganziation;  
-        IList<SystemPlatReference.GroupInfo> _belongGroup;
+        private IEntryList<RightInfo> _useright;
+        private IEntryList<PostInfo> _userpost;
+        private OrganizationInfo _userprmorg;
+        private IList<OrganizationInfo> _userpostOrganziation;  
+        IList<GroupInfo> _belongGroup;
         SystemPlatReference.IClientProxy _client;
 
         /// <summary>
@@ -34,7 +36,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="client">代理管道</param>
         /// <param name="person">人员</param>
-        public PersonProxy(SystemPlatReference.IClientProxy client, SystemPlatReference.PersonInfo person)
+        public PersonProxy(SystemPlatReference.IClientProxy client, PersonInfo person)
             : this(client)
         {
             _person = person;
@@ -44,7 +46,7 @@ namespace DrameTix
         /// only when the person changes by reference, so setting the same object again keeps the
         /// cache.
         /// </summary>
-        private void Initialize(SystemPlatReference.PersonInfo person)
+        private void Initialize(PersonInfo person)
         {
             // Comparison is by reference, so a different object for the same person still clears
             // the cache.
@@ -61,7 +63,7 @@ namespace DrameTix
         /// <summary>
         /// 设置或获取当前用户
         /// </summary>
-        public SystemPlatReference.PersonInfo CurrentInstanceInfo
+        public PersonInfo CurrentInstanceInfo
         {
             get
             {
@@ -78,7 +80,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="Id">Guid类型的Id标识</param>
         /// <returns>返回获取的人员</returns>
-        public SystemPlatReference.PersonInfo getInstance(Guid Id)
+        public PersonInfo getInstance(Guid Id)
         {
             // Assigned before Initialize, so the reference check there always sees the same object
             // and the cached data of the previous person is not cleared.
@@ -90,7 +92,7 @@ namespace DrameTix
         /// 获取所有人员
         /// </summary>
         /// <returns>返回获取的所有人员</returns>
-        public IList<SystemPlatReference.PersonInfo> GetAll()
+        public IList<PersonInfo> GetAll()
         {
             return _client.SystemServer.getAllUser();
         }
@@ -98,7 +100,7 @@ namespace DrameTix
         /// 保存人员
         /// </summary>
         /// <param name="data">要保存的人员</param>
-        public void Save(IEnumerable<SystemPlatReference.PersonInfo> data)
+        public void Save(IEnumerable<PersonInfo> data)
         {
             // Save sends the data to RemovePersons, the same call Remove makes.
             if (data != null)
@@ -108,7 +110,7 @@ namespace DrameTix
         /// 添加人员
         /// </summary>
         /// <param name="data">要添加的人员</param>
-        public void Add(IEnumerable<SystemPlatReference.PersonInfo> data)
+        public void Add(IEnumerable<PersonInfo> data)
         {
             if (data != null)
                 _client.SystemServer.AddPersons(data.ToList());
@@ -117,7 +119,7 @@ namespace DrameTix
         /// 修改人员
         /// </summary>
         /// <param name="data">要修改的人员</param>
-        public void Update(IEnumerable<SystemPlatReference.PersonInfo> data)
+        public void Update(IEnumerable<PersonInfo> data)
         {
             if (data != null)
                 _client.SystemServer.UpdatePersons(data.ToList());
@@ -126,7 +128,7 @@ namespace DrameTix
         /// 删除人员
         /// </summary>
         /// <param name="data">要删除的人员</param>
-        public void Remove(IEnumerable<SystemPlatReference.PersonInfo> data)
+        public void Remove(IEnumerable<PersonInfo> data)
         {
             if (data != null)
                 _client.SystemServer.RemovePersons(data.ToList());
@@ -134,7 +136,7 @@ namespace DrameTix
         /// <summary>
         /// 获取人员一个岗位集合
         /// </summary>
-        public IEntryList<SystemPlatReference.PostInfo> PostCollection
+        public IEntryList<PostInfo> PostCollection
         {
             get
             {
@@ -146,7 +148,7 @@ namespace DrameTix
                 {
                     // The list is tied to a UserPostProxy for the same person, so edits to it add
                     // or remove posts for that person.
-                    _userpost = EntryList<SystemPlatReference.PostInfo>.Parse(_client.SystemServer.getUserPosts(_person), new UserPostProxy(_client,_person),false);
+                    _userpost = EntryList<PostInfo>.Parse(_client.SystemServer.getUserPosts(_person), new UserPostProxy(_client,_person),false);
                 }
                 return _userpost;
             }
@@ -158,7 +160,7 @@ namespace DrameTix
         /// <summary>
         /// 获取主单位信息
         /// </summary>
-        public SystemPlatReference.OrganizationInfo PrimOrganization
+        public OrganizationInfo PrimOrganization
         {
             get
             {
@@ -175,7 +177,7 @@ namespace DrameTix
         /// <summary>
         /// 获取岗位的单位
         /// </summary>
-        public IList<SystemPlatReference.OrganizationInfo> PostOrganization
+        public IList<OrganizationInfo> PostOrganization
         {
             get
             { 
@@ -192,7 +194,7 @@ namespace DrameTix
         /// <summary>
         /// 获取人员一个组集合
         /// </summary>
-        public IList<SystemPlatReference.GroupInfo> BelongGroup
+        public IList<GroupInfo> BelongGroup
         {
             get
             {
@@ -218,7 +220,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="right">权限枚举</param>
         /// <returns>返回true或false,true为有,false为没有</returns>
-        public bool hasRight(SystemPlatReference.Rights right)
+        public bool hasRight(Rights right)
         {
             // These checks do not use the stored person; the service decides whose rights are
             // tested.
@@ -229,7 +231,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="right">权限枚举集合</param>
         /// <returns>返回true或false的集合,true为有,false为没有</returns>
-        public IList<bool> hasRights(params SystemPlatReference.Rights[] right)
+        public IList<bool> hasRights(params Rights[] right)
         {
             // Results are returned in the same count the service gives back for the list passed
             // in; calling with no arguments sends an empty list.
@@ -241,7 +243,7 @@ namespace DrameTix
         /// <param name="packageId">业务数据模块Id</param>
         /// <param name="right">权限枚举</param>
         /// <returns>返回true或false,true为有,false为没有</returns>
-        public bool hasRight(Guid packageId, SystemPlatReference.Rights right)
+        public bool hasRight(Guid packageId, Rights right)
         {
             return _client.SystemServer.hasPackageRight(packageId, right);
         }
@@ -251,7 +253,7 @@ namespace DrameTix
         /// <param name="packageId">业务数据模块Id</param>
         /// <param name="right">权限枚举集合</param>
         /// <returns>返回true或false的集合,true为有,false为没有</returns>
-        public IList<bool> hasRights(Guid packageId, params SystemPlatReference.Rights[] right)
+        public IList<bool> hasRights(Guid packageId, params Rights[] right)
         {
             return _client.SystemServer.hasPackageRights(packageId, right.ToList());
         }
@@ -261,7 +263,7 @@ namespace DrameTix
         /// <param name="formId">指定窗体Id</param>
         /// <param name="right">权限枚举</param>
         /// <returns>返回true或false,true为有,false为没有</returns>
-        public bool hasRight(string formId, SystemPlatReference.Rights right)
+        public bool hasRight(string formId, Rights right)
         {
             return _client.SystemServer.hasFormRight(formId, right);
         }
@@ -271,7 +273,7 @@ namespace DrameTix
         /// <param name="formId">指定窗体Id</param>
         /// <param name="rights">权限枚举集合</param>
         /// <returns>返回true或false的集合,true为有,false为没有</returns>
-        public IList<bool> hasRights(string formId, params SystemPlatReference.Rights[] rights)
+        public IList<bool> hasRights(string formId, params Rights[] rights)
         {
             return _client.SystemServer.hasFormRights(formId, rights.ToList());
         }
@@ -280,7 +282,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="right">公共权限</param>
         /// <returns>返回true或false,true为有,false为没有</returns>
-        public bool hasRight(SystemPlatReference.RightInfo right)
+        public bool hasRight(RightInfo right)
         {
             return _client.SystemServer.hasRight(right);
         }
@@ -289,7 +291,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="rights">公共权限集合</param>
         /// <returns>返回true或false的集合,true为有,false为没有</returns>
-        public IList<bool> hasRights(params SystemPlatReference.RightInfo[] rights)
+        public IList<bool> hasRights(params RightInfo[] rights)
         {
             return _client.SystemServer.hasRights(rights.ToList());
         }

@@ -1,25 +1,27 @@
 using System.Collections.Generic;
 using System.Linq;
 using PELRILOR.Common;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace DrameTix
 {
     /// <summary>
     /// 提供对岗位中所有人员操作的类
     /// </summary>
-    public class PostUserProxy : IDoubleCommand<SystemPlatReference.PersonInfo>,IDoubleSave<SystemPlatReference.PersonInfo>,IDoubleEdit<SystemPlatReference.PersonInfo>
+    public class PostUserProxy : IDoubleCommand<PersonInfo>,IDoubleSave<PersonInfo>,IDoubleEdit<PersonInfo>
     {
         /// <summary>
         /// The post is fixed at construction; every add or remove goes against this one post.
         /// </summary>
         SystemPlatReference.IClientProxy _client;
-        SystemPlatReference.PostInfo _info;
+        PostInfo _info;
         /// <summary>
         /// 初始化类PostUserProxy的实例
         /// </summary>
         /// <param name="client">代理管道</param>
         /// <param name="info">岗位</param>
-        public PostUserProxy(SystemPlatReference.IClientProxy client, SystemPlatReference.PostInfo info)
+        public PostUserProxy(SystemPlatReference.IClientProxy client, PostInfo info)
         {
             _client = client;
             _info = info;
@@ -28,14 +30,14 @@ namespace DrameTix
         /// 保存岗位人员,不执行任何操作
         /// </summary>
         /// <param name="data">要操作的数据</param>
-        public void Save(IEnumerable<SystemPlatReference.PersonInfo> data)
+        public void Save(IEnumerable<PersonInfo> data)
         {
         }
         /// <summary>
         /// 向岗位添加人员
         /// </summary>
         /// <param name="data">要操作的数据</param>
-        public void Add(IEnumerable<SystemPlatReference.PersonInfo> data)
+        public void Add(IEnumerable<PersonInfo> data)
         {
             // A null sequence is ignored so no remote call is made; an empty one is still sent as
             // an empty list.
@@ -46,7 +48,7 @@ namespace DrameTix
         /// 修改岗位人员,不执行任何操作
         /// </summary>
         /// <param name="data">要修改的数据</param>
-        public void Update(IEnumerable<SystemPlatReference.PersonInfo> data)
+        public void Update(IEnumerable<PersonInfo> data)
         {
            
         }
@@ -54,7 +56,7 @@ namespace DrameTix
         /// 从岗位删除人员
         /// </summary>
         /// <param name="data">要删除的数据</param>
-        public void Remove(IEnumerable<SystemPlatReference.PersonInfo> data)
+        public void Remove(IEnumerable<PersonInfo> data)
         {
             // Null is skipped without a call, matching Add; the list is materialised before
             // crossing the service boundary.

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PELRILOR.Common;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using System.ComponentModel;
 
 namespace DrameTix
@@ -9,9 +11,9 @@ namespace DrameTix
     /// <summary>
     /// 提供对权限的操作
     /// </summary>
-    public class RightProxy : IDoubleCommand<SystemPlatReference.RightInfo>, IDoubleSave<SystemPlatReference.RightInfo>, IDoubleEdit<SystemPlatReference.RightInfo>, IDbQuery<SystemPlatReference.RightInfo, string>,ITreeCreator<SystemPlatReference.RightInfo>
+    public class RightProxy : IDoubleCommand<RightInfo>, IDoubleSave<RightInfo>, IDoubleEdit<RightInfo>, IDbQuery<RightInfo, string>,ITreeCreator<RightInfo>
     {
-        IComponentBuilder<SystemPlatReference.RightInfo> _bulider;
+        IComponentBuilder<RightInfo> _bulider;
         SystemPlatReference.IClientProxy _client;
         /// <summary>
         /// 初始化类RightProxy的实例
@@ -22,14 +24,14 @@ namespace DrameTix
             _client = client;
             // The default builder takes this proxy as its source, so tree building calls back into
             // GetChilds, CreateRoot and GetFailingDefault here.
-            _bulider = new DbComponentBuilder<SystemPlatReference.RightInfo>(this);
+            _bulider = new DbComponentBuilder<RightInfo>(this);
         }
         ///<summary>
         ///初始化类RightProxy的实例
         ///</summary> 
         /// <param name="client">代理管道</param>
         ///<param name="bulider">通用树的构造器</param>
-        public RightProxy(SystemPlatReference.IClientProxy client, IComponentBuilder<SystemPlatReference.RightInfo> bulider)
+        public RightProxy(SystemPlatReference.IClientProxy client, IComponentBuilder<RightInfo> bulider)
         {
             _client = client;
             // A null builder is stored as given, and BuildTree will then fail.
@@ -40,7 +42,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="Id">Code</param>
         /// <returns>返回公共权限信息</returns>
-        public SystemPlatReference.RightInfo getInstance(string Id)
+        public RightInfo getInstance(string Id)
         {
             var right=_client.SystemServer.getRightByCode(Id);
             return right;
@@ -49,7 +51,7 @@ namespace DrameTix
         /// 获取所有公共权限信息
         /// </summary>
         /// <returns>返回公共权限集合</returns>
-        public IList<SystemPlatReference.RightInfo> GetAll()
+        public IList<RightInfo> GetAll()
         {
             return _client.SystemServer.getAllRight();
         }
@@ -57,7 +59,7 @@ namespace DrameTix
         /// 保存公共权限
         /// </summary>
         /// <param name="data">要保存的权限集合</param>
-        public void Save(IEnumerable<SystemPlatReference.RightInfo> data)
+        public void Save(IEnumerable<RightInfo> data)
         {
             if (data != null)
                 _client.SystemServer.SaveRights(data.ToList());
@@ -67,17 +69,17 @@ namespace DrameTix
         /// </summary>
         /// <param name="formId">窗体ID</param>
         /// <param name="data">要保存的权限</param>
-        public void Save(Guid formId, IEnumerable<SystemPlatReference.DataRestrictInfo> data)
+        public void Save(Guid formId, IEnumerable<DataRestrictInfo> data)
         {
             // Null is replaced by an empty list, so the call still goes through; unlike Save of
             // rights, this lets the form's restrictions be sent as empty.
-            _client.SystemServer.SaveFormRestricts(formId, data == null ? new List<SystemPlatReference.DataRestrictInfo>() : data.ToList());
+            _client.SystemServer.SaveFormRestricts(formId, data == null ? new List<DataRestrictInfo>() : data.ToList());
         }
         /// <summary>
         /// 添加权限
         /// </summary>
         /// <param name="data">权限集合</param>
-        public void Add(IEnumerable<SystemPlatReference.RightInfo> data)
+        public void Add(IEnumerable<RightInfo> data)
         {
             if (data != null)
                 _client.SystemServer.AddRights(data.ToList());
@@ -86,7 +88,7 @@ namespace DrameTix
         /// 修改权限
         /// </summary>
         /// <param name="data">权限集合</param>
-        public void Update(IEnumerable<SystemPlatReference.RightInfo> data)
+        public void Update(IEnumerable<RightInfo> data)
         {
             if (data != null)
                 _client.SystemServer.UpdateRights(data.ToList());
@@ -95,7 +97,7 @@ namespace DrameTix
         /// 删除权限
         /// </summary>
         /// <param name="data">权限集合</param>
-        public void Remove(IEnumerable<SystemPlatReference.RightInfo> data)
+        public void Remove(IEnumerable<RightInfo> data)
         {
             if (data != null)
                 _client.SystemServer.RemoveRights(data.ToList());
@@ -105,7 +107,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="root">指定的根节点</param>
         /// <returns>返回构造后的树</returns>
-        public IComponent<SystemPlatReference.RightInfo> BuildTree(SystemPlatReference.RightInfo root)
+        public IComponent<RightInfo> BuildTree(RightInfo root)
         {
             // Tree building is delegated; which builder runs depends on the constructor used or
             // the last SetBuilder call.
@@ -115,7 +117,7 @@ namespace DrameTix
         /// 调用构造器创建树
         /// </summary>
         /// <returns>返回构造后的树</returns>
-        public IComponent<SystemPlatReference.RightInfo> BuildTree()
+        public IComponent<RightInfo> BuildTree()
         {
             return _bulider.DefaultTree();
         }
@@ -123,7 +125,7 @@ namespace DrameTix
         /// 设置构建的构造器
         /// </summary>
         /// <param name="builder">通用树的构造器</param>
-        public void SetBuilder(IComponentBuilder<SystemPlatReference.RightInfo> builder)
+        public void SetBuilder(IComponentBuilder<RightInfo> builder)
         {
             _bulider = builder;
         }
@@ -131,7 +133,7 @@ namespace DrameTix
         /// 创建根节点
         /// </summary>
         /// <returns>返回新建的公用权限</returns>
-        public SystemPlatReference.RightInfo CreateRoot()
+        public RightInfo CreateRoot()
         {
             return _client.SystemServer.CreateRightRoot();
         }
@@ -140,7 +142,7 @@ namespace DrameTix
         ///</summary> 
         /// <param name="root">指定的公共权限</param>
         /// <returns>返回新建的公用权限</returns>
-        public SystemPlatReference.RightInfo GetRoot(SystemPlatReference.RightInfo root)
+        public RightInfo GetRoot(RightInfo root)
         {
            return _client.SystemServer.CreateOneRightRoot(root);
         }
@@ -149,7 +151,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="parent">指定的父节点</param>
         /// <returns>返回指定节点的子节点</returns>
-        public IList<SystemPlatReference.RightInfo> GetChilds(SystemPlatReference.RightInfo parent)
+        public IList<RightInfo> GetChilds(RightInfo parent)
         {
             return _client.SystemServer.getRightChilds(parent);
         }
@@ -157,7 +159,7 @@ namespace DrameTix
         /// 获取默认节点
         /// </summary>
         /// <returns>返回所有公共权限</returns>
-        public IList<SystemPlatReference.RightInfo> GetFailingDefault()
+        public IList<RightInfo> GetFailingDefault()
         {
             // The fallback node set is every right from the service, one round trip per call.
             return this.GetAll();
@@ -168,10 +170,10 @@ namespace DrameTix
         /// <param name="isAnd">是否并集</param>
         /// <param name="rights">权限</param>
         /// <returns>返回人员集合</returns>
-        public IList<SystemPlatReference.PersonInfo> PersonHasRights(bool isAnd,params string[] rights)
+        public IList<PersonInfo> PersonHasRights(bool isAnd,params string[] rights)
         {
             // With null rights the empty list is returned and the service is not called.
-            List<SystemPlatReference.PersonInfo> lists = new List<SystemPlatReference.PersonInfo>();
+            List<PersonInfo> lists = new List<PersonInfo>();
             if (rights != null)
             {
                 // isAnd is passed as given; how it combines the codes is up to the service.
@@ -185,7 +187,7 @@ namespace DrameTix
         /// <param name="person">人员</param>
         /// <param name="flag">true-拥有的权限,false-未拥有的权限</param>
         /// <returns>返回权限集合</returns>
-        public IList<SystemPlatReference.RightInfo> GetPersonRights(SystemPlatReference.PersonInfo person, bool flag)
+        public IList<RightInfo> GetPersonRights(PersonInfo person, bool flag)
         {
             
               // flag true asks for rights the person has, false for those the person lacks.
@@ -198,7 +200,7 @@ namespace DrameTix
         /// <param name="organization">单位</param>
         /// <param name="flag">flag主要是Ture代表这 和单位相关的权限，false代表未和单位相关的权限</param>
         /// <returns>返回单位权限集合</returns>
-        public IList<SystemPlatReference.RightInfo> GetOrganizationRights(SystemPlatReference.OrganizationInfo organization, bool flag)
+        public IList<RightInfo> GetOrganizationRights(OrganizationInfo organization, bool flag)
         {
           
              return  this._client.SystemServer.GetOrganizationRights(organization, flag);
@@ -210,7 +212,7 @@ namespace DrameTix
         /// <param name="Level">级别</param>
         /// <param name="flag"> flag主要是Ture代表这 和级别相关的权限，false代表未和级别相关的权限</param>
         /// <returns>返回级别权限集合</returns>
-        public IList<SystemPlatReference.RightInfo> GetLevelRights(SystemPlatReference.LevelInfo Level, bool flag)
+        public IList<RightInfo> GetLevelRights(LevelInfo Level, bool flag)
         {
            
              return  this._client.SystemServer.GetLevelRights(Level, flag);
@@ -223,7 +225,7 @@ namespace DrameTix
         /// <param name="post">岗位</param>
         /// <param name="flag">flag主要是Ture代表这 和岗位定额相关的权限，false代表未和岗位相关的权限</param>
         /// <returns>返回某一岗位的权限集合</returns>
-        public IList<SystemPlatReference.RightInfo> GetPostRights(SystemPlatReference.PostInfo post, bool flag)
+        public IList<RightInfo> GetPostRights(PostInfo post, bool flag)
         {
            
              return  this._client.SystemServer.GetPostRights(post, flag);
@@ -234,7 +236,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="formid">窗体ID</param>
         /// <returns>返回窗体数据权限</returns>
-        public List<SystemPlatReference.DataRestrictInfo> getDataRestricts(Guid formid)
+        public List<DataRestrictInfo> getDataRestricts(Guid formid)
         {
             return _client.SystemServer.getFormDataRestricts(formid);
         }
@@ -244,16 +246,16 @@ namespace DrameTix
        /// </summary>
        /// <param name="formId">窗体ID</param>
        /// <returns>返回权限视图信息</returns>
-        public SystemPlatReference.RightDesignViewInfo getRightDesignView(Guid formId)
+        public RightDesignViewInfo getRightDesignView(Guid formId)
         {
-            SystemPlatReference.RightDesignViewInfo view = _client.SystemServer.getRightDesignView(formId);
+            RightDesignViewInfo view = _client.SystemServer.getRightDesignView(formId);
             return view;
         }
        /// <summary>
        /// 保存权限视图信息
        /// </summary>
        /// <param name="view">权限视图信息</param>
-        public void SaveRightDesignView(SystemPlatReference.RightDesignViewInfo view)
+        public void SaveRightDesignView(RightDesignViewInfo view)
         {
             _client.SystemServer.SaveRightDesignView(view);
         }
@@ -269,7 +271,7 @@ namespace DrameTix
        /// 权限开关
        /// </summary>
        /// <param name="setting">权限开关</param>
-        public void RightSwitch(Dictionary<string, SystemPlatReference.RightState> setting)
+        public void RightSwitch(Dictionary<string, RightState> setting)
         {
             _client.SystemServer.RightSwitch(setting);
         }
@@ -280,7 +282,7 @@ namespace DrameTix
        /// <param name="data">权限集合</param>
        /// <param name="category">权限分类</param>
        /// <param name="flag">是否为管理员</param>
-        public void SaveManagerRights(SystemPlatReference.PersonInfo person,List<SystemPlatReference.RightInfo> data, SystemPlatReference.RightCategory category, bool flag)
+        public void SaveManagerRights(PersonInfo person,List<RightInfo> data, RightCategory category, bool flag)
         {
             _client.SystemServer.SaveManagerRights(person, data, category, flag);
         }
@@ -289,10 +291,10 @@ namespace DrameTix
        /// </summary>
        /// <param name="formid">窗体ID</param>
        /// <param name="assigne">赋权对象</param>
-        public void AssignRight(Guid formid, IEnumerable<SystemPlatReference.AsssignRightInfo> assigne)
+        public void AssignRight(Guid formid, IEnumerable<AsssignRightInfo> assigne)
         {
             // A null assignment list is sent as empty, so the call is always made.
-            _client.SystemServer.AssignBaseRight(formid, assigne == null ? new List<SystemPlatReference.AsssignRightInfo>() : assigne.ToList());
+            _client.SystemServer.AssignBaseRight(formid, assigne == null ? new List<AsssignRightInfo>() : assigne.ToList());
         }
         /// <summary>
         /// 分配人员权限
@@ -300,7 +302,7 @@ namespace DrameTix
         /// <param name="person">人员</param>
         /// <param name="right">权限</param>
         /// <param name="flag">是否</param>
-        public void AssignRight(SystemPlatReference.PersonInfo person,SystemPlatReference.RightInfo right,bool  flag)
+        public void AssignRight(PersonInfo person,RightInfo right,bool  flag)
         {
             _client.SystemServer.AssignPersonRight(person, right, flag);
         }
@@ -310,7 +312,7 @@ namespace DrameTix
         /// <param name="person">人员</param>
         /// <param name="data">权限集合</param>
         /// <param name="flag">是否</param>
-        public void AssignRights(SystemPlatReference.PersonInfo person, IEnumerable<SystemPlatReference.RightInfo> data, bool flag)
+        public void AssignRights(PersonInfo person, IEnumerable<RightInfo> data, bool flag)
         {
             // Null data skips the call; each batch assign or remove below follows the same rule,
             // while the single-right forms always call the service.
@@ -322,7 +324,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="person">人员</param>
         /// <param name="right">权限</param>
-        public void RemoveRight(SystemPlatReference.PersonInfo person, SystemPlatReference.RightInfo right)
+        public void RemoveRight(PersonInfo person, RightInfo right)
         {
             _client.SystemServer.RemovePersonRight(person, right);
         }
@@ -332,7 +334,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="person">人员</param>
         /// <param name="data">权限集合</param>
-        public void RemoveRights(SystemPlatReference.PersonInfo person,IEnumerable< SystemPlatReference.RightInfo> data)
+        public void RemoveRights(PersonInfo person,IEnumerable< RightInfo> data)
         {
            if(data!=null)
             _client.SystemServer.RemovePersonRights(person, data.ToList());
@@ -343,7 +345,7 @@ namespace DrameTix
         /// <param name="org">单位</param>
         /// <param name="right">权限</param>
         /// <param name="flag">是否</param>
-        public void AssignRight(SystemPlatReference.OrganizationInfo  org, SystemPlatReference.RightInfo right, bool flag)
+        public void AssignRight(OrganizationInfo  org, RightInfo right, bool flag)
         {
             _client.SystemServer.AssignOrgRight(org, right, flag);
         }
@@ -353,7 +355,7 @@ namespace DrameTix
         /// <param name="org">单位</param>
         /// <param name="data">权限集合</param>
         /// <param name="flag">是否</param>
-        public void AssignRights(SystemPlatReference.OrganizationInfo org, IEnumerable<SystemPlatReference.RightInfo> data, bool flag)
+        public void AssignRights(OrganizationInfo org, IEnumerable<RightInfo> data, bool flag)
         {
             if (data != null)
                 _client.SystemServer.AssignOrgRights(org, data.ToList(), flag);
@@ -363,7 +365,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="org">单位</param>
         /// <param name="right">权限</param>
-        public void RemoveRight(SystemPlatReference.OrganizationInfo org, SystemPlatReference.RightInfo right)
+        public void RemoveRight(OrganizationInfo org, RightInfo right)
         {
             _client.SystemServer.RemoveOrgRight(org, right);
         }
@@ -372,7 +374,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="org">单位</param>
         /// <param name="data">权限集合</param>
-        public void RemoveRights(SystemPlatReference.OrganizationInfo org, IEnumerable<SystemPlatReference.RightInfo> data)
+        public void RemoveRights(OrganizationInfo org, IEnumerable<RightInfo> data)
         {
             if (data != null)
                 _client.SystemServer.RemoveOrgRights(org, data.ToList());
@@ -383,7 +385,7 @@ namespace DrameTix
         /// <param name="post">岗位</param>
         /// <param name="right">权限</param>
         /// <param name="flag">是否</param>
-        public void AssignRight(SystemPlatReference.PostInfo  post, SystemPlatReference.RightInfo right, bool flag)
+        public void AssignRight(PostInfo  post, RightInfo right, bool flag)
         {
             _client.SystemServer.AssignPostRight(post, right, flag);
         }
@@ -393,7 +395,7 @@ namespace DrameTix
         /// <param name="post">岗位</param>
         /// <param name="data">权限集合</param>
         /// <param name="flag">是否</param>
-        public void AssignRights(SystemPlatReference.PostInfo post, IEnumerable<SystemPlatReference.RightInfo> data, bool flag)
+        public void AssignRights(PostInfo post, IEnumerable<RightInfo> data, bool flag)
         {
             if (data != null)
                 _client.SystemServer.AssignPostRights(post, data.ToList(), flag);
@@ -403,7 +405,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="post">岗位</param>
         /// <param name="right">权限</param>
-        public void RemoveRight(SystemPlatReference.PostInfo post, SystemPlatReference.RightInfo right)
+        public void RemoveRight(PostInfo post, RightInfo right)
         {
             _client.SystemServer.RemovePostRight(post, right);
         }
@@ -412,7 +414,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="post">岗位</param>
         /// <param name="data">权限集合</param>
-        public void RemoveRights(SystemPlatReference.PostInfo post, IEnumerable<SystemPlatReference.RightInfo> data)
+        public void RemoveRights(PostInfo post, IEnumerable<RightInfo> data)
         {
             if (data != null)
                 _client.SystemServer.RemovePostRights(post, data.ToList());
@@ -423,7 +425,7 @@ namespace DrameTix
         /// <param name="level">级别</param>
         /// <param name="right">权限</param>
         /// <param name="flag">是否</param>
-        public void AssignRight(SystemPlatReference.LevelInfo level, SystemPlatReference.RightInfo right, bool flag)
+        public void AssignRight(LevelInfo level, RightInfo right, bool flag)
         {
             _client.SystemServer.AssignLevelRight(level, right, flag);
         }
@@ -433,7 +435,7 @@ namespace DrameTix
         /// <param name="level">级别</param>
         /// <param name="data">权限集合</param>
         /// <param name="flag">是否</param>
-        public void AssignRights(SystemPlatReference.LevelInfo level, IEnumerable<SystemPlatReference.RightInfo> data, bool flag)
+        public void AssignRights(LevelInfo level, IEnumerable<RightInfo> data, bool flag)
         {
             if (data != null)
                 _client.SystemServer.AssignLevelRights(level, data.ToList(), flag);
@@ -443,7 +445,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="level">级别</param>
         /// <param name="right">权限</param>
-        public void RemoveRight(SystemPlatReference.LevelInfo level, SystemPlatReference.RightInfo right)
+        public void RemoveRight(LevelInfo level, RightInfo right)
         {
             _client.SystemServer.RemoveLevelRight(level, right);
         }
@@ -452,7 +454,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="level">级别</param>
         /// <param name="data">权限集合</param>
-        public void RemoveRights(SystemPlatReference.LevelInfo level, IEnumerable<SystemPlatReference.RightInfo> data)
+        public void RemoveRights(LevelInfo level, IEnumerable<RightInfo> data)
         {
             if (data != null)
                 _client.SystemServer.RemoveLevelRights(level, data.ToList());
@@ -462,7 +464,7 @@ namespace DrameTix
         /// </summary>
         /// <param name="category">权限分类</param>
         /// <returns>返回人员集合</returns>
-        public IList<SystemPlatReference.PersonInfo> getRightManagers(SystemPlatReference.RightCategory category)
+        public IList<PersonInfo> getRightManagers(RightCategory category)
         {
             return _client.SystemServer.getRightManagers(category);
         }
@@ -472,7 +474,7 @@ namespace DrameTix
        /// <param name="person">人员对象</param>
        /// <param name="category">权限分类</param>
        /// <returns>返回权限的集合</returns>
-        public IList<SystemPlatReference.RightInfo> getManagerRights(SystemPlatReference.PersonInfo person, SystemPlatReference.RightCategory category)
+        public IList<RightInfo> getManagerRights(PersonInfo person, RightCategory category)
         {
            return  _client.SystemServer.getManagerRights(person, category);
         }
@@ -482,7 +484,7 @@ namespace DrameTix
         /// <param name="formId">窗体ID</param>
         /// <param name="rights">权限</param>
         /// <param name="state">权限状态</param>
-        public void switchDataRight(Guid formId, List<string> rights, SystemPlatReference.RightState state)
+        public void switchDataRight(Guid formId, List<string> rights, RightState state)
         {
             // The rights list is passed unchanged, including null.
             _client.SystemServer.switchDataRight(formId, rights, state);

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using PELRILOR.Common;
 using PELRILOR.Common.Exceptions;
 

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace DrameTix.SystemPlatReference
 {
