@@ -94,7 +94,7 @@ namespace EcellDataBack
             }
             XmlDocument doc = new XmlDocument();
             doc.Load(_pathWebConfig);
-            _connStr = doc.SelectSingleNode(@"//connectionStrings/add[@name='HB.SysManager.DataContext.Properties.Settings.ECellConnectionString']").Attributes["connectionString"].Value;
+            _connStr = doc.SelectSingleNode(@"//connectionStrings/add[@name='PELRILOR.SysManager.DataContext.Properties.Settings.ECellConnectionString']").Attributes["connectionString"].Value;
             try
             {
                 initionConn();
@@ -218,14 +218,14 @@ namespace EcellDataBack
             }
             XmlDocument doc = new XmlDocument();
             doc.Load(_pathWebConfig);
-            doc.SelectSingleNode(@"//connectionStrings/add[@name='HB.SysManager.DataContext.Properties.Settings.ECellConnectionString']").Attributes["connectionString"].Value = csb.ConnectionString;
-            doc.SelectSingleNode(@"//connectionStrings/add[@name='HB.Workflow.DataContext.Properties.Settings.ECellConnectionString']").Attributes["connectionString"].Value = csb.ConnectionString;
+            doc.SelectSingleNode(@"//connectionStrings/add[@name='PELRILOR.SysManager.DataContext.Properties.Settings.ECellConnectionString']").Attributes["connectionString"].Value = csb.ConnectionString;
+            doc.SelectSingleNode(@"//connectionStrings/add[@name='PELRILOR.Workflow.DataContext.Properties.Settings.ECellConnectionString']").Attributes["connectionString"].Value = csb.ConnectionString;
             doc.SelectSingleNode(@"//log4net/appender/connectionString").Attributes["value"].Value = csb.ConnectionString;
             doc.Save(_pathWebConfig);
 
             doc = new XmlDocument();
             doc.Load(System.IO.Path.Combine(Application.StartupPath, "EcellDataBack.exe.config"));
-            doc.SelectSingleNode(@"//connectionStrings/add[@name='HB.SysManager.DataContext.Properties.Settings.ECellConnectionString']").Attributes["connectionString"].Value = csb.ConnectionString;
+            doc.SelectSingleNode(@"//connectionStrings/add[@name='PELRILOR.SysManager.DataContext.Properties.Settings.ECellConnectionString']").Attributes["connectionString"].Value = csb.ConnectionString;
             doc.Save(System.IO.Path.Combine(Application.StartupPath, "EcellDataBack.exe.config"));
             EcellControl_Load(null, null);
             _hadGetVerInfo = false;
@@ -409,13 +409,13 @@ namespace EcellDataBack
                     try
                     {
                         conn.Open();
-                        string queryString = "if((select count(*) from LogInfo where Logger='HB.Common.Ecell')>0)"
+                        string queryString = "if((select count(*) from LogInfo where Logger='PELRILOR.Common.Ecell')>0)"
                             + " begin "
-                            + "update LogInfo set Date=@modifyTime where Logger='HB.Common.Ecell' and Date=(select Max(Date) from LogInfo where Logger='HB.Common.Ecell')"
+                            + "update LogInfo set Date=@modifyTime where Logger='PELRILOR.Common.Ecell' and Date=(select Max(Date) from LogInfo where Logger='PELRILOR.Common.Ecell')"
                             + " end "
                             + "else"
                             + " begin "
-                            + "insert into LogInfo(Date,Logger) values(@lastTryoutTime,'HB.Common.Ecell')"
+                            + "insert into LogInfo(Date,Logger) values(@lastTryoutTime,'PELRILOR.Common.Ecell')"
                             + " end";
                         SqlCommand command = new SqlCommand(queryString, conn);
                         command.Parameters.AddWithValue("@modifyTime", modifyTime);
@@ -445,7 +445,7 @@ namespace EcellDataBack
                 try
                 {
                     conn.Open();
-                    string sqlstr2 = "select Max(Date) from LogInfo where Logger='HB.Common.Ecell'";
+                    string sqlstr2 = "select Max(Date) from LogInfo where Logger='PELRILOR.Common.Ecell'";
                     SqlDataAdapter adapter = new SqlDataAdapter(sqlstr2, conn);
                     DataSet ds = new DataSet();
                     adapter.Fill(ds);

@@ -94,8 +94,10 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class RadTextBox : TextBox
+    public class RadTextBox : TextBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public RootRadElement RootElement { get; } = new RootRadElement();
         public string NullText { get; set; }
         public bool AutoScroll { get; set; }
@@ -137,8 +139,10 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class RadRadioButton : RadioButton
+    public class RadRadioButton : RadioButton, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public event StateChangedEventHandler ToggleStateChanged;
         public DisplayStyle DisplayStyle { get; set; }
         public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
