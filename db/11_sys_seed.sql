@@ -2,7 +2,7 @@
 -- 附件的文件名(019 EnvelopeBulider.AddAccessory)
 ALTER TABLE "AccessoryInfo" ADD COLUMN IF NOT EXISTS "FileName" varchar(256);
 
--- 权限树(Right.RightMap, 根AllRight): 系统设置、设计、程序包设置; 程序包、表单、报表、档案的权限由同名的
+-- 权限树(Right.RightMap, 根AllRight): 系统设置、设计、程序包设置; 组织机构(OrganizationCommand)、程序包、表单、报表、档案的权限由同名的
 -- "…Temp"模板子树生成(Right.SavePakageRights/SaveFormRights/SaveReportRights/SaveArchivesRights, 编码前加Id)。
 -- 模板是独立的根(Parentid为空), 不在权限树中。State为RightState的名称。
 INSERT INTO "RightInfo" ("Code", "Name", "Parentid", "State") VALUES
@@ -14,11 +14,6 @@ INSERT INTO "RightInfo" ("Code", "Name", "Parentid", "State") VALUES
   ('PersonModify', '修改人员', 'PersonSetting', 'Nomanl'),
   ('PersonDelete', '删除人员', 'PersonSetting', 'Nomanl'),
   ('OrganziationSetting', '组织机构设置', 'SystemSetting', 'Nomanl'),
-  ('OrganziationRightSetting', '组织机构权限设置', 'OrganziationSetting', 'Nomanl'),
-  ('OrganziationView', '查看组织机构', 'OrganziationSetting', 'Nomanl'),
-  ('OrganziationAdd', '新增组织机构', 'OrganziationSetting', 'Nomanl'),
-  ('OrganziationModify', '修改组织机构', 'OrganziationSetting', 'Nomanl'),
-  ('OrganziationDelete', '删除组织机构', 'OrganziationSetting', 'Nomanl'),
   ('DataSecuritySetting', '数据安全设置', 'SystemSetting', 'Nomanl'),
   ('DataBackup', '数据备份', 'DataSecuritySetting', 'Nomanl'),
   ('DataRestore', '数据恢复', 'DataSecuritySetting', 'Nomanl'),
@@ -27,6 +22,12 @@ INSERT INTO "RightInfo" ("Code", "Name", "Parentid", "State") VALUES
   ('DataBackupPlan', '备份计划', 'DataSecuritySetting', 'Nomanl'),
   ('Desiging', '设计', 'AllRight', 'Nomanl'),
   ('PackageSetting', '程序包设置', 'AllRight', 'Nomanl'),
+  ('OrganziationSettingTemp', '组织机构设置', NULL, 'Nomanl'),
+  ('OrganziationRightSetting', '权限设置', 'OrganziationSettingTemp', 'Nomanl'),
+  ('OrganziationView', '查看', 'OrganziationSettingTemp', 'Nomanl'),
+  ('OrganziationAdd', '新增', 'OrganziationSettingTemp', 'Nomanl'),
+  ('OrganziationModify', '修改', 'OrganziationSettingTemp', 'Nomanl'),
+  ('OrganziationDelete', '删除', 'OrganziationSettingTemp', 'Nomanl'),
   ('PackageSettingTemp', '程序包设置', NULL, 'Nomanl'),
   ('PackageView', '查看程序包', 'PackageSettingTemp', 'Nomanl'),
   ('PackageDesign', '设计程序包', 'PackageSettingTemp', 'Nomanl'),
