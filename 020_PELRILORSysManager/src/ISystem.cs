@@ -197,6 +197,10 @@ namespace PELRILOR.SysManager
         [EnumMember]
         DataBackupPlan,
         Read = PackageView, BusinessDesign = PackageDesign // 业务包的查看、设计权限（013 用这两个名称）
+        // 网站(001/003)用的名称: 单据的权限即表单的权限; 权限设置页的各类模板根与离线运行另立新值
+        BillNew = FormAdd, BillModify = FormEdit, BillDelete = FormDelete, Cancel = FormUnusable, Discard = FormReusable,
+        BillFile = FormImport, BillPrint = FormPrint, Export = FormExport,
+        Function = DataBackupPlan + 1, WorkFlow, Report, EditMenu, BaseData, OffLineRun
 
     }
 
@@ -216,7 +220,11 @@ namespace PELRILOR.SysManager
         LeftTree,
 
         [EnumMember]
-        RefDateTreePart1
+        RefDateTreePart1,
+
+        // 菜单按KeyName(编号)打开页面(网站TreeHelper)
+        [EnumMember]
+        KeyName
     }
 
     /// <summary>
@@ -508,7 +516,8 @@ namespace PELRILOR.SysManager
         [EnumMember]
         Departement,
         [EnumMember]
-        Groups
+        Groups,
+        Department = Departement, Group = Groups // 网站(001)用的名称
     }
     /// <summary>
     /// 系统整体权限(比如：可查看我方公司所有人员） 权限类型
