@@ -57,6 +57,8 @@ namespace PELRILOR.SysManager
 
         PersonInfo  Login(string loginId, string passwd);
 
+        PersonInfo getInstance(Guid Userid);
+
         #region 扩展用户管理的用户信息查询功能
 
         IList<OrganizationInfo> getBelongOrganization();

@@ -668,7 +668,7 @@ namespace PELRILOR.Workflows
                 {
                     // The organization is looked up as a Department here; an unknown ID leaves
                     // CurrentInstanceInfo null and adds nobody.
-                    org = SystemFactory.Instance.CreatOrganization(OrganizationType.Department, (Guid)ass.Organization);
+                    org = SystemFactory.Instance.CreatOrganization(OrganizationType.Departement, (Guid)ass.Organization);
                     if (org.CurrentInstanceInfo != null)
                         list.AddRange(org.PersonCollection.ToList());
 
@@ -723,7 +723,7 @@ namespace PELRILOR.Workflows
                 else if (hasorg) //某集团人员
                 {
                     // The organization is looked up as a Group; an unknown ID adds nobody.
-                    org = SystemFactory.Instance.CreatOrganization(OrganizationType.Group, (Guid)ass.Organization);
+                    org = SystemFactory.Instance.CreatOrganization(OrganizationType.Groups, (Guid)ass.Organization);
                     if (org.CurrentInstanceInfo != null)
                         list.AddRange(org.PersonCollection.ToList());
                 }
@@ -768,6 +768,9 @@ namespace PELRILOR.Workflows
             Work, //工作配置
             [EnumMember]
             Dispense, //活动分派
+            [EnumMember]
+            ApproveFromStart, //从开始审批
+            Normal = Work, Task = Work, Translated = Dispense, RequestWork = Dispense, //设计器与页面所用的名称
         }
 
         /// <summary>
@@ -796,7 +799,12 @@ namespace PELRILOR.Workflows
             /// 后置节点
             /// </summary>
             [EnumMember]
-            Subsequent
+            Subsequent,
+            [EnumMember]
+            Begin, //开始节点
+            [EnumMember]
+            End, //结束节点
+            OwnTask = None, AddifyTask = LeadUp, CountersignTask = Conference, NextTask = Subsequent, //设计器所用的名称
         }
     }
 }
