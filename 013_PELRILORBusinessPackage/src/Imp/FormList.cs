@@ -225,7 +225,7 @@ namespace PELRILOR.BusinessPackage.Imp
         public DataTable GetFormParentData(int pageIndex, int pageSize, int count, Guid formId, IList<FormParentFieldInfo> filters, ISystem sys)
         {
             TableMapInfo main = GetMainTable(formId);
-            string fields = "[" + main.TrueName + "].[ID] AS [id]";
+            string fields = "[" + main.TrueName + "].[Id] AS [id]";
             foreach (FieldMapInfo field in FieldMapDao.Instance.GetDataListByTableId(main.Id))
             {
                 fields += ",[" + main.TrueName + "].[" + field.TrueName + "] AS [" + field.Name + "]";
@@ -248,7 +248,7 @@ namespace PELRILOR.BusinessPackage.Imp
                     order += (order == "" ? " ORDER BY " : ",") + sort;
                 }
             }
-            DataTable dt = TableMapDao.Instance.GetSqlQueryData("SELECT " + fields + " FROM [" + main.TrueName + "] INNER JOIN FormRecord ON FormRecord.Id = [" + main.TrueName + "].FrId WHERE FormRecord.FormId = '" + formId + "'" + where + order);
+            DataTable dt = TableMapDao.Instance.GetSqlQueryData("SELECT " + fields + " FROM [" + main.TrueName + "] INNER JOIN FormRecord ON FormRecord.Id = [" + main.TrueName + "].FrId WHERE FormRecord.Formid = '" + formId + "'" + where + order);
             if (count == 1)
             {
                 DataTable dtCount = new DataTable();
@@ -321,8 +321,8 @@ namespace PELRILOR.BusinessPackage.Imp
         {
             IList<QueryParamInfo> param = new List<QueryParamInfo>();
             param.Add(new QueryParamInfo("@ID", rowId, FieldDataType.Uniqueidentifier));
-            bool exist = DataAccess.DataAccess.ExecuteQuery("SELECT ID FROM [" + table.TrueName + "] WHERE ID = @ID", param).Rows.Count > 0;
-            string sets = "", cols = "[ID]", vals = "@ID";
+            bool exist = DataAccess.DataAccess.ExecuteQuery("SELECT [Id] FROM [" + table.TrueName + "] WHERE [Id] = @ID", param).Rows.Count > 0;
+            string sets = "", cols = "[Id]", vals = "@ID";
             int i = 0;
             foreach (KeyValuePair<string, object> kv in values)
             {
@@ -332,7 +332,7 @@ namespace PELRILOR.BusinessPackage.Imp
                 cols += ",[" + kv.Key + "]";
                 vals += "," + name;
             }
-            string sql = exist ? (sets == "" ? null : "UPDATE [" + table.TrueName + "] SET " + sets + " WHERE ID = @ID")
+            string sql = exist ? (sets == "" ? null : "UPDATE [" + table.TrueName + "] SET " + sets + " WHERE [Id] = @ID")
                 : "INSERT INTO [" + table.TrueName + "] (" + cols + ") VALUES (" + vals + ")";
             if (sql != null)
             {
@@ -360,14 +360,14 @@ namespace PELRILOR.BusinessPackage.Imp
                 Guid rowId = new Guid(row.Attributes["id"].Value);
                 if (row.Attributes["state"] != null && row.Attributes["state"].Value == "3")
                 {
-                    DeleteRow(table, "ID", rowId);
+                    DeleteRow(table, "Id", rowId);
                     continue;
                 }
                 Dictionary<string, object> values = new Dictionary<string, object>();
                 values["FrId"] = isDetail ? frId : rowId;
                 if (isDetail)
                 {
-                    values["ParentID"] = frId;
+                    values["ParentId"] = frId;
                 }
                 foreach (XmlNode node in row.ChildNodes)
                 {
@@ -495,7 +495,7 @@ namespace PELRILOR.BusinessPackage.Imp
                 IList<QueryParamInfo> param = new List<QueryParamInfo>();
                 param.Add(new QueryParamInfo("@V", node.Attributes["value"].Value, FieldDataType.Nvarchar));
                 param.Add(new QueryParamInfo("@ID", dataId, FieldDataType.Uniqueidentifier));
-                if (DataAccess.DataAccess.ExecuteQuery("SELECT ID FROM [" + main.TrueName + "] WHERE [" + field.TrueName + "] = @V AND ID <> @ID", param).Rows.Count > 0)
+                if (DataAccess.DataAccess.ExecuteQuery("SELECT ID FROM [" + main.TrueName + "] WHERE [" + field.TrueName + "] = @V AND [Id] <> @ID", param).Rows.Count > 0)
                 {
                     return "数据项[" + field.Name + "]的值[" + node.Attributes["value"].Value + "]已存在，不能重复！";
                 }
@@ -526,7 +526,7 @@ namespace PELRILOR.BusinessPackage.Imp
                 foreach (DataRow row in dtTree.Rows)
                 {
                     Dictionary<string, object> values = new Dictionary<string, object>();
-                    values["ParentID"] = RegexExpression.IsGuid(row[1].ToString()) ? (object)new Guid(row[1].ToString()) : DBNull.Value;
+                    values["ParentId"] = RegexExpression.IsGuid(row[1].ToString()) ? (object)new Guid(row[1].ToString()) : DBNull.Value;
                     SaveRow(table, new Guid(row[0].ToString()), values);
                 }
             }
@@ -591,7 +591,7 @@ namespace PELRILOR.BusinessPackage.Imp
             TableMapInfo table = TableMapDao.Instance.Get(field.Tableid);
             IList<QueryParamInfo> param = new List<QueryParamInfo>();
             param.Add(new QueryParamInfo("@ID", new Guid(dataId), FieldDataType.Uniqueidentifier));
-            DataTable dt = DataAccess.DataAccess.ExecuteQuery("SELECT [" + field.TrueName + "] FROM [" + table.TrueName + "] WHERE ID = @ID", param);
+            DataTable dt = DataAccess.DataAccess.ExecuteQuery("SELECT [" + field.TrueName + "] FROM [" + table.TrueName + "] WHERE [Id] = @ID", param);
             return dt.Rows.Count == 0 ? null : dt.Rows[0][0] as byte[];
         }
         #endregion
