@@ -11,7 +11,7 @@ namespace DrameTix.SystemPlatReference
     /// 系统平台总服务的客户端契约（服务端：MelveTor.ISystemPlatService 及其继承的各接口）。
     /// 服务端的操作按声明它的接口取 Action（http://tempuri.org/接口名/操作名），这里一一照写；数据契约用服务端同一套类型。
     /// </summary>
-    [ServiceContract(Namespace = "http://tempuri.org/", Name = "ISystemPlatService")]
+    [ServiceContract(Namespace = "http://tempuri.org/", Name = "ISystemPlatService", ConfigurationName = "SystemPlatReference.ISystemPlatService")]
     [ServiceKnownType(typeof(CompanyInfo))]
     [ServiceKnownType(typeof(DataRestrictType))]
     [ServiceKnownType(typeof(DepartementInfo))]
