@@ -75,14 +75,12 @@ namespace Telerik.WinControls
 
         #region tool strip view
         /// <summary>Makes the Windows Forms item that shows this element in a tool strip or menu.</summary>
-        internal virtual ToolStripItem CreateStripItem() { return new ToolStripControlHost(new ElementHostControl(this)); }
+        internal virtual ToolStripItem CreateStripItem() { return ElementHostControl.CreateStripHost(this); }
         internal ToolStripItem GetStripItem()
         {
             Strip = CreateStripItem();
             if (!(Strip is ToolStripControlHost) || this is RadComboBoxElement || this is RadTextBoxItem)
                 Strip.Click += delegate { if (!(Strip is ToolStripControlHost)) CallDoClick(EventArgs.Empty); };
-            if (Strip is ToolStripControlHost && ((ToolStripControlHost)Strip).Control is ElementHostControl)
-                Strip.Size = ((ToolStripControlHost)Strip).Control.Size;
             SyncStrip();
             return Strip;
         }
@@ -129,6 +127,15 @@ namespace Telerik.WinControls
 
 namespace Telerik.WinControls.UI
 {
+    /// <summary>Hosts a control in a tool strip at a fixed size (the strip would otherwise shrink it).</summary>
+    internal class FixedSizeHost : ToolStripControlHost
+    {
+        readonly Size _size;
+        public FixedSizeHost(Control c, Size size) : base(c) { _size = size; Size = size; }
+        public override Size GetPreferredSize(Size constrainingSize) { return _size; }
+        protected override void OnBoundsChanged() { base.OnBoundsChanged(); if (Control.Size != _size) Control.Size = _size; }
+    }
+
     public class RadButtonItem : RadItem
     {
         public RadButtonItem() { }
@@ -351,7 +358,7 @@ namespace Telerik.WinControls.UI
         {
             if (Combo.Parent != null) Combo.Parent.Controls.Remove(Combo);
             Combo.Width = Bounds.Width > 0 ? Bounds.Width : MinSize.Width > 0 ? MinSize.Width : 100;
-            return new ToolStripControlHost(Combo);
+            return new FixedSizeHost(Combo, new Size(Combo.Width, Combo.PreferredHeight));
         }
     }
 
@@ -403,8 +410,8 @@ namespace Telerik.WinControls.UI
         internal override ToolStripItem CreateStripItem()
         {
             if (Box.Parent != null) Box.Parent.Controls.Remove(Box);
-            Box.Width = Bounds.Width > 0 ? Bounds.Width : 100;
-            return new ToolStripControlHost(Box);
+            Box.Width = Bounds.Width > 0 ? Bounds.Width : MinSize.Width > 0 ? MinSize.Width : 100;
+            return new FixedSizeHost(Box, new Size(Box.Width, Box.PreferredHeight));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Telerik.WinControls.UI
         public bool IsMainMenuItem { get; set; }
         public RadDropDownMenu DropDownMenu { get; set; }
         /// <summary>Derived items that draw their own children are shown as painted elements.</summary>
-        internal override ToolStripItem CreateStripItem() { return new ToolStripControlHost(new ElementHostControl(this)); }
+        internal override ToolStripItem CreateStripItem() { return ElementHostControl.CreateStripHost(this); }
     }
 
     public class RadMenuItem : RadMenuItemBase

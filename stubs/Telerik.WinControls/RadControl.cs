@@ -83,10 +83,17 @@ namespace Telerik.WinControls
         public ElementHostControl(RadElement element)
         {
             _element = element;
-            RootElement.Children.Add(element);
-            element.AutoSizeMode = RadAutoSizeMode.FitToAvailableSize;
             Size s = element.AutoSize ? element.GetPreferredSize(new Size(400, 400)) : element.Bounds.Size;
             Size = new Size(Math.Max(s.Width, 16), Math.Max(s.Height, 16));
+            element.AutoSizeMode = RadAutoSizeMode.FitToAvailableSize;
+            RootElement.Children.Add(element);
+        }
+        /// <summary>A tool strip item showing the element at the size its layout gives it.</summary>
+        internal static ToolStripItem CreateStripHost(RadElement element)
+        {
+            ElementHostControl c = new ElementHostControl(element);
+            c.PerformLayout();
+            return new UI.FixedSizeHost(c, c.Size);
         }
         /// <summary>A click on a button inside a drop-down closes the drop-down, as a menu item does.</summary>
         protected override void OnClick(EventArgs e)

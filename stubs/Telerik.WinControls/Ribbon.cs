@@ -139,7 +139,7 @@ namespace Telerik.WinControls.UI
     public class RadRibbonBar : RadControl
     {
         readonly ToolStrip _header = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false };
-        readonly ToolStrip _body = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false, ImageScalingSize = new Size(24, 24) };
+        readonly ToolStrip _body = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false, LayoutStyle = ToolStripLayoutStyle.Flow };
         readonly List<RadRibbonBarCommandTab> _commandTabs = new List<RadRibbonBarCommandTab>();
         readonly RadItemCollection _contextual = new RadItemCollection(), _startMenu = new RadItemCollection(), _quickAccess = new RadItemCollection();
         RadRibbonBarCommandTab _selected;
