@@ -388,3 +388,8 @@ namespace Telerik.WebControls
         }
     }
 }
+
+namespace Telerik.WebControls.GridRelatedClasses
+{
+    // The grid's helper classes lived here in the original; the pages only name the namespace.
+}
