@@ -89,11 +89,13 @@ namespace Telerik.WinControls.UI
                 if (old != null) { old.IsSelected = false; old.ContentPanel.Visible = false; }
                 value.IsSelected = true;
                 value.ContentPanel.Visible = true; value.ContentPanel.BringToFront();
+                Control[] others = new Control[Controls.Count]; Controls.CopyTo(others, 0);
+                foreach (Control c in others) if (c != _header && !IsContentPanel(c)) c.BringToFront();
                 PerformLayout();
                 if (TabSelected != null) TabSelected(this, new TabEventArgs(value));
             }
         }
-        internal void OnTabClicked(TabItem tab) { SelectedTab = tab; }
+        bool IsContentPanel(Control c) { foreach (RadItem i in Items) if (i is TabItem && ((TabItem)i).ContentPanel == c) return true; return false; }
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
@@ -177,6 +179,13 @@ namespace Telerik.WinControls.UI
             public void Add(RadRibbonBarCommandTab tab) { AddRange(tab); }
             public void AddRange(params RadRibbonBarCommandTab[] tabs) { _bar._commandTabs.AddRange(tabs); _bar.BuildHeader(); }
             public IEnumerator<RadRibbonBarCommandTab> GetEnumerator() { return _bar._commandTabs.GetEnumerator(); }
+        }
+
+        /// <summary>Controls placed on the ribbon (such as a help button) stay above the strips.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control != _header && e.Control != _body) e.Control.BringToFront();
         }
 
         void BuildHeader()
