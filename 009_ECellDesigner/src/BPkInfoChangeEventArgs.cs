@@ -7,9 +7,9 @@ namespace ECellDesigner
     /// </summary>
     public class BPkInfoChangeEventArgs : EventArgs
     {
-        public DrameTix.SystemPlatReference.BusinessPackageInfo Info;
+        public PELRILOR.Model.BusinessPackageInfo Info;
 
-        public BPkInfoChangeEventArgs(DrameTix.SystemPlatReference.BusinessPackageInfo info)
+        public BPkInfoChangeEventArgs(PELRILOR.Model.BusinessPackageInfo info)
         {
             this.Info = info;
         }

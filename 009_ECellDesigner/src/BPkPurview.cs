@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using DrameTix.SystemPlatReference;
-using SysEc = DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
+using SysEc = PELRILOR.SysManager;
 
 namespace ECellDesigner
 {
@@ -103,7 +106,7 @@ namespace ECellDesigner
                     _bModifyDesign = true;//标识该权限被修改
                     if (value == true)
                     {
-                        _design = new SysEc.RightInfo()
+                        _design = new SysEc.Model.RightInfo()
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
@@ -137,7 +140,7 @@ namespace ECellDesigner
                     _bModifyExport = true;//标识该权限被修改
                     if (value == true)
                     {
-                        _export = new SysEc.RightInfo()
+                        _export = new SysEc.Model.RightInfo()
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
@@ -166,7 +169,7 @@ namespace ECellDesigner
                     _bModifyImport = true;//标识该权限被修改
                     if (value == true)
                     {
-                        _import = new SysEc.RightInfo()
+                        _import = new SysEc.Model.RightInfo()
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
@@ -195,7 +198,7 @@ namespace ECellDesigner
                     _bModifyDel = true;//标识该权限被修改
                     if (value == true)
                     {
-                        _del = new SysEc.RightInfo()
+                        _del = new SysEc.Model.RightInfo()
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
@@ -224,7 +227,7 @@ namespace ECellDesigner
                     _bModifyBackup = true;//标识该权限被修改
                     if (value == true)
                     {
-                        _backup = new SysEc.RightInfo()
+                        _backup = new SysEc.Model.RightInfo()
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
@@ -253,7 +256,7 @@ namespace ECellDesigner
                     _bModifyRecover = true;//标识该权限被修改
                     if (value == true)
                     {
-                        _recover = new SysEc.RightInfo()
+                        _recover = new SysEc.Model.RightInfo()
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
@@ -278,7 +281,7 @@ namespace ECellDesigner
         /// 转换成权限列表。将BPKPurview对象的数据转换为SystemPlatClient.RightOverride(string userID, List<RightInfo> rights)中的rights参数所需类型。
         /// </summary>
         /// <param name="ll"></param>
-        internal void ToRights(List<SysEc.RightInfo> ll)
+        internal void ToRights(List<SysEc.Model.RightInfo> ll)
         {
             //如需增加权限，请在此处增加权限对象转换，向列表ll中添加权限对象
             if (this.Recover)

@@ -81,7 +81,7 @@ namespace ECellDesigner
                 _basedataRTRight = new BaseDataRTRight();
             }
         }
-        public BaseDataView(DrameTix.SystemPlatReference.FormListInfo detail, BaseDataRTRight right)
+        public BaseDataView(PELRILOR.Model.FormListInfo detail, BaseDataRTRight right)
         {
             this._basedataRTRight = right;
             InitializeComponent();
@@ -244,20 +244,20 @@ namespace ECellDesigner
                 loading.Progress("开始保存", 5);
                 _bDirty = true;
                 loading.Progress("开始保存", 20);
-                List<DrameTix.SystemPlatReference.CellTypeInfo> cellTypeInfos = _cellWrap.CellTypeInfos;
+                List<PELRILOR.Model.CellTypeInfo> cellTypeInfos = _cellWrap.CellTypeInfos;
                 _this._cellWrap.PreSaveUDF2();
                 loading.Progress("保存基础数据...", 30);
                 if (_cellWrap.Detail.UpdUserid != Guid.Empty)
                 {
                     _cellWrap.Detail.WebUse = (ServerHelper.Instance.IsBillPublish(_cellWrap.Detail.Id) ? (short)1 : (short)0);
                 }
-                DrameTix.SystemPlatReference.FormCellInfo cellData = _this._cellWrap.CellData;
+                PELRILOR.Model.FormCellInfo cellData = _this._cellWrap.CellData;
                 ServerHelper.Instance.BillServer.SaveBaseData(_cellWrap.Detail, cellData, cellTypeInfos);
                 loading.Progress("保存取数函数...", 50);
 
-                var lstFuns = new List<DrameTix.SystemPlatReference.UserFunctionsInfo>();
-                var lstParams = new List<DrameTix.SystemPlatReference.FunParameterInfo>();
-                var lstFilters = new List<DrameTix.SystemPlatReference.FunFilterInfo>();
+                var lstFuns = new List<PELRILOR.Model.UserFunctionsInfo>();
+                var lstParams = new List<PELRILOR.Model.FunParameterInfo>();
+                var lstFilters = new List<PELRILOR.Model.FunFilterInfo>();
 
                 foreach (UserDefineFun2 udf2 in _this._cellWrap.UDF2s)
                 {
@@ -966,7 +966,7 @@ namespace ECellDesigner
             this.axCell1.EnableUndo(1);
         }
         //设置引用资源维护
-        public void SetRefRadio(DrameTix.SystemPlatReference.FieldMapInfo refColumn)
+        public void SetRefRadio(PELRILOR.Model.FieldMapInfo refColumn)
         {
             this.axCell1.EnableUndo(0);
             int nRow = this.axCell1.GetCurrentRow();
@@ -1003,7 +1003,7 @@ namespace ECellDesigner
             set { _bPickingCell = value; }
         }
         //设置资源维护下拉列表
-        public void SetRefDropDownList(DrameTix.SystemPlatReference.FieldMapInfo refColumn)
+        public void SetRefDropDownList(PELRILOR.Model.FieldMapInfo refColumn)
         {
             this.axCell1.EnableUndo(0);
             System.Collections.Generic.List<int> selRows = _cellWrap.GetSelectRows();
@@ -1023,7 +1023,7 @@ namespace ECellDesigner
             }
             this.axCell1.EnableUndo(1);
         }
-        public void SetConditionOperate(DrameTix.SystemPlatReference.OpSignType op)
+        public void SetConditionOperate(PELRILOR.Model.OpSignType op)
         {
             System.Collections.Generic.List<int> selRows = _cellWrap.GetSelectRows();
             foreach (int nRow in selRows)

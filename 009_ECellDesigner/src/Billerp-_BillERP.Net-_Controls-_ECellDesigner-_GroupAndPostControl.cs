@@ -4,6 +4,9 @@ using System.Linq;
 using Telerik.WinControls.UI;
 using DrameTix;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using PELRILOR.Common;
 
 namespace ECellDesigner

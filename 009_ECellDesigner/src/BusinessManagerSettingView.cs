@@ -12,6 +12,9 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using PELRILOR.BusinessPackage.WF;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace ECellDesigner
 {

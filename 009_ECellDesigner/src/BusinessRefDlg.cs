@@ -8,6 +8,9 @@ using Telerik.WinControls;
 using System.Linq;
 using Telerik.WinControls.UI;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace ECellDesigner
 {

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using DrameTix;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace ECellDesigner
 {

@@ -5,6 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DrameTix.DCServiceReference;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 

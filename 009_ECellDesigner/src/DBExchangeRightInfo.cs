@@ -19,8 +19,8 @@ namespace ECellDesigner
         }
         private List<string> _xxxlist;
         private string _roi;
-        private DrameTix.SystemPlatReference.AsssignRightInfo _ari;
-        private DrameTix.SystemPlatReference.DataRestrictInfo _dri;
+        private PELRILOR.SysManager.AsssignRightInfo _ari;
+        private PELRILOR.SysManager.Model.DataRestrictInfo _dri;
         private DBType _type;
         public DBExchangeRightInfo( string roi )
         {
@@ -28,12 +28,12 @@ namespace ECellDesigner
             _type = DBType.没设置权限;
             _roi = roi;
         }
-        public DBExchangeRightInfo( DrameTix.SystemPlatReference.AsssignRightInfo ari )
+        public DBExchangeRightInfo( PELRILOR.SysManager.AsssignRightInfo ari )
         {
             _type = DBType.设置简单权限;
             _ari = ari;
         }
-        public DBExchangeRightInfo( DrameTix.SystemPlatReference.DataRestrictInfo dri )
+        public DBExchangeRightInfo( PELRILOR.SysManager.Model.DataRestrictInfo dri )
         {
             _type = DBType.高级权限;
             _dri = dri;
@@ -41,7 +41,7 @@ namespace ECellDesigner
         /// <summary>
         /// Open is not stored; only ss is kept, as the single entry of XXX.
         /// </summary>
-        public DBExchangeRightInfo( DrameTix.SystemPlatReference.RightState Open,string ss)
+        public DBExchangeRightInfo( PELRILOR.SysManager.RightState Open,string ss)
         {
             _type = DBType.表单的简单权限需要为后台补充的内容;
             _xxxlist = new List<string>();
@@ -59,7 +59,7 @@ namespace ECellDesigner
             get { return _roi; }
         }
 
-        public DrameTix.SystemPlatReference.AsssignRightInfo ARI
+        public PELRILOR.SysManager.AsssignRightInfo ARI
         {
             get
             {
@@ -67,7 +67,7 @@ namespace ECellDesigner
             }
         }
 
-        public DrameTix.SystemPlatReference.DataRestrictInfo DRI
+        public PELRILOR.SysManager.Model.DataRestrictInfo DRI
         {
             get
             {

@@ -4,6 +4,9 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using PELRILOR.FullClient.ExpressionPanel;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace ECellDesigner
 {

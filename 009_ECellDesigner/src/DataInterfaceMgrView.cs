@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using Telerik.WinControls.Docking;
 
 namespace ECellDesigner

@@ -22,12 +22,12 @@ namespace ECellDesigner
         /// <summary>
         /// 数据源下的表集合
         /// </summary>
-        private IList<DrameTix.SystemPlatReference.ExternalTableInfo> _tables;
+        private IList<PELRILOR.Model.ExternalTableInfo> _tables;
 
         /// <summary>
         /// 表下的字段集合
         /// </summary>
-        private IList<DrameTix.SystemPlatReference.ExternalFieldInfo> _fieldInfos;
+        private IList<PELRILOR.Model.ExternalFieldInfo> _fieldInfos;
 
         /// <summary>
         /// 字段Cell

@@ -8,6 +8,9 @@ using AxCELL50Lib_ECELL;
 using PELRILOR.BusinessPackage;
 
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 
 namespace ECellDesigner

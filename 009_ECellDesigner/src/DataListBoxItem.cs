@@ -16,6 +16,9 @@ using Telerik.WinControls.Enumerations;
 using PELRILOR.Common;
 
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 
 namespace ECellDesigner

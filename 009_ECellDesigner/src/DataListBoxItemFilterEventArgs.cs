@@ -1,6 +1,9 @@
 using System;
 using PELRILOR.Common;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 namespace ECellDesigner
 {
 

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using DrameTix;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using Telerik.WinControls.UI;
 using PELRILOR.Common;
 
@@ -50,17 +53,17 @@ namespace ECellDesigner
             }
         }
 
-        public override void Level1(IList<IComponent<DrameTix.SystemPlatReference.MenuInfo>> _sortTrees)
+        public override void Level1(IList<IComponent<PELRILOR.SysManager.Model.MenuInfo>> _sortTrees)
         {
-            foreach (IComponent<DrameTix.SystemPlatReference.MenuInfo> item in _sortTrees)
+            foreach (IComponent<PELRILOR.SysManager.Model.MenuInfo> item in _sortTrees)
             {
                 _refChooseControl.AddTab(item);
             }
         }
 
-        public override void Level2(IList<IComponent<DrameTix.SystemPlatReference.MenuInfo>> subTrees, RadPanelBar panelBar)
+        public override void Level2(IList<IComponent<PELRILOR.SysManager.Model.MenuInfo>> subTrees, RadPanelBar panelBar)
         {
-            foreach (IComponent<DrameTix.SystemPlatReference.MenuInfo> child in subTrees)
+            foreach (IComponent<PELRILOR.SysManager.Model.MenuInfo> child in subTrees)
             {
                 // KeyName is read as pipe-separated parts; only the second part picks the group,
                 // and a key without a pipe is skipped.
@@ -77,11 +80,11 @@ namespace ECellDesigner
             }
         }
 
-        public override void Level3(RadListBox l, IComponent<DrameTix.SystemPlatReference.MenuInfo> i)
+        public override void Level3(RadListBox l, IComponent<PELRILOR.SysManager.Model.MenuInfo> i)
         {
             // 第四项不能调入第三项表的类型为“对象类型字段“的列
             // 自定义过程库调入列和链接关系表所属关联单据的第三项
-            foreach (IComponent<DrameTix.SystemPlatReference.MenuInfo> child in i.Child)
+            foreach (IComponent<PELRILOR.SysManager.Model.MenuInfo> child in i.Child)
             {
                 // Items whose DefineType is 22 are skipped.
                 if ((child.DataItem as TreeInfo).DefineType != 22)

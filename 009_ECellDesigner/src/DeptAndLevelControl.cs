@@ -36,11 +36,11 @@ namespace ECellDesigner
         public void Load()
         {
             radTreeView1.Nodes.Clear();
-            PELRILOR.Common.IComponent<DrameTix.SystemPlatReference.OrganizationInfo> data = new DrameTix.OrganizationProxy(ServerHelper.Instance, DrameTix.SystemPlatReference.OrganizationType.Dept).getMap();
+            PELRILOR.Common.IComponent<PELRILOR.SysManager.Model.OrganizationInfo> data = new DrameTix.OrganizationProxy(ServerHelper.Instance, PELRILOR.SysManager.OrganizationType.Dept).getMap();
 
             // Top-level entries are added without filtering; initTree skips GroupInfo entries only
             // below this level. The last top-level node ends up selected.
-            foreach (PELRILOR.Common.IComponent<DrameTix.SystemPlatReference.OrganizationInfo> element in data.Child)
+            foreach (PELRILOR.Common.IComponent<PELRILOR.SysManager.Model.OrganizationInfo> element in data.Child)
             {
                 RadTreeNode m_tnmain = createNode(element);
                 radTreeView1.Nodes.Add(m_tnmain);
@@ -53,7 +53,7 @@ namespace ECellDesigner
             this.radListBox1.Items.Clear();
             {
                 // Levels are sorted by OrderNo; levels with equal OrderNo keep the server's order.
-                IList<DrameTix.SystemPlatReference.LevelInfo> collection = ServerHelper.Instance.ECellSystem.LevelCollection.ToList();
+                IList<PELRILOR.SysManager.Model.LevelInfo> collection = ServerHelper.Instance.ECellSystem.LevelCollection.ToList();
                 var orderlist = from p in collection orderby p.OrderNo select p;
 
                 foreach (var item in orderlist)
@@ -63,7 +63,7 @@ namespace ECellDesigner
             }
         }
 
-        private void addList(DrameTix.SystemPlatReference.LevelInfo levelinfo)
+        private void addList(PELRILOR.SysManager.Model.LevelInfo levelinfo)
         {
             DataListBoxItem2 o = new DataListBoxItem2(levelinfo.Id);
             o.RealText = levelinfo.Name;
@@ -71,18 +71,18 @@ namespace ECellDesigner
             radListBox1.AddItem(o);
         }
 
-        private void initTree(PELRILOR.Common.IComponent<DrameTix.SystemPlatReference.OrganizationInfo> treedata, RadTreeNode tree)
+        private void initTree(PELRILOR.Common.IComponent<PELRILOR.SysManager.Model.OrganizationInfo> treedata, RadTreeNode tree)
         {
-            IList<PELRILOR.Common.IComponent<DrameTix.SystemPlatReference.OrganizationInfo>> list = treedata.Child;
+            IList<PELRILOR.Common.IComponent<PELRILOR.SysManager.Model.OrganizationInfo>> list = treedata.Child;
             // A null Child list marks a leaf.
             if (list == null)
             {
                 return;
             }
-            foreach (PELRILOR.Common.IComponent<DrameTix.SystemPlatReference.OrganizationInfo> element in list)
+            foreach (PELRILOR.Common.IComponent<PELRILOR.SysManager.Model.OrganizationInfo> element in list)
             {
                 // Skipping a GroupInfo entry also drops every node beneath it.
-                if (element.DataItem is DrameTix.SystemPlatReference.GroupInfo)
+                if (element.DataItem is PELRILOR.SysManager.Model.GroupInfo)
                 {
                     continue;
                 }
@@ -93,7 +93,7 @@ namespace ECellDesigner
             }
         }
 
-        private RadTreeNode createNode(PELRILOR.Common.IComponent<DrameTix.SystemPlatReference.OrganizationInfo> infos)
+        private RadTreeNode createNode(PELRILOR.Common.IComponent<PELRILOR.SysManager.Model.OrganizationInfo> infos)
         {
             RadTreeNode tn = new RadTreeNode();
             tn.ShowCheckBox = true;
@@ -196,7 +196,7 @@ namespace ECellDesigner
 
         private Guid getDeptId(RadTreeNode tn)
         {
-            var datainfos = tn.Tag as PELRILOR.Common.IComponent<DrameTix.SystemPlatReference.OrganizationInfo>;
+            var datainfos = tn.Tag as PELRILOR.Common.IComponent<PELRILOR.SysManager.Model.OrganizationInfo>;
             return datainfos.DataItem.Id;
         }
 

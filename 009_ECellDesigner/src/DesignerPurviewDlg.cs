@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using DrameTix;
 using PELRILOR.Common;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace ECellDesigner
 {

@@ -1,5 +1,8 @@
 using DrameTix.Expressions;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using PELRILOR.Common;
 using log4net;
 using System;

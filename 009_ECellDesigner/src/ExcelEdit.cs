@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using log4net;
 using DrameTix;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace ECellDesigner
 {

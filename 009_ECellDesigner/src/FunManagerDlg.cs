@@ -8,6 +8,9 @@ using CommonUtil.WinForm.CustomValidatorsLibrary;
 using AxCELL50Lib_ECELL;
 using System.Text.RegularExpressions;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace ECellDesigner
 {
@@ -335,7 +338,7 @@ namespace ECellDesigner
 
                                 userfun.UserFunList[0].Name = axCell1.GetCellString2(1, i, 0);
 
-                                foreach (DrameTix.SystemPlatReference.FunParameterInfo p in userfun.FunParamList)
+                                foreach (PELRILOR.Model.FunParameterInfo p in userfun.FunParamList)
                                 {
                                     if (p.IsReturn == 1)
                                     {

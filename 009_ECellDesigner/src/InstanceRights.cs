@@ -5,6 +5,9 @@ using System.Collections;
 using System.Xml.Serialization;
 
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using DrameTix.FormStoreReference;
 
 namespace ECellDesigner

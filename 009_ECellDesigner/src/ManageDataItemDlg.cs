@@ -1,6 +1,9 @@
 using AxCELL50Lib_ECELL;
 using CellFunction;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using PELRILOR.Common;
 using System;
 using System.Collections.Generic;

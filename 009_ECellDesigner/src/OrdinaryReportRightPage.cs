@@ -7,6 +7,9 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using ECellDesigner.SystemCore;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using log4net;
 using System.ComponentModel;
 
@@ -974,15 +977,15 @@ namespace ECellDesigner
                 {
                     if (fmi.DataType.IndexOf("nvarchar") != -1)
                     {
-                        fc = new BrStringCondition(DrameTix.SystemPlatReference.OpSignType.S_Empty);
+                        fc = new BrStringCondition(PELRILOR.Model.OpSignType.S_Empty);
                     }
                     else if (fmi.DataType.IndexOf("decimal") != -1)
                     {
-                        fc = new BrDoubleCondition(DrameTix.SystemPlatReference.OpSignType.S_Empty);
+                        fc = new BrDoubleCondition(PELRILOR.Model.OpSignType.S_Empty);
                     }
                     else if (fmi.DataType.IndexOf("datetime") != -1)
                     {
-                        fc = new BrDateCondition(DrameTix.SystemPlatReference.OpSignType.S_Empty);
+                        fc = new BrDateCondition(PELRILOR.Model.OpSignType.S_Empty);
                     }
                     fc.Load(rfi);
                     return fc;

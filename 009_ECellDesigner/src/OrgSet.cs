@@ -89,7 +89,7 @@ namespace ECellDesigner
         /// </summary>
         /// <param name="fli"></param>
         /// <returns></returns>
-        public virtual IList<DBExchangeRightInfo> ToDataRestrictInfo(DrameTix.SystemPlatReference.FormListInfo fli)
+        public virtual IList<DBExchangeRightInfo> ToDataRestrictInfo(PELRILOR.Model.FormListInfo fli)
         { 
             // The base class grants no single-table rights.
             IList<DBExchangeRightInfo> lstRi = new List<DBExchangeRightInfo>();
@@ -103,7 +103,7 @@ namespace ECellDesigner
         /// <param name="fe"></param>
         /// <param name="fli"></param>
         /// <returns></returns>
-        public virtual IList<DBExchangeRightInfo> ToBasicDataRestrictInfo(FunctionEnum fe, DrameTix.SystemPlatReference.FormListInfo fli)
+        public virtual IList<DBExchangeRightInfo> ToBasicDataRestrictInfo(FunctionEnum fe, PELRILOR.Model.FormListInfo fli)
         { 
             // Adds one right per requested function in a fixed order. A function with no mapping
             // for this form type still adds an entry built from 未定义.
@@ -119,7 +119,7 @@ namespace ECellDesigner
             if (this.isInclude(FunctionEnum.导入, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.导入));
             return lstRi;
         }
-        private void createright(List<DBExchangeRightInfo> drlist, DrameTix.SystemPlatReference.FormListInfo fli, DrameTix.SystemPlatReference.Rights right)
+        private void createright(List<DBExchangeRightInfo> drlist, PELRILOR.Model.FormListInfo fli, PELRILOR.SysManager.Rights right)
         {
             // The key is the form id followed directly by the right name, with no separator.
             drlist.Add(new DBExchangeRightInfo(fli.Id.ToString() + right.ToString()));
@@ -141,43 +141,43 @@ namespace ECellDesigner
         /// void or cancel-void rights, and reports have no import, void or cancel-void. Those
         /// cases, and any other type, fall through to 未定义.
         /// </summary>
-        protected DrameTix.SystemPlatReference.Rights getRight(DrameTix.SystemPlatReference.FormListInfo fli, FunctionEnum functionEnum)
+        protected PELRILOR.SysManager.Rights getRight(PELRILOR.Model.FormListInfo fli, FunctionEnum functionEnum)
         {
             if (fli.FormType == 11)//基础资料
             {
 
-                if (FunctionEnum.新增 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Add;
-                if (FunctionEnum.查看 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Select;
-                if (FunctionEnum.导出 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Export;
-                if (functionEnum == FunctionEnum.打印) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Print;
-                if (functionEnum == FunctionEnum.删除) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Del;
-                if (functionEnum == FunctionEnum.修改) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Update;
-                if (functionEnum == FunctionEnum.作废) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Void;
-                if (functionEnum == FunctionEnum.取消作废) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_CancelledOut;
-                if (functionEnum == FunctionEnum.导入) return DrameTix.SystemPlatReference.Rights.EnterOpt_BaseFile_Import;
+                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Add;
+                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Select;
+                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Export;
+                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Print;
+                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Del;
+                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Update;
+                if (functionEnum == FunctionEnum.作废) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Void;
+                if (functionEnum == FunctionEnum.取消作废) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_CancelledOut;
+                if (functionEnum == FunctionEnum.导入) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Import;
             }
 
             if (fli.FormType == 1 || fli.FormType == 2 || fli.FormType == 3)//立即制单、事后制单、导入单
             {
-                if (FunctionEnum.新增 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_AddLine;
-                if (FunctionEnum.查看 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_View;
-                if (FunctionEnum.导出 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_Export;
-                if (functionEnum == FunctionEnum.打印) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_Print;
-                if (functionEnum == FunctionEnum.删除) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_Del;
-                if (functionEnum == FunctionEnum.修改) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_Edit;
-                if (functionEnum == FunctionEnum.导入) return DrameTix.SystemPlatReference.Rights.EnterOpe_BillFormTable_Import;
+                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_AddLine;
+                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_View;
+                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_Export;
+                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_Print;
+                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_Del;
+                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_Edit;
+                if (functionEnum == FunctionEnum.导入) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_Import;
             }
 
             if (fli.FormType == 21 || fli.FormType == 22)//报表
             {
-                if (FunctionEnum.新增 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_New;
-                if (FunctionEnum.查看 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_Open;
-                if (FunctionEnum.导出 == functionEnum) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_Export;
-                if (functionEnum == FunctionEnum.打印) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_Print;
-                if (functionEnum == FunctionEnum.删除) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_Del;
-                if (functionEnum == FunctionEnum.修改) return DrameTix.SystemPlatReference.Rights.EnterOpe_Report_Save;
+                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_Report_New;
+                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_Report_Open;
+                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_Report_Export;
+                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.EnterOpe_Report_Print;
+                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.EnterOpe_Report_Del;
+                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.EnterOpe_Report_Save;
             }
-            return DrameTix.SystemPlatReference.Rights.未定义;
+            return PELRILOR.SysManager.Rights.未定义;
         }
 
         public virtual void ToRelationship(List<DBExchangeRightInfo> drlist, DBExchangeRightInfo der)

@@ -12,6 +12,9 @@ using PELRILOR.BusinessPackage.Rank;
 using PELRILOR.Common.Security;
 using PELRILOR.Common;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace ECellDesigner
 {

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using PELRILOR.BusinessPackage;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using PELRILOR.Common;
 
 namespace ECellDesigner

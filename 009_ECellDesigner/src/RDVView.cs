@@ -9,6 +9,9 @@ using System.Windows.Forms;
 using BILLONELib;
 using ECellDesigner.Forms;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using PELRILOR.BusinessPackage;
 
 namespace ECellDesigner

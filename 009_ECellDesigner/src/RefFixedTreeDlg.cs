@@ -7,6 +7,9 @@ using System.Text;
 using System.Windows.Forms;
 using DrameTix;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using PELRILOR.Common.Helpers;
 using Telerik.WinControls.UI;
 
@@ -243,7 +246,7 @@ namespace ECellDesigner
         /// Flat form of the tree, parents before their children. A child "A" holding "B" gives
         /// {Value "A"} and {Parent "A", Value "B"}, both stamped with _refId.
         /// </summary>
-        public IList<DrameTix.SystemPlatReference.ReferValueSetInfo> ReferValues
+        public IList<PELRILOR.Model.ReferValueSetInfo> ReferValues
         {
             get
             {

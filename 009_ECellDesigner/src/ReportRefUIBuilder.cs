@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using Telerik.WinControls.UI;
 using PELRILOR.Common;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using System.Linq;
 
 namespace ECellDesigner

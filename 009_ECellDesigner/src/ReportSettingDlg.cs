@@ -78,7 +78,7 @@ namespace ECellDesigner
 			this.radButton3.Enabled = true;
 			this.radComboBox1.Enabled = true;
 			this._rv = rv;
-			DrameTix.SystemPlatReference.FormListInfo detail = this._rv.BillCell.Detail;
+			PELRILOR.Model.FormListInfo detail = this._rv.BillCell.Detail;
 			// Edits go to the value from Clone, not to rv.RTRight itself, so Cancel leaves the
 			// report's rights as they were.
 			this._reportingRTRight = this._rv.RTRight.Clone();

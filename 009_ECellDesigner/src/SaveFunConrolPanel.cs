@@ -4,6 +4,9 @@ using System.Collections.Generic;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using Fenralix.Client;
 
 namespace ECellDesigner

@@ -10,6 +10,9 @@ namespace ECellDesigner
     using DrameTix;
     using PELRILOR.Common;
     using DrameTix.SystemPlatReference;
+    using PELRILOR.Model;
+    using PELRILOR.SysManager;
+    using PELRILOR.SysManager.Model;
 
     public partial class SelfDefineGroupControl : UserControl
     {

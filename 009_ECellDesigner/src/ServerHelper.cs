@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using DrameTix;
 using System.ServiceModel;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using System.IO;
 using System.Windows.Forms;
 using WorkflowClient.WorkflowDesignerReferences;
@@ -135,13 +138,10 @@ namespace ECellDesigner {
         public void UpdataCurrentUserId() {
             this._userid = this.ECellSystem.getCurrentUser().Userid;
         }
-        DrameTix.BillPlatProxy _billPlatService;
-        public BillPlatProxy BillServer {
+        // 表单平台的操作都在系统平台总服务上：经同一个（自动重连的）连接调用。
+        public SystemPlatServiceClient BillServer {
             get {
-                if (this._billPlatService == null) {
-                    this._billPlatService = new DrameTix.BillPlatProxy(this);
-                }
-                return this._billPlatService;
+                return this.SystemServer;
             }
         }
 
@@ -161,17 +161,17 @@ namespace ECellDesigner {
                 e.dataInfo = dataInfo;
                 e.myId = dataInfo.Id;
                 switch ((FormBaseType)dataInfo.FormType) {
-                    case DrameTix.SystemPlatReference.FormBaseType.基础数据:
-                    case DrameTix.SystemPlatReference.FormBaseType.代码表:
+                    case PELRILOR.Model.FormBaseType.基础数据:
+                    case PELRILOR.Model.FormBaseType.代码表:
                         e.strTitle = dataInfo.FormName;
                         MainForm.Instance.OpenBaseDataView(e);
                         break;
-                    case DrameTix.SystemPlatReference.FormBaseType.单证:
+                    case PELRILOR.Model.FormBaseType.单证:
                         e.strTitle = dataInfo.FormName;
                         MainForm.Instance.OpenBillOfDocumentView(e);
                         break;
-                    case DrameTix.SystemPlatReference.FormBaseType.主表:
-                    case DrameTix.SystemPlatReference.FormBaseType.子表:
+                    case PELRILOR.Model.FormBaseType.主表:
+                    case PELRILOR.Model.FormBaseType.子表:
                         e.strTitle = dataInfo.FormName;
                         MainForm.Instance.OpenReportingView(e);
                         break;
@@ -418,9 +418,9 @@ namespace ECellDesigner {
             RightProxy right = new RightProxy(Instance);
             RightDesignViewInfo rdvi = new RightDesignViewInfo();
             rdvi.FormId = fromId;
-            rdvi.Config = new Binary() {
-                Bytes = PELRILOR.Common.SerializerUtil.ObjectSerializerTobyte(rtr)
-            };
+            rdvi.Config = new System.Data.Linq.Binary(
+                PELRILOR.Common.SerializerUtil.ObjectSerializerTobyte(rtr)
+            );
             right.SaveRightDesignView(rdvi);
             right.switchDataRight(fli.Id, SwitchDataRight, RightState.禁用);
             right.AssignRight(fli.Id, ariset);
@@ -440,7 +440,7 @@ namespace ECellDesigner {
             RightDesignViewInfo data = right.getRightDesignView(id);
             if (data == null) return null;
             try {
-                return PELRILOR.Common.SerializerUtil.ObjectDeserialize<RTRight>(data.Config.Bytes);
+                return PELRILOR.Common.SerializerUtil.ObjectDeserialize<RTRight>(data.Config.ToArray());
             } catch (Exception ee) {
                 s_log.Error("权限加载异常: " + ee.Message.ToString());
             }

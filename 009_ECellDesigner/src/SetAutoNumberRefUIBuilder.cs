@@ -4,6 +4,9 @@ using System.Linq;
 using PELRILOR.Common;
 using HB.Components.WinForm;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using Telerik.WinControls.UI;
 
 namespace ECellDesigner

@@ -4,6 +4,9 @@ using System.Linq;
 using PELRILOR.BusinessPackage;
 using PELRILOR.Common;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace ECellDesigner
 {

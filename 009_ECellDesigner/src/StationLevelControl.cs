@@ -8,6 +8,9 @@ using System.Collections;
 using ECellDesigner;
 using Telerik.WinControls;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 
 namespace ECellDesigner
 {
@@ -26,7 +29,7 @@ namespace ECellDesigner
         public void Load()
         {
             this.radListBox1.Items.Clear();
-            IList<DrameTix.SystemPlatReference.LevelInfo> collection = ServerHelper.Instance.ECellSystem.LevelCollection.ToList();
+            IList<PELRILOR.SysManager.Model.LevelInfo> collection = ServerHelper.Instance.ECellSystem.LevelCollection.ToList();
             var orderlist = from p in collection orderby p.OrderNo select p;
 
             foreach (var item in orderlist)
@@ -54,7 +57,7 @@ namespace ECellDesigner
             radListBox1.Location = new Point(x, y);
         }
 
-        private void addList(DrameTix.SystemPlatReference.LevelInfo levelinfo)
+        private void addList(PELRILOR.SysManager.Model.LevelInfo levelinfo)
         {
             DataListBoxItem2 o = new DataListBoxItem2(levelinfo.Id);
             o.RealText = levelinfo.Name;

@@ -221,7 +221,7 @@ namespace ECellDesigner
             initListBox(_refData.ListSrc, drglDataItems1);
         }
 
-        void initListBox(List<DrameTix.SystemPlatReference.FieldMapInfo> infos, DragListBox drgl)
+        void initListBox(List<PELRILOR.Model.FieldMapInfo> infos, DragListBox drgl)
         {
             drgl.Items.Clear();
             foreach (var mapInfo in infos)
@@ -405,7 +405,7 @@ namespace ECellDesigner
                 return;
             }
 
-            DrameTix.SystemPlatReference.ReferInfo info = new DrameTix.SystemPlatReference.ReferInfo();
+            PELRILOR.Model.ReferInfo info = new PELRILOR.Model.ReferInfo();
 
             // Closes a dialog shown with ShowDialog.
             this.DialogResult = System.Windows.Forms.DialogResult.OK;

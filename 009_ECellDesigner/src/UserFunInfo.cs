@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using System.Linq;
 namespace ECellDesigner
 {

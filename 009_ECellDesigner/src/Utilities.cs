@@ -2,6 +2,9 @@ namespace ECellDesigner
 {
     using AxCELL50Lib_ECELL;
     using DrameTix.SystemPlatReference;
+    using PELRILOR.Model;
+    using PELRILOR.SysManager;
+    using PELRILOR.SysManager.Model;
     using PELRILOR.Server;
     using System;
     using System.Collections.Generic;

@@ -9,6 +9,9 @@ using System.Data;
 using ECellDesigner;
 using Telerik.WinControls.UI;
 using DrameTix.SystemPlatReference;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using PELRILOR.Common;
 
 namespace ECellDesigner.Workflow
