@@ -405,14 +405,14 @@ public class CellPage : Telerik.QuickStart.XhtmlPage
         string newadd = "0";
         string newmodify = "0";
         IList<bool> flags = SystemPlat.Certificate.containAnyRight(BillRight.Create(new Guid(formid), new Guid(bid), this.SystemPlat),
-            Rights.BillNew,
-            Rights.BillModify,
-            Rights.BillDelete,
-            Rights.Cancel,
-            Rights.BillFile,
-            Rights.BillPrint ,
-            Rights.Export,
-            Rights.Discard
+            Rights.FormAdd,
+            Rights.FormEdit,
+            Rights.FormDelete,
+            Rights.FormUnusable,
+            Rights.FormImport,
+            Rights.FormPrint ,
+            Rights.FormExport,
+            Rights.FormReusable
             );
         newview = flags[0] ? "1" : "0";
         newadd = flags[1] ? "1" : "0";

@@ -196,11 +196,8 @@ namespace PELRILOR.SysManager
 
         [EnumMember]
         DataBackupPlan,
-        Read = PackageView, BusinessDesign = PackageDesign, // 业务包的查看、设计权限（013 用这两个名称）
-        // 网站(001/003)用的名称: 单据的权限即表单的权限; 权限设置页的各类模板根与离线运行另立新值
-        BillNew = FormAdd, BillModify = FormEdit, BillDelete = FormDelete, Cancel = FormUnusable, Discard = FormReusable,
-        BillFile = FormImport, BillPrint = FormPrint, Export = FormExport,
-        Function = DataBackupPlan + 1, WorkFlow, Report, EditMenu, BaseData, OffLineRun
+        // 权限设置页(001)的各类模板根与离线运行另立新值。权限编码取枚举名(ToString)，所以不设同值的别名
+        Function, WorkFlow, Report, EditMenu, BaseData, OffLineRun
 
     }
 

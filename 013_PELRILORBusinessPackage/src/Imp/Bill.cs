@@ -67,7 +67,7 @@ namespace PELRILOR.BusinessPackage.Imp
                     IList<BusinessPackageInfo> listBP = new List<BusinessPackageInfo>();
                     foreach (BusinessPackageInfo bpItem in allBP)
                     {
-                        if (sys.Certificate.hasRight(bpItem.Id, Rights.Read))
+                        if (sys.Certificate.hasRight(bpItem.Id, Rights.PackageView))
                         {
                             listBP.Add(bpItem);
                         }

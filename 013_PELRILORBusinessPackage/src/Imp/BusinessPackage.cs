@@ -123,7 +123,7 @@ namespace PELRILOR.BusinessPackage.Imp
 
             foreach (BusinessPackageInfo item in bl.ToList())
             {
-                if (!sys.Certificate.hasRight(item.Id, Rights.BusinessDesign))
+                if (!sys.Certificate.hasRight(item.Id, Rights.PackageDesign))
                 {
                     bl.Remove(item);
                 }
