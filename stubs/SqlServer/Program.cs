@@ -201,7 +201,11 @@ namespace SqlServerStandIn
                 "union select attname::text from pg_attribute a join pg_class c on c.oid=a.attrelid where c.relnamespace::regnamespace::text in ('public','compat') and a.attnum>0 " +
                 "union select proname::text from pg_proc where pronamespace::regnamespace::text in ('public','compat')", pg))
             using (var r = c.ExecuteReader()) while (r.Read()) names.Add(r.GetString(0));
-            lock (Catalogs) Catalogs[db] = new Catalog(names);
+            var cols = new List<(string, string)>();
+            using (var c = new NpgsqlCommand("select c.relname::text, a.attname::text from pg_attribute a join pg_class c on c.oid=a.attrelid " +
+                "where c.relnamespace::regnamespace::text in ('public','compat') and c.relkind in ('r','v','p','m') and a.attnum>0 and not a.attisdropped", pg))
+            using (var r = c.ExecuteReader()) while (r.Read()) cols.Add((r.GetString(0), r.GetString(1)));
+            lock (Catalogs) Catalogs[db] = new Catalog(names, cols);
         }
 
         Catalog Cat { get { lock (Catalogs) return Catalogs[db]; } }
@@ -379,7 +383,7 @@ namespace SqlServerStandIn
             }
             if (pname == null) throw new PostgresException("Could not find stored procedure '" + name + "'.", "ERROR", "ERROR", "42883");
             var inputs = Enumerable.Range(0, types.Length).Where(k => modes.Length == 0 || "ibv".Contains(modes[k])).ToList();
-            var parts = new List<string>(); int pos = 0;
+            var parts = new List<string>(); int pos = 0; var named = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             foreach (var a in args)
             {
                 int k = a.arg == null ? (pos < inputs.Count ? inputs[pos++] : -1)
@@ -388,7 +392,9 @@ namespace SqlServerStandIn
                 if (k < 0) throw new Exception(a.arg == null ? "too many arguments for " + name : "@" + a.arg + " is not a parameter for procedure " + name);
                 string cast = "CAST(" + a.expr + " AS " + types[k] + ")";
                 parts.Add(a.arg == null ? cast : "\"" + argNames[k] + "\" => " + cast);
+                if (k < argNames.Length) named[argNames[k]] = cast;
             }
+            if (pname.StartsWith("sp_GetRecordByPage")) { Paging(pname, named, ps); return 0; }
             bool outs = modes.Any(x => x == "o" || x == "b"), table = set || modes.Contains("t");
             string sql = "SELECT * FROM \"" + pname + "\"(" + string.Join(", ", parts) + ")";
             if (Program.Log) Console.Error.WriteLine("  PG " + sql);
@@ -413,9 +419,30 @@ namespace SqlServerStandIn
             foreach (var n in cursors.Select(x => "\"" + x.Replace("\"", "\"\"") + "\""))
                 using (var c = new NpgsqlCommand("FETCH ALL FROM " + n + "; CLOSE " + n, pg)) using (var r = c.ExecuteReader()) Results(r);
             if (own) Run("COMMIT");
+            if (pname == "sp_rename") LoadCatalog();
             }
             catch { if (own) Run("ROLLBACK"); throw; }
             return status;
+        }
+
+        // The paging procedures take the table, fields and condition as T-SQL text: the query is built here (as the
+        // function of that name in db/ builds it) and rewritten like any other statement, so that its names resolve.
+        void Paging(string pname, Dictionary<string, string> args, List<Param> ps)
+        {
+            var v = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            using (var c = Command("SELECT " + string.Join(", ", args.Select(a => a.Value + " AS \"" + a.Key + "\"")), ps))
+            using (var r = c.ExecuteReader()) if (r.Read()) for (int i = 0; i < r.FieldCount; i++) v[r.GetName(i)] = r.IsDBNull(i) ? null : r.GetValue(i);
+            string S(string n) => v.TryGetValue(n, out var o) ? o as string ?? "" : "";
+            bool On(string n) => v.TryGetValue(n, out var o) && o is bool b && b;
+            int size = Math.Max(v.TryGetValue("PageSize", out var z) && z != null ? Convert.ToInt32(z) : 0, 0);
+            int index = Math.Max(v.TryGetValue("PageIndex", out var x) && x != null ? Convert.ToInt32(x) : 0, 1);
+            string from = " FROM " + S("tblName") + (S("strWhere") == "" ? "" : " WHERE " + S("strWhere")), sql;
+            if (On("IsReCount")) sql = "SELECT count(*) AS Total" + from;
+            else if (pname.EndsWith("Order")) sql = "SELECT " + S("fldName") + from + (S("OrderfldName") == "" ? "" : " ORDER BY " + S("OrderfldName"));
+            else sql = "SELECT *" + from + " ORDER BY " + S("fldName") + (On("OrderType") ? " DESC" : " ASC");
+            if (!On("IsReCount")) sql += " OFFSET " + (index - 1) * size + " ROWS FETCH NEXT " + size + " ROWS ONLY";
+            if (Program.Log) Console.Error.WriteLine("  T-SQL " + sql);
+            foreach (var st in TSql.Split(TSql.Lex(sql))) Statement(st, new List<Param>(), true);
         }
 
         // Output parameters set by the request, as RETURNVALUE tokens.
