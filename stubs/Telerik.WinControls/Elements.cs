@@ -113,7 +113,7 @@ namespace Telerik.WinControls
         public RadElement GetChildAt(int index) { return Children[index]; }
 
         /// <summary>Primitives and layout panels do not take mouse input; the item they belong to does.</summary>
-        internal virtual bool HitTestable { get { return !(this is Primitives.FillPrimitive || this is Primitives.BorderPrimitive || this is Primitives.TextPrimitive || this is Layouts.LayoutPanel); } }
+        internal virtual bool HitTestable { get { return !(this is Primitives.FillPrimitive || this is Primitives.BorderPrimitive || this is Primitives.TextPrimitive || this is Primitives.ImagePrimitive || this is Layouts.LayoutPanel); } }
         internal virtual Point ChildOffset { get { return Point.Empty; } }
         /// <summary>Top-left corner of this element in the coordinates of the hosting control.</summary>
         internal Point ControlLocation
@@ -394,8 +394,17 @@ namespace Telerik.WinControls.Primitives
     }
 }
 
+namespace Telerik.WinControls.Primitives
+{
+    /// <summary>Image part of an item; the item itself paints its image.</summary>
+    public class ImagePrimitive : VisualElement { }
+}
+
 namespace Telerik.WinControls.Layouts
 {
+    /// <summary>Holds an item's image and text primitives; the item paints both.</summary>
+    public class ImageAndTextLayoutPanel : LayoutPanel { }
+
     /// <summary>Base of layout elements; derived panels place their children in PerformLayoutCore.</summary>
     public class LayoutPanel : RadElement
     {

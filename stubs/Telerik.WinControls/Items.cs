@@ -7,6 +7,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.Enumerations;
+using Telerik.WinControls.Layouts;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 
@@ -59,6 +60,7 @@ namespace Telerik.WinControls
             Size c = base.GetPreferredSizeCore(proposedSize);
             return new Size(Math.Max(Math.Max(s.Width, c.Width), DefaultSize.Width), Math.Max(Math.Max(s.Height, c.Height), DefaultSize.Height));
         }
+        internal virtual Color ContentForeColor { get { return ForeColor; } }
         internal override void PaintContent(Graphics g)
         {
             Rectangle r = new Rectangle(Padding.Left, Padding.Top, Size.Width - Padding.Horizontal, Size.Height - Padding.Vertical);
@@ -70,7 +72,7 @@ namespace Telerik.WinControls
                 r = new Rectangle(r.X + Image.Width + 2, r.Y, r.Width - Image.Width - 2, r.Height);
             }
             if (ShowsText)
-                TextRenderer.DrawText(g, Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                TextRenderer.DrawText(g, Text, Font, r, Enabled ? ContentForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
 
         #region tool strip view
@@ -141,14 +143,16 @@ namespace Telerik.WinControls.UI
         public RadButtonItem() { }
         public RadButtonItem(string text) { Text = text; }
         public RadButtonItem(string text, Image image) { Text = text; Image = image; }
-        public bool ShowBorder { get; set; }
+        public virtual bool ShowBorder { get; set; }
         internal override ToolStripItem CreateStripItem() { return new ToolStripButton(); }
     }
 
+    /// <summary>Children as in the original: [0] fill, [1] image-and-text panel ([0] image, [1] text), [2] border.</summary>
     public class RadButtonElement : RadButtonItem
     {
         FillPrimitive _fill;
         BorderPrimitive _border;
+        TextPrimitive _text;
         public RadButtonElement() { }
         public RadButtonElement(string text) : base(text) { }
         public RadButtonElement(string text, Image image) : base(text, image) { }
@@ -156,10 +160,15 @@ namespace Telerik.WinControls.UI
         {
             _fill = new FillPrimitive { Class = "ButtonFill" };
             _border = new BorderPrimitive { Class = "ButtonBorder" };
-            Children.Add(_fill); Children.Add(_border);
+            _text = new TextPrimitive();
+            ImageAndTextLayoutPanel panel = new ImageAndTextLayoutPanel();
+            panel.Children.Add(new ImagePrimitive()); panel.Children.Add(_text);
+            Children.Add(_fill); Children.Add(panel); Children.Add(_border);
         }
         public RadElement ButtonFillElement { get { return _fill; } }
         public RadElement BorderElement { get { return _border; } }
+        public override bool ShowBorder { get { return _border.Visibility == ElementVisibility.Visible; } set { _border.Visibility = value ? ElementVisibility.Visible : ElementVisibility.Hidden; } }
+        internal override Color ContentForeColor { get { return _text.ForeColor; } }
     }
 
     public class RadImageButtonElement : RadButtonElement
