@@ -18,6 +18,7 @@ namespace Telerik.WinControls
         string _text = "", _toolTip;
         Image _image;
         internal ToolStripItem Strip;
+        internal RadItemCollection OwnerCollection;
 
         public RadItem() { DisplayStyle = DisplayStyle.ImageAndText; TextImageRelation = TextImageRelation.ImageBeforeText; }
 
@@ -240,6 +241,14 @@ namespace Telerik.WinControls.UI
     {
         /// <summary>A radio button is only switched on by a click.</summary>
         protected override void Toggle() { IsChecked = true; }
+        /// <summary>Switching one on switches off the other radio buttons of the same group.</summary>
+        protected override void OnToggleStateChanged(StateChangedEventArgs e)
+        {
+            if (e.ToggleState == ToggleState.On && OwnerCollection != null)
+                foreach (RadItem i in OwnerCollection.ToArray())
+                    if (i != this && i is RadRadioButtonElement) ((RadRadioButtonElement)i).IsChecked = false;
+            base.OnToggleStateChanged(e);
+        }
         internal override ToolStripItem CreateStripItem()
         {
             RadioButton box = new RadioButton();

@@ -139,6 +139,7 @@ namespace Telerik.WinControls
         protected override void OnInsertComplete(int index, object value)
         {
             RadItem item = (RadItem)value;
+            item.OwnerCollection = this;
             if (ChildOwner != null) ChildOwner.Children.Insert(Math.Min(index, ChildOwner.Children.Count), item);
             Changed(item, ItemsChangeOperation.Inserted);
         }
