@@ -120,8 +120,10 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class RadCheckBox : CheckBox
+    public class RadCheckBox : CheckBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public event StateChangedEventHandler ToggleStateChanged;
         public DisplayStyle DisplayStyle { get; set; }
         public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
@@ -163,8 +165,10 @@ namespace Telerik.WinControls.UI
         public bool ShowBorder { get { return BorderStyle != BorderStyle.None; } set { BorderStyle = value ? BorderStyle.Fixed3D : BorderStyle.None; } }
     }
 
-    public class RadPanel : Panel
+    public class RadPanel : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         [Browsable(true)]
         public override string Text { get { return base.Text; } set { base.Text = value; } }
     }
@@ -175,8 +179,10 @@ namespace Telerik.WinControls.UI
     }
 
     /// <summary>A text box holding the date text, with a date picker's drop-down button beside it.</summary>
-    public class RadDateTimePicker : UserControl
+    public class RadDateTimePicker : UserControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly TextBox _box = new TextBox { Dock = DockStyle.Fill };
         readonly DateTimePicker _picker = new DateTimePicker { Dock = DockStyle.Right, Width = 18 };
         readonly RadDateTimePickerElement _element;

@@ -1,6 +1,7 @@
 // Stand-in for Telerik's menus (Telerik.WinControls.UI: RadMenuItemBase, RadMenuItem, RadMenuSeparatorItem,
 // RadPopupControl, RadDropDownMenu, RadDropDownButton), shown through Windows Forms context menu strips.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.Enumerations;
@@ -136,8 +137,10 @@ namespace Telerik.WinControls.UI
     }
 
     /// <summary>A button that drops down its items.</summary>
-    public class RadDropDownButton : Button
+    public class RadDropDownButton : Button, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly RadItemOwnerCollection _items = new RadItemOwnerCollection();
         readonly RadDropDownMenuHelper _menu;
         public RadDropDownButton() { _menu = new RadDropDownMenuHelper(_items); }

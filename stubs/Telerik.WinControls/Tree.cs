@@ -1,6 +1,7 @@
 // Stand-in for Telerik's tree view (Telerik.WinControls.UI: RadTreeView, RadTreeNode, RadTreeNodeCollection)
 // on the Windows Forms TreeView, with Telerik's three-state check state and tri-state propagation.
 using System;
+using System.ComponentModel;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -56,8 +57,10 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class RadTreeView : TreeView
+    public class RadTreeView : TreeView, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         int _syncing;
         internal bool Propagating;
         readonly VScrollBar _v = new VScrollBar { Visible = false };
