@@ -36,19 +36,19 @@ namespace PELRILOR.BusinessPackage
                 case Model.FormBaseType.clsdjbmxxb:
                 case Model.FormBaseType.clsdjfbxxb:
                 case Model.FormBaseType.clsdjzbxxb:
-                    category = RightCategory.Bill;
+                    category = RightCategory.Form;
                     break;
                 case Model.FormBaseType.ddsjb:
-                    category = RightCategory.GridForm;
+                    category = RightCategory.Form;
                     break;
                 case Model.FormBaseType.scxdyb:
                 case Model.FormBaseType.szsjzdzb:
-                    category = RightCategory.ControlForm;
+                    category = RightCategory.Form;
                     break;
                 case Model.FormBaseType.Enterprise:
                 case Model.FormBaseType.NormalList:
                 default:
-                    category = RightCategory.NormalForm;
+                    category = RightCategory.Form;
                     break;
             }
             return new BillRight(formid, dataid, category, sys);

@@ -282,8 +282,7 @@ namespace PELRILOR.SysManager
         /// 设计
         /// </summary>
         [EnumMember]
-        Desiging = 512,
-        Bill = Form, GridForm = Form, ControlForm = Form, NormalForm = Form // 各类表单的数据权限（013 BillRight 用这些名称）
+        Desiging = 512
     }
 
     /// <summary>
