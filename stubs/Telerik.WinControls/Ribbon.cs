@@ -224,6 +224,7 @@ namespace Telerik.WinControls.UI
             tab.Tab.IsSelected = true;
             _body.SuspendLayout();
             _body.Items.Clear();
+            Watch(tab.Items);
             foreach (RadItem chunk in tab.Items)
             {
                 AddFlat(chunk);
@@ -237,8 +238,18 @@ namespace Telerik.WinControls.UI
             RadItemCollection children = item is RadRibbonBarChunk ? ((RadRibbonBarChunk)item).Items
                 : item is RadRibbonBarButtonGroup ? ((RadRibbonBarButtonGroup)item).Items : null;
             if (children == null) { _body.Items.Add(item.GetStripItem()); return; }
+            Watch(children);
             foreach (RadItem c in children) AddFlat(c);
         }
+        /// <summary>Items added to the shown tab's groups later are shown too.</summary>
+        void Watch(RadItemCollection items) { items.ItemsChanged -= NestedChanged; items.ItemsChanged += NestedChanged; }
+        void NestedChanged(RadItemCollection changed, RadItem target, ItemsChangeOperation operation)
+        {
+            if (_selected != null && !_rebuildPending) { _rebuildPending = true; if (IsHandleCreated) BeginInvoke((Action)Rebuild); }
+        }
+        bool _rebuildPending;
+        void Rebuild() { _rebuildPending = false; if (_selected != null) Select(_selected); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); if (_rebuildPending) Rebuild(); }
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
