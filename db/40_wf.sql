@@ -1,4 +1,6 @@
 -- 工作流(022/023)的表, 依 023 DataModel 的 LINQ to SQL 映射(表名、列名、类型, 大小写与映射一致), 外键依映射的关联(IsForeignKey)。
+-- 例外: FormId 与 Workflow 两列按库中已有的写法 Formid、WorkFlow(20_bp.sql)建立: SQL Server 替身按不分大小写的唯一名称对应标识符,
+-- 同一名称两种写法会使未加引号的 formid/workflow 无法对应。
 -- 存储过程 UP_<表>_{ADD|Update|Delete|Exists}(023 WorkflowDataContext 的 [Function] 方法)为同名函数: 参数名同 [Parameter] 名,
 -- 整数结果为返回值(Exists: 按键的行数, >0 即存在)。
 
@@ -121,18 +123,18 @@ CREATE TABLE "WorkItemsTracking" (
 );
 
 CREATE TABLE "WorkflowForms" (
-  "FormId" uuid NOT NULL,
-  "Workflow" text,
+  "Formid" uuid NOT NULL,
+  "WorkFlow" text,
   "Designes" text,
-  PRIMARY KEY ("FormId")
+  PRIMARY KEY ("Formid")
 );
 
 CREATE TABLE "WorkflowConfigers" (
   "ActivityName" varchar(100) NOT NULL,
-  "FormId" uuid NOT NULL,
+  "Formid" uuid NOT NULL,
   "Configure" bytea,
-  PRIMARY KEY ("ActivityName", "FormId"),
-  FOREIGN KEY ("FormId") REFERENCES "WorkflowForms" ("FormId")
+  PRIMARY KEY ("ActivityName", "Formid"),
+  FOREIGN KEY ("Formid") REFERENCES "WorkflowForms" ("Formid")
 );
 
 CREATE FUNCTION "UP_PrimaryWorks_ADD"("WorkflowGuid" uuid, "WorkName" varchar(200), "Applyer" varchar(100)) RETURNS integer LANGUAGE sql AS $$ INSERT INTO "PrimaryWorks" ("WorkflowGuid", "WorkName", "Applyer") VALUES ($1, $2, $3); SELECT 0 $$;
@@ -159,18 +161,18 @@ CREATE FUNCTION "UP_WorkItemsTracking_ADD"("WorkName" varchar(100), "TrackId" uu
 CREATE FUNCTION "UP_WorkItemsTracking_Update"("WorkName" varchar(100), "TrackId" uuid, "Worktype" varchar(50), "Description" text, "Reason" text, "RequestAt" timestamp(3), "Approved" boolean, "Conclusion" text) RETURNS integer LANGUAGE sql AS $$ UPDATE "WorkItemsTracking" SET "Worktype" = $3, "Description" = $4, "Reason" = $5, "RequestAt" = $6, "Approved" = $7, "Conclusion" = $8 WHERE "WorkName" = $1 AND "TrackId" = $2; SELECT 0 $$;
 CREATE FUNCTION "UP_WorkItemsTracking_Delete"("WorkName" varchar(100), "TrackId" uuid) RETURNS integer LANGUAGE sql AS $$ DELETE FROM "WorkItemsTracking" WHERE "WorkName" = $1 AND "TrackId" = $2; SELECT 0 $$;
 CREATE FUNCTION "UP_WorkItemsTracking_Exists"("WorkName" varchar(100), "TrackId" uuid) RETURNS integer LANGUAGE sql AS $$ SELECT count(*)::int FROM "WorkItemsTracking" WHERE "WorkName" = $1 AND "TrackId" = $2 $$;
-CREATE FUNCTION "UP_WorkflowConfigers_ADD"("ActivityName" varchar(200), "FormId" uuid, "Configure" bytea) RETURNS integer LANGUAGE sql AS $$ INSERT INTO "WorkflowConfigers" ("ActivityName", "FormId", "Configure") VALUES ($1, $2, $3); SELECT 0 $$;
-CREATE FUNCTION "UP_WorkflowConfigers_Update"("ActivityName" varchar(200), "FormId" uuid, "Configure" bytea) RETURNS integer LANGUAGE sql AS $$ UPDATE "WorkflowConfigers" SET "Configure" = $3 WHERE "ActivityName" = $1 AND "FormId" = $2; SELECT 0 $$;
-CREATE FUNCTION "UP_WorkflowConfigers_Delete"("ActivityName" varchar(200), "FormId" uuid) RETURNS integer LANGUAGE sql AS $$ DELETE FROM "WorkflowConfigers" WHERE "ActivityName" = $1 AND "FormId" = $2; SELECT 0 $$;
-CREATE FUNCTION "UP_WorkflowConfigers_Exists"("ActivityName" varchar(200), "FormId" uuid) RETURNS integer LANGUAGE sql AS $$ SELECT count(*)::int FROM "WorkflowConfigers" WHERE "ActivityName" = $1 AND "FormId" = $2 $$;
+CREATE FUNCTION "UP_WorkflowConfigers_ADD"("ActivityName" varchar(200), "Formid" uuid, "Configure" bytea) RETURNS integer LANGUAGE sql AS $$ INSERT INTO "WorkflowConfigers" ("ActivityName", "Formid", "Configure") VALUES ($1, $2, $3); SELECT 0 $$;
+CREATE FUNCTION "UP_WorkflowConfigers_Update"("ActivityName" varchar(200), "Formid" uuid, "Configure" bytea) RETURNS integer LANGUAGE sql AS $$ UPDATE "WorkflowConfigers" SET "Configure" = $3 WHERE "ActivityName" = $1 AND "Formid" = $2; SELECT 0 $$;
+CREATE FUNCTION "UP_WorkflowConfigers_Delete"("ActivityName" varchar(200), "Formid" uuid) RETURNS integer LANGUAGE sql AS $$ DELETE FROM "WorkflowConfigers" WHERE "ActivityName" = $1 AND "Formid" = $2; SELECT 0 $$;
+CREATE FUNCTION "UP_WorkflowConfigers_Exists"("ActivityName" varchar(200), "Formid" uuid) RETURNS integer LANGUAGE sql AS $$ SELECT count(*)::int FROM "WorkflowConfigers" WHERE "ActivityName" = $1 AND "Formid" = $2 $$;
 CREATE FUNCTION "UP_WorkItems_ADD"("WorkName" varchar(200), "Worktype" varchar(100), "Description" text, "Reason" text, "RequestAt" timestamp(3), "Approved" boolean, "Conclusion" text) RETURNS integer LANGUAGE sql AS $$ INSERT INTO "WorkItems" ("WorkName", "Worktype", "Description", "Reason", "RequestAt", "Approved", "Conclusion") VALUES ($1, $2, $3, $4, $5, $6, $7); SELECT 0 $$;
 CREATE FUNCTION "UP_WorkItems_Update"("WorkName" varchar(200), "Worktype" varchar(100), "Description" text, "Reason" text, "RequestAt" timestamp(3), "Approved" boolean, "Conclusion" text) RETURNS integer LANGUAGE sql AS $$ UPDATE "WorkItems" SET "Worktype" = $2, "Description" = $3, "Reason" = $4, "RequestAt" = $5, "Approved" = $6, "Conclusion" = $7 WHERE "WorkName" = $1; SELECT 0 $$;
 CREATE FUNCTION "UP_WorkItems_Delete"("WorkName" varchar(200)) RETURNS integer LANGUAGE sql AS $$ DELETE FROM "WorkItems" WHERE "WorkName" = $1; SELECT 0 $$;
 CREATE FUNCTION "UP_WorkItems_Exists"("WorkName" varchar(200)) RETURNS integer LANGUAGE sql AS $$ SELECT count(*)::int FROM "WorkItems" WHERE "WorkName" = $1 $$;
-CREATE FUNCTION "UP_WorkflowForms_ADD"("FormId" uuid, "Workflow" text, "Designes" text) RETURNS integer LANGUAGE sql AS $$ INSERT INTO "WorkflowForms" ("FormId", "Workflow", "Designes") VALUES ($1, $2, $3); SELECT 0 $$;
-CREATE FUNCTION "UP_WorkflowForms_Update"("FormId" uuid, "Workflow" text, "Designes" text) RETURNS integer LANGUAGE sql AS $$ UPDATE "WorkflowForms" SET "Workflow" = $2, "Designes" = $3 WHERE "FormId" = $1; SELECT 0 $$;
-CREATE FUNCTION "UP_WorkflowForms_Delete"("FormId" uuid) RETURNS integer LANGUAGE sql AS $$ DELETE FROM "WorkflowForms" WHERE "FormId" = $1; SELECT 0 $$;
-CREATE FUNCTION "UP_WorkflowForms_Exists"("FormId" uuid) RETURNS integer LANGUAGE sql AS $$ SELECT count(*)::int FROM "WorkflowForms" WHERE "FormId" = $1 $$;
+CREATE FUNCTION "UP_WorkflowForms_ADD"("Formid" uuid, "WorkFlow" text, "Designes" text) RETURNS integer LANGUAGE sql AS $$ INSERT INTO "WorkflowForms" ("Formid", "WorkFlow", "Designes") VALUES ($1, $2, $3); SELECT 0 $$;
+CREATE FUNCTION "UP_WorkflowForms_Update"("Formid" uuid, "WorkFlow" text, "Designes" text) RETURNS integer LANGUAGE sql AS $$ UPDATE "WorkflowForms" SET "WorkFlow" = $2, "Designes" = $3 WHERE "Formid" = $1; SELECT 0 $$;
+CREATE FUNCTION "UP_WorkflowForms_Delete"("Formid" uuid) RETURNS integer LANGUAGE sql AS $$ DELETE FROM "WorkflowForms" WHERE "Formid" = $1; SELECT 0 $$;
+CREATE FUNCTION "UP_WorkflowForms_Exists"("Formid" uuid) RETURNS integer LANGUAGE sql AS $$ SELECT count(*)::int FROM "WorkflowForms" WHERE "Formid" = $1 $$;
 CREATE FUNCTION "UP_WorkflowTracking_ADD"("WorkflowGuid" uuid, "Started" timestamp(3), "Finished" timestamp(3)) RETURNS integer LANGUAGE sql AS $$ INSERT INTO "WorkflowTracking" ("WorkflowGuid", "Started", "Finished") VALUES ($1, $2, $3); SELECT 0 $$;
 CREATE FUNCTION "UP_WorkflowTracking_Update"("WorkflowGuid" uuid, "Started" timestamp(3), "Finished" timestamp(3)) RETURNS integer LANGUAGE sql AS $$ UPDATE "WorkflowTracking" SET "Started" = $2, "Finished" = $3 WHERE "WorkflowGuid" = $1; SELECT 0 $$;
 CREATE FUNCTION "UP_WorkflowTracking_Delete"("WorkflowGuid" uuid) RETURNS integer LANGUAGE sql AS $$ DELETE FROM "WorkflowTracking" WHERE "WorkflowGuid" = $1; SELECT 0 $$;

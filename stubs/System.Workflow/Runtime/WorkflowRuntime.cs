@@ -133,7 +133,7 @@ namespace System.Workflow.Runtime
 
         public void Start()
         {
-            Schedule(() => { if (Run(Root, () => Finish(null)) == ActivityExecutionStatus.Closed) Finish(null); });
+            Schedule(() => { if (Run(Root, null) == ActivityExecutionStatus.Closed) Finish(null); });
         }
 
         /// <summary>Holds the instance as loaded again (after TryUnload).</summary>
@@ -236,6 +236,7 @@ namespace System.Workflow.Runtime
             Action closed = activity.closed;
             activity.closed = null;
             if (closed != null) closed();
+            if (activity == Root) Finish(null);
         }
 
         internal void Track(Activity activity, object userData)

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Reflection;
+using System.Workflow.Activities;
+using System.Xml;
+using System.Xml.Linq;
+using NHibernate.Cfg;
+using NHibernate.Cfg.ConfigurationSchema;
+using PELRILOR.BusinessPackage.Imp;
+using PELRILOR.Common;
+using PELRILOR.ExpressionValidate;
+using PELRILOR.Factory;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
+using PELRILOR.Workflows;
+using PELRILOR.Workflows.Activities;
+using PELRILOR.Workflows.DataModel;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Workflows.Tests
+{
+    /// <summary>
+    /// The started database (scripts/db-start.sh), the program's settings (app.config, handed to ConfigurationManager
+    /// because the runner has no application domain of its own) and an expense bill whose approval flow is designed
+    /// as the designer (009 WfDesignerDlg.WFData) builds it: StarWorkflow → 部门审批 → (amount > 1000) 总监审批 → EndWorkflow.
+    /// </summary>
+    static class Flow
+    {
+        class CfgFile : ConfigurationProvider
+        {
+            public override IHibernateConfiguration GetConfiguration()
+            {
+                using (XmlReader r = XmlReader.Create(Path.Combine(Path.GetDirectoryName(typeof(Flow).Assembly.Location), "hibernate.cfg.xml")))
+                    return new HibernateConfiguration(r);
+            }
+            public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
+            public override string GetLoggerFactoryClassName() { return null; }
+        }
+
+        static Flow()
+        {
+            string file = typeof(Flow).Assembly.Location + ".config";
+            XElement config = XElement.Load(file);
+            string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
+            ConnectionStringSettingsCollection cs = ConfigurationManager.ConnectionStrings;
+            (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
+                ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
+            foreach (XElement add in config.Element("connectionStrings").Elements("add"))
+                if (cs[(string)add.Attribute("name")] == null)
+                    cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            // Mono hands out a copy of appSettings on each read: the settings go into the section its config system keeps.
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            KeyValueConfigurationCollection app = ((AppSettingsSection)((System.Configuration.Configuration)system.GetType()
+                .GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system)).GetSection("appSettings")).Settings;
+            foreach (XElement add in config.Element("appSettings").Elements("add"))
+                if (app[(string)add.Attribute("key")] == null) app.Add((string)add.Attribute("key"), (string)add.Attribute("value"));
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(file));
+            ConfigurationProvider.Current = new CfgFile();
+        }
+
+        public static IWorkflow App { get { return WorkflowHelper.UserWorkflowApp; } }
+
+        public static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        public static string NewPerson()
+        {
+            ISystemFactory factory = SystemFactory.Instance;
+            string login = Unique("u");
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Code = login, Password = SecurityUtil.MD5Encrypt("pw"),
+                State = (short)PersonState.Normal, MenuShowType = (short)MenuType.UserDefine, Manages = "", CreateDate = DateTime.Now,
+                Deptid = factory.CreatOrganization(OrganizationType.Company).CompanyInfo.Id };
+            factory.CreatPerson().Add(p);
+            return p.Userid.ToString();
+        }
+
+        /// <summary>A bill form with one main-table field, Amount.</summary>
+        public static Guid NewBill(out FieldMapInfo amount)
+        {
+            BusinessPackageInfo bp = new BusinessPackageInfo { Id = Guid.NewGuid(), BusinessName = Unique("业务包"), CreateDate = DateTime.Now };
+            new PELRILOR.BusinessPackage.Imp.BusinessPackage().Save(bp, new List<BusinessArgInfo>());
+            FormListInfo form = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("B"), FormType = 11, WebUse = 1, UpdTime = DateTime.Now, CreateTime = DateTime.Now };
+            TableMapInfo table = new TableMapInfo(Guid.NewGuid(), form.Id, form.FormName, "B" + form.FormName, 0, 0, 11, "", 1, bp.Id, Guid.Empty, 0);
+            amount = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = "Amount", TrueName = "" };
+            FormItemInfo item = new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, amount.Id, 0, 1, 1, 0, "数字");
+            FormCellInfo cell = new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", new byte[0], bp.Id, 0);
+            new Bill().SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo> { amount }, cell, new List<FormItemInfo> { item }, new List<CellTypeInfo>());
+            return form.Id;
+        }
+
+        /// <summary>The bill as its page posts it: the field's value, and the workflow variable the routes read.</summary>
+        public static WorkItems Item(Guid formId, FieldMapInfo amount, string billId, int value, string opinion = "同意")
+        {
+            return new WorkItems { WorkName = billId, Worktype = formId.ToString(), RequestAt = DateTime.Now, Approved = false, Description = "", Reason = "",
+                Conclusion = "<?xml version=\"1.0\" encoding=\"UTF-16\" ?><document><singlenode id='" + amount.Id + "' value='" + value + "' type='1' />"
+                    + "<workflow var='amount' value='" + value + "' /><workflow var='opinion' value='" + opinion + "' /></document>" };
+        }
+
+        /// <summary>Saves the design of the form's flow: markup of the state machine and each state's settings.</summary>
+        public static void Design(Guid formId, Configure.ActivityType directorType)
+        {
+            UserStateMachineWorkflowActivity root = new UserStateMachineWorkflowActivity(Unique("报销"));
+            root.InitializeStarEndSate();
+            UserStateActivity start = (UserStateActivity)root.Activities["StarWorkflow"];
+            State(root, start, true);
+            foreach (string name in new[] { "部门审批", "总监审批" })
+            {
+                UserStateActivity s = new UserStateActivity(name);
+                root.Activities.Add(s);
+                State(root, s, false);
+            }
+            root.FormID = formId;
+            WorkflowHelper.Designer.SaveDesigner(formId, SerializerUtil.WorkflowSerialize(root), "<bill/>");
+
+            Conditions big = new Conditions("大额", "总监审批");
+            big.AddCondition("amount", new Condition<string>(">", "amount") { Validator = "1000" });
+            Conditions back = new Conditions("退回", "StarWorkflow");
+            back.AddCondition("opinion", new Condition<string>("=", "opinion") { Validator = "退回" });
+            WorkflowHelper.Designer.SaveConfigure(formId, "StarWorkflow", Config("申请", formId, Configure.ActivityType.None, Route("提交", "部门审批")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "部门审批", Config("部门审批", formId, Configure.ActivityType.LeadUp, back, big, Route("同意", "EndWorkflow")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "总监审批", Config("总监审批", formId, directorType, Route("同意", "EndWorkflow")));
+        }
+
+        static Conditions Route(string name, string to) { return new Conditions(name, to); }
+
+        static Configure Config(string name, Guid formId, Configure.ActivityType type, params Conditions[] routes)
+        {
+            Configure c = new Configure(name, formId.ToString()) { AcitvityType = type, Messager = MessageType.Infomation };
+            c.TimeLimit.Type = TimeLimit.LimitType.RelativeLength;
+            c.TimeLimit.RelativeTime = 3;
+            c.TimeLimit.RelativeUnit = TimeUnit.Day;
+            foreach (Conditions r in routes) c.ConditionPath.Add(r.ConditionID, r);
+            return c;
+        }
+
+        static void State(UserStateMachineWorkflowActivity root, UserStateActivity s, bool start)
+        {
+            StateInitializationActivity sia = new StateInitializationActivity { Name = s.Name + "_StateInit" };
+            InitializationsActivity init = new InitializationsActivity { Name = s.Name + "_InitializationsActivity" };
+            sia.Activities.Add(init);
+            init.ActivityGuidPropertyBinding(s);
+            init.ConfigPropertyBinding(s);
+            init.ApplyerPropertyBinding(root);
+            s.Activities.Add(sia);
+            EventDrivenActivity first = new EventDrivenActivity(s.Name + "_EventDrivenActivity");
+            EventDrivenActivity second = new EventDrivenActivity(s.Name + "_EventDrivenActivity2");
+            if (start) first.Activities.Add(Event(root, s, "_ApplyWorkActivity", "Applying"));
+            EventDrivenActivity assign = start ? second : first;
+            assign.Activities.Add(Event(root, s, "_AssigneActivity", "Assigning"));
+            SendMessagerActivity send = new SendMessagerActivity { Name = s.Name + "_SendMessagerActivity" };
+            send.ActivityGuidPropertyBinding(s);
+            send.ConfigPropertyBinding(s);
+            assign.Activities.Add(send);
+            if (!start) second.Activities.Add(Event(root, s, "_WorkActivity", "DoWorking"));
+            s.Activities.Add(first);
+            s.Activities.Add(second);
+            StateFinalizationActivity sfa = new StateFinalizationActivity { Name = s.Name + "_StateFinal" };
+            FinalizationsActivity final = new FinalizationsActivity { Name = s.Name + "_FinalizationsActivity" };
+            sfa.Activities.Add(final);
+            final.ActivityGuidPropertyBinding(s);
+            s.Activities.Add(sfa);
+            s.FormIDPropertyBinding(root);
+        }
+
+        static UserExternalEventActivity Event(UserStateMachineWorkflowActivity root, UserStateActivity s, string suffix, string eventName)
+        {
+            UserExternalEventActivity e = new UserExternalEventActivity { Name = s.Name + suffix, InterfaceType = typeof(IExternalServer), EventName = eventName };
+            e.FormIDPropertyBinding(root);
+            e.ApplyerPropertyBinding(root);
+            e.ActivityGuidPropertyBinding(s);
+            e.ConfigPropertyBinding(s);
+            return e;
+        }
+    }
+}
