@@ -36,16 +36,18 @@ namespace SysManager.Tests
             Assert.Equal(p.Userid, Sys.Factory.CreatPerson().Login(p.UserLogin, changed).Userid);
         }
 
-        /// <summary>A department under the company, added through the department tree.</summary>
-        public static DepartementInfo NewDepartment(Guid? parent = null)
+        /// <summary>A unit added under its parent in the organisation map, as the organisation service (010) adds it.</summary>
+        public static T NewUnit<T>(Guid? parent = null) where T : OrganizationInfo, new()
         {
-            IOrganization depts = Sys.Factory.CreatOrganization(OrganizationType.Departement);
-            DepartementInfo d = new DepartementInfo { Id = Guid.NewGuid(), Name = Sys.Unique("部门") };
-            IComponent<OrganizationInfo> under = parent == null ? depts.OrganizationMap : depts.OrganizationMap.FindByDataId(parent.Value);
-            under.Add(d, false);
-            under.Update();
-            return d;
+            T unit = new T { Id = Guid.NewGuid(), Name = Sys.Unique("部门"), Parentid = parent ?? Organization.OrganizationFullMap.DataItem.Id };
+            IComponent<OrganizationInfo> composite = Organization.getNode(unit.Parentid.Value);
+            unit.DataState = unit.DataState | DataState.New;
+            composite.Add(new CmdComposite<OrganizationInfo>(unit, Sys.Factory.CreatOrganization(unit).Command));
+            composite.Update();
+            return unit;
         }
+
+        public static DepartementInfo NewDepartment(Guid? parent = null) { return NewUnit<DepartementInfo>(parent); }
 
         [Fact]
         public void OrganizationTreeHoldsDepartmentsAndTheirPeople()
@@ -55,6 +57,8 @@ namespace SysManager.Tests
             IOrganization dept = Sys.Factory.CreatOrganization(OrganizationType.Departement, sub.Id);
             Assert.Equal(d.Id, dept.CurrentInstanceInfo.Parentid);
             Assert.NotNull(Sys.Factory.CreatOrganization(OrganizationType.Departement).OrganizationMap.FindByDataId(d.Id).FindByDataId(sub.Id));
+            Organization.RefreshMap();
+            Assert.Equal(d.Id, Organization.getNode(sub.Id).Parent.DataItem.Id);
             PersonInfo p = Sys.NewPerson(sub.Id);
             Assert.Contains(p, dept.PersonCollection);
             Assert.Equal(sub.Id, Sys.Factory.CreatPerson(p.Userid).PrimOrganization.Id);
@@ -64,10 +68,7 @@ namespace SysManager.Tests
         [Fact]
         public void GroupMembershipIsKeptFromBothSides()
         {
-            IOrganization groups = Sys.Factory.CreatOrganization(OrganizationType.Groups);
-            GroupInfo g = new GroupInfo { Id = Guid.NewGuid(), Name = Sys.Unique("群组") };
-            groups.OrganizationMap.Add(g, false);
-            groups.OrganizationMap.Update();
+            GroupInfo g = NewUnit<GroupInfo>();
             PersonInfo a = Sys.NewPerson(), b = Sys.NewPerson();
             IOrganization group = Sys.Factory.CreatOrganization(OrganizationType.Groups, g.Id);
             group.PersonCollection.Add(a);
