@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Web;
+using System.Web.Hosting;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// The web site (site/) in an ASP.NET application domain of this process. Requests go through HttpRuntime with
+    /// a worker request carrying method, cookies and form body; the client keeps the cookies the site sets.
+    /// </summary>
+    public class WebHost : MarshalByRefObject
+    {
+        private readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
+        private WebHost _domain;
+
+        public static string SiteDir
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(dir, "site"))) dir = Path.GetDirectoryName(dir);
+                return Path.Combine(dir, "site");
+            }
+        }
+
+        private static WebHost _site;
+
+        /// <summary>A client (own cookies) of the site's domain, started on first use; this assembly is copied into
+        /// site/bin so that domain can load it.</summary>
+        public static WebHost Start()
+        {
+            lock (typeof(WebHost))
+            {
+                if (_site == null) _site = CreateDomain();
+                return new WebHost { _domain = _site };
+            }
+        }
+
+        private static WebHost CreateDomain()
+        {
+            string self = typeof(WebHost).Assembly.Location, copy = Path.Combine(SiteDir, "bin", Path.GetFileName(self));
+            if (!File.Exists(copy) || File.ReadAllBytes(copy).Length != new FileInfo(self).Length || File.GetLastWriteTimeUtc(copy) < File.GetLastWriteTimeUtc(self))
+                File.Copy(self, copy, true);
+            return (WebHost)ApplicationHost.CreateApplicationHost(typeof(WebHost), "/", SiteDir);
+        }
+
+        public override object InitializeLifetimeService() { return null; }
+
+        public Response Get(string path) { return Send("GET", path, null); }
+
+        /// <summary>Posts the form fields (name, value, name, value ...) to the page.</summary>
+        public Response Post(string path, params string[] fields)
+        {
+            var body = new StringBuilder();
+            for (int i = 0; i + 1 < fields.Length; i += 2)
+                body.Append(i == 0 ? "" : "&").Append(HttpUtility.UrlEncode(fields[i])).Append('=').Append(HttpUtility.UrlEncode(fields[i + 1]));
+            return Send("POST", path, body.ToString());
+        }
+
+        private Response Send(string method, string path, string body)
+        {
+            var cookie = new StringBuilder();
+            foreach (var c in _cookies) cookie.Append(cookie.Length == 0 ? "" : "; ").Append(c.Key).Append('=').Append(c.Value);
+            Response r = _domain.Process(method, path, body, cookie.ToString());
+            foreach (string set in r.SetCookies)
+            {
+                string pair = set.Split(';')[0];
+                int eq = pair.IndexOf('=');
+                _cookies[pair.Substring(0, eq)] = pair.Substring(eq + 1);
+            }
+            return r;
+        }
+
+        // Runs in the site's domain.
+        public Response Process(string method, string path, string body, string cookies)
+        {
+            string page = path.TrimStart('/'), query = "";
+            int q = page.IndexOf('?');
+            if (q >= 0) { query = page.Substring(q + 1); page = page.Substring(0, q); }
+            var wr = new Worker(page, query, method, body == null ? null : Encoding.UTF8.GetBytes(body), cookies);
+            HttpRuntime.ProcessRequest(wr);
+            wr.Done.WaitOne(TimeSpan.FromSeconds(60));
+            return new Response { Status = wr.Status, Location = wr.Location, SetCookies = wr.SetCookies.ToArray(), Body = Encoding.UTF8.GetString(wr.Output.ToArray()) };
+        }
+
+        private class Worker : SimpleWorkerRequest
+        {
+            private readonly string _method, _cookies;
+            private readonly byte[] _body;
+            public readonly MemoryStream Output = new MemoryStream();
+            public readonly List<string> SetCookies = new List<string>();
+            public readonly System.Threading.ManualResetEvent Done = new System.Threading.ManualResetEvent(false);
+            public int Status = 200;
+            public string Location;
+
+            public Worker(string page, string query, string method, byte[] body, string cookies) : base(page, query, TextWriter.Null)
+            {
+                _method = method; _body = body; _cookies = cookies;
+            }
+            public override string GetHttpVerbName() { return _method; }
+            public override string GetKnownRequestHeader(int index)
+            {
+                switch (index)
+                {
+                    case HeaderCookie: return _cookies;
+                    case HeaderContentType: return _body == null ? null : "application/x-www-form-urlencoded; charset=utf-8";
+                    case HeaderContentLength: return _body == null ? null : _body.Length.ToString();
+                    case HeaderHost: return "127.0.0.1";
+                }
+                return base.GetKnownRequestHeader(index);
+            }
+            public override byte[] GetPreloadedEntityBody() { return _body; }
+            public override bool IsEntireEntityBodyIsPreloaded() { return true; }
+            public override int ReadEntityBody(byte[] buffer, int size) { return 0; }
+            public override void SendStatus(int statusCode, string statusDescription) { Status = statusCode; }
+            public override void SendKnownResponseHeader(int index, string value) { Header(GetKnownResponseHeaderName(index), value); }
+            public override void SendUnknownResponseHeader(string name, string value) { Header(name, value); }
+            private void Header(string name, string value)
+            {
+                if (name.Equals("Location", StringComparison.OrdinalIgnoreCase)) Location = value;
+                if (name.Equals("Set-Cookie", StringComparison.OrdinalIgnoreCase)) SetCookies.Add(value);
+            }
+            public override void SendResponseFromMemory(byte[] data, int length) { Output.Write(data, 0, length); }
+            public override void EndOfRequest() { Done.Set(); }
+        }
+    }
+
+    [Serializable]
+    public class Response
+    {
+        public int Status;
+        public string Location, Body;
+        public string[] SetCookies;
+
+        /// <summary>Value of a hidden field (__VIEWSTATE and the like) in the page.</summary>
+        public string Hidden(string name)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(Body, "name=\"" + System.Text.RegularExpressions.Regex.Escape(name) + "\"[^>]*value=\"([^\"]*)\"");
+            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : "";
+        }
+    }
+}
