@@ -11,9 +11,11 @@
             document.getElementById('panelbar').style.visibility = 'hidden';
             document.getElementById('waiting').style.display = '';
         }
+        // 服务器的提示脚本写在表单开头，按钮区此时可能还未载入。
         function undiabledpanelbar() {
-            document.getElementById('panelbar').style.visibility = 'visible';
-            document.getElementById('waiting').style.display = 'none';
+            var bar = document.getElementById('panelbar'), wait = document.getElementById('waiting');
+            if (bar) bar.style.visibility = 'visible';
+            if (wait) wait.style.display = 'none';
         }
     </script>
 </head>
