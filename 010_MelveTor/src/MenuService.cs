@@ -42,7 +42,7 @@ namespace MelveTor
             {
                 if (_GuouplMap == null)
                 {
-                    _GuouplMap = factory.CreatMenu(MenuType.Group).MenuMap;
+                    _GuouplMap = factory.CreatMenu(MenuType.ByGuoup).MenuMap;
                 }
                 return _GuouplMap;
             }
@@ -72,7 +72,7 @@ namespace MelveTor
             {
                 if (_RefDateTreePart1Map == null)
                 {
-                    _RefDateTreePart1Map = factory.CreatMenu(MenuType.RefDateTree).MenuMap;
+                    _RefDateTreePart1Map = factory.CreatMenu(MenuType.RefDateTreePart1).MenuMap;
                 }
                 return _RefDateTreePart1Map;
             }
@@ -237,13 +237,13 @@ namespace MelveTor
                 case MenuType.General:
                     map = GeneralMap;
                     break;
-                case MenuType.Group:
+                case MenuType.ByGuoup:
                     map = GuouplMap;
                     break;
                 case MenuType.LeftTree:
                     map = LeftTreeMap;
                     break;
-                case MenuType.RefDateTree:
+                case MenuType.RefDateTreePart1:
                     map = RefDateTreePart1Map;
                     break;
                 default:
@@ -343,7 +343,7 @@ namespace MelveTor
             Menu m = null;
             switch (ownerType)
             {
-                case DataRestrictType.Person:
+                case DataRestrictType.Personal:
                     m = PELRILOR.SysManager.Menu.Create(factory.CreatPerson(ownerId).CurrentInstanceInfo, type);
                     break;
                 case DataRestrictType.Organization:

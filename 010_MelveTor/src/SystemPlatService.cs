@@ -2506,6 +2506,8 @@ namespace MelveTor
             }
         }
 
+        IList<BusinessPackageInfo> IBaseBill.GetListBP(ISystem sys, Guid personId) { return _bill.GetListBP(sys, personId); }
+
         public IList<FormListInfo> GetListBill(Guid bpId)
         {
             try

@@ -58,6 +58,7 @@ namespace PELRILOR.SysManager
         PersonInfo  Login(string loginId, string passwd);
 
         PersonInfo getInstance(Guid Userid);
+        IList<PersonInfo> GetAll();
 
         #region 扩展用户管理的用户信息查询功能
 
