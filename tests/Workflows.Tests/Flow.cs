@@ -129,10 +129,12 @@ namespace Workflows.Tests
 
         static Configure Config(string name, Guid formId, Configure.ActivityType type, params Conditions[] routes)
         {
-            Configure c = new Configure(name, formId.ToString()) { AcitvityType = type, Messager = MessageType.Infomation };
+            Configure c = new Configure(name, formId.ToString()) { AcitvityType = type, Messager = MessageType.WorkBox };
             c.TimeLimit.Type = TimeLimit.LimitType.RelativeLength;
             c.TimeLimit.RelativeTime = 3;
             c.TimeLimit.RelativeUnit = TimeUnit.Day;
+            c.TimeLimit.HasRemind = true;
+            c.TimeLimit.Remind = new Remind { Forward = 3, ForwardUnit = TimeUnit.Day }; // 到期前3天(即分派时)提醒
             foreach (Conditions r in routes) c.ConditionPath.Add(r.ConditionID, r);
             return c;
         }

@@ -125,11 +125,11 @@ namespace Workflows.Tests
             Guid wf = Submit(Bill(500));
             Guid step = Todo(manager, wf).ActivityGuid;
 
-            var notices = MessageFactory.Singleton.CreateMessagedata().GetMessageByTitle("系统通知:" + step, MessageType.Infomation);
+            var notices = MessageFactory.Singleton.CreateMessagedata().GetMessageByTitle("系统通知:" + step, MessageType.WorkBox);
             for (int i = 0; i < 50 && notices.Count == 0; i++)
             {
                 Thread.Sleep(100);
-                notices = MessageFactory.Singleton.CreateMessagedata().GetMessageByTitle("系统通知:" + step, MessageType.Infomation);
+                notices = MessageFactory.Singleton.CreateMessagedata().GetMessageByTitle("系统通知:" + step, MessageType.WorkBox);
             }
             Assert.Contains(wf.ToString(), Assert.Single(notices).HtmlBody);
         }

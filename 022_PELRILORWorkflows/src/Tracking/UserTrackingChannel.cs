@@ -182,7 +182,7 @@ namespace PELRILOR.Workflows.Tracking
             }
             // The parent row is saved before its work items. tasks may be empty.
             WorkflowHelper.UserStateActivityService.SaveWorkItemTracking(tracking);
-            WorkflowDataContext.Singleton.Save(tasks);
+            WorkflowDataContext.Singleton.Save<WorkItemsTracking>(tasks);
         }
     }
 }
