@@ -9,27 +9,6 @@ using System.Windows.Forms;
 namespace ECellDesigner
 {
     /// <summary>
-    /// A docked document view whose text content can be read and replaced through the editor
-    /// methods.
-    /// </summary>
-    public interface IDockView
-    {
-        event EventHandler<DockViewActivateEventArgs> Activate;
-        
-        string GetTextEditor();
-        bool SetTextEditor(string value);
-
-        object Tag { get; set; }
-    }
-
-    public enum FileOperation
-    {
-        none,
-        new_file,
-        open_file
-    }
-
-    /// <summary>
     /// 新建文件或打开文件时传过来的参数
     /// </summary>
     public class DockViewActivateEventArgs : EventArgs

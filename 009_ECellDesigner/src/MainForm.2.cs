@@ -7,13 +7,10 @@ using Telerik.WinControls.Design;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Docking;
 
-using PELRILOR.Utility.General;
-using PELRILOR.Utility.Logging;
 using PELRILOR.Common;
 
 using ECellDesigner.Properties;
 
-using ECellDesigner.Controls;
 using DrameTix;
 
 namespace ECellDesigner

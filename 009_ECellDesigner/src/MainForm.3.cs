@@ -4,11 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection.Emit;
 using System.Windows.Forms;
-using BillOne;
-using ECellDesigner.Data;
-using ECellDesigner.Data.CellInfo;
-using ECellDesigner.Data.DataInfo;
-using ECellDesigner.UI;
 using log4net;
 using Microsoft.Win32;
 using Telerik.WinControls;
@@ -17,7 +12,6 @@ using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.CollectionEditors;
 using Telerik.WinControls.UI.Docking;
-using Envirment = PELRILOR.Common.Envirment;
 
 namespace ECellDesigner
 {

@@ -2,35 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using AxFarPoint.Win.Spread;
-using BillModelReportLibrary;
-using CommonUtil.WinForm.SelectColorSchemeForm;
 using ECellDesigner.Properties;
-using EcellLib;
 using PELRILOR.BusinessPackage;
-using PELRILOR.ModelofApp.AssistanceClass;
-using PELRILOR.ModelofApp.DataStyleTemplateClass;
-using PELRILOR.ModelofApp.DataStyleTemplateClass.ReferDataStyleTemplate;
-using PELRILOR.ModelofApp.DataSystemClass;
-using PELRILOR.ModelofApp.DataSystemClass.RegType;
-using PELRILOR.ModelofApp.DataSystemClass.ReferDataItem;
-using PELRILOR.ModelofApp.FunctionDefineClass;
-using PELRILOR.ModelofApp.ReportModelClass;
-using PELRILOR.ModelofApp.ReportModelClass.ReferReportModel;
-using PELRILOR.ModelofApp.UserDefineClass;
-using PELRILOR.ModelofApp.WorkFlowObjectClass;
-using PELRILOR.Util;
 using Telerik.WinControls;
 using Telerik.WinControls.Docking;
 using Telerik.WinControls.UI;
-using BillWorkFlowReportLibrary;
-using ECellDesigner.CombinedForms;
 using Microsoft.Win32;
-using PELRILOR.Util.UtilFuctions;
-using CommonUtil.WinForm.MainFormBase;
-using ECellDesigner.DataSystemForms;
-using PELRILOR.ModelofApp.DataSystemClass.UserComputedScheme;
-using CommonUtil.WinForm.AssociationChoice;
 
 namespace ECellDesigner
 {

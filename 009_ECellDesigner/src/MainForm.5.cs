@@ -3,30 +3,12 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using log4net;
-using ECellDesigner.ViewBinders;
-using ECellDesigner.Configure;
-using PELRILOR.Common.Auth;
 using PELRILOR.BusinessPackage;
-using PELRILOR.FrameBase.Communication;
-using PELRILOR.FrameBase.Binder;
 using PELRILOR.Common;
-using PELRILOR.Common.ExceptionEx;
-using PELRILOR.FrameBase.Operation.Form;
-using PELRILOR.FrameBase.Extensions;
-using ECellDesigner.Contracts;
-using CommonUtil.WinForm.CustomValidatorsLibrary;
 using PELRILOR.ExpressionValidate;
-using ECellDesigner.ResourceManage;
 using log4net.Config;
 using Telerik.WinControls;
-using ECellDesigner.BillWorkFlow;
-using ECellDesigner.ContractBase;
-using ECellDesigner.ContractIOUBuy;
-using ECellDesigner.ContractIOUSale;
 using Telerik.WinControls.UI;
-using ECellDesigner.ContractNarrow;
-using PELRILOR.FrameBase.ClientOrServer;
-using Unit = PELRILOR.FrameBase.Published.Unit;
 
 
 namespace ECellDesigner

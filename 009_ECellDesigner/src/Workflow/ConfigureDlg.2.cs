@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using HB.Client;
-using HB.Client.Entity;
 using PELRILOR.Common;
 using PELRILOR.Workflows;
 using userControl = Telerik.WinControls.UI;

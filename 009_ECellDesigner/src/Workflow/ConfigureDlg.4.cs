@@ -12,7 +12,7 @@ using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
 using DrameTix;
 using PELRILOR.Workflows;
-using PELRILOR.Workflows.Configure;
+using static PELRILOR.Workflows.Configure;
 
 
 namespace ECellDesigner.Workflow

@@ -120,7 +120,6 @@ namespace ECellDesigner.Workflow
         private Telerik.WinControls.UI.RadComboBox cmbProj1;
         private Telerik.WinControls.UI.RadLabel radLabel20;
 
-        private string _controlName;
         private FunctionParameterPicker _functionParameterPicker;
         private BillOfDocumentView _billofdocumnetview;
         private bool _isStar;

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using EDCDataService;
-using EDCDataEntity;     
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
-using Com.Renvitro.BusinessPackage.WinForm;
-using ecell_nIAM;
-using Com.Renvitro.CellUtility.Config;
 
 namespace ECellDesigner.Workflow
 {

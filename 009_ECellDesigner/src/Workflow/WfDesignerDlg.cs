@@ -7,12 +7,8 @@ using PELRILOR.ExpressionValidate;
 using PELRILOR.Workflows;
 using PELRILOR.Workflows.Activities;
 using ECellDesigner.Properties;
-using DALSATRA.Util.UtilAPI;
-using JALVABEX_Helper.TreeView;
-using ECell.Workbench;
 using System.Drawing;
 using Telerik.WinControls.UI;
-using ECell;
 
 namespace ECellDesigner.Workflow
 {
