@@ -13,7 +13,7 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 mapfile -t dlls < <(ls tests/*/bin/Debug/net48/*.Tests.dll)
 mkdir -p .run
 rc=0
-xvfb-run -a mono --debug "$runner" "${dlls[@]}" -nologo -noappdomain -xml .run/tests.xml || rc=$?
+xvfb-run -a mono --debug "$runner" "${dlls[@]}" -nologo -noshadow -xml .run/tests.xml || rc=$?
 count() { grep -o '<assembly [^>]*' .run/tests.xml | grep -oE " ($1)=\"[0-9]+\"" | grep -oE '[0-9]+' | awk '{s+=$1} END {print s+0}'; }
 passed=$(count passed); failed=$(count 'failed|errors')
 echo "${passed:-0} passed, ${failed:-0} failed"
