@@ -14,8 +14,10 @@ if ! alive xvfb && [ ! -e "/tmp/.X11-unix/X${DISP#:}" ]; then
   echo $! >"$RUN/xvfb.pid"
 fi
 if ! alive fastcgi; then
-  DISPLAY=$DISP MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:"$ROOT/site" /socket=tcp:127.0.0.1:$FCGI \
-    /loglevels=Standard /printlog=true >"$RUN/fastcgi.log" 2>&1 </dev/null &
+  mkdir -p site/App_Data/cells
+  # Run from site/: the relative SavePath of web.config (App_Data/cells/) is the site's.
+  (cd site && DISPLAY=$DISP MONO_IOMAP=all exec nohup fastcgi-mono-server4 /applications=/:"$ROOT/site" /socket=tcp:127.0.0.1:$FCGI \
+    /loglevels=Standard /printlog=true >"$RUN/fastcgi.log" 2>&1 </dev/null) &
   echo $! >"$RUN/fastcgi.pid"
 fi
 sed -e "s|@ROOT@|$ROOT|g" -e "s|@RUN@|$RUN|g" -e "s|@FCGI@|$FCGI|g" scripts/site-nginx.conf >"$RUN/nginx.conf"
