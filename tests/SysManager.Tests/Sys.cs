@@ -24,6 +24,9 @@ namespace SysManager.Tests
     {
         static Sys()
         {
+            // Sign-out (FormsAuthentication) sets up System.Web's configuration, which replaces ConfigurationManager's
+            // settings: done first, so the settings below stay.
+            try { System.Web.Security.FormsAuthentication.Initialize(); } catch (NullReferenceException) { }
             string file = typeof(Sys).Assembly.Location + ".config";
             XElement config = XElement.Load(file);
             string port = Environment.GetEnvironmentVariable("ECELL_SQL_PORT");

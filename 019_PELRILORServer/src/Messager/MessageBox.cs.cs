@@ -254,7 +254,12 @@ namespace PELRILOR.Server.Messager
            IMessageData msgdata =  Factory.CreateMessagedata();
            // Updates every receive record for this message id, not only this user's; the update
            // must come before the message is loaded and returned.
-           ReceiveBox.Update(ReceiveBox.getReceiveByMsgId(messageId));
+           IList<ReceiveBoxInfo> rboxs = ReceiveBox.getReceiveByMsgId(messageId);
+           foreach (var rbox in rboxs)
+           {
+               rbox.hasCheck = true;
+           }
+           ReceiveBox.Update(rboxs);
            // Only the unread cache is cleared, so Receives may still miss the message until
            // Refresh runs.
            _unChecks =null; //基于序列化管理变大的问题所以用此办法
