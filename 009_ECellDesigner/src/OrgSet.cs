@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ECellDesigner.Common;
 
 
 namespace ECellDesigner

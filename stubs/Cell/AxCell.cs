@@ -401,7 +401,16 @@ namespace AxCELL50Lib_ECELL
 
         // ---- control state ----
         public void EnableUndo(int enableUndo) { undo = enableUndo != 0; }
-        public void BeginRecordAction() { }
+        public void BeginRecordAction() { if (undo) { SaveEdit(); undos.Push(book.Save()); redos.Clear(); } }
+        public void Undo() { Step(undos, redos); }
+        public void Redo() { Step(redos, undos); }
+        readonly Stack<byte[]> undos = new Stack<byte[]>(), redos = new Stack<byte[]>();   // sheet snapshots taken at BeginRecordAction
+        void Step(Stack<byte[]> from, Stack<byte[]> to)
+        {
+            if (from.Count == 0) return;
+            SaveEdit(); to.Push(book.Save());
+            book = CellBook.Load(from.Pop()); modified = true; Invalidate();
+        }
         public void EndRecordAction(string name) { }
         public int IsModified() { return modified ? 1 : 0; }
         public void SetUserControl(int flag) { SetFlag(curSheet, "usercontrol", flag); }
