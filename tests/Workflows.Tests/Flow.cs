@@ -27,7 +27,7 @@ namespace Workflows.Tests
     /// <summary>
     /// The started database (scripts/db-start.sh), the program's settings (app.config, handed to ConfigurationManager
     /// because the runner has no application domain of its own) and an expense bill whose approval flow is designed
-    /// as the designer (009 WfDesignerDlg.WFData) builds it: StarWorkflow → 部门审批 → (amount > 1000) 总监审批 → EndWorkflow.
+    /// as the designer (009 WfDesignerDlg.WFData) builds it: StarWorkflow → 部门审批 → (amount > 1000) 总监审批 → 出纳 → EndWorkflow.
     /// </summary>
     static class Flow
     {
@@ -107,7 +107,7 @@ namespace Workflows.Tests
             root.InitializeStarEndSate();
             UserStateActivity start = (UserStateActivity)root.Activities["StarWorkflow"];
             State(root, start, true);
-            foreach (string name in new[] { "部门审批", "总监审批" })
+            foreach (string name in new[] { "部门审批", "总监审批", "出纳" })
             {
                 UserStateActivity s = new UserStateActivity(name);
                 root.Activities.Add(s);
@@ -116,16 +116,20 @@ namespace Workflows.Tests
             root.FormID = formId;
             WorkflowHelper.Designer.SaveDesigner(formId, SerializerUtil.WorkflowSerialize(root), "<bill/>");
 
-            Conditions big = new Conditions("大额", "总监审批");
-            big.AddCondition("amount", new Condition<string>(">", "amount") { Validator = "1000" });
-            Conditions back = new Conditions("退回", "StarWorkflow");
-            back.AddCondition("opinion", new Condition<string>("=", "opinion") { Validator = "退回" });
+            Conditions big = Route("大额", "总监审批", "amount", ">", "1000"), back = Route("退回", "StarWorkflow", "opinion", "=", "退回");
             WorkflowHelper.Designer.SaveConfigure(formId, "StarWorkflow", Config("申请", formId, Configure.ActivityType.None, Route("提交", "部门审批")));
             WorkflowHelper.Designer.SaveConfigure(formId, "部门审批", Config("部门审批", formId, Configure.ActivityType.LeadUp, back, big, Route("同意", "EndWorkflow")));
-            WorkflowHelper.Designer.SaveConfigure(formId, "总监审批", Config("总监审批", formId, directorType, Route("同意", "EndWorkflow")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "总监审批", Config("总监审批", formId, directorType, Route("否决", "EndWorkflow", "opinion", "=", "否决"), Route("同意", "出纳")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "出纳", Config("出纳", formId, Configure.ActivityType.LeadUp, Route("付款", "EndWorkflow")));
         }
 
-        static Conditions Route(string name, string to) { return new Conditions(name, to); }
+        /// <summary>A route to the state named to, taken when the bill's workflow variable key compares to value.</summary>
+        static Conditions Route(string name, string to, string key = null, string express = null, string value = null)
+        {
+            Conditions route = new Conditions(name, to);
+            if (key != null) route.AddCondition(key, new Condition<string>(express, key) { Validator = value });
+            return route;
+        }
 
         static Configure Config(string name, Guid formId, Configure.ActivityType type, params Conditions[] routes)
         {

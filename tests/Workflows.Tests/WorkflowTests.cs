@@ -44,7 +44,7 @@ namespace Workflows.Tests
             Assert.True(WorkflowHelper.Designer.hasWorkflow(form));
             UserStateMachineWorkflowActivity machine = (UserStateMachineWorkflowActivity)SerializerUtil.WorkflowDeserialize(WorkflowHelper.Designer.GetWorkflowXaml(form));
             Assert.Equal(form, machine.FormID);
-            Assert.Equal(new[] { "StarWorkflow", "EndWorkflow", "部门审批", "总监审批" }, machine.Activities.Select(a => a.Name));
+            Assert.Equal(new[] { "StarWorkflow", "EndWorkflow", "部门审批", "总监审批", "出纳" }, machine.Activities.Select(a => a.Name));
             Assert.Equal("申请", WorkflowHelper.Designer.getFirstConfiguer(form).Name);
             Assert.Equal(3, WorkflowHelper.Designer.getConfiguer(form, "部门审批").ConditionPath.Count);
         }
@@ -103,6 +103,24 @@ namespace Workflows.Tests
             Assert.Equal("总监审批", Flow.App.GetCurrentStateActitvity(wfBig).ActivityName);
             Assert.Equal("StarWorkflow", Flow.App.GetCurrentStateActitvity(wfBack).ActivityName);
             Assert.Empty(Flow.App.GetUsersAssingemnets(manager).Where(a => a.WorkflowGuid == wfBig));
+        }
+
+        [Fact]
+        public void CountersignedStepMovesWhenEveryDirectorHasAnswered()
+        {
+            Flow.Design(form, Configure.ActivityType.Conference);
+            string second = Flow.NewPerson();
+            WorkItems bill = Bill(5000);
+            Guid wf = Submit(bill);
+            Flow.App.AuditWork(wf, Todo(manager, wf).AssigneID, null, manager, "签名", "同意", null, bill);
+            Flow.App.AssigneWork(wf, null, "会签", manager, "签名", new[] { director, second }, bill);
+
+            Flow.App.AuditWork(wf, Todo(director, wf).AssigneID, null, director, "签名", "同意", null, bill);
+            Assert.Equal("总监审批", Flow.App.GetCurrentStateActitvity(wf).ActivityName);
+            Assert.Empty(Flow.App.GetUsersAssingemnets(director).Where(a => a.WorkflowGuid == wf));
+
+            Flow.App.AuditWork(wf, Todo(second, wf).AssigneID, null, second, "签名", "同意", null, bill);
+            Assert.Equal("出纳", Flow.App.GetCurrentStateActitvity(wf).ActivityName);
         }
 
         [Fact]
