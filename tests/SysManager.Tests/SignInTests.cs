@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Text;
+using PELRILOR.Common.Exceptions;
 using PELRILOR.Common;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
@@ -22,6 +24,25 @@ namespace SysManager.Tests
             Assert.Null(sys.CurrentUser);
             Assert.DoesNotContain(Onlines.OnlineUser, a => a.LogId == "admin");
             Assert.Equal(-2, SystemPlat.ClientNum);
+            Assert.False(sys.Register.Regist("0000-0000"));
+            Assert.False(sys.Register.HasRegisted);
+            Assert.Throws<ErrorException>(() => sys.Register.ImportTryout("", "", Encoding.UTF8.GetBytes("不是试用包")));
+        }
+
+        [Fact]
+        public void RightsChecksOfADongleSignInLookForTheDongleEveryFiftiethCall()
+        {
+            // A sign-in that the dongle allowed (not a trial) re-reads the dongle; the stand-in has none, so the 50th check fails.
+            SystemPlat sys = Sys.SignedIn(Sys.NewPerson());
+            sys.LoginInfo.UseState = new LoginState { Enable = true, Message = "加密狗授权,验证通过！" };
+            ICertificate c = sys.Certificate;
+            for (int i = 1; i < 50; i++)
+                Assert.False(c.hasRight(Rights.PersonView));
+            Assert.Equal("加密狗版本与程序版本不符合或加密狗已经拔出！", Assert.Throws<ErrorException>(() => c.hasRight(Rights.PersonView)).Message);
+            sys.LoginInfo.UseState = new LoginState { Enable = true, Message = "试用客户端,登陆成功！" };
+            ICertificate trial = new PELRILOR.SysManager.Imp.Certificate(sys);
+            for (int i = 0; i < 50; i++)
+                Assert.False(trial.hasRight(Rights.PersonView));
         }
 
         [Fact]
