@@ -20,7 +20,7 @@ namespace Web.Tests
         {
             get
             {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                string dir = Path.GetDirectoryName(typeof(WebHost).Assembly.Location);
                 while (!Directory.Exists(Path.Combine(dir, "site"))) dir = Path.GetDirectoryName(dir);
                 return Path.Combine(dir, "site");
             }
