@@ -277,7 +277,7 @@ namespace Telerik.WinControls.UI
     {
         readonly RadItemOwnerCollection _items = new RadItemOwnerCollection();
         public RadItemOwnerCollection Items { get { return _items; } }
-        public event EventHandler DropDownOpening;
+        public event System.ComponentModel.CancelEventHandler DropDownOpening;
         public RadDirection DropDownDirection { get; set; }
         public Size ArrowButtonMinSize { get; set; }
         public bool ExpandArrowButton { get; set; }
@@ -288,7 +288,7 @@ namespace Telerik.WinControls.UI
             b.DropDownItems.Add(new ToolStripSeparator());
             b.DropDownOpening += delegate
             {
-                if (DropDownOpening != null) DropDownOpening(this, EventArgs.Empty);
+                if (DropDownOpening != null) DropDownOpening(this, new System.ComponentModel.CancelEventArgs());
                 FillStrip(b.DropDownItems, _items);
             };
             return b;

@@ -101,11 +101,11 @@ namespace Telerik.WinControls.UI
         public RadPopupControl()
         {
             Popup = new RadDropDownMenuHelper(Items);
-            Popup.Strip.Opening += delegate { if (DropDownOpening != null) DropDownOpening(this, EventArgs.Empty); };
+            Popup.Strip.Opening += (s, e) => { if (DropDownOpening != null) DropDownOpening(this, e); };
             Popup.Strip.Closed += delegate { if (DropDownClosed != null) DropDownClosed(this, EventArgs.Empty); };
             base.Visible = false;
         }
-        public event EventHandler DropDownOpening;
+        public event CancelEventHandler DropDownOpening;
         public event EventHandler DropDownClosed;
         public bool AnimationEnabled { get; set; }
         public int AnimationFrames { get; set; }
