@@ -440,6 +440,19 @@ namespace ECellDesigner
         #endregion
 
         /// <summary>
+        /// 单元格移动后格式随之移动（取数函数靠单元格变量跟随）
+        /// </summary>
+        public void MoveFormat(int col, int row, int newCol, int newRow)
+        {
+            Format f;
+            if (_formats.TryGetValue(new Point(col, row), out f))
+            {
+                _formats.Remove(new Point(col, row));
+                _formats[new Point(newCol, newRow)] = f;
+            }
+        }
+
+        /// <summary>
         /// 格式名，供格式栏和基础档案的“格式”列显示
         /// </summary>
         internal string KindOf(int col, int row)
