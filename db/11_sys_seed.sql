@@ -2,9 +2,9 @@
 -- 附件的文件名(019 EnvelopeBulider.AddAccessory)
 ALTER TABLE "AccessoryInfo" ADD COLUMN IF NOT EXISTS "FileName" varchar(256);
 
--- 权限树(Right.RightMap, 根AllRight): 系统设置、设计、程序包设置; 组织机构(OrganizationCommand)、程序包、表单、报表、档案的权限由同名的
--- "…Temp"模板子树生成(Right.SavePakageRights/SaveFormRights/SaveReportRights/SaveArchivesRights, 编码前加Id)。
--- 模板是独立的根(Parentid为空), 不在权限树中。State为RightState的名称。
+-- 权限树(Right.RightMap, 根AllRight)的系统设置部分; 各组织机构的权限由OrganziationSettingTemp模板子树生成
+-- (OrganizationCommand, 编码前加组织的Id)。模板是独立的根(Parentid为空), 不在权限树中。State为RightState的名称。
+-- 程序包、表单、报表、档案的节点与模板见30_bp_engine.sql。
 INSERT INTO "RightInfo" ("Code", "Name", "Parentid", "State") VALUES
   ('AllRight', '所有权限', NULL, 'Nomanl'),
   ('SystemSetting', '系统设置', 'AllRight', 'Nomanl'),
@@ -20,48 +20,9 @@ INSERT INTO "RightInfo" ("Code", "Name", "Parentid", "State") VALUES
   ('DataBackupBill', '单据备份', 'DataSecuritySetting', 'Nomanl'),
   ('DataRestoreBill', '单据恢复', 'DataSecuritySetting', 'Nomanl'),
   ('DataBackupPlan', '备份计划', 'DataSecuritySetting', 'Nomanl'),
-  ('Desiging', '设计', 'AllRight', 'Nomanl'),
-  ('PackageSetting', '程序包设置', 'AllRight', 'Nomanl'),
   ('OrganziationSettingTemp', '组织机构设置', NULL, 'Nomanl'),
   ('OrganziationRightSetting', '权限设置', 'OrganziationSettingTemp', 'Nomanl'),
   ('OrganziationView', '查看', 'OrganziationSettingTemp', 'Nomanl'),
   ('OrganziationAdd', '新增', 'OrganziationSettingTemp', 'Nomanl'),
   ('OrganziationModify', '修改', 'OrganziationSettingTemp', 'Nomanl'),
-  ('OrganziationDelete', '删除', 'OrganziationSettingTemp', 'Nomanl'),
-  ('PackageSettingTemp', '程序包设置', NULL, 'Nomanl'),
-  ('PackageView', '查看程序包', 'PackageSettingTemp', 'Nomanl'),
-  ('PackageDesign', '设计程序包', 'PackageSettingTemp', 'Nomanl'),
-  ('PackageAdd', '新增程序包', 'PackageSettingTemp', 'Nomanl'),
-  ('PackageDelete', '删除程序包', 'PackageSettingTemp', 'Nomanl'),
-  ('PackageImport', '导入程序包', 'PackageSettingTemp', 'Nomanl'),
-  ('PackageExport', '导出程序包', 'PackageSettingTemp', 'Nomanl'),
-  ('PackageBackup', '备份程序包', 'PackageSettingTemp', 'Nomanl'),
-  ('PackageRestore', '恢复程序包', 'PackageSettingTemp', 'Nomanl'),
-  ('DesigingTemp', '设计', NULL, 'Nomanl'),
-  ('FormSettingTemp', '表单设置', NULL, 'Nomanl'),
-  ('FormQuery', '查询', 'FormSettingTemp', 'Nomanl'),
-  ('FormAlledit', '全部修改', 'FormSettingTemp', 'Nomanl'),
-  ('FormView', '查看', 'FormSettingTemp', 'Nomanl'),
-  ('FormAdd', '新增', 'FormSettingTemp', 'Nomanl'),
-  ('FormEdit', '修改', 'FormSettingTemp', 'Nomanl'),
-  ('FormDelete', '删除', 'FormSettingTemp', 'Nomanl'),
-  ('FormUnusable', '作废', 'FormSettingTemp', 'Nomanl'),
-  ('FormReusable', '恢复作废', 'FormSettingTemp', 'Nomanl'),
-  ('FormPrint', '打印', 'FormSettingTemp', 'Nomanl'),
-  ('FormExport', '导出', 'FormSettingTemp', 'Nomanl'),
-  ('FormImport', '导入', 'FormSettingTemp', 'Nomanl'),
-  ('ReportSettingTemp', '报表设置', NULL, 'Nomanl'),
-  ('ReportView', '查看', 'ReportSettingTemp', 'Nomanl'),
-  ('ReportPrint', '打印', 'ReportSettingTemp', 'Nomanl'),
-  ('ReportExport', '导出', 'ReportSettingTemp', 'Nomanl'),
-  ('ReportAdd', '新增', 'ReportSettingTemp', 'Nomanl'),
-  ('ReportEdit', '修改', 'ReportSettingTemp', 'Nomanl'),
-  ('ReportDelete', '删除', 'ReportSettingTemp', 'Nomanl'),
-  ('ArchivesSettingTemp', '档案设置', NULL, 'Nomanl'),
-  ('ArchivesView', '查看', 'ArchivesSettingTemp', 'Nomanl'),
-  ('ArchivesPrint', '打印', 'ArchivesSettingTemp', 'Nomanl'),
-  ('ArchivesExport', '导出', 'ArchivesSettingTemp', 'Nomanl'),
-  ('ArchivesAdd', '新增', 'ArchivesSettingTemp', 'Nomanl'),
-  ('ArchivesEdit', '修改', 'ArchivesSettingTemp', 'Nomanl'),
-  ('ArchivesDelete', '删除', 'ArchivesSettingTemp', 'Nomanl'),
-  ('ArchivesImport', '导入', 'ArchivesSettingTemp', 'Nomanl');
+  ('OrganziationDelete', '删除', 'OrganziationSettingTemp', 'Nomanl');

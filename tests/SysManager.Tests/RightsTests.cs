@@ -32,7 +32,7 @@ namespace SysManager.Tests
             Guid form = NewForm(package, column);
             Right.RefreshMap();
             IComponent<RightInfo> node = Right.RightMap.FindByDataId(form + "FormSetting");
-            Assert.Equal("表表单设置", node.DataItem.Name);
+            Assert.Equal("表" + new Right().getInstance("FormSettingTemp").Name, node.DataItem.Name);
             Assert.Equal(package + "PackageSetting", node.Parent.DataItem.Code);
             Assert.Equal(Rights.PackageSetting.ToString(), node.Parent.Parent.DataItem.Code);
             Assert.NotNull(Right.RightMap.FindByDataId(package + "Desiging"));
