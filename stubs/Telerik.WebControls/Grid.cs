@@ -232,10 +232,11 @@ namespace Telerik.WebControls
                 if (ItemCreated != null) ItemCreated(this, new GridItemEventArgs(item));
                 if (ItemDataBound != null) ItemDataBound(this, new GridItemEventArgs(item));
                 _items.List.Add(item);
-                keys.Add(new Pair(new List<string>(item.Keys.Keys).ToArray(), new ArrayList(item.Keys.Values).ToArray()));
+                keys.Add(SaveItem(item));
             }
             ViewState["Keys"] = keys.ToArray();
             ViewState["Cols"] = MasterTableView.AutoColumns.ConvertAll(c => c.UniqueName).ToArray();
+            ViewState["Hidden"] = MasterTableView.AutoColumns.ConvertAll(c => !c.Visible).ToArray();
         }
 
         private DataView ApplySort(DataTable table)
@@ -252,15 +253,33 @@ namespace Telerik.WebControls
             var keys = ViewState["Keys"] as object[];
             if (keys != null)
                 for (int i = 0; i < keys.Length; i++)
-                {
-                    var item = new GridDataItem { ItemIndex = i, ItemType = GridItemType.Item, OwnerTableView = MasterTableView };
-                    var p = (Pair)keys[i];
-                    var names = (string[])p.First; var values = (object[])p.Second;
-                    for (int k = 0; k < names.Length; k++) item.Keys[names[k]] = values[k];
-                    _items.List.Add(item);
-                }
+                    _items.List.Add(LoadItem((object[])keys[i], i));
             var cols = ViewState["Cols"] as string[];
-            if (cols != null) foreach (string c in cols) MasterTableView.AutoColumns.Add(new GridBoundColumn { DataField = c, HeaderText = c, UniqueName = c });
+            var hidden = ViewState["Hidden"] as bool[];
+            if (cols != null)
+                for (int i = 0; i < cols.Length; i++)
+                    MasterTableView.AutoColumns.Add(new GridBoundColumn { DataField = cols[i], HeaderText = cols[i], UniqueName = cols[i], Visible = hidden == null || !hidden[i] });
+        }
+
+        // A bound row as view state keeps it: data keys, cell texts/tool tips/visibility, row attributes and class.
+        private static object SaveItem(GridDataItem item)
+        {
+            var cells = new List<object>();
+            foreach (TableCell c in item.Cells) cells.Add(new object[] { c.Text, c.ToolTip, c.Visible });
+            var attrs = new List<string>();
+            foreach (string k in item.Attributes.Keys) { attrs.Add(k); attrs.Add(item.Attributes[k]); }
+            return new object[] { new List<string>(item.Keys.Keys).ToArray(), new ArrayList(item.Keys.Values).ToArray(), cells.ToArray(), attrs.ToArray(), item.CssClass, (int)item.ItemType };
+        }
+
+        private GridDataItem LoadItem(object[] s, int index)
+        {
+            var item = new GridDataItem { ItemIndex = index, ItemType = (GridItemType)(int)s[5], OwnerTableView = MasterTableView, CssClass = (string)s[4] };
+            var names = (string[])s[0]; var values = (object[])s[1];
+            for (int k = 0; k < names.Length; k++) item.Keys[names[k]] = values[k];
+            foreach (object[] c in (object[])s[2]) item.Cells.Add(new TableCell { Text = (string)c[0], ToolTip = (string)c[1], Visible = (bool)c[2] });
+            var attrs = (string[])s[3];
+            for (int k = 0; k + 1 < attrs.Length; k += 2) item.Attributes[attrs[k]] = attrs[k + 1];
+            return item;
         }
 
         protected override void OnInit(EventArgs e) { base.OnInit(e); Page.RegisterRequiresPostBack(this); }
@@ -282,7 +301,7 @@ namespace Telerik.WebControls
             {
                 var args = new GridPageChangedEventArgs { NewPageIndex = int.Parse(a[1]) };
                 if (PageIndexChanged != null) PageIndexChanged(this, args);
-                else { CurrentPageIndex = args.NewPageIndex; Rebind(); }
+                if (!_bound && NeedDataSource != null) { CurrentPageIndex = args.NewPageIndex; Rebind(); }
             }
             else if (a[0] == "sort")
             {
@@ -295,7 +314,7 @@ namespace Telerik.WebControls
                 {
                     MasterTableView.SortExpressions.Clear();
                     MasterTableView.SortExpressions.Add(new GridSortExpression { FieldName = a[1], SortOrder = args.NewSortOrder });
-                    Rebind();
+                    if (NeedDataSource != null) Rebind();
                 }
             }
             else if (a[0] == "filter")
@@ -366,8 +385,8 @@ namespace Telerik.WebControls
             foreach (var item in _items.List)
             {
                 if (item.Cells.Count == 0) continue;
-                if (item.Selected) item.CssClass = (item.CssClass + " rgSelectedRow").Trim();
-                else if (string.IsNullOrEmpty(item.CssClass)) item.CssClass = item.ItemType == GridItemType.AlternatingItem ? "rgAltRow" : "rgRow";
+                if (string.IsNullOrEmpty(item.CssClass)) item.CssClass = item.ItemType == GridItemType.AlternatingItem ? "rgAltRow" : "rgRow";
+                if (item.Selected) item.CssClass += " rgSelectedRow";
                 string select = "var h=document.getElementById('" + id + "_sel');h.value=" + (AllowMultiRowSelection ? "(h.value?h.value+',':'')+'" + item.ItemIndex + "'" : "'" + item.ItemIndex + "'") +
                     ";var rs=this.parentNode.rows;for(var i=0;i<rs.length;i++)rs[i].style.background='';this.style.background='#fde9a9';";
                 item.Attributes["onclick"] = select + (item.Attributes["onclick"] ?? "");
