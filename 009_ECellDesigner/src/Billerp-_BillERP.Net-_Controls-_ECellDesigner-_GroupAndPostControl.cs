@@ -152,7 +152,7 @@ namespace ECellDesigner
             {
                 return true;
             }
-            if (_readonlyRT.LookOverRight.Type == LookOverType.None)
+            if (_readonlyRT.LookOverRight.Type == OrgType.不限制)
             {
                 return true;
             }

@@ -115,7 +115,7 @@ namespace ECellDesigner
             {
                 return true;
             }
-            if (_readonlyRT.LookOverRight.Type == RightType.Self)
+            if (_readonlyRT.LookOverRight.Type == OrgType.不限制)
             {
                 return true;
             }

@@ -212,7 +212,7 @@ namespace ECellDesigner
             {
                 return true;
             }
-            if (_readonlyRT.LookOverRight.Type == OrgSet.LimitType.NoLimit)
+            if (_readonlyRT.LookOverRight.Type == OrgType.不限制)
             {
                 return true;
             }

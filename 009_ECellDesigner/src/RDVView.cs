@@ -81,7 +81,7 @@ namespace ECellDesigner
             _dbView.Id = Guid.NewGuid();
             _dbView.TableType = (short)TableType.View;
             _dbView.Name = "新建视图";
-            _dbView.TableType = (short)DrameTix.SystemPlatReference.TableType.View;
+            _dbView.TableType = (short)TableType.View;
 
             axBillOne1.AutoExpandBillSize = true;
             axBillOne1.AskLink += axBillOne1_AskLink;

@@ -51,8 +51,8 @@ namespace ECellDesigner
         #region 加载
         private void UserDefineRefDlg_Load(object sender, EventArgs e)
         {
-            resourceCmbList.RefUIBuilder = UserDefineRefUIBuilder.S_Instance;
-            resourceCmbTree.RefUIBuilder = UserDefineRefUIBuilder.S_Instance;
+            resourceCmbList.RefUIBuilder = SelfDefineRefRefUIBuilder.S_Instance;
+            resourceCmbTree.RefUIBuilder = SelfDefineRefRefUIBuilder.S_Instance;
             resourceCmbList.AfterDropDown += new ResourceComboBoxEventHandle(resourceCmbList_AfterDropDown);
             resourceCmbTree.AfterDropDown += new ResourceComboBoxEventHandle(resourceCmbTree_AfterDropDown);
 
