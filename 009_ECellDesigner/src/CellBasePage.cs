@@ -11,7 +11,7 @@ namespace ECellDesigner
     /// 表单和报表设计页的基类：中间是Cell（BillCell），右侧是停靠面板RightDockPanel；
     /// 管理修改标记、撤销/重做、选择区状态和页上的用户函数。
     /// </summary>
-    public class CellBasePage : UserControl
+    public class CellBasePage : UserControl, IUserFun
     {
         private CellWrap _billCell;
         private Panel _rightDockPanel;
@@ -121,6 +121,20 @@ namespace ECellDesigner
             }
         }
 
+        public UserFunInfo UserFunInfo
+        {
+            get { return _userFuns; }
+            set { _userFuns = value; }
+        }
+
+        /// <summary>
+        /// 本页是否已有同名函数（id为该函数自己时不算）
+        /// </summary>
+        public bool IsExistInSameForm(string funname, Guid id)
+        {
+            return _userFuns.UserFunList.Any(f => f.Name == funname && f.Id != id);
+        }
+
         private UserFunInfo select(Func<UserFunctionsInfo, bool> which)
         {
             UserFunInfo info = new UserFunInfo();
@@ -141,7 +155,7 @@ namespace ECellDesigner
         /// </summary>
         public UserFunInfo GetUserFunByFormID(Guid formId, short isQuery)
         {
-            return select(f => f.FormId == formId && f.IsQuery == isQuery);
+            return select(f => (f.FormId == formId || f.FormId == Guid.Empty) && f.IsQuery == isQuery);
         }
 
         public UserFunInfo GetUserFunByFunID(Guid funId)
@@ -173,6 +187,8 @@ namespace ECellDesigner
 
         protected void saveUserFun()
         {
+            foreach (UserFunctionsInfo fun in _userFuns.UserFunList)
+                fun.FormId = BillCell.FormID;
             ServerHelper.Instance.BillServer.SaveFun0(BillCell.FormID, _userFuns.UserFunList, _userFuns.FunParamList, _userFuns.FunFilterList, _userFuns.FunFieldList, _userFuns.FunSortList, _userFuns.FunParaRangeList);
         }
         #endregion
