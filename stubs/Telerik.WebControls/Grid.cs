@@ -1,6 +1,6 @@
 // Stand-in for Telerik r.a.d.grid (Telerik.WebControls.RadGrid, classic ASP.NET): binds a DataTable/list (auto-generated
 // and declared bound columns), renders a table with header sort links, a filter row, selectable rows and a pager; raises
-// NeedDataSource, ColumnCreated, ItemDataBound, ItemCommand (Filter), SortCommand and PageIndexChanged.
+// NeedDataSource, ColumnCreated, ItemDataBound, ItemCommand (Filter, Sort, Page), SortCommand and PageIndexChanged.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -130,18 +130,22 @@ namespace Telerik.WebControls
         public GridItem Item { get; private set; }
         public bool Canceled { get; set; }
     }
-    public class GridPageChangedEventArgs : EventArgs { public int NewPageIndex { get; internal set; } }
+    public class GridPageChangedEventArgs : GridCommandEventArgs
+    {
+        public GridPageChangedEventArgs(int newPageIndex) : base(null, "Page", newPageIndex) { NewPageIndex = newPageIndex; }
+        public int NewPageIndex { get; private set; }
+    }
     public class GridColumnCreatedEventArgs : EventArgs
     {
         public GridColumn Column { get; internal set; }
         public GridTableView OwnerTableView { get; internal set; }
     }
-    public class GridSortCommandEventArgs : EventArgs
+    public class GridSortCommandEventArgs : GridCommandEventArgs
     {
-        public string SortExpression { get; internal set; }
+        public GridSortCommandEventArgs(string sortExpression) : base(null, "Sort", sortExpression) { SortExpression = sortExpression; }
+        public string SortExpression { get; private set; }
         public GridSortOrder OldSortOrder { get; internal set; }
         public GridSortOrder NewSortOrder { get; internal set; }
-        public bool Canceled { get; set; }
     }
 
     public delegate void GridNeedDataSourceEventHandler(object source, GridNeedDataSourceEventArgs e);
@@ -299,7 +303,8 @@ namespace Telerik.WebControls
             string[] a = eventArgument.Split(new[] { ':' }, 2);
             if (a[0] == "page")
             {
-                var args = new GridPageChangedEventArgs { NewPageIndex = int.Parse(a[1]) };
+                var args = new GridPageChangedEventArgs(int.Parse(a[1]));
+                if (ItemCommand != null) ItemCommand(this, args);
                 if (PageIndexChanged != null) PageIndexChanged(this, args);
                 if (!_bound && NeedDataSource != null) { CurrentPageIndex = args.NewPageIndex; Rebind(); }
             }
@@ -308,7 +313,8 @@ namespace Telerik.WebControls
                 GridSortExpression cur = null;
                 foreach (GridSortExpression s in MasterTableView.SortExpressions) if (s.FieldName == a[1]) cur = s;
                 var old = cur == null ? GridSortOrder.None : cur.SortOrder;
-                var args = new GridSortCommandEventArgs { SortExpression = a[1], OldSortOrder = old, NewSortOrder = old == GridSortOrder.Ascending ? GridSortOrder.Descending : old == GridSortOrder.Descending ? GridSortOrder.None : GridSortOrder.Ascending };
+                var args = new GridSortCommandEventArgs(a[1]) { OldSortOrder = old, NewSortOrder = old == GridSortOrder.Ascending ? GridSortOrder.Descending : old == GridSortOrder.Descending ? GridSortOrder.None : GridSortOrder.Ascending };
+                if (ItemCommand != null) ItemCommand(this, args);
                 if (SortCommand != null) SortCommand(this, args);
                 if (!args.Canceled)
                 {
@@ -410,5 +416,7 @@ namespace Telerik.WebControls
 
 namespace Telerik.WebControls.GridRelatedClasses
 {
-    // The grid's helper classes lived here in the original; the pages only name the namespace.
+    // The grid's helper classes lived here in the original; the pages only name the namespace, which a referencing
+    // assembly sees only when a type is in it.
+    internal static class Namespace { }
 }
