@@ -187,7 +187,7 @@ namespace Telerik.WebControls
         private int TotalCount { get { return ViewState["Total"] as int? ?? 0; } set { ViewState["Total"] = value; } }
         public GridDataItemCollection Items { get { return _items; } }
         public ArrayList SelectedItems { get { var l = new ArrayList(); foreach (var i in _items.List) if (i.Selected) l.Add(i); return l; } }
-        public ArrayList SelectedIndexes { get { var l = new ArrayList(); foreach (var i in _items.List) if (i.Selected) l.Add(i.ItemIndex.ToString()); return l; } }
+        public List<string> SelectedIndexes { get { var l = new List<string>(); foreach (var i in _items.List) if (i.Selected) l.Add(i.ItemIndex.ToString()); return l; } }
 
         public event GridNeedDataSourceEventHandler NeedDataSource;
         public event GridItemEventHandler ItemDataBound, ItemCreated;
