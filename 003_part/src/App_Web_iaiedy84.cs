@@ -30,7 +30,7 @@ using PELRILOR.Model;
 using PELRILOR.Workflows;
 using PELRILOR.Workflows.DataModel;
 
-public class Org : PELRILOR.Server.CellPage
+public class Org : CellPage
 {
 
 	private static ILog log = LogManager.GetLogger("Org");
@@ -80,7 +80,7 @@ public class Org : PELRILOR.Server.CellPage
         help.BindOrgToTree(SystemPlat, RadTreeView1, 0);
         foreach (RadTreeNode node in this.RadTreeView1.GetAllNodes())
         {
-            if (SystemPlat.Certificate.hasOrgRight(new Guid(node.Value), Rights.Add))
+            if (SystemPlat.Certificate.hasOrgRight(new Guid(node.Value), Rights.OrganziationAdd))
                 node.Attributes["canadd"] = "1";
             else
                 node.Attributes["canadd"] = "0";
@@ -209,7 +209,7 @@ public class Org : PELRILOR.Server.CellPage
         }
     }
 }
-public class Bill : PELRILOR.Server.CellPage
+public class Bill : CellPage
 {
 
     protected global::Telerik.WebControls.RadAjaxManager RadAjaxManager1;
@@ -337,8 +337,8 @@ public class Bill : PELRILOR.Server.CellPage
     private void ControlRights()
     {
         string id = Request.QueryString["id"];
-		list = SystemPlat.Certificate.containAnyRight(BillRight.Create(new Guid(Request.QueryString["id"]), Guid.Empty, SystemPlat), Rights.None, Rights.Write, Rights.Read, Rights.RemoveItem, Rights.Delete, Rights.PreView, Rights.Export, Rights.CanceledAdvanced, Rights.CanceledOpposite, Rights.Print);
-        bool hasRead = SystemPlat.Certificate.hasFinallyRight(BillRight.Create(new Guid(Request.QueryString["id"]), Guid.Empty, SystemPlat), RightModel.OrgOwn, Rights.Read);
+		list = SystemPlat.Certificate.containAnyRight(BillRight.Create(new Guid(Request.QueryString["id"]), Guid.Empty, SystemPlat), Rights.AllRight, Rights.FormAdd, Rights.FormView, Rights.FormEdit, Rights.FormDelete, Rights.FormPrint, Rights.FormExport, Rights.FormUnusable, Rights.FormReusable, Rights.FormPrint);
+        bool hasRead = SystemPlat.Certificate.hasFinallyRight(BillRight.Create(new Guid(Request.QueryString["id"]), Guid.Empty, SystemPlat), RightModel.Base, Rights.FormView);
 
         if (!list[1] && !list[2] && !list[3])
         {

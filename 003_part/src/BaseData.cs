@@ -218,7 +218,7 @@ public partial class BaseData : CellPage {
     {
         Guid billId = new Guid(Request.QueryString["id"]);
         BillRight billRight = BillRight.Create(new Guid(Request.QueryString["id"]),Guid.Empty,SystemPlat);
-        IList<bool> controlRigs = SystemPlat.Certificate.hasFinallyRight(billRight, RightModel.FormList, new Rights[] { Rights.Read, Rights.Write, Rights.Import, Rights.Export, Rights.AddRow, Rights.DelRow, Rights.Print });
+        IList<bool> controlRigs = SystemPlat.Certificate.hasFinallyRight(billRight, RightModel.Base, new Rights[] { Rights.ArchivesView, Rights.ArchivesEdit, Rights.ArchivesImport, Rights.ArchivesExport, Rights.ArchivesAdd, Rights.ArchivesDelete, Rights.ArchivesPrint });
         if (!controlRigs[0])
         {
             Page.RegisterStartupScript("load", "<script>alert('对不起，您没有操作此基础档案的权限，程序将返回到上一个页面！');history.back();</script>");

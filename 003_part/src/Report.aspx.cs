@@ -582,7 +582,7 @@ public partial class Report : CellPage
     private void ControlRights()
     {
         string Recid = Request.QueryString["id"];
-        IList<bool> rights = this.SystemPlat.Certificate.hasFinallyRight(BillRight.Create(new Guid(Request.QueryString["id"]), new Guid?(Guid.Empty), this.SystemPlat) as IRightExternal, RightModel.Son, new PELRILOR.SysManager.Rights[] { PELRILOR.SysManager.Rights.Print, PELRILOR.SysManager.Rights.Preview, PELRILOR.SysManager.Rights.Export });
+        IList<bool> rights = this.SystemPlat.Certificate.hasFinallyRight(BillRight.Create(new Guid(Request.QueryString["id"]), new Guid?(Guid.Empty), this.SystemPlat) as IRightExternal, RightModel.Base, new PELRILOR.SysManager.Rights[] { PELRILOR.SysManager.Rights.ReportView, PELRILOR.SysManager.Rights.ReportPrint, PELRILOR.SysManager.Rights.ReportExport });
         
         if (!rights[0])
         {

@@ -17,7 +17,7 @@ using PELRILOR.Model;
 using System.Linq;
 
 using PELRILOR.Workflows;
-using PELRILOR.Workflows.WorkflowHelper;
+using static PELRILOR.Workflows.WorkflowHelper;
 using System.Workflows.SchemaModel;
 using PELRILOR.Workflows.DataModel;
 using PELRILOR.Factory;
@@ -146,7 +146,7 @@ public partial class ViewBill : CellPage
             actorIDList.Add(this.SystemPlat.CurrentUser.CurrentInstanceInfo.Userid.ToString());
             Configure cfg = UserWorkflowApp.GetCurrentStateConfigure(wfid);
 
-            IList<UserActivityAssignments> list = UserWorkflowApp.getConfigeAssiges(new Guid(Request.QueryString["wfId"]), cfg, this.SystemPlat.CurrentUser.CurrentInstanceInfo.Userid.ToString(), "");
+            IList<UserActivityAssignments> list = UserWorkflowApp.getConfigeAssiges(new Guid(Request.QueryString["wfId"]), cfg, this.SystemPlat.CurrentUser.CurrentInstanceInfo.Userid.ToString(), "", null);
             if (list == null || list.Count <= 0)
             {
                 if (actorIDList.Count <= 0)

@@ -300,7 +300,7 @@ public partial class test : CellPage
                     // skipped silently.
                     foreach (GridDataItem item in RadGrid1.SelectedItems)
                     {
-                        candeletebill = SystemPlat.Certificate.containAnyRight(BillRight.Create(new Guid(Request.QueryString["id"]),new Guid(item.GetDataKeyValue("id").ToString()),SystemPlat), PELRILOR.SysManager.Rights.DeleteOtherRecord);
+                        candeletebill = SystemPlat.Certificate.containAnyRight(BillRight.Create(new Guid(Request.QueryString["id"]),new Guid(item.GetDataKeyValue("id").ToString()),SystemPlat), PELRILOR.SysManager.Rights.FormDelete);
                         if (candeletebill)
                         {
                             try
@@ -335,7 +335,7 @@ public partial class test : CellPage
                 case "cancel":
                     foreach (GridDataItem item in RadGrid1.SelectedItems)
                     {
-                        candocancel = SystemPlat.Certificate.containAnyRight(BillRight.Create(new Guid(Request.QueryString["id"]), new Guid(item.GetDataKeyValue("id").ToString()), SystemPlat), PELRILOR.SysManager.Rights.CancelBill);
+                        candocancel = SystemPlat.Certificate.containAnyRight(BillRight.Create(new Guid(Request.QueryString["id"]), new Guid(item.GetDataKeyValue("id").ToString()), SystemPlat), PELRILOR.SysManager.Rights.FormUnusable);
                         if (candocancel)
                         {
                             CancelBill(item.GetDataKeyValue("id").ToString());
@@ -371,7 +371,7 @@ public partial class test : CellPage
                 case "uncancel":
                     foreach (GridDataItem item in RadGrid1.SelectedItems)
                     {
-                        candouncancel = SystemPlat.Certificate.containAnyRight(BillRight.Create(new Guid(Request.QueryString["id"]), new Guid(item.GetDataKeyValue("id").ToString()), SystemPlat), PELRILOR.SysManager.Rights.UnCancelBill);
+                        candouncancel = SystemPlat.Certificate.containAnyRight(BillRight.Create(new Guid(Request.QueryString["id"]), new Guid(item.GetDataKeyValue("id").ToString()), SystemPlat), PELRILOR.SysManager.Rights.FormReusable);
                         if (candouncancel)
                         {
                             UnCancelBill(item.GetDataKeyValue("id").ToString());

@@ -1,0 +1,7 @@
+// Namespaces that the bill, report, list and workflow pages import; nothing they call is in them.
+namespace PELRILOR.SysManager.Utility { }
+namespace PELRILOR.BusinessPackage.DbTableManager.Imp { }
+namespace PELRILOR.Forms { }
+namespace PELRILOR.Workflows.Messaging.Messages { }
+namespace System.Workflows.SchemaModel { }
+namespace System.Workflows.Runtime.Configuration { }
