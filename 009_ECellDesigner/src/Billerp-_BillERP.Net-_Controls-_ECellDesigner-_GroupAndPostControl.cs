@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using DrameTix;
 using DrameTix.SystemPlatReference;

@@ -6,6 +6,7 @@ using PELRILOR.Model;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
 using Telerik.WinControls.Docking;
+using CELL50Lib_ECELL;
 
 namespace ECellDesigner
 {

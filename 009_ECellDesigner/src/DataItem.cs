@@ -28,8 +28,17 @@ namespace ECellDesigner
             set { _field.Name = value; }
         }
 
-        public int Col { get { return _item.X; } }
-        public int Row { get { return _item.Y; } }
+        public int Col
+        {
+            get { return _item.X; }
+            set { _item.X = value; }
+        }
+
+        public int Row
+        {
+            get { return _item.Y; }
+            set { _item.Y = value; }
+        }
         public int Length { get { return _item.Length; } }
 
         /// <summary>

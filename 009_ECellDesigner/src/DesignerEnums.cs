@@ -42,7 +42,8 @@ namespace ECellDesigner
     public enum ReferEnumInfo
     {
         FixedValue = 0,
-        FromTable = 1
+        FromTable = 1,
+        DefinePTRefer = 2
     }
 
     /// <summary>

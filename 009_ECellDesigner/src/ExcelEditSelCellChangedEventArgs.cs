@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using PELRILOR.Common;
 
 
-using CellWrap;
+using CapitalType = ECellDesigner.CellWrap.CapitalType;
 using log4net;
 using PELRILOR.Workflows;
 using AxBILLONELib;

@@ -13,6 +13,7 @@ namespace ECellDesigner
     using PELRILOR.Model;
     using PELRILOR.SysManager;
     using PELRILOR.SysManager.Model;
+    using MenuTree = DrameTix.MenuTree;
 
     public partial class SelfDefineGroupControl : UserControl
     {
