@@ -607,10 +607,10 @@ namespace ECellDesigner
             this.radComboBoxItem83 = new Telerik.WinControls.UI.RadComboBoxItem();
             this.radRibbonBarButtonGroup100 = new Telerik.WinControls.UI.RadRibbonBarButtonGroup();
             this.vcMinLabel = new Telerik.WinControls.UI.RadLabelElement();
-            this.minTextBox = new ECellDesigner.Controls.NewTextBoxItem();
+            this.minTextBox = new NewTextBoxItem();
             this.minMergeCheckBox = new Telerik.WinControls.UI.RadCheckBoxElement();
             this.vcMaxLabel = new Telerik.WinControls.UI.RadLabelElement();
-            this.maxTextBox = new ECellDesigner.Controls.NewTextBoxItem();
+            this.maxTextBox = new NewTextBoxItem();
             this.maxMergeCheckBox = new Telerik.WinControls.UI.RadCheckBoxElement();
             this.radRibbonBarButtonGroup101 = new Telerik.WinControls.UI.RadRibbonBarButtonGroup();
             this.minFunctionButton = new Telerik.WinControls.UI.RadButtonElement();
@@ -691,7 +691,7 @@ namespace ECellDesigner
             this.fontColorDropDownMenu = new Telerik.WinControls.UI.RadDropDownMenu();
             this.bkColorDropDownMenu = new Telerik.WinControls.UI.RadDropDownMenu();
             this.gridDropDownMenu = new Telerik.WinControls.UI.RadDropDownMenu();
-            this.class22 = new ECellDesigner.Controls.FixedMenuItem();
+            this.radMenuItem137 = new FixedMenuItem();
             this.radMenuItem5 = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuItem8 = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuItem9 = new Telerik.WinControls.UI.RadMenuItem();
@@ -708,7 +708,7 @@ namespace ECellDesigner
             this.radMenuItem18 = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuSeparatorItem1 = new Telerik.WinControls.UI.RadMenuSeparatorItem();
             this.radMenuItem3 = new Telerik.WinControls.UI.RadMenuItem();
-            this.class21 = new ECellDesigner.Controls.FixedMenuItem();
+            this.radMenuItem143 = new FixedMenuItem();
             this.radMenuItem1 = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuItem70 = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuItem2 = new Telerik.WinControls.UI.RadMenuItem();
