@@ -9,7 +9,6 @@ using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using log4net;
 using DrameTix;
-using DrameTix.SystemPlatContract;
 using DrameTix.SystemPlatReference;
 using PELRILOR.Model;
 using PELRILOR.SysManager;

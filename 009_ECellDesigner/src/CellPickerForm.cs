@@ -1,11 +1,9 @@
 using System.Windows.Forms;
-using HB.FullClient.WindowsControls.DragTreeView;
 using log4net;
 using DrameTix.SystemPlatReference;
 using PELRILOR.Model;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
-using HB.Framework.ServiceComponent;
 
 namespace ECellDesigner
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using DrameTix.DCServiceReference;
 using DrameTix.SystemPlatReference;
 using PELRILOR.Model;
 using PELRILOR.SysManager;

@@ -1,4 +1,3 @@
-using DrameTix.Expressions;
 using DrameTix.SystemPlatReference;
 using PELRILOR.Model;
 using PELRILOR.SysManager;

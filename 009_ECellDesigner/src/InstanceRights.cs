@@ -8,7 +8,6 @@ using DrameTix.SystemPlatReference;
 using PELRILOR.Model;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
-using DrameTix.FormStoreReference;
 
 namespace ECellDesigner
 {

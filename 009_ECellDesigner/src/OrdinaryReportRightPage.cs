@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using ECellDesigner.SystemCore;
 using DrameTix.SystemPlatReference;
 using PELRILOR.Model;
 using PELRILOR.SysManager;

@@ -10,7 +10,6 @@ using DrameTix.SystemPlatReference;
 using PELRILOR.Model;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
-using PELRILOR.Common.Helpers;
 using Telerik.WinControls.UI;
 
 namespace ECellDesigner

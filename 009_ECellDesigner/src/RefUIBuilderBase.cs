@@ -7,7 +7,6 @@ using PELRILOR.Model;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
 using Telerik.WinControls.UI;
-using PELRILOR.Workflows.BusinessObjects;
 using log4net;
 
 namespace ECellDesigner

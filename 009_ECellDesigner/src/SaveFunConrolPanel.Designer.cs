@@ -1,4 +1,3 @@
-using Fenralix.Client;
 
 namespace ECellDesigner
 {

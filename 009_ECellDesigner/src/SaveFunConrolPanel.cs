@@ -7,7 +7,6 @@ using DrameTix.SystemPlatReference;
 using PELRILOR.Model;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
-using Fenralix.Client;
 
 namespace ECellDesigner
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using PELRILOR;
-using PELRILOR.UserRequirements;
-using PELRILOR.Forms;
 using AxCELL50Lib_ECELL;
 using Telerik.WinControls.UI;
 using System.Drawing;

@@ -4,12 +4,10 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using AxCELL50Lib_ECELL;
-using DrameTix.CellReferenceService;
 using DrameTix.SystemPlatReference;
 using PELRILOR.Model;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
-using PELRILOR.BusinessPackageService.Support;
 
 namespace ECellDesigner
 {

@@ -1,4 +1,3 @@
-using ECellDesigner.DelegateCommon;
 using System;
 using System.Collections.Generic;
 using System.Linq;
