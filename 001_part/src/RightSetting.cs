@@ -15,6 +15,8 @@ using System.ComponentModel;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Imp;
 using PELRILOR.SysManager.Model;
+namespace PELRILOR.SysManager // 权限设置页(003 RightSetting.aspx.cs)按此命名空间调用
+{
 /// <summary>
 /// Summary description for RightSetting
 /// </summary>
@@ -121,4 +123,5 @@ public class RightSetting
     }
 
     #endregion
+}
 }

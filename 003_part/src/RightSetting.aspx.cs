@@ -29,7 +29,7 @@ public partial class RightSettingPage : System.Web.UI.Page
     {
         RightInfo ri = e.InputParameters[0] as RightInfo;
         ri.Parentid = this.TreeView1.SelectedValue;
-        ri.State = RightState.手动.ToString();
+        ri.State = RightState.Nomanl.ToString();
     }
 
     protected void ObjectDataSource1_Inserted(object sender, ObjectDataSourceStatusEventArgs e)

@@ -50,7 +50,7 @@ public partial class Grop : CellPage
         {
             // The "canadd" attribute records edit rights per node; node clicks and the member
             // "Manages" flag both read it.
-            node.Attributes["canadd"] = this.SystemPlat.Certificate.hasOrgRight(new Guid(node.Value), Rights.edit) ? "1" : "0";
+            node.Attributes["canadd"] = this.SystemPlat.Certificate.hasOrgRight(new Guid(node.Value), Rights.OrganziationModify) ? "1" : "0";
             // Only the first enabled node is selected, so the grid opens on the first department
             // the user may see.
             if (node.Enabled && RadTreeView1.SelectedNodes.Count <= 0)
@@ -176,7 +176,7 @@ public partial class Grop : CellPage
         if (string.IsNullOrEmpty(this.RadTreeView1.SelectedNode.Value))
             return;
 
-        PELRILOR.SysManager.IOrganization org = this.SystemPlat.Factory.CreatOrganization(OrganizationType.DivisionsEntity, new Guid(this.RadTreeView1.SelectedNode.Value));
+        PELRILOR.SysManager.IOrganization org = this.SystemPlat.Factory.CreatOrganization(OrganizationType.Group, new Guid(this.RadTreeView1.SelectedNode.Value));
         PELRILOR.SysManager.IPerson p = SystemPlat.Factory.CreatPerson(new Guid(GridView1.DataKeys[GridView1.SelectedIndex].Values[0].ToString()));
         // Remove alone does not persist; Update writes the changed membership.
         org.PersonCollection.Remove(p.CurrentInstanceInfo);

@@ -226,7 +226,7 @@ public class Person : CellPage, System.Web.SessionState.IRequiresSessionState
             return;
         foreach (PostInfo post in list)
         {
-            if (post.OrgType != OrganizationType.Person.ToString())
+            if (post.OrgType != "Person")
             {
                 OrganizationInfo org = PELRILOR.SysManager.Imp.Organization.Create((OrganizationType)Enum.Parse(typeof(OrganizationType), post.OrgType)).getInstance(post.Orgid);
                 ListItem li = new ListItem();
@@ -383,7 +383,7 @@ public class Person : CellPage, System.Web.SessionState.IRequiresSessionState
         List<PostInfo> listpost2 = new List<PostInfo>();
         foreach (PostInfo pt in ip.PostCollection)
         {
-            if (pt.OrgType == OrganizationType.Person.ToString())
+            if (pt.OrgType == "Person")
             {
                 listpost2.Add(pt);
             }

@@ -16,8 +16,6 @@ using PELRILOR.Common;
 
 using PELRILOR.SysManager.Model;
 using PELRILOR.Factory;
-using SystemPlat.BusinessBase.OrganizeHelper;
-using PELRILOR.SystemPlat.LoginManager;
 
 public partial class PersonForGrop : CellPage
 {
@@ -118,7 +116,7 @@ public partial class PersonForGrop : CellPage
             foreach (PostInfo info in person.PostCollection)
             {
 
-                if (info.OrgType != PELRILOR.SysManager.OrganizationType.outer.ToString())
+                if (info.OrgType != "outer")
                 {
                     OrganizationInfo orginfo = PELRILOR.SysManager.Imp.Organization.Create((PELRILOR.SysManager.OrganizationType)
                       Enum.Parse(typeof(PELRILOR.SysManager.OrganizationType), info.OrgType)).getInstance(info.Orgid);
@@ -206,7 +204,7 @@ public partial class PersonForGrop : CellPage
 
         foreach (RadTreeNode item in this.RadTreeView4.GetAllNodes())
         {
-            item.Enabled = SystemPlat.Certificate.hasOrgRight(new Guid(item.Value), Rights.Print | Rights.Edit | Rights.Delete | Rights.Add);
+            item.Enabled = SystemPlat.Certificate.hasOrgRight(new Guid(item.Value), Rights.OrganziationView, Rights.OrganziationModify, Rights.OrganziationDelete, Rights.OrganziationAdd).Contains(true);
 
             if (item.Enabled && this.RadTreeView4.SelectedNodes.Count <= 0)
             {
@@ -235,7 +233,7 @@ public partial class PersonForGrop : CellPage
             if (Request.QueryString["type"] == "add")
             {
                 IPerson person = PELRILOR.Factory.SystemFactory.Instance.CreatPerson(new Guid(DropDownList1.SelectedItem.Value ?? Guid.Empty.ToString()));
-                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.department, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
+                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.Department, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
                 bool IsExist = false;
                 PersonInfo existPerson = null;
                 foreach (PersonInfo pernInfo in org.PersonCollection)
@@ -266,7 +264,7 @@ public partial class PersonForGrop : CellPage
                 List<PostInfo> postinfos = new List<PostInfo>();
                 foreach (PostInfo postinfo in person.PostCollection)
                 {
-                    if ((postinfo.OrgType == OrganizationType.outer.ToString()) || (postinfo.OrgType == OrganizationType.grop.ToString()))
+                    if ((postinfo.OrgType == "outer") || (postinfo.OrgType == OrganizationType.Group.ToString()))
                     {
                         postinfos.Add(postinfo);
                     }
@@ -281,11 +279,11 @@ public partial class PersonForGrop : CellPage
             else
             {
                 IPerson person = _Person;
-                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.department, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
+                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.Department, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
 
                 IList<GroupInfo> glist = new List<GroupInfo>();
 
-                IOrganization orgPlat = SystemPlat.Factory.CreatOrganization(OrganizationType.department);
+                IOrganization orgPlat = SystemPlat.Factory.CreatOrganization(OrganizationType.Department);
 
                 foreach (ListItem item in ListBox2.Items)
                 {
@@ -306,7 +304,7 @@ public partial class PersonForGrop : CellPage
                 List<PostInfo> postinfos = new List<PostInfo>();
                 foreach (PostInfo postinfo in person.PostCollection)
                 {
-                    if ((postinfo.OrgType == OrganizationType.outer.ToString()) || (postinfo.OrgType == OrganizationType.grop.ToString()))
+                    if ((postinfo.OrgType == "outer") || (postinfo.OrgType == OrganizationType.Group.ToString()))
                     {
                         postinfos.Add(postinfo);
                     }

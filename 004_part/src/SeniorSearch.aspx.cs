@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using PELRILOR.Model;
 using System.Collections.Generic;
 using Telerik.WebControls;
-using PELRILOR.BusinessPackage.FormEngine;
 using System.Xml;
 
 public partial class SeniorSearch : CellPage

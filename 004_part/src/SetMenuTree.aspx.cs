@@ -10,11 +10,9 @@ using PELRILOR.Model;
 using PELRILOR.SysManager;
 using Telerik.WebControls;
 using PELRILOR.SysManager.Model;
-using PELRILOR.SysManager.Client;
 using System.Collections.Generic;
 using PELRILOR.BusinessPackage;
 using PELRILOR.BusinessPackage.Imp;
-using PELRILOR.BusinessPackage.Model;
 using System.Collections;
 using log4net;
 
@@ -55,7 +53,7 @@ public partial class SetMenuTree : CellPage
         {
             if (this.TreeHelper == null)
             {
-                this.TreeHelper = new PELRILOR.SysManager.Client.TreeHelper();
+                this.TreeHelper = new TreeHelper();
             }
 
             BindBusPackDrp();
@@ -189,7 +187,7 @@ public partial class SetMenuTree : CellPage
 
     protected void lbtnSave_Click(object sender, EventArgs e)
     {
-        PELRILOR.SysManager.Menu _temp = PELRILOR.SysManager.Menu.Create(this.SystemPlat.CurrentUser.CurrentInstanceInfo, UserDefineType.Role);
+        PELRILOR.SysManager.Menu _temp = PELRILOR.SysManager.Menu.Create(this.SystemPlat.CurrentUser.CurrentInstanceInfo, UserDefineType.Self);
         IList<MenuInfo> _Menus = _temp.getOwnerRoots();
         // With no root menu yet, a root is made in memory here. Everything below is attached to
         // that root, so _Menus[0] always exists from this point on.
@@ -358,7 +356,7 @@ public partial class SetMenuTree : CellPage
 
     private void BindLeftTree()
     {
-        IComponent<MenuInfo> _root = PELRILOR.SysManager.Menu.Create(this.SystemPlat.CurrentUser.CurrentInstanceInfo, UserDefineType.Role).BuildTree();
+        IComponent<MenuInfo> _root = PELRILOR.SysManager.Menu.Create(this.SystemPlat.CurrentUser.CurrentInstanceInfo, UserDefineType.Self).BuildTree();
         // With no stored tree, the old nodes stay on screen unchanged, because the clear below is
         // skipped.
         if (_root == null)
