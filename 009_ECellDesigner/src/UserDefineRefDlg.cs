@@ -424,7 +424,7 @@ namespace ECellDesigner
 
         private void btnAddView_Click(object sender, EventArgs e)
         {
-             DrameTix.SystemPlatReference.BusinessPackageVersionInfo info = ServerHelper.Instance.BillServer.GetBusinessPackage(_pid);
+             PELRILOR.Model.BusinessPackageInfo info = ServerHelper.Instance.BillServer.GetBusinessPackage(_pid);
             RDVDlg dlg = new RDVDlg(info);
             dlg.ShowDialog(this);
         }
