@@ -44,7 +44,7 @@ namespace ECellDesigner
             catch (Exception ee) { s_log.Error("单元格类型", ee); RadUIUtility.S_ErrorMessageBox(this, ee.Message); }
         }
 
-        private static bool isOn(object sender) { return sender is RadItem && ((dynamic)sender).ToggleState == ToggleState.On; }
+        private static bool isOn(object sender) { return sender is RadToggleButtonElement && ((RadToggleButtonElement)sender).ToggleState == ToggleState.On; }
         private static string tagOf(object sender) { return sender is RadElement && ((RadElement)sender).Tag != null ? ((RadElement)sender).Tag.ToString() : string.Empty; }
 
         private void showTool(Control view, string title)
@@ -375,6 +375,389 @@ namespace ECellDesigner
             }
         }
         private void delPostilButton_Click(object sender, EventArgs e) { edit(x => x.CellNote = string.Empty); }
+        #endregion
+            #region 单元格格式
+        private CellFormat[] _cellFormats;
+        private CellFormat[] cellFormats()
+        {
+            if (_cellFormats == null)
+            {
+                _cellFormats = new CellFormat[] { new RoutineCellFormat(), new TextCellFormat(), NumberCellFormat.S_Singleton, CurrencyCellFormat.S_Singleton, PercentCellFormat.S_Singleton,
+                    new ScienceCellFormat(), new ShortDateCellFormat(), new LongDateCellFormat(), new TimeCellFormat(), new LongTextCellFormat(), new ComboboxCellFormat(),
+                    new RadioCellFormat(), new CheckBoxCellFormat(), new PictureCellFormat(), new FileCellFormat(), new BarCodeCellFormat(), new AutocodingCellFormat() };
+                foreach (CellFormat f in _cellFormats)
+                    f.MainForm = this;
+            }
+            return _cellFormats;
+        }
+
+        /// <summary>
+        /// 主格式改变：切换到该格式（格式可拒绝改变，此时恢复原格式）
+        /// </summary>
+        private void primaryFormatComboBoxElement_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            RadComboBoxElement combo = (RadComboBoxElement)sender;
+            CellFormat f = cellFormats().FirstOrDefault(c => c.CellFormatName == combo.Text);
+            if (f == null || _ignoreOperation || f == _cellFormat)
+                return;
+            if (_cellFormat != null && f.PrePrimaryFormatComboBoxSelectedChange() == null)
+            {
+                _ignoreOperation = true;
+                combo.SelectedIndex = RadUIUtility.S_FindComboBoxItem(combo, _cellFormat.CellFormatName);
+                _ignoreOperation = false;
+                return;
+            }
+            if (_cellFormat != null)
+                _cellFormat.BeforeFormatChanged();
+            _cellFormat = f;
+            f.OnPrimaryFormatComboBoxSelectedChanged();
+        }
+        private void subsidiaryFormatComboBoxElement_SelectedIndexChanged(object sender, EventArgs e) { if (_cellFormat != null && !_ignoreOperation) _cellFormat.OnSubsidiaryFormatComboBoxSelectedChanged(); }
+        private CellFormat format() { return _cellFormat ?? cellFormats()[0]; }
+        private void currencyRadButtonElement_Click(object sender, EventArgs e) { format().OnCurrency(); }
+        private void currencyRadButtonElement2_Click(object sender, EventArgs e) { format().OnCurrency(); }
+        private void percentRadButtonElement_Click(object sender, EventArgs e) { format().OnPercent(); }
+        private void commaRadButtonElement_Click(object sender, EventArgs e) { format().OnComma(); }
+        private void negativeRadButtonElement_Click(object sender, EventArgs e) { format().OnNegative(); }
+        private void negativeRadButtonElement2_Click(object sender, EventArgs e) { format().OnNegative(); }
+        private void increaseDecimaRadButtonElement_Click(object sender, EventArgs e) { format().OnDecima(true); }
+        private void decreaseDecimaRadButtonElement_Click(object sender, EventArgs e) { format().OnDecima(false); }
+        #endregion
+
+        #region 有效性
+        private int _vldType;
+
+        /// <summary>
+        /// 只启用列出的有效性类型（按菜单项的Tag）；null时全部启用
+        /// </summary>
+        public void EnableAllowDropDownButtonItems(List<int> forbids)
+        {
+            foreach (RadItem item in allowDropDownButton.Items)
+            {
+                int n;
+                item.Enabled = forbids == null || (int.TryParse(tagOf(item), out n) && forbids.Contains(n));
+            }
+        }
+        private void allowDropDownButton_DropDownOpening(object sender, CancelEventArgs e) { e.Cancel = cellType() == null; }
+        private void allowDropDownButtonItem_Click(object sender, EventArgs e)
+        {
+            int.TryParse(tagOf(sender), out _vldType);
+            allowDropDownButton.Text = ((RadItem)sender).Text;
+            bool range = _vldType != 0 && _vldType != 7;
+            cmpComboBox.Enabled = minTextBox.Enabled = maxTextBox.Enabled = minMergeCheckBox.Enabled = maxMergeCheckBox.Enabled = range;
+            if (_cellFormat == null || _cellFormat.CellVld())
+                return;
+        }
+        private void cmpComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // 介于/未介于需要两个值，其它比较只用最小值框
+            maxTextBox.Enabled = maxMergeCheckBox.Enabled = cmpComboBox.SelectedIndex <= 1;
+        }
+        private void minFunctionButton_Click(object sender, EventArgs e) { pickFunction(minTextBox); }
+        private void maxFunctionButton_Click(object sender, EventArgs e) { pickFunction(maxTextBox); }
+        private void pickFunction(RadTextBoxItem box)
+        {
+            Input2Dlg dlg = Input2Dlg.Singleton(1, ActivePage() as IUserFun);
+            dlg.Input1 = box.Text;
+            if (dlg.ShowDialog(this) == DialogResult.OK)
+                box.Text = dlg.Input1;
+        }
+
+        /// <summary>
+        /// 检查有效性的值：整数、小数、日期、时间、长度按类型可解析
+        /// </summary>
+        public bool CheckCellVld()
+        {
+            if (_vldType == 0 || _vldType == 7)
+                return true;
+            foreach (RadTextBoxItem box in new RadTextBoxItem[] { minTextBox, maxTextBox })
+            {
+                if (!box.Enabled || box.Text.Length == 0 || box.Text.StartsWith("="))
+                    continue;
+                long l; double d; DateTime t;
+                bool ok = _vldType == 1 || _vldType == 6 ? long.TryParse(box.Text, out l) : _vldType == 2 ? double.TryParse(box.Text, out d) : DateTime.TryParse(box.Text, out t);
+                if (!ok)
+                {
+                    RadUIUtility.S_ErrorMessageBox(this, "“" + box.Text + "”不是有效的" + allowDropDownButton.Text + "。");
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 把有效性页的设置写到当前单元格
+        /// </summary>
+        public void CellVld()
+        {
+            type(t =>
+            {
+                t.SetVld(_vldType, cmpComboBox.SelectedIndex, minTextBox.Text, minMergeCheckBox.IsChecked, maxTextBox.Text, maxMergeCheckBox.IsChecked, ignoreNullValueCheckBox.IsChecked);
+                t.SetVldInput(inputCheckBox.IsChecked ? inputTitleTextBox.Text : string.Empty, inputCheckBox.IsChecked ? inputTextBox.Text : string.Empty);
+                t.SetVldError(warningCheckBox.IsChecked ? warningTitleTextBox.Text : string.Empty, warningCheckBox.IsChecked ? warningTextBox.Text : string.Empty, Math.Max(0, warningStyleComboBox.SelectedIndex));
+            });
+        }
+
+        /// <summary>
+        /// 当前单元格的有效性显示到有效性页
+        /// </summary>
+        public void UpdateCellVld()
+        {
+            IECellType t = cellType();
+            if (t == null)
+                return;
+            _ignoreOperation = true;
+            try
+            {
+                int check, cmp, errType; string min, max, title, content; bool mergeMin, mergeMax, ignoreNull;
+                if (!t.GetVld(out check, out cmp, out min, out mergeMin, out max, out mergeMax, out ignoreNull))
+                {
+                    check = 0; cmp = 0; min = max = string.Empty; mergeMin = mergeMax = ignoreNull = false;
+                }
+                _vldType = check;
+                RadItem item = allowDropDownButton.Items.Cast<RadItem>().FirstOrDefault(i => tagOf(i) == check.ToString());
+                allowDropDownButton.Text = item == null ? string.Empty : item.Text;
+                cmpComboBox.SelectedIndex = Math.Min(cmp, cmpComboBox.Items.Count - 1);
+                minTextBox.Text = min; maxTextBox.Text = max;
+                minMergeCheckBox.IsChecked = mergeMin; maxMergeCheckBox.IsChecked = mergeMax; ignoreNullValueCheckBox.IsChecked = ignoreNull;
+                inputCheckBox.IsChecked = t.GetVldInput(out title, out content);
+                inputTitleTextBox.Text = title ?? string.Empty; inputTextBox.Text = content ?? string.Empty;
+                warningCheckBox.IsChecked = t.GetVldError(out title, out content, out errType);
+                warningTitleTextBox.Text = title ?? string.Empty; warningTextBox.Text = content ?? string.Empty;
+                warningStyleComboBox.SelectedIndex = Math.Min(errType, warningStyleComboBox.Items.Count - 1);
+            }
+            finally { _ignoreOperation = false; }
+        }
+        private void inputCheckBox_ToggleStateChanged(object sender, StateChangedEventArgs args) { inputTitleTextBox.Enabled = inputTextBox.Enabled = inputCheckBox.IsChecked; }
+        private void warningCheckBox_ToggleStateChanged(object sender, StateChangedEventArgs args) { warningTitleTextBox.Enabled = warningTextBox.Enabled = warningStyleComboBox.Enabled = warningCheckBox.IsChecked; }
+        #endregion
+
+        #region 单选框、下拉框
+        private static List<string> s_Items(string text) { return text.Split(new[] { ',', '，' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToList(); }
+
+        public void UpdateRadioContextualTabGroupUI()
+        {
+            IECellType t = cellType();
+            if (t == null)
+                return;
+            _ignoreOperation = true;
+            UserDefineFun2 refRadio = t.GetRefRadio();
+            radioFixedData_Radio1.IsChecked = refRadio == null;
+            radioFixedData_Radio2.IsChecked = refRadio != null;
+            radioFixedDateTextBox.Text = string.Join(",", t.GetRadio() ?? new List<string>());
+            radRadioButtonElement1.IsChecked = t.EnableRadioHorizon;
+            radRadioButtonElement2.IsChecked = !t.EnableRadioHorizon;
+            _ignoreOperation = false;
+        }
+
+        public bool SaveExtendRadio()
+        {
+            IECellType t = cellType();
+            if (t != null && radioFixedData_Radio1.IsChecked)
+                t.SetRadio(s_Items(radioFixedDateTextBox.Text), radRadioButtonElement1.IsChecked);
+            return true;
+        }
+        private void radioFixedData_Radio1_ToggleStateChanged(object sender, StateChangedEventArgs args)
+        {
+            radioFixedDateTextBox.Enabled = radioFixedData_Radio1.IsChecked;
+            dynamicRefButton_Radio.Enabled = dataFieldComboBox_Radio.Enabled = dataFieldComboBox_Radio2.Enabled = dynamicRefCondition_Radio.Enabled = distinctCheckBox_radio.Enabled = !radioFixedData_Radio1.IsChecked;
+        }
+        private void radioFixedDateTextBox_TextChanged(object sender, EventArgs e) { if (!_ignoreOperation) SaveExtendRadio(); }
+        private void radRadioButtonElement1_ToggleStateChanged(object sender, StateChangedEventArgs args) { type(t => t.EnableRadioHorizon = radRadioButtonElement1.IsChecked); }
+        private void radRadioButtonElement2_ToggleStateChanged(object sender, StateChangedEventArgs args) { type(t => t.EnableRadioHorizon = !radRadioButtonElement2.IsChecked); }
+
+        /// <summary>
+        /// 选择引用的数据表，并把它的字段填入数据项、条件项下拉框
+        /// </summary>
+        private Guid chooseRefTable(RadTextBoxItem box, params RadComboBoxElement[] fieldCombos)
+        {
+            using (RefChooseDlg dlg = new RefChooseDlg(DropDownListRefUIBuilder.Instance))
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return Guid.Empty;
+                box.Text = dlg.PrimaryRefName;
+                List<FieldMapInfo> fields = ServerHelper.Instance.BillServer.GetListByTableId(dlg.PrimaryRefId);
+                foreach (RadComboBoxElement c in fieldCombos)
+                {
+                    c.Items.Clear();
+                    foreach (FieldMapInfo f in fields)
+                        c.Items.Add(new RadComboBoxItem(f.Name, f));
+                }
+                return dlg.PrimaryRefId;
+            }
+        }
+        private static FieldMapInfo s_Field(object combo) { RadComboBoxItem i = ((RadComboBoxElement)combo).SelectedItem as RadComboBoxItem; return i == null ? null : i.Value as FieldMapInfo; }
+
+        private void dynamicRefButton_Radio_Click(object sender, EventArgs e)
+        {
+            Guid id = chooseRefTable(dynamicRefTextBox_Radio, dataFieldComboBox_Radio, dataFieldComboBox_Radio2);
+            if (id != Guid.Empty)
+                type(t => t.SetRefRadioTemp(id, 0, "列表", radRadioButtonElement1.IsChecked));
+        }
+        private void dynamicRefTextBox_Radio_MouseDown(object sender, MouseEventArgs e) { dynamicRefButton_Radio_Click(sender, e); }
+        private void dataFieldComboBox_Radio_SelectedIndexChanged(object sender, EventArgs e) { FieldMapInfo f = s_Field(sender); if (f != null) type(t => t.SetRefRadio(f)); }
+        private void dataFieldComboBox_Radio2_SelectedIndexChanged(object sender, EventArgs e) { FieldMapInfo f = s_Field(sender); if (f != null) type(t => t.SetRefRadioCondition(f.Id)); }
+        private void dynamicRefCondition_Radio_TextChanged(object sender, EventArgs e) { type(t => t.SetRefRadioCondition(dynamicRefCondition_Radio.Text)); }
+        private void distinctCheckBox_radio_ToggleStateChanged(object sender, StateChangedEventArgs args) { type(t => t.SetRefRadio(distinctCheckBox_radio.IsChecked)); }
+
+        /// <summary>
+        /// 条件取自单元格：按下后在表格上选取的单元格名写入条件框
+        /// </summary>
+        private void dynamicRefConditionPickerButton_Radio_Click(object sender, EventArgs e)
+        {
+            ClearCellPickerEventHandle();
+            if (isOn(sender))
+                OnCellPicker += (o, a) => dynamicRefCondition_Radio.Text = s_CellName(a.BeginCol, a.BeginRow);
+        }
+
+        public void UpdateDropDownListContextualTabGroupUI()
+        {
+            IECellType t = cellType();
+            if (t == null)
+                return;
+            _ignoreOperation = true;
+            bool tree = !string.IsNullOrEmpty(t.DropTree);
+            dropdownTypeRadio1.IsChecked = !tree;
+            dropdownTypeRadio3.IsChecked = tree;
+            UserDefineFun2 refList = t.GetRefDropDownList();
+            dropDownFixedData_Radio.IsChecked = refList == null;
+            dropDownFixedData_Radio2.IsChecked = refList != null;
+            dropDownFixedDateTextBox.Text = string.Join(",", t.GetDropList() ?? new List<string>());
+            allowManualCheckBox.IsChecked = t.GetDroplistCellType();
+            _ignoreOperation = false;
+        }
+
+        public bool SaveExtendDropDownList()
+        {
+            IECellType t = cellType();
+            if (t != null && dropDownFixedData_Radio.IsChecked && dropdownTypeRadio1.IsChecked)
+            {
+                t.SetDropList(s_Items(dropDownFixedDateTextBox.Text));
+                t.SetDroplistCellType(allowManualCheckBox.IsChecked);
+            }
+            return true;
+        }
+        private void dropdownTypeRadio1_ToggleStateChanged(object sender, StateChangedEventArgs args) { dropDownFixedDateTextBox.Enabled = dropdownTypeRadio1.IsChecked; dropDownEditTreeButton.Enabled = !dropdownTypeRadio1.IsChecked; }
+        private void dropdownTypeRadio3_ToggleStateChanged(object sender, StateChangedEventArgs args) { dropdownTypeRadio1_ToggleStateChanged(sender, args); }
+        private void dropDownFixedData_Radio_ToggleStateChanged(object sender, StateChangedEventArgs args)
+        {
+            dropDownFixedDateTextBox.Enabled = dropDownFixedData_Radio.IsChecked;
+            dynamicRefButton.Enabled = dataFieldComboBox.Enabled = dataFieldComboBox2.Enabled = dynamicRefCondition_dropdown.Enabled = takeOutRepeatedCheckBox.Enabled = !dropDownFixedData_Radio.IsChecked;
+        }
+        private void dropDownFixedDateTextBox_TextChanged(object sender, EventArgs e) { if (!_ignoreOperation) SaveExtendDropDownList(); }
+        private void allowManualCheckBox_ToggleStateChanged(object sender, StateChangedEventArgs args) { type(t => t.SetDroplistCellType(allowManualCheckBox.IsChecked)); }
+        private void dropDownEditTreeButton_Click(object sender, EventArgs e)
+        {
+            IECellType t = cellType();
+            if (t == null)
+                return;
+            using (RefFixedTreeDlg dlg = new RefFixedTreeDlg(false))
+            {
+                dlg.CellTree = t.DropTree;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    t.DropTree = dlg.CellTree;
+            }
+        }
+        private void dataFieldComboBox_SelectedIndexChanged(object sender, EventArgs e) { FieldMapInfo f = s_Field(sender); if (f != null) type(t => t.SetRefDropDownList(f)); }
+        private void dataFieldComboBox2_SelectedIndexChanged(object sender, EventArgs e) { FieldMapInfo f = s_Field(sender); if (f != null) type(t => t.SetRefDropDownListCondition(f.Id)); }
+        private void dynamicRefCondition_dropdown_TextChanged(object sender, EventArgs e) { type(t => t.SetRefDropDownListCondition(dynamicRefCondition_dropdown.Text)); }
+        private void takeOutRepeatedCheckBox_ToggleStateChanged(object sender, StateChangedEventArgs args) { type(t => t.SetRefDropDownList(takeOutRepeatedCheckBox.IsChecked)); }
+        private void illegibilitySearchCheckBox2_ToggleStateChanged(object sender, StateChangedEventArgs args) { type(t => t.RefDropDownListType(illegibilitySearchCheckBox2.IsChecked ? "模糊" : "列表", allowManualCheckBox.IsChecked)); }
+        #endregion
+
+        #region 图片、附件、条形码、自动编号
+        private static decimal s_SizeLimit(RadComboBoxElement c) { decimal d; return decimal.TryParse(new string(c.Text.TakeWhile(ch => char.IsDigit(ch) || ch == '.').ToArray()), out d) ? d : 0; }
+        private static string s_TypeLimit(RadComboBoxElement c) { return c.Text == "不限" ? string.Empty : c.Text; }
+
+        public void UpdateImageContextualTabGroupUI()
+        {
+            IECellType t = cellType();
+            if (t == null)
+                return;
+            int layout, extend; string typeRestrict; decimal sizeRestrict;
+            t.GetImage(out layout, out extend, out typeRestrict, out sizeRestrict);
+            _ignoreOperation = true;
+            picExtendRadioButton.IsChecked = layout == 0;
+            picTileRadioButton.IsChecked = layout == 1;
+            picCenterRadioButton.IsChecked = layout == 2;
+            picCenterComboBox.SelectedIndex = Math.Min(extend, picCenterComboBox.Items.Count - 1);
+            picRunTimeRestrictTypeComboBox.Text = string.IsNullOrEmpty(typeRestrict) ? "不限" : typeRestrict;
+            picRunTimeRestrictSizeComboBox.Text = sizeRestrict == 0 ? "不限" : sizeRestrict.ToString();
+            _ignoreOperation = false;
+        }
+        private string _imagePath = string.Empty;
+        private void saveImage()
+        {
+            int layout = picTileRadioButton.IsChecked ? 1 : picCenterRadioButton.IsChecked ? 2 : 0;
+            type(t => t.SetImage(layout, Math.Max(0, picCenterComboBox.SelectedIndex), _imagePath, s_TypeLimit(picRunTimeRestrictTypeComboBox), s_SizeLimit(picRunTimeRestrictSizeComboBox)));
+        }
+        private void pickImage(bool embedded)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog { Filter = "图像文件|*.bmp;*.jpg;*.jpeg;*.gif;*.png|所有文件|*.*" })
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                _imagePath = embedded ? dlg.FileName : "link:" + dlg.FileName;
+                saveImage();
+            }
+        }
+        private void picEmbeddedButton_Click(object sender, EventArgs e) { pickImage(true); }
+        private void picLinkButton_Click(object sender, EventArgs e) { pickImage(false); }
+        private void picClearButton_Click(object sender, EventArgs e) { _imagePath = string.Empty; saveImage(); }
+        private void picExtendRadioButton_ToggleStateChanged(object sender, StateChangedEventArgs args) { if (isOn(sender)) saveImage(); }
+        private void picTileRadioButton_ToggleStateChanged(object sender, StateChangedEventArgs args) { if (isOn(sender)) saveImage(); }
+        private void picCenterRadioButton_ToggleStateChanged(object sender, StateChangedEventArgs args) { picCenterComboBox.Enabled = isOn(sender); if (isOn(sender)) saveImage(); }
+        private void picCenterComboBox_SelectedIndexChanged(object sender, EventArgs e) { saveImage(); }
+        private void picABALCheckBox_ToggleStateChanged(object sender, StateChangedEventArgs args) { saveImage(); }
+        private void picRunTimeRestrictTypeComboBox_SelectedIndexChanged(object sender, EventArgs e) { saveImage(); }
+        private void picRunTimeRestrictSizeComboBox_SelectedIndexChanged(object sender, EventArgs e) { saveImage(); }
+
+        public void UpdateFileContextualTabGroupUI()
+        {
+            IECellType t = cellType();
+            if (t == null)
+                return;
+            string typeRestrict; decimal sizeRestrict;
+            t.GetFile(out typeRestrict, out sizeRestrict);
+            _ignoreOperation = true;
+            fileRunTimeRestrictTypeComboBox.Text = string.IsNullOrEmpty(typeRestrict) ? "不限" : typeRestrict;
+            fileRunTimeRestrictSizeComboBox.Text = sizeRestrict == 0 ? "不限" : sizeRestrict.ToString();
+            _ignoreOperation = false;
+        }
+        private void saveFile() { type(t => t.SetFile(s_TypeLimit(fileRunTimeRestrictTypeComboBox), s_SizeLimit(fileRunTimeRestrictSizeComboBox))); }
+        private void fileRunTimeRestrictTypeComboBox_SelectedIndexChanged(object sender, EventArgs e) { saveFile(); }
+        private void fileRunTimeRestrictSizeComboBox_SelectedIndexChanged(object sender, EventArgs e) { saveFile(); }
+
+        /// <summary>
+        /// 条形码的码制列在副格式框中
+        /// </summary>
+        public void UpdateBarCodeContextualTabGroupUI()
+        {
+            IECellType t = cellType();
+            if (t != null && t.BarCode < subsidiaryFormatComboBoxElement.Items.Count)
+                subsidiaryFormatComboBoxElement.SelectedIndex = t.BarCode;
+        }
+
+        /// <summary>
+        /// 业务包的编码规则填入自动编号选择框，选中当前单元格的规则
+        /// </summary>
+        public void FillAutoSNRuleToCombox()
+        {
+            IECellType t = cellType();
+            _ignoreOperation = true;
+            radButtonElement26.Items.Clear();
+            foreach (System.Data.DataRow rule in ServerHelper.Instance.BillServer.GetByBusinessPackage(ServerHelper.Instance.CurrentBussinessPkg).Rows)
+                radButtonElement26.Items.Add(new RadComboBoxItem(rule["ruleName"].ToString(), (Guid)rule["id"]));
+            if (t != null)
+                radButtonElement26.SelectedValue = t.GetAutoSNToCell();
+            _ignoreOperation = false;
+        }
+        private void radButtonElement26_SelectedValueChanged(object sender, EventArgs e)
+        {
+            RadComboBoxItem i = radButtonElement26.SelectedItem as RadComboBoxItem;
+            if (i != null)
+                type(t => t.SetAutoSNToCell(i.Value.ToString(), i.Text));
+        }
         #endregion
     }
 }

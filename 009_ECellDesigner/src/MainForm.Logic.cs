@@ -275,11 +275,11 @@ namespace ECellDesigner
         /// <summary>
         /// 显示某个单元格类型的上下文功能页组（空名隐藏全部）
         /// </summary>
-        public void ShowContextualTabGroups(string name)
+        public void ShowContextualTabGroups(IList<string> names)
         {
             foreach (ContextualTabGroup g in new[] { contextualTabGroup1, contextualTabGroup2, contextualTabGroup3, contextualTabGroup4, contextualTabGroup5, contextualTabGroup6, contextualTabGroup7 })
             {
-                bool show = !string.IsNullOrEmpty(name) && name.Split(',').Contains(g.Text);
+                bool show = names != null && names.Contains(g.Text);
                 g.Visibility = show ? ElementVisibility.Visible : ElementVisibility.Collapsed;
                 foreach (RadItem t in g.TabItems)
                     t.Visibility = g.Visibility;
