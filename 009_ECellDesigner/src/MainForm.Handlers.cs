@@ -759,5 +759,228 @@ namespace ECellDesigner
                 type(t => t.SetAutoSNToCell(i.Value.ToString(), i.Text));
         }
         #endregion
+            #region 基础档案
+        private string askName(string title, string value)
+        {
+            Input1Dlg dlg = Input1Dlg.Singleton;
+            dlg.Title = title;
+            dlg.Input = value;
+            return dlg.ShowDialog(this) == DialogResult.OK ? dlg.Input : null;
+        }
+        private void baseDataNewButton_Click(object sender, EventArgs e) { BaseDataView v = view<BaseDataView>(); string n; if (v != null && (n = askName("新建数据项", string.Empty)) != null) v.AddData(n); }
+        private void baseDataInsertButton_Click(object sender, EventArgs e) { BaseDataView v = view<BaseDataView>(); string n; if (v != null && (n = askName("插入数据项", string.Empty)) != null) v.Insert(n); }
+        private void baseDataRenameButton_Click(object sender, EventArgs e) { BaseDataView v = view<BaseDataView>(); string n; if (v != null && (n = askName("重命名", v.GetCurrentName())) != null) v.Rename(n); }
+        private void baseDataDeleteButton_Click(object sender, EventArgs e) { BaseDataView v = view<BaseDataView>(); if (v != null) v.DeleteData(); }
+        private void baseDataNecessaryCheckBox_ToggleStateChanged(object sender, StateChangedEventArgs args) { BaseDataView v = view<BaseDataView>(); if (v != null && !_ignoreOperation) v.Necessary(args.ToggleState); }
+        private void baseDataOnlyCheckBox_ToggleStateChanged(object sender, StateChangedEventArgs args) { BaseDataView v = view<BaseDataView>(); if (v != null && !_ignoreOperation) v.Only(args.ToggleState); }
+        private void baseDataDepthComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // 第一项为“无限”（0），其余为层数
+            BaseDataView v = view<BaseDataView>();
+            if (v != null && !_ignoreOperation && baseDataDepthComboBox.SelectedIndex >= 0)
+                v.Depth = (short)baseDataDepthComboBox.SelectedIndex;
+        }
+        #endregion
+
+        #region 表单：数据项、属性、启用、删除、工作流
+        private void singleDataItemButton_Click(object sender, EventArgs e) { BillOfDocumentView v = view<BillOfDocumentView>(); if (v != null) v.NewSingleDataItem(); }
+        private void mulitlineDataItemButton_Click(object sender, EventArgs e) { BillOfDocumentView v = view<BillOfDocumentView>(); if (v != null) v.NewMultiDataItem(); }
+        private void modifyDataItemButton_Click(object sender, EventArgs e)
+        {
+            BillOfDocumentView v = view<BillOfDocumentView>();
+            if (v != null)
+                using (ManageDataItemDlg dlg = new ManageDataItemDlg(v))
+                    dlg.ShowDialog(this);
+        }
+        private void billPropertiesBtnElmt_Click(object sender, EventArgs e)
+        {
+            BillOfDocumentView v = view<BillOfDocumentView>();
+            if (v == null)
+                return;
+            BillSettingDlg dlg = BillSettingDlg.S_Singleton(v);
+            if (dlg.ShowDialog(this) == DialogResult.OK)
+            {
+                v.RTRight = dlg.RTRight;
+                v.Monicker = dlg.BillName;
+                ((Control)v).Parent.Text = dlg.BillName;
+            }
+        }
+        private FormListInfo activeForm() { CellBasePage p = ActivePage() as CellBasePage; return p == null ? null : p.BillCell.Detail; }
+        private void startupBillBtnElmt_Click(object sender, EventArgs e) { FormListInfo f = activeForm(); if (f != null) ServerHelper.Instance.BillServer.FormWebUse(f.Id, true); }
+        private void haltBillBtnElmt_Click(object sender, EventArgs e) { FormListInfo f = activeForm(); if (f != null) ServerHelper.Instance.BillServer.FormWebUse(f.Id, false); }
+        private void deleteBtnElmt_Click(object sender, EventArgs e)
+        {
+            FormListInfo f = activeForm();
+            if (f == null || MessageBox.Show(this, "确定删除“" + f.FormName + "”吗？", "E-Cell设计器", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            DockViewActivateEventArgs a = new DockViewActivateEventArgs();
+            a.dataInfo = f;
+            a.myId = f.Id;
+            a.dockView = ActivePage();
+            if (ServerHelper.Instance.DelCellFile(a))
+                _businessDesignPage.Fresh();
+        }
+        private void wfDesignButton_Click(object sender, EventArgs e)
+        {
+            BillOfDocumentView v = view<BillOfDocumentView>();
+            if (v != null)
+                using (Workflow.WfDesignerDlg dlg = new Workflow.WfDesignerDlg(v))
+                    dlg.ShowDialog(this);
+        }
+        private void wfClearButton_Click(object sender, EventArgs e)
+        {
+            BillOfDocumentView v = view<BillOfDocumentView>();
+            if (v == null || MessageBox.Show(this, "确定清除表单的工作流设置吗？", "E-Cell设计器", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            ServerHelper.Instance.WFDesigner.DeleteDesigner(v.BillCell.Detail.Id);
+        }
+        #endregion
+
+        #region 报表
+        private void radButtonElement61_Click(object sender, EventArgs e) { ReportView v = view<ReportView>(); if (v != null) v.Refurbish(); }
+        private void radButtonElement62_Click(object sender, EventArgs e) { ReportView v = view<ReportView>(); if (v != null) v.Clear(); }
+        private void radButtonElement58_Click(object sender, EventArgs e)
+        {
+            ReportView v = view<ReportView>();
+            if (v == null)
+                return;
+            ReportSettingDlg rs = ReportSettingDlg.Singleton(v);
+            if (rs.ShowDialog(this) == DialogResult.OK)
+            {
+                v.Monicker = rs.BillName;
+                v.RTRight = rs.RTRight;
+                v.Parent.Text = rs.BillName;
+            }
+        }
+        private void reportSettingShowHideRightPanelButton_Click(object sender, EventArgs e) { CellBasePage p = ActivePage() as CellBasePage; if (p != null) p.RightDockPanel.Visible = !p.RightDockPanel.Visible; }
+        private void radCheckBoxElement9_ToggleStateChanged(object sender, StateChangedEventArgs args) { CellBasePage p = ActivePage() as CellBasePage; if (p != null) p.BillCell.CellControl.ShowSideLabel(isOn(sender) ? 1 : 0, p.BillCell.CellControl.GetCurSheet()); }
+        private void radCheckBoxElement10_ToggleStateChanged(object sender, StateChangedEventArgs args) { CellBasePage p = ActivePage() as CellBasePage; if (p != null) p.BillCell.CellControl.ShowTopLabel(isOn(sender) ? 1 : 0, p.BillCell.CellControl.GetCurSheet()); }
+        // 分类小计、总计、空行、数据区、计算字段由右侧数据项面板设置
+        private void radButtonElement55_Click(object sender, EventArgs e) { reportPanel(); }
+        private void radButtonElement56_Click(object sender, EventArgs e) { reportPanel(); }
+        private void radButtonElement59_Click(object sender, EventArgs e) { reportPanel(); }
+        private void radButtonElement60_Click(object sender, EventArgs e) { reportPanel(); }
+        private void radButtonElement63_Click(object sender, EventArgs e) { reportPanel(); }
+        private void reportPanel()
+        {
+            ReportView v = view<ReportView>();
+            if (v == null)
+                return;
+            v.RightDockPanel.Visible = true;
+            IReportRightPage page = v.RightDockPanel.Controls.Count > 0 ? v.RightDockPanel.Controls[0] as IReportRightPage : null;
+            if (page != null)
+                page.GenerateAll();
+        }
+        private ChartMenu _chartMenu;
+        private ChartMenu chartMenu() { return _chartMenu == null || _chartMenu.IsDisposed ? (_chartMenu = new ChartMenu()) : _chartMenu; }
+        private void radButtonElement95_Click(object sender, EventArgs e) { chartMenu().HistogramChartShow((RadItem)sender); }
+        private void radButtonElement96_Click(object sender, EventArgs e) { chartMenu().HoldChartShow((RadItem)sender); }
+        private void radButtonElement97_Click(object sender, EventArgs e) { chartMenu().CakyChartShow((RadItem)sender); }
+        private void radButtonElement98_Click(object sender, EventArgs e) { chartMenu().StripChartShow((RadItem)sender); }
+        private void radButtonElement99_Click(object sender, EventArgs e) { chartMenu().AreaChartShow((RadItem)sender); }
+        private void radButtonElement100_Click(object sender, EventArgs e) { chartMenu().DotChartShow((RadItem)sender); }
+        #endregion
+
+        #region 编码规则、数据规范
+        private void SNRuleManager_Click(object sender, EventArgs e)
+        {
+            AutoSNManagerView v = view<AutoSNManagerView>();
+            if (v == null)
+                return;
+            if (sender == SNRuleNew) v.AddAutoSN();
+            else if (sender == SNRuleDelte) v.DelAutoSN();
+            else if (sender == SNRuleUpdate) v.ModifyAutoSN();
+            else v.ResetCodeRule();
+        }
+        private void radButtonElement32_Click(object sender, EventArgs e)
+        {
+            using (AutoSNRuleSettingDlg dlg = new AutoSNRuleSettingDlg())
+            {
+                dlg.BpId = ServerHelper.Instance.CurrentBussinessPkg;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    FillAutoSNRuleToCombox();
+            }
+        }
+        private void refNewtButton_Click(object sender, EventArgs e)
+        {
+            Form dlg = sender == refNewFixedListButton ? new RefFixedListDlg()
+                : sender == refNewFixedTreetButton ? new RefFixedTreeDlg(true)
+                : sender == refNewBusinessButton ? new BusinessRefDlg()
+                : (Form)new UserDefineRefDlg(ServerHelper.Instance.CurrentBussinessPkg);
+            using (dlg)
+                dlg.ShowDialog(this);
+        }
+        private Guid chooseRef(out string name)
+        {
+            name = null;
+            using (RefChooseDlg dlg = new RefChooseDlg(SelfDefineRefRefUIBuilder.S_Instance))
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return Guid.Empty;
+                name = dlg.PrimaryRefName;
+                return dlg.PrimaryRefId;
+            }
+        }
+        private void refModifyListButton_Click(object sender, EventArgs e)
+        {
+            string name;
+            Guid id = chooseRef(out name);
+            if (id == Guid.Empty)
+                return;
+            RefData data = new RefData();
+            data.AppendSrcList(id);
+            using (UserDefineRefDlg dlg = new UserDefineRefDlg(ServerHelper.Instance.CurrentBussinessPkg, data))
+                dlg.ShowDialog(this);
+        }
+        private void refDelButton_Click(object sender, EventArgs e)
+        {
+            string name;
+            Guid id = chooseRef(out name);
+            if (id != Guid.Empty && MessageBox.Show(this, "确定删除数据规范“" + name + "”吗？", "E-Cell设计器", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                ServerHelper.Instance.BillServer.DeleteRefer(id);
+        }
+        #endregion
+
+        #region 业务包、视图、数据接口
+        private BusinessManagerSettingView bpView()
+        {
+            BusinessManagerSettingView v = view<BusinessManagerSettingView>();
+            if (v != null)
+                return v;
+            v = new BusinessManagerSettingView();
+            v.BusinessManagerSetting += dockView_Activate;
+            v.OnBPkAdded = v.OnBPkDeleted = v.OnBPkChangedName = (s, a) => _businessDesignPage.Fresh();
+            v.Init();
+            showTool(v, "业务包管理");
+            return v;
+        }
+        private void radButtonElement110_Click(object sender, EventArgs e) { bpView().AddBp(); }
+        private void radButtonElement111_Click(object sender, EventArgs e) { bpView().DelBp(); }
+        private void radButtonElement112_Click(object sender, EventArgs e) { bpView().ModifyBp(); }
+        private void radButtonElement114_Click(object sender, EventArgs e) { bpView().Export(); }
+        private void radButtonElement113_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog { Filter = "业务包(*.bpk)|*.bpk|所有文件|*.*" })
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                ServerHelper.Instance.BillServer.ImpBusinessPackage(System.IO.Path.GetFileName(dlg.FileName));
+                bpView().Init();
+                _businessDesignPage.Fresh();
+            }
+        }
+        private void radButtonElement116_Click(object sender, EventArgs e) { VMView v = view<VMView>(); if (v != null) v.AddView(); }
+        private void radButtonElement117_Click(object sender, EventArgs e) { VMView v = view<VMView>(); if (v != null) v.ModifyView(); }
+        private void radButtonElement118_Click(object sender, EventArgs e) { VMView v = view<VMView>(); if (v != null) v.DelView(); }
+        private void btnDIMgrNew_Click(object sender, EventArgs e) { DataInterfaceMgrView v = view<DataInterfaceMgrView>(); if (v != null) v.AddDataSource(); }
+        private void btnDIMgrModify_Click(object sender, EventArgs e) { DataInterfaceMgrView v = view<DataInterfaceMgrView>(); if (v != null) v.ModifyDataSource(); }
+        private void btnDIMgrDel_Click(object sender, EventArgs e) { DataInterfaceMgrView v = view<DataInterfaceMgrView>(); if (v != null) v.DelDataSource(); }
+        private void radImageButtonElement1_Click(object sender, EventArgs e) { DataInterfaceSettingView v = view<DataInterfaceSettingView>(); if (v != null) v.SetUsed(true); }
+        private void radImageButtonElement2_Click(object sender, EventArgs e) { DataInterfaceSettingView v = view<DataInterfaceSettingView>(); if (v != null) v.SetUsed(false); }
+        private void radImageButtonElement3_Click(object sender, EventArgs e) { DataInterfaceSettingView v = view<DataInterfaceSettingView>(); if (v != null) v.ReFresh(); }
+        private void radImageButtonElement5_Click(object sender, EventArgs e) { radImageButtonElement3_Click(sender, e); }
+        private void radImageButtonElement6_Click(object sender, EventArgs e) { dockViewCloseButton_Click(sender, e); }
+        private void radImageButtonElement7_Click(object sender, EventArgs e) { radButtonElement105_Click(sender, e); }
+        #endregion
     }
 }
