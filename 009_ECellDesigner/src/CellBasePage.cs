@@ -11,7 +11,7 @@ namespace ECellDesigner
     /// 表单和报表设计页的基类：中间是Cell（BillCell），右侧是停靠面板RightDockPanel；
     /// 管理修改标记、撤销/重做、选择区状态和页上的用户函数。
     /// </summary>
-    public class CellBasePage : UserControl, IUserFun
+    public partial class CellBasePage : UserControl, IUserFun
     {
         private CellWrap _billCell;
         private Panel _rightDockPanel;
