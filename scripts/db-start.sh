@@ -8,9 +8,10 @@ ROOT=$PWD PGBIN=${ECELL_PG_BIN:-$(ls -d /usr/lib/postgresql/*/bin | sort -V | ta
 export ECELL_PG_PORT=${ECELL_PG_PORT:-54330} ECELL_SQL_PORT=${ECELL_SQL_PORT:-14330} ECELL_PG_BIN=$PGBIN
 mkdir -p "$RUN"
 aspg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
-aspg test -x "$ROOT" || { echo "db-start: user postgres cannot enter $ROOT" >&2; exit 1; }
+# Where user postgres cannot enter the checkout (a clone under /root, say), the cluster lives in /var/tmp.
+aspg test -x "$ROOT" || PGDATA=/var/tmp/ecell-$(echo "$ROOT" | md5sum | cut -c1-8)/pgdata
 if [ ! -f "$PGDATA/PG_VERSION" ]; then
-  mkdir -p "$PGDATA"; [ "$(id -u)" = 0 ] && chown postgres: "$PGDATA"
+  mkdir -p "$PGDATA"; [ "$(id -u)" = 0 ] && chown postgres: "$PGDATA" "$(dirname "$PGDATA")"
   aspg "$PGBIN/initdb" -D "$PGDATA" -U postgres -A trust -E UTF8 --locale=C.UTF-8 >/dev/null
 fi
 if ! aspg "$PGBIN/pg_ctl" -D "$PGDATA" status >/dev/null 2>&1; then

@@ -7,7 +7,9 @@ if [ -f .run/sqlserver.pid ]; then
   for i in $(seq 40); do kill -0 "$pid" 2>/dev/null || break; sleep 0.25; done
   rm -f .run/sqlserver.pid
 fi
-if [ -f .pgdata/PG_VERSION ]; then
-  if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$PGBIN/pg_ctl" -D .pgdata -m fast stop >/dev/null 2>&1; else "$PGBIN/pg_ctl" -D .pgdata -m fast stop >/dev/null 2>&1; fi
+PGDATA=$PWD/.pgdata
+[ -f "$PGDATA/PG_VERSION" ] || PGDATA=/var/tmp/ecell-$(echo "$PWD" | md5sum | cut -c1-8)/pgdata
+if [ -f "$PGDATA/PG_VERSION" ]; then
+  if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$PGBIN/pg_ctl" -D "$PGDATA" -m fast stop >/dev/null 2>&1; else "$PGBIN/pg_ctl" -D "$PGDATA" -m fast stop >/dev/null 2>&1; fi
 fi
 exit 0

@@ -7,7 +7,7 @@ export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 dotnet build ECell.sln -nologo -v q -clp:ErrorsOnly
 started_db=
 if ! { [ -f .run/sqlserver.pid ] && kill -0 "$(cat .run/sqlserver.pid)" 2>/dev/null; }; then started_db=1; fi
-scripts/db-start.sh
+scripts/db-start.sh ${started_db:+--reset}   # a database this run starts is created afresh from db/*.sql
 trap '[ -z "$started_db" ] || scripts/db-stop.sh || true' EXIT
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 mapfile -t dlls < <(ls tests/*/bin/Debug/net48/*.Tests.dll)
