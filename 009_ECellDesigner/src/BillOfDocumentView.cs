@@ -149,7 +149,7 @@ namespace ECellDesigner
             AxCell cell = BillCell.CellControl;
             foreach (Point p in cells)
             {
-                if (cell.GetCellNote(p.X, p.Y, 0) != string.Empty)
+                if (new[] { _singleDataTable }.Concat(_mulitDataTable).Any(t => t.DataItems.Any(d => d.Col == p.X && d.Row == p.Y)))
                     continue;
                 FieldMapInfo field = new FieldMapInfo();
                 field.Id = Guid.NewGuid();

@@ -209,6 +209,8 @@ namespace ECellDesigner
 
         private void cell_SelChanged(object sender, _DCell2000Events_SelChangedEvent e)
         {
+            if (_formatSource.HasValue)
+                brush();
             if (ExcelEditSelCellChanged == null)
                 return;
             BillCell.SelChanging = true;

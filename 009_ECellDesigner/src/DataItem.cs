@@ -83,7 +83,7 @@ namespace ECellDesigner
         }
 
         /// <summary>
-        /// 绑定到refStr所指的单元格：单元格批注记数据项Id
+        /// 绑定到refStr所指的单元格
         /// </summary>
         public void Bind1(CellWrap cw, string refStr)
         {
@@ -92,12 +92,15 @@ namespace ECellDesigner
             PickerHelp.S_Instance.RefStrToColRow(refStr, out col, out row, out absCol, out absRow);
             _item.X = col;
             _item.Y = row;
-            cw.CellControl.SetCellNote(col, row, 0, Id.ToString());
         }
 
+        /// <summary>
+        /// 解除与单元格的绑定（位置清零）
+        /// </summary>
         public void UnBind(CellWrap cw)
         {
-            cw.CellControl.SetCellNote(Col, Row, 0, string.Empty);
+            _item.X = 0;
+            _item.Y = 0;
         }
     }
 }

@@ -11,6 +11,10 @@ namespace ECellDesigner
         /// 函数管理器的查找
         /// </summary>
         public static readonly FindUIParam S_FunManagerFinder = new FindUIParam();
+        /// <summary>
+        /// 表单、报表页的查找
+        /// </summary>
+        public static readonly FindUIParam S_PageFinder = new FindUIParam();
 
         public bool IsUp;
         public bool IsSearchByRow = true;

@@ -121,6 +121,7 @@ namespace AxCELL50Lib_ECELL
         public void SetCellDigital(int col, int row, int sheet, int para) { SetA(col, row, sheet, "digital", para); }
         public int GetCellDigital(int col, int row, int sheet) { return AI(col, row, sheet, "digital"); }
         public void SetCellTextStyle(int col, int row, int sheet, int para) { SetA(col, row, sheet, "textstyle", para); }
+        public int GetCellTextStyle(int col, int row, int sheet) { return AI(col, row, sheet, "textstyle"); }
         public void SetCellDateStyle(int col, int row, int sheet, int para) { SetA(col, row, sheet, "datestyle", para); }
         public int GetCellDateStyle(int col, int row, int sheet) { return AI(col, row, sheet, "datestyle"); }
         public void SetCellTimeStyle(int col, int row, int sheet, int para) { SetA(col, row, sheet, "timestyle", para); }
@@ -398,6 +399,28 @@ namespace AxCELL50Lib_ECELL
             return string.Join("\n", Sh(sheet).Cells.Where(kv => re.IsMatch(kv.Value.Formula ?? "") || re.IsMatch(kv.Value.Formula2 ?? ""))
                 .Select(kv => (int)(kv.Key >> 32) + "," + (int)(uint)kv.Key));
         }
+
+        // ---- fonts, colours and borders (009's format ribbon); fonts and colours are kept by name and RGB ----
+        readonly List<string> fonts = new List<string>();
+        readonly List<int> colors = new List<int>();
+        public int FindFontIndex(string name, int add) { int i = fonts.IndexOf(name); if (i < 0 && add != 0) { fonts.Add(name); i = fonts.Count - 1; } return i; }
+        public string GetFontName(int index) { return index >= 0 && index < fonts.Count ? fonts[index] : ""; }
+        public int FindColorIndex(int color, int add) { int i = colors.IndexOf(color); if (i < 0 && add != 0) { colors.Add(color); i = colors.Count - 1; } return i; }
+        public int GetColor(int index) { return index >= 0 && index < colors.Count ? colors[index] : 0; }
+        public void SetCellFont(int col, int row, int sheet, int font) { SetA(col, row, sheet, "font", GetFontName(font)); }
+        public int GetCellFont(int col, int row, int sheet) { return FindFontIndex(A(col, row, sheet, "font") ?? Font.Name, 1); }
+        public void SetCellFontSize(int col, int row, int sheet, int size) { SetA(col, row, sheet, "fontsize", size); }
+        public int GetCellFontSize(int col, int row, int sheet) { return A(col, row, sheet, "fontsize") == null ? (int)Font.SizeInPoints : AI(col, row, sheet, "fontsize"); }
+        public void SetCellFontStyle(int col, int row, int sheet, int style) { SetA(col, row, sheet, "fontstyle", style); }
+        public int GetCellFontStyle(int col, int row, int sheet) { return AI(col, row, sheet, "fontstyle"); }
+        public void SetCellTextColor(int col, int row, int sheet, int color) { SetA(col, row, sheet, "textcolor", GetColor(color)); }
+        public int GetCellTextColor(int col, int row, int sheet) { return FindColorIndex(AI(col, row, sheet, "textcolor"), 1); }
+        public void SetCellBackColor(int col, int row, int sheet, int color) { SetA(col, row, sheet, "backcolor", GetColor(color)); }
+        public int GetCellBackColor(int col, int row, int sheet) { return FindColorIndex(A(col, row, sheet, "backcolor") == null ? 0xFFFFFF : AI(col, row, sheet, "backcolor"), 1); }
+        public int GetCellAlign(int col, int row, int sheet) { return AI(col, row, sheet, "align"); }
+        /// <summary>border: 0 left, 1 top, 2 right, 3 bottom; type 0 none.</summary>
+        public void SetCellBorder(int col, int row, int sheet, int border, int type) { SetA(col, row, sheet, "border" + border, type); }
+        public int GetRowHeight(int type, int row, int sheet) { return GetRowHeight(row, sheet); }
 
         // ---- control state ----
         public void EnableUndo(int enableUndo) { undo = enableUndo != 0; }
