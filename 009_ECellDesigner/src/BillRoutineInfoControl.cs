@@ -63,15 +63,13 @@ namespace ECellDesigner
         }
 
         /// <summary>
-        /// 名称不能为空、不能有非法字符、不能与其他表单（id以外）重名
+        /// 名称不能为空，不能与其他表单（id以外）重名
         /// </summary>
         public bool CheckBillName(Guid id)
         {
             string msg = string.Empty;
             if (BillName.Length == 0)
                 msg = "名称不能为空。";
-            else if (DBRestrictInput.Singleton.Illegal(BillName))
-                msg = DBRestrictInput.Singleton.IllegalMessage(BillName);
             else if (ServerHelper.Instance.BillServer.ExistFormName(BillName, id))
                 msg = "名称已经被使用，请重新输入。";
             _error.SetError(_name, msg);

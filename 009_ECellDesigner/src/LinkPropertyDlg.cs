@@ -39,13 +39,18 @@ namespace ECellDesigner
             Button ok = new Button();
             ok.Text = "确定";
             ok.SetBounds(256, 88, 75, 23);
-            ok.DialogResult = DialogResult.OK;
+            ok.Click += delegate
+            {
+                if (_left.SelectedItem == null || _right.SelectedItem == null)
+                    RadUIUtility.S_WarningMessageBox(this, "请选择连接的两个字段。");
+                else
+                    this.DialogResult = DialogResult.OK;
+            };
             Button cancel = new Button();
             cancel.Text = "取消";
             cancel.SetBounds(337, 88, 75, 23);
             cancel.DialogResult = DialogResult.Cancel;
             this.Controls.AddRange(new Control[] { _left, eq, _right, _type, ok, cancel });
-            this.AcceptButton = ok;
             this.CancelButton = cancel;
         }
 
