@@ -982,5 +982,72 @@ namespace ECellDesigner
         private void radImageButtonElement6_Click(object sender, EventArgs e) { dockViewCloseButton_Click(sender, e); }
         private void radImageButtonElement7_Click(object sender, EventArgs e) { radButtonElement105_Click(sender, e); }
         #endregion
+            #region 部门人员、岗位、组、设计器权限
+        /// <summary>
+        /// 当前的机构页；没有时打开（部门或组）
+        /// </summary>
+        private OrganizationView orgView(PELRILOR.SysManager.OrganizationType type)
+        {
+            OrganizationView v = view<OrganizationView>();
+            if (v != null)
+                return v;
+            v = new OrganizationView(type);
+            v.OrganizationViewActivate = dockView_Activate;
+            showTool(v, type == PELRILOR.SysManager.OrganizationType.Groups ? "组设置" : "部门人员设置");
+            return null;
+        }
+        private void org(Action<OrganizationView> a, PELRILOR.SysManager.OrganizationType type = PELRILOR.SysManager.OrganizationType.Departement)
+        {
+            OrganizationView v = orgView(type);
+            if (v == null)
+                return;
+            try { a(v); }
+            catch (Exception ee) { s_log.Error("机构设置", ee); RadUIUtility.S_ErrorMessageBox(this, ee.Message); }
+        }
+        private void deptNewButton_Click(object sender, EventArgs e) { org(v => v.NewOrg()); }
+        private void deptModifyButton_Click(object sender, EventArgs e) { org(v => v.ModifyOrg()); }
+        private void deptDelButton_Click(object sender, EventArgs e) { org(v => v.DelOrg()); }
+        private void personAddButton_Click(object sender, EventArgs e) { org(v => v.AddPerson()); }
+        private void personModifyButton_Click(object sender, EventArgs e) { org(v => v.ModifyPerson()); }
+        private void personDelButton_Click(object sender, EventArgs e) { org(v => v.DelPerson()); }
+        private void personChangeDeptButton_Click(object sender, EventArgs e) { org(v => v.ChangePersonDept()); }
+        private void personChangeStationButton_Click(object sender, EventArgs e) { org(v => v.ChangePersonPost()); }
+        private void stationAddButton_Click(object sender, EventArgs e) { org(v => v.AddPost()); }
+        private void stationModifyButton_Click(object sender, EventArgs e) { org(v => v.ModifyPost()); }
+        private void stationDelButton_Click(object sender, EventArgs e) { org(v => v.DelPost()); }
+        private void stationBrowseButton_Click(object sender, EventArgs e) { org(v => v.BrowsePost()); }
+        private void stationLevelButton_Click(object sender, EventArgs e)
+        {
+            using (Form f = new Form { Text = "级别维护", Width = 600, Height = 450, StartPosition = FormStartPosition.CenterParent })
+            {
+                StationLevelControl c = new StationLevelControl { Dock = DockStyle.Fill };
+                f.Controls.Add(c);
+                c.Load();
+                f.ShowDialog(this);
+            }
+        }
+        private void groupNewButton_Click(object sender, EventArgs e) { org(v => v.NewOrg(), PELRILOR.SysManager.OrganizationType.Groups); }
+        private void groupModifyButton_Click(object sender, EventArgs e) { org(v => v.ModifyOrg(), PELRILOR.SysManager.OrganizationType.Groups); }
+        private void groupDelButton_Click(object sender, EventArgs e) { org(v => v.DelOrg(), PELRILOR.SysManager.OrganizationType.Groups); }
+        private void groupMemberNewButton_Click(object sender, EventArgs e) { org(v => v.AddMember(), PELRILOR.SysManager.OrganizationType.Groups); }
+        private void groupMemberModifyButton_Click(object sender, EventArgs e) { org(v => v.ModifyPerson(), PELRILOR.SysManager.OrganizationType.Groups); }
+        private void groupMemberDelButton_Click(object sender, EventArgs e) { org(v => v.DelPerson(), PELRILOR.SysManager.OrganizationType.Groups); }
+        // 机构扩展属性：机构信息没有扩展属性的存储
+        private void organizationAddExtendButton_Click(object sender, EventArgs e) { notAvailable("增加扩展属性"); }
+        private void organizationDelExtendButton_Click(object sender, EventArgs e) { notAvailable("删除扩展属性"); }
+        // 设计器权限：管理员即有设计器权限的人员
+        private void radButtonElement134_Click(object sender, EventArgs e) { org(v => v.DesignerRights(v.SelectedPerson)); }
+        private void radButtonElement135_Click(object sender, EventArgs e) { org(v => v.DesignerRights(v.SelectedPerson)); }
+        private void radButtonElement136_Click(object sender, EventArgs e)
+        {
+            org(v =>
+            {
+                PersonInfo p = v.SelectedPerson;
+                if (p != null && MessageBox.Show(this, "确定取消“" + p.RealName + "”的设计器权限吗？", "E-Cell设计器", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    foreach (PELRILOR.SysManager.RightCategory c in Enum.GetValues(typeof(PELRILOR.SysManager.RightCategory)))
+                        ServerHelper.Instance.SystemServer.SaveManagerRights(p, new List<RightInfo>(), c, true);
+            });
+        }
+        #endregion
     }
 }

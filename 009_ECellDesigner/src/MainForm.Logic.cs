@@ -247,6 +247,8 @@ namespace ECellDesigner
                 return new[] { tabDIMgr };
             if (view is DataInterfaceSettingView)
                 return new[] { tabItemDataTables };
+            if (view is OrganizationView)
+                return new[] { deptAndPersonnelSettingTabItem, groupSettingTabItem, designerPurviewTabItem };
             return new TabItem[0];
         }
 
