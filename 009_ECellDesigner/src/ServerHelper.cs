@@ -161,17 +161,18 @@ namespace ECellDesigner {
                 e.dataInfo = dataInfo;
                 e.myId = dataInfo.Id;
                 switch ((FormBaseType)dataInfo.FormType) {
-                    case PELRILOR.Model.FormBaseType.基础数据:
-                    case PELRILOR.Model.FormBaseType.代码表:
+                    case PELRILOR.Model.FormBaseType.BaseData:
+                    case PELRILOR.Model.FormBaseType.TreeBaseData:
+                    case PELRILOR.Model.FormBaseType.SubjectBaseData:
                         e.strTitle = dataInfo.FormName;
                         MainForm.Instance.OpenBaseDataView(e);
                         break;
-                    case PELRILOR.Model.FormBaseType.单证:
+                    case PELRILOR.Model.FormBaseType.Bill:
                         e.strTitle = dataInfo.FormName;
                         MainForm.Instance.OpenBillOfDocumentView(e);
                         break;
-                    case PELRILOR.Model.FormBaseType.主表:
-                    case PELRILOR.Model.FormBaseType.子表:
+                    case PELRILOR.Model.FormBaseType.GeneralReport:
+                    case PELRILOR.Model.FormBaseType.ComplexReport:
                         e.strTitle = dataInfo.FormName;
                         MainForm.Instance.OpenReportingView(e);
                         break;
@@ -311,7 +312,7 @@ namespace ECellDesigner {
             PELRILOR.Common.IEntryList<PersonInfo> pl = o.PersonCollection;
             // Replaces the whole staff list of the post with the given people before pushing it to
             // the server.
-            pl.ReplaceWith(iList);
+            pl.ReplaceWith(iList, false);
             pl.Update();
         }
 
@@ -325,7 +326,7 @@ namespace ECellDesigner {
             } else {
                 PELRILOR.Common.IComponent<PostInfo> p = ECellSystem.PostMap.FindByDataId(newPostInfo.Parentid);
                 if (p != null) {
-                    p.Add(newPostInfo);
+                    p.Add(newPostInfo, true);
                 } else {
                     throw new Exception("没有找到上级岗位");
                 }
@@ -397,8 +398,8 @@ namespace ECellDesigner {
                 switch (dbr.Type) {
                     case DBExchangeRightInfo.DBType.没设置权限:
                         // Dictionary.Add throws when two items share the same ROI key.
-                        SwitchRightState.Add(dbr.ROI, RightState.禁用);
-                        s_log.DebugFormat("RightSwitch key: {0}, value: {1}", dbr.ROI, RightState.禁用.ToString());
+                        SwitchRightState.Add(dbr.ROI, RightState.Close);
+                        s_log.DebugFormat("RightSwitch key: {0}, value: {1}", dbr.ROI, RightState.Close.ToString());
                         break;
                     case DBExchangeRightInfo.DBType.设置简单权限:
                         s_log.DebugFormat("AsssignRightInfo rightcode: {0}", dbr.ARI.RightCode);
@@ -422,7 +423,7 @@ namespace ECellDesigner {
                 PELRILOR.Common.SerializerUtil.ObjectSerializerTobyte(rtr)
             );
             right.SaveRightDesignView(rdvi);
-            right.switchDataRight(fli.Id, SwitchDataRight, RightState.禁用);
+            right.switchDataRight(fli.Id, SwitchDataRight, RightState.Close);
             right.AssignRight(fli.Id, ariset);
             right.RightSwitch(SwitchRightState);
             right.Save(fromId, adriset);

@@ -677,13 +677,13 @@ namespace ECellDesigner.Workflow
                     case CellRight.RightType.Edit:
                         rlstbxEdit.Items.Add(new userControl.RadListBoxItem(getCellByVar(cellRight.Key)));
                         break;
-                    case CellRight.RightType.Readonly:
+                    case CellRight.RightType.ReadOnely:
                         rlstbxReadonely.Items.Add(new userControl.RadListBoxItem(getCellByVar(cellRight.Key)));
                         break;
-                    case CellRight.RightType.UnVisble:
+                    case CellRight.RightType.Hide:
                         rlstbxUnVisable.Items.Add(new userControl.RadListBoxItem(getCellByVar(cellRight.Key)));
                         break;
-                    case CellRight.RightType.Visable:
+                    case CellRight.RightType.Visiable:
                         rlstbxVisable.Items.Add(new userControl.RadListBoxItem(getCellByVar(cellRight.Key)));
                         break;
                 }
@@ -698,7 +698,7 @@ namespace ECellDesigner.Workflow
         /// </summary>
         private void getRight()
         {
-            IList<CellRight> vlaue = new List<CellRight>();
+            List<CellRight> vlaue = new List<CellRight>();
             int iCol = 0;
             int iRow = 0;
             bool bAbsCol = false;
@@ -718,7 +718,7 @@ namespace ECellDesigner.Workflow
             {
                 if (PickerHelp.S_Instance.RefStrToColRow(item.Text, out iCol, out iRow, out bAbsCol, out bAbsRow))
                 {
-                    vlaue.Add(new CellRight(setCellVar(iCol, iRow), CellRight.RightType.Visable));
+                    vlaue.Add(new CellRight(setCellVar(iCol, iRow), CellRight.RightType.Visiable));
                 }
             }
 
@@ -726,7 +726,7 @@ namespace ECellDesigner.Workflow
             {
                 if (PickerHelp.S_Instance.RefStrToColRow(item.Text, out iCol, out iRow, out bAbsCol, out bAbsRow))
                 {
-                    vlaue.Add(new CellRight(setCellVar(iCol, iRow), CellRight.RightType.Readonly));
+                    vlaue.Add(new CellRight(setCellVar(iCol, iRow), CellRight.RightType.ReadOnely));
                 }
             }
 
@@ -734,7 +734,7 @@ namespace ECellDesigner.Workflow
             {
                 if (PickerHelp.S_Instance.RefStrToColRow(item.Text, out iCol, out iRow, out bAbsCol, out bAbsRow))
                 {
-                    vlaue.Add(new CellRight(setCellVar(iCol, iRow), CellRight.RightType.UnVisble));
+                    vlaue.Add(new CellRight(setCellVar(iCol, iRow), CellRight.RightType.Hide));
                 }
             }
             _config.OperateRight = vlaue;

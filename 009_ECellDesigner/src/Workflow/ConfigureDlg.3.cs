@@ -222,12 +222,12 @@ namespace ECellDesigner.Workflow
         }
         private void getMessageType()
         {
-            // The value starts from Client and the flags are added to it, so client notices are
+            // The value starts from Infomation (the client notice) and the flags are added to it, so client notices are
             // always part of the result.
-            _config.Messager = MessageType.Client;
+            _config.Messager = MessageType.Infomation;
             if (this.rchbSMS.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
             {
-                _config.Messager |= MessageType.Sms;
+                _config.Messager |= MessageType.SMS;
             }
             if (this.rchbEmail.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
             {
