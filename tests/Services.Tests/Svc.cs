@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.ServiceModel;
+using System.Xml;
+using System.Xml.Linq;
+using NHibernate.Cfg;
+using NHibernate.Cfg.ConfigurationSchema;
+using PELRILOR.Factory;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Services.Tests
+{
+    /// <summary>
+    /// The services on real endpoints: each test hosts a service object in this process (ServiceHost, basicHttp, a free
+    /// port on 127.0.0.1) and calls it through a client proxy. The started database (scripts/db-start.sh) and the
+    /// program's settings (app.config, handed to ConfigurationManager: the runner has no application domain of its own).
+    /// </summary>
+    static class Svc
+    {
+        class CfgFile : ConfigurationProvider
+        {
+            public override IHibernateConfiguration GetConfiguration()
+            {
+                using (XmlReader r = XmlReader.Create(Path.Combine(Path.GetDirectoryName(typeof(Svc).Assembly.Location), "hibernate.cfg.xml")))
+                    return new HibernateConfiguration(r);
+            }
+            public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
+            public override string GetLoggerFactoryClassName() { return null; }
+        }
+
+        static Svc()
+        {
+            // Sign-out (forms authentication) puts ASP.NET's configuration in place of the program's: that first, so the settings below stay.
+            System.Web.Configuration.WebConfigurationManager.GetSection("system.web/authentication");
+            string file = typeof(Svc).Assembly.Location + ".config";
+            XElement config = XElement.Load(file);
+            string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
+            ConnectionStringSettingsCollection cs = ConfigurationManager.ConnectionStrings;
+            (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
+                ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
+            foreach (XElement add in config.Element("connectionStrings").Elements("add"))
+                if (cs[(string)add.Attribute("name")] == null)
+                    cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            NameValueCollection app = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, false);
+            foreach (XElement add in config.Element("appSettings").Elements("add"))
+                app[(string)add.Attribute("key")] = (string)add.Attribute("value");
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(file));
+            ConfigurationProvider.Current = new CfgFile();
+        }
+
+        /// <summary>Settings in place before a test builds its service objects.</summary>
+        public static void Start() { }
+
+        public static readonly BasicHttpBinding Binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+
+        /// <summary>Hosts the service object on a free port of 127.0.0.1 (the host stays open for the run).</summary>
+        public static EndpointAddress Host<TContract>(object service)
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/" + service.GetType().Name + ".svc";
+            l.Stop();
+            ServiceHost host = new ServiceHost(service, new Uri(uri));
+            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+            MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(TContract), Binding, ""));
+            host.Open();
+            return new EndpointAddress(uri);
+        }
+
+        /// <summary>A channel of the service's own contract to the hosted service object.</summary>
+        public static TContract Client<TContract>(object service)
+        {
+            ChannelFactory<TContract> f = new ChannelFactory<TContract>(Binding, Host<TContract>(service));
+            MelveTor.KnownTypesBehavior.Apply(f.Endpoint);
+            return f.CreateChannel();
+        }
+
+        /// <summary>The administrator of a new system (db/10_sys.sql).</summary>
+        public static readonly Guid AdminId = new Guid("3e1d5c7a-9b2f-4d6e-8a1c-0f9e8d7c6b50");
+
+        /// <summary>
+        /// The state SystemPlatService keeps after a successful sign-in (its system signed in as the person, the login
+        /// record of the designer's sign-in as admin), set up without passing the licence check.
+        /// </summary>
+        public static MelveTor.SystemPlatService SignedIn()
+        {
+            MelveTor.SystemPlatService service = new MelveTor.SystemPlatService();
+            SystemPlat sys = (SystemPlat)SystemFactory.Instance.CreatSystem(AdminId);
+            typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
+                new LoginInfo { ClientType = ClientType.WindowForm, LogId = "admin", LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
+            typeof(MelveTor.SystemPlatService).GetField("_system", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(service, sys);
+            return service;
+        }
+    }
+}
