@@ -113,7 +113,7 @@ namespace ECellDesigner
                         // The code is the package id's default string form with the right's suffix
                         // appended; bpkid must be set before granting, or the right is coded from
                         // an empty Guid and never re-coded later.
-                        _design.Code = bpkid.ToString() + SysEc.Rights.BpkDesign;
+                        _design.Code = bpkid.ToString() + SysEc.Rights.PackageDesign;
                     }
                     else
                         _design = null;
@@ -144,7 +144,7 @@ namespace ECellDesigner
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
-                        _export.Code = bpkid.ToString() + SysEc.Rights.BpkExport;
+                        _export.Code = bpkid.ToString() + SysEc.Rights.PackageExport;
                     }
                     else
                         _export = null;
@@ -173,7 +173,7 @@ namespace ECellDesigner
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
-                        _import.Code = bpkid.ToString() + SysEc.Rights.BpkImport;
+                        _import.Code = bpkid.ToString() + SysEc.Rights.PackageImport;
                     }
                     else
                         _import = null;
@@ -202,7 +202,7 @@ namespace ECellDesigner
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
-                        _del.Code = bpkid.ToString() + SysEc.Rights.BpkDelete;
+                        _del.Code = bpkid.ToString() + SysEc.Rights.PackageDelete;
                     }
                     else
                         _del = null;
@@ -231,7 +231,7 @@ namespace ECellDesigner
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
-                        _backup.Code = bpkid.ToString() + SysEc.Rights.BpkBackup;
+                        _backup.Code = bpkid.ToString() + SysEc.Rights.PackageBackup;
                     }
                     else
                         _backup = null;
@@ -260,7 +260,7 @@ namespace ECellDesigner
                         {
                             State = SysEc.RightState.Open.ToString(),
                         };
-                        _recover.Code = bpkid.ToString() + SysEc.Rights.BpkRecover;
+                        _recover.Code = bpkid.ToString() + SysEc.Rights.PackageRestore;
                     }
                     else
                         _recover = null;

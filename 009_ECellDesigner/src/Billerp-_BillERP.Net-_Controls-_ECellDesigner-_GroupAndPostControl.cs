@@ -54,7 +54,7 @@ namespace ECellDesigner
         {
             this.radListBox1.Items.Clear();
 
-            IComponent<OrganizationInfo> theMap = new OrganizationProxy(ServerHelper.Instance, OrganizationType.GroupOrg).getMap();
+            IComponent<OrganizationInfo> theMap = new OrganizationProxy(ServerHelper.Instance, OrganizationType.Groups).getMap();
             IList<OrganizationInfo> OrganizationList = theMap.ChildToList();
             foreach (OrganizationInfo item in OrganizationList)
             {
@@ -96,7 +96,7 @@ namespace ECellDesigner
                 }
             }
 
-            OrganizationProxy op = new OrganizationProxy(ServerHelper.Instance, OrganizationType.GroupOrg, groupinfo.Id);
+            OrganizationProxy op = new OrganizationProxy(ServerHelper.Instance, OrganizationType.Groups, groupinfo.Id);
             IList<PostInfo> PostList = op.PostCollection;
             foreach (PostInfo item in PostList)
             {

@@ -36,7 +36,7 @@ namespace ECellDesigner
         public void Load()
         {
             radTreeView1.Nodes.Clear();
-            PELRILOR.Common.IComponent<PELRILOR.SysManager.Model.OrganizationInfo> data = new DrameTix.OrganizationProxy(ServerHelper.Instance, PELRILOR.SysManager.OrganizationType.Dept).getMap();
+            PELRILOR.Common.IComponent<PELRILOR.SysManager.Model.OrganizationInfo> data = new DrameTix.OrganizationProxy(ServerHelper.Instance, PELRILOR.SysManager.OrganizationType.Departement).getMap();
 
             // Top-level entries are added without filtering; initTree skips GroupInfo entries only
             // below this level. The last top-level node ends up selected.

@@ -90,7 +90,7 @@ namespace ECellDesigner
         {
             radTreeView1.Nodes.Clear();
 
-            IComponent<OrganizationInfo> treedata = new OrganizationProxy(ServerHelper.Instance, OrganizationType.Departmentinfo).getMap();
+            IComponent<OrganizationInfo> treedata = new OrganizationProxy(ServerHelper.Instance, OrganizationType.Departement).getMap();
             foreach (IComponent<OrganizationInfo> child in treedata.Child)
             {
                 RadTreeNode tn = createNode(child);
@@ -154,7 +154,7 @@ namespace ECellDesigner
                 bReadOnly = deptId != _dass.DeptList[0];
             }
 
-            OrganizationProxy o = new OrganizationProxy(ServerHelper.Instance, OrganizationType.Departmentinfo, deptId);
+            OrganizationProxy o = new OrganizationProxy(ServerHelper.Instance, OrganizationType.Departement, deptId);
             IList<PostInfo> stationlist = o.PostCollection;
             foreach (PostInfo item in stationlist)
             {

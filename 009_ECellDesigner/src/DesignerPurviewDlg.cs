@@ -30,7 +30,7 @@ namespace ECellDesigner
             radListBox1.ItemCheckedEvent += new ListBoxDragDropEventHandler(radListBox1_ItemCheckedEvent);
 
             var bllr = new RightProxy(ServerHelper.Instance);
-            IList<RightInfo> comprights = bllr.getManagerRights(pi, RightCategory.ReportDesignerMenu);
+            IList<RightInfo> comprights = bllr.getManagerRights(pi, RightCategory.Desiging);
             bool bpdef = false;
             foreach (RightInfo ri in comprights)
             {
@@ -71,19 +71,19 @@ namespace ECellDesigner
 
             // Departments and groups both land in _dals, which is why _existInTree and _existGroup
             // search the same list.
-            comprights = bllr.getManagerRights(pi, RightCategory.OrgManage);
+            comprights = bllr.getManagerRights(pi, RightCategory.Organziation);
             foreach (RightInfo ri in comprights)
             {
                 // When all organisations are granted, the toggle handler ticks the tree and list
                 // instead. The early return skips updateUI and leaves _dals empty.
-                if (Rights.OrgManage.ToString() == ri.Code)
+                if (Rights.OrganziationSetting.ToString() == ri.Code)
                 {
                     //部门id全部
                     this.radCheckBox2.ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
                     return;
                 }
 
-                if (Rights.OrgManage.ToString() == GetRights(ri.Code))
+                if (Rights.OrganziationSetting.ToString() == GetRights(ri.Code))
                 {
                     _dals.Add(GetGuid(ri.Code));
                 }
@@ -117,7 +117,7 @@ namespace ECellDesigner
         {
             // The save is made for these four categories together, even though only package and
             // organisation codes are collected.
-            var cat = RightCategory.ReportDesignerMenu | RightCategory.Comprehensive | RightCategory.OrgManage | RightCategory.ReportService;
+            var cat = RightCategory.Desiging | RightCategory.System | RightCategory.Organziation | RightCategory.Report;
             var bll = new RightProxy(ServerHelper.Instance);
             List<RightInfo> rils = new List<RightInfo>();
 
@@ -182,7 +182,7 @@ namespace ECellDesigner
             if (OrgSelAll)
             {
                 RightInfo ri = new RightInfo();
-                ri.Code = Rights.OrgManage.ToString();
+                ri.Code = Rights.OrganziationSetting.ToString();
                 ll.Add(ri);
                 return;
             }
@@ -192,7 +192,7 @@ namespace ECellDesigner
                 RightInfo ri = new RightInfo();
                 // Writes the GUID followed by the right name, the same layout GetGuid and
                 // GetRights read back.
-                ri.Code = id.ToString() + Rights.OrgManage.ToString();
+                ri.Code = id.ToString() + Rights.OrganziationSetting.ToString();
                 ll.Add(ri);
             }
         }
@@ -307,7 +307,7 @@ namespace ECellDesigner
                 return;
             }
 
-            if (right == Rights.PackageRecover.ToString())
+            if (right == Rights.PackageRestore.ToString())
             {
                 _bpks[id].Recover = true;
                 return;
@@ -365,7 +365,7 @@ namespace ECellDesigner
         {
             this.radTreeView1.Nodes.Clear();
 
-            var bll = new OrganizationProxy(ServerHelper.Instance, OrganizationType.Organization);
+            var bll = new OrganizationProxy(ServerHelper.Instance, OrganizationType.Company);
             IComponent<OrganizationInfo> ilists = bll.getMap();
 
             // Each root is selected in turn, so the last root ends up selected.

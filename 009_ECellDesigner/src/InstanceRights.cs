@@ -68,7 +68,7 @@ namespace ECellDesigner
                     AsssignRightInfo assr = new AsssignRightInfo();
                     assr.Flag = true;
                     assr.Id = deptid;
-                    assr.Type = DataRestrictType.ControlDeptId;
+                    assr.Type = DataRestrictType.Organization;
                     assr.WithChild = true;
                     assr.RightCode = fli.Id.ToString();
                     // RightSet decides what is added to drlist from this template record, so the
@@ -85,7 +85,7 @@ namespace ECellDesigner
                         AsssignRightInfo assr = new AsssignRightInfo();
                         assr.Flag = true;
                         assr.Id = deptid;
-                        assr.Type = DataRestrictType.ControlDeptId;
+                        assr.Type = DataRestrictType.Organization;
                         assr.WithChild = true;
                         assr.RightCode = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -97,7 +97,7 @@ namespace ECellDesigner
                         // RightCode.
                         DataRestrictInfo dri = new DataRestrictInfo() { FormId = fli.Id, Flags = true };
                         dri.Ownerid = deptid;
-                        dri.OwnerType = DataRestrictType.ControlDeptId.ToString();
+                        dri.OwnerType = DataRestrictType.Organization.ToString();
                         dri.WithChild = true;
                         dri.Code = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(dri));
@@ -113,7 +113,7 @@ namespace ECellDesigner
                     AsssignRightInfo assr = new AsssignRightInfo();
                     assr.Flag = true;
                     assr.Id = levelid;
-                    assr.Type = DataRestrictType.ControlLevelId;
+                    assr.Type = DataRestrictType.Level;
                     assr.WithChild = true;
                     assr.RightCode = fli.Id.ToString();
                     RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -125,7 +125,7 @@ namespace ECellDesigner
                         AsssignRightInfo assr = new AsssignRightInfo();
                         assr.Flag = true;
                         assr.Id = levelid;
-                        assr.Type = DataRestrictType.ControlLevelId;
+                        assr.Type = DataRestrictType.Level;
                         assr.WithChild = true;
                         assr.RightCode = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -134,7 +134,7 @@ namespace ECellDesigner
                     {
                         DataRestrictInfo dri = new DataRestrictInfo() { FormId = fli.Id, Flags = true };
                         dri.Ownerid = levelid;
-                        dri.OwnerType = DataRestrictType.ControlLevelId.ToString();
+                        dri.OwnerType = DataRestrictType.Level.ToString();
                         dri.WithChild = true;
                         dri.Code = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(dri));
@@ -208,7 +208,7 @@ namespace ECellDesigner
                 // Level assignments leave WithChild unset, while department assignments set it to
                 // true; only departments reach their child units.
                 assr.Id = gLevel;
-                assr.Type = DataRestrictType.ControlLevelId;
+                assr.Type = DataRestrictType.Level;
                 // The right code is the form id with the right appended, so each action gets its
                 // own code. For a form id G and the right chosen for view, the code is G's string
                 // followed by that right's text.
@@ -223,7 +223,7 @@ namespace ECellDesigner
             {
                 AsssignRightInfo assr = new AsssignRightInfo();
                 assr.Id = gDept;
-                assr.Type = DataRestrictType.ControlDeptId;
+                assr.Type = DataRestrictType.Organization;
                 assr.WithChild = true;
                 assr.RightCode = fli.Id.ToString() + right;
                 assr.Flag = true;
@@ -243,7 +243,7 @@ namespace ECellDesigner
                 DBExchangeRightInfo der = RightSet.CloneDataRestrictInfo(dersrc);
                 DataRestrictInfo dr = der.DRI;
                 dr.Controlid = gd;
-                dr.ControlType = DataRestrictType.ControlDeptId.ToString();
+                dr.ControlType = DataRestrictType.Organization.ToString();
                 drlist.Add(der);
             }
             foreach (Guid gl in _levels)
@@ -251,7 +251,7 @@ namespace ECellDesigner
                 DBExchangeRightInfo der = RightSet.CloneDataRestrictInfo(dersrc);
                 DataRestrictInfo dr = der.DRI;
                 dr.Controlid = gl;
-                dr.ControlType = DataRestrictType.ControlLevelId.ToString();
+                dr.ControlType = DataRestrictType.Level.ToString();
                 drlist.Add(der);
             }
         }
@@ -305,7 +305,7 @@ namespace ECellDesigner
                     AsssignRightInfo assr = new AsssignRightInfo();
                     assr.Flag = true;
                     assr.Id = deptid;
-                    assr.Type = DataRestrictType.ControlDeptId;
+                    assr.Type = DataRestrictType.Organization;
                     assr.WithChild = true;
                     assr.RightCode = fli.Id.ToString();
                     RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -317,7 +317,7 @@ namespace ECellDesigner
                         AsssignRightInfo assr = new AsssignRightInfo();
                         assr.Flag = true;
                         assr.Id = deptid;
-                        assr.Type = DataRestrictType.ControlDeptId;
+                        assr.Type = DataRestrictType.Organization;
                         assr.WithChild = true;
                         assr.RightCode = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -326,7 +326,7 @@ namespace ECellDesigner
                     {
                         DataRestrictInfo dri = new DataRestrictInfo() { FormId = fli.Id, Flags = true };
                         dri.Ownerid = deptid;
-                        dri.OwnerType = DataRestrictType.ControlDeptId.ToString();
+                        dri.OwnerType = DataRestrictType.Organization.ToString();
                         dri.WithChild = true;
                         dri.Code = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(dri));
@@ -342,7 +342,7 @@ namespace ECellDesigner
                     assr.Id = stationid;
                     // Stations are stored as positions, so they share the type used by
                     // GroupAndPostSet posts.
-                    assr.Type = DataRestrictType.ControlPositionId;
+                    assr.Type = DataRestrictType.Post;
                     assr.WithChild = true;
                     assr.RightCode = fli.Id.ToString();
                     RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -354,7 +354,7 @@ namespace ECellDesigner
                         AsssignRightInfo assr = new AsssignRightInfo();
                         assr.Flag = true;
                         assr.Id = stationid;
-                        assr.Type = DataRestrictType.ControlPositionId;
+                        assr.Type = DataRestrictType.Post;
                         assr.WithChild = true;
                         assr.RightCode = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -363,7 +363,7 @@ namespace ECellDesigner
                     {
                         DataRestrictInfo dri = new DataRestrictInfo() { FormId = fli.Id, Flags = true };
                         dri.Ownerid = stationid;
-                        dri.OwnerType = DataRestrictType.ControlPositionId.ToString();
+                        dri.OwnerType = DataRestrictType.Post.ToString();
                         dri.WithChild = true;
                         dri.Code = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(dri));
@@ -383,7 +383,7 @@ namespace ECellDesigner
                 DBExchangeRightInfo der = RightSet.CloneDataRestrictInfo(dersrc);
                 DataRestrictInfo dr = der.DRI;
                 dr.Controlid = gd;
-                dr.ControlType = DataRestrictType.ControlDeptId.ToString();
+                dr.ControlType = DataRestrictType.Organization.ToString();
                 drlist.Add(der);
             }
             foreach (Guid gs in StationList)
@@ -391,7 +391,7 @@ namespace ECellDesigner
                 DBExchangeRightInfo der = RightSet.CloneDataRestrictInfo(dersrc);
                 DataRestrictInfo dr = der.DRI;
                 dr.Controlid = gs;
-                dr.ControlType = DataRestrictType.ControlPositionId.ToString();
+                dr.ControlType = DataRestrictType.Post.ToString();
                 drlist.Add(der);
             }
         }
@@ -455,7 +455,7 @@ namespace ECellDesigner
                 assr.Id = gStation;
                 // Station assignments leave WithChild unset, the same as levels; only departments
                 // are marked to include child units.
-                assr.Type = DataRestrictType.ControlPositionId;
+                assr.Type = DataRestrictType.Post;
                 assr.RightCode = fli.Id.ToString() + right;
                 assr.Flag = true;
                 drlist.Add(new DBExchangeRightInfo(assr));
@@ -467,7 +467,7 @@ namespace ECellDesigner
             {
                 AsssignRightInfo assr = new AsssignRightInfo();
                 assr.Id = gDept;
-                assr.Type = DataRestrictType.ControlDeptId;
+                assr.Type = DataRestrictType.Organization;
                 assr.WithChild = true;
                 assr.RightCode = fli.Id.ToString() + right;
                 assr.Flag = true;
@@ -512,7 +512,7 @@ namespace ECellDesigner
                     assr.Id = groupid;
                     // The group id goes in with the department type and WithChild set, so the
                     // group is handled like a department with child units.
-                    assr.Type = DataRestrictType.ControlDeptId;
+                    assr.Type = DataRestrictType.Organization;
                     assr.WithChild = true;
                     assr.RightCode = fli.Id.ToString();
                     RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -524,7 +524,7 @@ namespace ECellDesigner
                         AsssignRightInfo assr = new AsssignRightInfo();
                         assr.Flag = true;
                         assr.Id = groupid;
-                        assr.Type = DataRestrictType.ControlDeptId;
+                        assr.Type = DataRestrictType.Organization;
                         assr.WithChild = true;
                         assr.RightCode = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -533,7 +533,7 @@ namespace ECellDesigner
                     {
                         DataRestrictInfo dri = new DataRestrictInfo() { FormId = fli.Id, Flags = true };
                         dri.Ownerid = groupid;
-                        dri.OwnerType = DataRestrictType.ControlDeptId.ToString();
+                        dri.OwnerType = DataRestrictType.Organization.ToString();
                         dri.WithChild = true;
                         dri.Code = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(dri));
@@ -549,7 +549,7 @@ namespace ECellDesigner
                     assr.Id = postid;
                     // Posts use the position control type, the same as stations in
                     // DeptAndStationSet.
-                    assr.Type = DataRestrictType.ControlPositionId;
+                    assr.Type = DataRestrictType.Post;
                     assr.WithChild = true;
                     assr.RightCode = fli.Id.ToString();
                     RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -561,7 +561,7 @@ namespace ECellDesigner
                         AsssignRightInfo assr = new AsssignRightInfo();
                         assr.Flag = true;
                         assr.Id = postid;
-                        assr.Type = DataRestrictType.ControlPositionId;
+                        assr.Type = DataRestrictType.Post;
                         assr.WithChild = true;
                         assr.RightCode = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(assr));
@@ -570,7 +570,7 @@ namespace ECellDesigner
                     {
                         DataRestrictInfo dri = new DataRestrictInfo() { FormId = fli.Id, Flags = true };
                         dri.Ownerid = postid;
-                        dri.OwnerType = DataRestrictType.ControlPositionId.ToString();
+                        dri.OwnerType = DataRestrictType.Post.ToString();
                         dri.WithChild = true;
                         dri.Code = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(dri));
@@ -588,7 +588,7 @@ namespace ECellDesigner
                 dr.Controlid = gd;
                 // Group controls are written with the department control type, the same as the
                 // groups in ToDataRestrictInfo.
-                dr.ControlType = DataRestrictType.ControlDeptId.ToString();
+                dr.ControlType = DataRestrictType.Organization.ToString();
                 drlist.Add(der);
             }
             foreach (Guid gs in PostList)
@@ -596,7 +596,7 @@ namespace ECellDesigner
                 DBExchangeRightInfo der = RightSet.CloneDataRestrictInfo(dersrc);
                 DataRestrictInfo dr = der.DRI;
                 dr.Controlid = gs;
-                dr.ControlType = DataRestrictType.ControlPositionId.ToString();
+                dr.ControlType = DataRestrictType.Post.ToString();
                 drlist.Add(der);
             }
         }
@@ -658,7 +658,7 @@ namespace ECellDesigner
             {
                 AsssignRightInfo assr = new AsssignRightInfo();
                 assr.Id = gPost;
-                assr.Type = DataRestrictType.ControlPositionId;
+                assr.Type = DataRestrictType.Post;
                 assr.RightCode = fli.Id.ToString() + right;
                 assr.Flag = true;
                 drlist.Add(new DBExchangeRightInfo(assr));
@@ -672,7 +672,7 @@ namespace ECellDesigner
                 assr.Id = gGroup;
                 // Group assignments carry WithChild like department assignments, while posts leave
                 // it unset.
-                assr.Type = DataRestrictType.ControlDeptId;
+                assr.Type = DataRestrictType.Organization;
                 assr.WithChild = true;
                 assr.RightCode = fli.Id.ToString() + right;
                 assr.Flag = true;

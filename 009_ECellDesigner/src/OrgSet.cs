@@ -105,7 +105,7 @@ namespace ECellDesigner
         public virtual IList<DBExchangeRightInfo> ToBasicDataRestrictInfo(FunctionEnum fe, PELRILOR.Model.FormListInfo fli)
         { 
             // Adds one right per requested function in a fixed order. A function with no mapping
-            // for this form type still adds an entry built from 未定义.
+            // for this form type still adds an entry built from the undefined right (0).
             List<DBExchangeRightInfo> lstRi = new List<DBExchangeRightInfo>();
 	        if (this.isInclude(FunctionEnum.新增, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.新增));
             if (this.isInclude(FunctionEnum.查看, fe)) createright(lstRi, fli, getRight(fli, FunctionEnum.查看));
@@ -138,45 +138,45 @@ namespace ECellDesigner
         /// <summary>
         /// Maps by form type: 11 is base data, 1/2/3 are bills, 21/22 are reports. Bills have no
         /// void or cancel-void rights, and reports have no import, void or cancel-void. Those
-        /// cases, and any other type, fall through to 未定义.
+        /// cases, and any other type, fall through to the undefined right (0).
         /// </summary>
         protected PELRILOR.SysManager.Rights getRight(PELRILOR.Model.FormListInfo fli, FunctionEnum functionEnum)
         {
             if (fli.FormType == 11)//基础资料
             {
 
-                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Add;
-                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Select;
-                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Export;
-                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Print;
-                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Del;
-                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Update;
-                if (functionEnum == FunctionEnum.作废) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Void;
-                if (functionEnum == FunctionEnum.取消作废) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_CancelledOut;
-                if (functionEnum == FunctionEnum.导入) return PELRILOR.SysManager.Rights.EnterOpt_BaseFile_Import;
+                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.ArchivesAdd;
+                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.ArchivesView;
+                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.ArchivesExport;
+                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.ArchivesPrint;
+                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.ArchivesDelete;
+                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.ArchivesEdit;
+                if (functionEnum == FunctionEnum.作废) return PELRILOR.SysManager.Rights.FormUnusable;
+                if (functionEnum == FunctionEnum.取消作废) return PELRILOR.SysManager.Rights.FormReusable;
+                if (functionEnum == FunctionEnum.导入) return PELRILOR.SysManager.Rights.ArchivesImport;
             }
 
             if (fli.FormType == 1 || fli.FormType == 2 || fli.FormType == 3)//立即制单、事后制单、导入单
             {
-                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_AddLine;
-                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_View;
-                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_Export;
-                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_Print;
-                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_Del;
-                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_Edit;
-                if (functionEnum == FunctionEnum.导入) return PELRILOR.SysManager.Rights.EnterOpe_BillFormTable_Import;
+                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.FormAdd;
+                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.FormView;
+                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.FormExport;
+                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.FormPrint;
+                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.FormDelete;
+                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.FormEdit;
+                if (functionEnum == FunctionEnum.导入) return PELRILOR.SysManager.Rights.FormImport;
             }
 
             if (fli.FormType == 21 || fli.FormType == 22)//报表
             {
-                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_Report_New;
-                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_Report_Open;
-                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.EnterOpe_Report_Export;
-                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.EnterOpe_Report_Print;
-                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.EnterOpe_Report_Del;
-                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.EnterOpe_Report_Save;
+                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.ReportAdd;
+                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.ReportView;
+                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.ReportExport;
+                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.ReportPrint;
+                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.ReportDelete;
+                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.ReportEdit;
             }
-            return PELRILOR.SysManager.Rights.未定义;
+            return default(PELRILOR.SysManager.Rights);
         }
 
         public virtual void ToRelationship(List<DBExchangeRightInfo> drlist, DBExchangeRightInfo der)

@@ -152,8 +152,8 @@ namespace ECellDesigner
         {
             // Edit items are stored under 个案新增权限 with true. Hidden items are stored under 个案查看权限
             // with false.
-            this.EditSet.ToDataRestrictInfo(derlist, der, Rights.个案新增权限, true);
-            this.HideSet.ToDataRestrictInfo(derlist, der, Rights.个案查看权限, false);
+            this.EditSet.ToDataRestrictInfo(derlist, der, Rights.FormAdd, true);
+            this.HideSet.ToDataRestrictInfo(derlist, der, Rights.FormView, false);
         }
         #endregion
 
@@ -246,7 +246,7 @@ namespace ECellDesigner
             if (this.FunctionTree.SelectAll)
             {
                 rl = new List<Rights>();
-                rl.Add(Rights.允许查看所有指定限制范围的数据);
+                rl.Add(Rights.FormQuery);
             }
             else
             {
@@ -263,11 +263,11 @@ namespace ECellDesigner
                 foreach (Rights r in rl)
                 {
                     // The umbrella right is expanded into export, print and view for the hide set.
-                    if (r == Rights.允许查看所有指定限制范围的数据)
+                    if (r == Rights.FormQuery)
                     {
-                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.个案导出权限, false);
-                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.个案打印权限, false);
-                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.个案查看权限, false);
+                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.FormExport, false);
+                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.FormPrint, false);
+                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.FormView, false);
                     }
                     else
                         this.HideSet.ToDataRestrictInfo(derlist, edri, r, false);
@@ -310,7 +310,7 @@ namespace ECellDesigner
             if (this.FunctionTree.SelectAll)
             {
                 rl = new List<Rights>();
-                rl.Add(Rights.允许修改和填报所有指定限制范围的数据);
+                rl.Add(Rights.FormAlledit);
             }
             else
             {
@@ -326,13 +326,13 @@ namespace ECellDesigner
                 {
                     // The umbrella right is expanded into import, modify, delete, cancel-void and
                     // void.
-                    if (r == Rights.允许修改和填报所有指定限制范围的数据)
+                    if (r == Rights.FormAlledit)
                     {
-                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.个案导入权限, false);
-                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.个案修改权限, false);
-                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.个案删除权限, false);
-                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.个案取消作废权限, false);
-                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.个案作废权限, false);
+                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.FormImport, false);
+                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.FormEdit, false);
+                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.FormDelete, false);
+                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.FormReusable, false);
+                        this.HideSet.ToDataRestrictInfo(derlist, edri, Rights.FormUnusable, false);
                     }
                     else
                         this.HideSet.ToDataRestrictInfo(derlist, edri, r, false);
@@ -426,29 +426,29 @@ namespace ECellDesigner
                     case FunctionEnum.全部:
                     break;
                     case FunctionEnum.查看:
-                    rl.Add(Rights.查看权限);
+                    rl.Add(Rights.ArchivesView);
                     break;
                     case FunctionEnum.打印:
-                    rl.Add(Rights.打印权限);
+                    rl.Add(Rights.ArchivesPrint);
                     break;
                     case FunctionEnum.导出:
-                    rl.Add(Rights.导出权限);
+                    rl.Add(Rights.ArchivesExport);
                     break;
                     case FunctionEnum.作废:
                     break;
                     case FunctionEnum.取消作废:
                     break;
                     case FunctionEnum.修改:
-                    rl.Add(Rights.修改功能点权限);
+                    rl.Add(Rights.ArchivesEdit);
                     break;
                     case FunctionEnum.删除:
-                    rl.Add(Rights.数据行删除权限);
+                    rl.Add(Rights.ArchivesDelete);
                     break;
                     case FunctionEnum.新增:
-                    rl.Add(Rights.新增权限);
+                    rl.Add(Rights.ArchivesAdd);
                     break;
                     case FunctionEnum.导入:
-                    rl.Add(Rights.数据导入权限);
+                    rl.Add(Rights.ArchivesImport);
                     break;
                     default:
                     break;
@@ -469,26 +469,26 @@ namespace ECellDesigner
                     case FunctionEnum.全部:
                     break;
                     case FunctionEnum.查看:
-                    rl.Add(Rights.报表查看权限);
+                    rl.Add(Rights.ReportView);
                     break;
                     case FunctionEnum.打印:
-                    rl.Add(Rights.报表打印权限);
+                    rl.Add(Rights.ReportPrint);
                     break;
                     case FunctionEnum.导出:
-                    rl.Add(Rights.报表导出权限);
+                    rl.Add(Rights.ReportExport);
                     break;
                     case FunctionEnum.作废:
                     break;
                     case FunctionEnum.取消作废:
                     break;
                     case FunctionEnum.修改:
-                    rl.Add(Rights.报表模板修改权限);
+                    rl.Add(Rights.ReportEdit);
                     break;
                     case FunctionEnum.删除:
-                    rl.Add(Rights.报表模板删除权限);
+                    rl.Add(Rights.ReportDelete);
                     break;
                     case FunctionEnum.新增:
-                    rl.Add(Rights.报表模板新增权限);
+                    rl.Add(Rights.ReportAdd);
                     break;
                     case FunctionEnum.导入:
                     break;
@@ -512,31 +512,31 @@ namespace ECellDesigner
                     case FunctionEnum.全部:
                     break;
                     case FunctionEnum.查看:
-                    rl.Add(Rights.个案查看权限);
+                    rl.Add(Rights.FormView);
                     break;
                     case FunctionEnum.打印:
-                    rl.Add(Rights.个案打印权限);
+                    rl.Add(Rights.FormPrint);
                     break;
                     case FunctionEnum.导出:
-                    rl.Add(Rights.个案导出权限);
+                    rl.Add(Rights.FormExport);
                     break;
                     case FunctionEnum.作废:
-                    rl.Add(Rights.个案作废权限);
+                    rl.Add(Rights.FormUnusable);
                     break;
                     case FunctionEnum.取消作废:
-                    rl.Add(Rights.个案取消作废权限);
+                    rl.Add(Rights.FormReusable);
                     break;
                     case FunctionEnum.修改:
-                    rl.Add(Rights.个案修改权限);
+                    rl.Add(Rights.FormEdit);
                     break;
                     case FunctionEnum.删除:
-                    rl.Add(Rights.个案删除权限);
+                    rl.Add(Rights.FormDelete);
                     break;
                     case FunctionEnum.新增:
-                    rl.Add(Rights.个案新增权限);
+                    rl.Add(Rights.FormAdd);
                     break;
                     case FunctionEnum.导入:
-                    rl.Add(Rights.个案导入权限);
+                    rl.Add(Rights.FormImport);
                     break;
                     default:
                     break;
@@ -611,24 +611,24 @@ namespace ECellDesigner
         #region 数据权限转换
         private RestrictType typeConvert()
         {
-            // Any value not listed falls back to Global.
+            // Any value not listed falls back to All.
             switch (Type)
             {
                 case RelationshipType.所有数据:
-                    return RestrictType.Global;
+                    return RestrictType.All;
                 case RelationshipType.查看本人填报数据: //我
                     return RestrictType.Self;
                 case RelationshipType.查看本组织所有人填报数据://同组成员
-                    return  RestrictType.Mine;
+                    return  RestrictType.Equal;
                 case RelationshipType.查看本组织直接上级填报数据://上级
-                    return RestrictType.Upstairs;
+                    return RestrictType.Superior;
                 case RelationshipType.查看本组织直接下级填报数据://下级
-                    return RestrictType.Down;
+                    return RestrictType.Junior;
                 case RelationshipType.查看本组织全部下级填报数据:
                     return RestrictType.All;
                 case RelationshipType.查看指定组织填报的数据:
-                    return RestrictType.Other;
-                default: return RestrictType.Global;
+                    return RestrictType.UserDefine;
+                default: return RestrictType.All;
             }
         }
         /// <summary>

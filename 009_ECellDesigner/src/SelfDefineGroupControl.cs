@@ -296,7 +296,7 @@ namespace ECellDesigner
         private void saveDept(Guid deptid, Guid vid)
         {
             var dMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                            UserDefineType.PostCell,
+                            UserDefineType.Self,
                             new DepartementInfo { Id = deptid },
                             new MenuInfo() { Id = Guid.NewGuid(), Name = "确保有个根" }); ;
 
@@ -312,13 +312,13 @@ namespace ECellDesigner
             // The owner is relinked with type Part. getVirtualGroupOrg relies on that type to put
             // this id back into DeptList.
             tree.RemoveOwner(deptid);
-            tree.AddMenuTree(deptid, DataRestrictType.Part, vid);
+            tree.AddMenuTree(deptid, DataRestrictType.Organization, vid);
         }
 
         private void saveStation(Guid stationid, Guid vid)
         {
             var dMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                             UserDefineType.PostCell,
+                             UserDefineType.Self,
                              new PostInfo { Id = stationid },
                              new MenuInfo() { Id = Guid.NewGuid(), Name = "确保有个根" });
 
@@ -334,13 +334,13 @@ namespace ECellDesigner
             MenuTree tree = new MenuTree(ServerHelper.Instance);
             tree.RemoveOwner(stationid);
             // Station is the type that getVirtualGroupOrg maps back to StationList.
-            tree.AddMenuTree(stationid, DataRestrictType.Station, vid);
+            tree.AddMenuTree(stationid, DataRestrictType.Post, vid);
         }
 
         private void saveLevel(Guid levelid, Guid vid)
         {
             var dMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                             UserDefineType.PostCell,
+                             UserDefineType.Self,
                              new LevelInfo { Id = levelid },
                              new MenuInfo() { Id = Guid.NewGuid(), Name = "确保有个根" });
 
@@ -399,7 +399,7 @@ namespace ECellDesigner
                     }
 
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.PostCell,
+                        UserDefineType.Self,
                         new DepartementInfo { Id = id });
                 }
                 else if (st1.StationList.Count > 0)
@@ -409,7 +409,7 @@ namespace ECellDesigner
                         id = st1.StationList[0];
                     }
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.PostCell,
+                        UserDefineType.Self,
                         new PostInfo { Id = id });
                 }
             }
@@ -422,7 +422,7 @@ namespace ECellDesigner
                         id = st2.LevelList[0];
                     }
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.PostCell,
+                        UserDefineType.Self,
                         new LevelInfo { Id = id });
                 }
             }
@@ -466,7 +466,7 @@ namespace ECellDesigner
                     }
 
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.PostCell,
+                        UserDefineType.Self,
                         new DepartementInfo { Id = id });
                 }
                 else if (st1.StationList.Count > 0)
@@ -476,7 +476,7 @@ namespace ECellDesigner
                         id = st1.StationList[0];
                     }
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.PostCell,
+                        UserDefineType.Self,
                         new PostInfo { Id = id });
                 }
             }
@@ -489,7 +489,7 @@ namespace ECellDesigner
                         id = st2.LevelList[0];
                     }
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.PostCell,
+                        UserDefineType.Self,
                         new LevelInfo { Id = id });
                 }
             }
@@ -596,14 +596,14 @@ namespace ECellDesigner
 
                 switch (type)
                 {
-                    case DataRestrictType.Station:
+                    case DataRestrictType.Post:
                         if (ret == null)
                         {
                             ret = new DeptAndStationSet();
                         }
                         ret.StationList.Add(ownerid);
                         break;
-                    case DataRestrictType.Part:
+                    case DataRestrictType.Organization:
                         if (ret == null)
                         {
                             ret = new DeptAndStationSet();

@@ -51,7 +51,7 @@ namespace ECellDesigner
                     AsssignRightInfo air = new AsssignRightInfo();
                     air.Flag = true;
                     air.Id = lev;
-                    air.Type = DataRestrictType.岗位级别;
+                    air.Type = DataRestrictType.Level;
                     air.WithChild = true;
                     air.RightCode = fli.Id.ToString();
                     RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(air));
@@ -66,7 +66,7 @@ namespace ECellDesigner
                         AsssignRightInfo air = new AsssignRightInfo();
                         air.Flag = true;
                         air.Id = lev;
-                        air.Type = DataRestrictType.岗位级别;
+                        air.Type = DataRestrictType.Level;
                         air.WithChild = true;
                         air.RightCode = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(air));
@@ -77,7 +77,7 @@ namespace ECellDesigner
                         dri.FormId = fli.Id;
                         dri.Flags = true;
                         dri.Ownerid = lev;
-                        dri.OwnerType = DataRestrictType.岗位级别.ToString();
+                        dri.OwnerType = DataRestrictType.Level.ToString();
                         dri.WithChild = true;
                         dri.Code = fli.Id.ToString();
                         RightSet.ToDataRestrictInfo(drlist, new DBExchangeRightInfo(dri));
@@ -97,7 +97,7 @@ namespace ECellDesigner
                 DBExchangeRightInfo d = RightSet.CloneDataRestrictInfo(dersrc);
                 DataRestrictInfo dri = (DataRestrictInfo)d.DRI;
                 dri.Controlid = lev;
-                dri.ControlType = DataRestrictType.岗位级别.ToString();
+                dri.ControlType = DataRestrictType.Level.ToString();
                 drlist.Add(d);
             }
         }
@@ -156,7 +156,7 @@ namespace ECellDesigner
             {
                 AsssignRightInfo air = new AsssignRightInfo();
                 air.Id = id;
-                air.Type = DataRestrictType.岗位级别;
+                air.Type = DataRestrictType.Level;
                 // The right code is the form id followed directly by the right text, with no
                 // separator, so a different right on the same form gives a different code.
                 air.RightCode = fli.Id.ToString() + right.ToString();
