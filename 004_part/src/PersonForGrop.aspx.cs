@@ -233,7 +233,7 @@ public partial class PersonForGrop : CellPage
             if (Request.QueryString["type"] == "add")
             {
                 IPerson person = PELRILOR.Factory.SystemFactory.Instance.CreatPerson(new Guid(DropDownList1.SelectedItem.Value ?? Guid.Empty.ToString()));
-                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.Department, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
+                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.Group, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
                 bool IsExist = false;
                 PersonInfo existPerson = null;
                 foreach (PersonInfo pernInfo in org.PersonCollection)
@@ -279,11 +279,11 @@ public partial class PersonForGrop : CellPage
             else
             {
                 IPerson person = _Person;
-                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.Department, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
+                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.Group, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
 
                 IList<GroupInfo> glist = new List<GroupInfo>();
 
-                IOrganization orgPlat = SystemPlat.Factory.CreatOrganization(OrganizationType.Department);
+                IOrganization orgPlat = SystemPlat.Factory.CreatOrganization(OrganizationType.Group);
 
                 foreach (ListItem item in ListBox2.Items)
                 {

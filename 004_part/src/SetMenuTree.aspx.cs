@@ -17,6 +17,8 @@ using System.Collections;
 using log4net;
 
 
+namespace SysManage // 003 也有名为 SetMenuTree 的页（菜单显示方式）：本页在 SysManage 文件夹
+{
 public partial class SetMenuTree : CellPage
 {
     #region const
@@ -477,4 +479,5 @@ public partial class SetMenuTree : CellPage
 
 
 
+}
 }

@@ -22,8 +22,11 @@ namespace Telerik.WebControls
         public RadComboBox ComboBox { get; internal set; }
     }
 
-    public class RadComboBoxItemCollection : IEnumerable
+    public class RadComboBoxItemCollection : ICollection
     {
+        void ICollection.CopyTo(Array array, int index) { ((ICollection)_list).CopyTo(array, index); }
+        bool ICollection.IsSynchronized { get { return false; } }
+        object ICollection.SyncRoot { get { return _list; } }
         private readonly RadComboBox _owner;
         private readonly List<RadComboBoxItem> _list = new List<RadComboBoxItem>();
         internal RadComboBoxItemCollection(RadComboBox owner) { _owner = owner; }

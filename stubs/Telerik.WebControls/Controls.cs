@@ -197,6 +197,7 @@ namespace Telerik.WebControls
     }
 
     /// <summary>Text input; the &lt;input&gt; has the id "{ClientID}_text".</summary>
+    [ValidationProperty("Text")]
     public class RadTextBox : RadControl, IPostBackDataHandler
     {
         public virtual string Text { get { return (string)ViewState["Text"] ?? ""; } set { ViewState["Text"] = value; } }

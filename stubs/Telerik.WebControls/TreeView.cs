@@ -77,8 +77,11 @@ namespace Telerik.WebControls
         }
     }
 
-    public class RadTreeNodeCollection : IEnumerable
+    public class RadTreeNodeCollection : ICollection
     {
+        void ICollection.CopyTo(Array array, int index) { ((ICollection)_list).CopyTo(array, index); }
+        bool ICollection.IsSynchronized { get { return false; } }
+        object ICollection.SyncRoot { get { return _list; } }
         private readonly List<RadTreeNode> _list = new List<RadTreeNode>();
         internal RadTreeNode OwnerNode { get; private set; }
         internal RadTreeView OwnerTree { get; private set; }
