@@ -80,7 +80,7 @@ namespace ECellDesigner
                 TreeNode baseData = bpNode.Nodes.Add("基础档案");
                 foreach (FormListInfo f in ServerHelper.Instance.BillServer.GetListBill(bp.Id))
                 {
-                    TreeNode parent = f.FormType == 11 ? baseData : f.FormType >= 21 ? reports : bills;
+                    TreeNode parent = f.FormType < 11 ? baseData : f.FormType >= 21 ? reports : bills;
                     parent.Nodes.Add(f.Id.ToString(), f.FormName).Tag = f;
                 }
                 if (expanded.Contains(bp.Id))

@@ -136,35 +136,35 @@ namespace ECellDesigner
             return (functionEnum & value) == functionEnum;
         }
         /// <summary>
-        /// Maps by form type: 11 is base data, 1/2/3 are bills, 21/22 are reports. Bills have no
-        /// void or cancel-void rights, and reports have no import, void or cancel-void. Those
+        /// Maps by form type (PELRILOR.Model.FormBaseType): 11 is bills, 1/2/3 are base data, 21/22 are
+        /// reports. Base data have no void or cancel-void rights, and reports have no import, void or cancel-void. Those
         /// cases, and any other type, fall through to the undefined right (0).
         /// </summary>
         protected PELRILOR.SysManager.Rights getRight(PELRILOR.Model.FormListInfo fli, FunctionEnum functionEnum)
         {
-            if (fli.FormType == 11)//基础资料
+            if (fli.FormType == 11)//单据(FormBaseType.Bill)
             {
 
-                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.ArchivesAdd;
-                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.ArchivesView;
-                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.ArchivesExport;
-                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.ArchivesPrint;
-                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.ArchivesDelete;
-                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.ArchivesEdit;
-                if (functionEnum == FunctionEnum.作废) return PELRILOR.SysManager.Rights.FormUnusable;
-                if (functionEnum == FunctionEnum.取消作废) return PELRILOR.SysManager.Rights.FormReusable;
-                if (functionEnum == FunctionEnum.导入) return PELRILOR.SysManager.Rights.ArchivesImport;
-            }
-
-            if (fli.FormType == 1 || fli.FormType == 2 || fli.FormType == 3)//立即制单、事后制单、导入单
-            {
                 if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.FormAdd;
                 if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.FormView;
                 if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.FormExport;
                 if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.FormPrint;
                 if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.FormDelete;
                 if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.FormEdit;
+                if (functionEnum == FunctionEnum.作废) return PELRILOR.SysManager.Rights.FormUnusable;
+                if (functionEnum == FunctionEnum.取消作废) return PELRILOR.SysManager.Rights.FormReusable;
                 if (functionEnum == FunctionEnum.导入) return PELRILOR.SysManager.Rights.FormImport;
+            }
+
+            if (fli.FormType == 1 || fli.FormType == 2 || fli.FormType == 3)//基础档案(列表、层次、组合)
+            {
+                if (FunctionEnum.新增 == functionEnum) return PELRILOR.SysManager.Rights.ArchivesAdd;
+                if (FunctionEnum.查看 == functionEnum) return PELRILOR.SysManager.Rights.ArchivesView;
+                if (FunctionEnum.导出 == functionEnum) return PELRILOR.SysManager.Rights.ArchivesExport;
+                if (functionEnum == FunctionEnum.打印) return PELRILOR.SysManager.Rights.ArchivesPrint;
+                if (functionEnum == FunctionEnum.删除) return PELRILOR.SysManager.Rights.ArchivesDelete;
+                if (functionEnum == FunctionEnum.修改) return PELRILOR.SysManager.Rights.ArchivesEdit;
+                if (functionEnum == FunctionEnum.导入) return PELRILOR.SysManager.Rights.ArchivesImport;
             }
 
             if (fli.FormType == 21 || fli.FormType == 22)//报表
