@@ -625,7 +625,7 @@ namespace ECellDesigner
                 case RelationshipType.查看本组织直接下级填报数据://下级
                     return RestrictType.Junior;
                 case RelationshipType.查看本组织全部下级填报数据:
-                    return RestrictType.All;
+                    return RestrictType.AllJunior;
                 case RelationshipType.查看指定组织填报的数据:
                     return RestrictType.UserDefine;
                 default: return RestrictType.All;

@@ -296,7 +296,7 @@ namespace ECellDesigner
         private void saveDept(Guid deptid, Guid vid)
         {
             var dMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                            UserDefineType.Self,
+                            UserDefineType.Assign,
                             new DepartementInfo { Id = deptid },
                             new MenuInfo() { Id = Guid.NewGuid(), Name = "确保有个根" }); ;
 
@@ -318,7 +318,7 @@ namespace ECellDesigner
         private void saveStation(Guid stationid, Guid vid)
         {
             var dMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                             UserDefineType.Self,
+                             UserDefineType.Assign,
                              new PostInfo { Id = stationid },
                              new MenuInfo() { Id = Guid.NewGuid(), Name = "确保有个根" });
 
@@ -340,7 +340,7 @@ namespace ECellDesigner
         private void saveLevel(Guid levelid, Guid vid)
         {
             var dMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                             UserDefineType.Self,
+                             UserDefineType.Assign,
                              new LevelInfo { Id = levelid },
                              new MenuInfo() { Id = Guid.NewGuid(), Name = "确保有个根" });
 
@@ -399,7 +399,7 @@ namespace ECellDesigner
                     }
 
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.Self,
+                        UserDefineType.Assign,
                         new DepartementInfo { Id = id });
                 }
                 else if (st1.StationList.Count > 0)
@@ -409,7 +409,7 @@ namespace ECellDesigner
                         id = st1.StationList[0];
                     }
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.Self,
+                        UserDefineType.Assign,
                         new PostInfo { Id = id });
                 }
             }
@@ -422,7 +422,7 @@ namespace ECellDesigner
                         id = st2.LevelList[0];
                     }
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.Self,
+                        UserDefineType.Assign,
                         new LevelInfo { Id = id });
                 }
             }
@@ -466,7 +466,7 @@ namespace ECellDesigner
                     }
 
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.Self,
+                        UserDefineType.Assign,
                         new DepartementInfo { Id = id });
                 }
                 else if (st1.StationList.Count > 0)
@@ -476,7 +476,7 @@ namespace ECellDesigner
                         id = st1.StationList[0];
                     }
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.Self,
+                        UserDefineType.Assign,
                         new PostInfo { Id = id });
                 }
             }
@@ -489,7 +489,7 @@ namespace ECellDesigner
                         id = st2.LevelList[0];
                     }
                     userMenu = UserDefineMenu.Create(ServerHelper.Instance,
-                        UserDefineType.Self,
+                        UserDefineType.Assign,
                         new LevelInfo { Id = id });
                 }
             }
