@@ -30,7 +30,7 @@ namespace ECellDesigner
             radListBox1.ItemCheckedEvent += new ListBoxDragDropEventHandler(radListBox1_ItemCheckedEvent);
 
             var bllr = new RightProxy(ServerHelper.Instance);
-            IList<RightInfo> comprights = bllr.getManagerRights(pi, RightCategory.Desiging);
+            IList<RightInfo> comprights = bllr.getManagerRights(pi, RightCategory.Package);
             bool bpdef = false;
             foreach (RightInfo ri in comprights)
             {
@@ -117,7 +117,7 @@ namespace ECellDesigner
         {
             // The save is made for these four categories together, even though only package and
             // organisation codes are collected.
-            var cat = RightCategory.Desiging | RightCategory.System | RightCategory.Organziation | RightCategory.Report;
+            var cat = RightCategory.Package | RightCategory.Comprehensive | RightCategory.Organziation | RightCategory.ReportService;
             var bll = new RightProxy(ServerHelper.Instance);
             List<RightInfo> rils = new List<RightInfo>();
 

@@ -226,7 +226,7 @@ namespace PELRILOR.SysManager
 
     /// <summary>
     /// Values are distinct powers of two so categories combine with bitwise or; Form | Report is 16
-    /// + 32 = 48. A new category needs the next free bit, 1024.
+    /// + 32 = 48. A new category needs the next free bit, 4096.
     /// </summary>
     [Flags]
     [DataContract]
@@ -282,7 +282,9 @@ namespace PELRILOR.SysManager
         /// 设计
         /// </summary>
         [EnumMember]
-        Desiging = 512
+        Desiging = 512,
+        // 设计器权限(009 DesignerPurviewDlg)的综合与报表服务两类，另占新位
+        [EnumMember] Comprehensive = 1024, [EnumMember] ReportService = 2048
     }
 
     /// <summary>
