@@ -156,5 +156,77 @@ namespace EcellDataBack.Tests
             Assert.Equal(new[] { "此参数设置信息未能通过验证，要继续保存吗？" }, Run("btnOK_Click", Box(DialogResult.No)));
             Assert.Equal(before, System.IO.File.ReadAllText(ins.WebConfig));
         }
+        [Fact]
+        public void Backup_WritesTheDatabaseToTheFile()
+        {
+            string file = ins.Dir + "b.bak";
+            Get<SaveFileDialog>("saveDBack").FileName = file;
+            Assert.Equal(new[] { "数据库已成功备份！" }, Run("radbtnDbBackUp_Click", Box()));
+            Assert.Equal("PGDMP", System.Text.Encoding.ASCII.GetString(System.IO.File.ReadAllBytes(file), 0, 5));
+        }
+
+        [Fact]
+        public void Restore_IsRefusedWithoutTrialData()
+        {
+            Get<Control>("radTxtDBRestoreFile").Text = ins.Dir + "ecell.bak";
+            Exception e = Assert.Throws<TargetInvocationException>(() => Run("radbtnBeginRestore_Click")).InnerException;
+            Assert.Contains("文件不存在", e.Message);
+            Assert.Empty(said);
+        }
+
+        [Fact]
+        public void Upgrade_RunsScriptsInVersionOrder_UpToTheServerVersion()
+        {
+            Install.Exec(ins.Conn, "UPDATE DictionaryInfo SET DictValue='0.9.0.0' WHERE DictKey='Version'");
+            string up = ins.Dir + "EcellWeb/update/";
+            System.IO.File.WriteAllText(up + "1.0.0.0.sql", "UPDATE DictionaryInfo SET DictValue='1.0.0.0' WHERE DictKey='Version'\ngo\n");
+            System.IO.File.WriteAllText(up + "0.9.5.0.sql", "UPDATE DictionaryInfo SET DictValue='0.9.5.0' WHERE DictKey='Version'\n");
+            System.IO.File.WriteAllText(up + "2.0.0.0.sql", "not sql\n");
+            try
+            {
+                List<string> msgs = Run("radButton9_Click", Box(DialogResult.Yes), Box(DialogResult.No));
+                Assert.StartsWith("为了确保数据安全", msgs[0]);
+                Assert.StartsWith("数据库已成功由版本 0.9.0.0 升级到版本 1.0.0.0 ！", msgs[1]);
+                Assert.Equal("1.0.0.0", Install.Exec(ins.Conn, "SELECT DictValue FROM DictionaryInfo WHERE DictKey='Version'"));
+                Assert.Equal(new[] { "数据库版本与服务器程序版本一致，不需要升级！" }, Run("radButton9_Click", Box()));
+            }
+            finally
+            {
+                Install.Exec(ins.Conn, "UPDATE DictionaryInfo SET DictValue='1.0.0.0' WHERE DictKey='Version'");
+                foreach (string f in Directory.GetFiles(up)) System.IO.File.Delete(f);
+            }
+        }
+
+        [Fact]
+        public void AdminPassword_IsStoredAsMD5()
+        {
+            Get<Control>("radTxtNewPWD").Text = Get<Control>("radTxtCheckPWD").Text = "n3w";
+            Assert.Equal(new[] { "管理员密码修改成功！" }, Run("radButton8_Click", Box()));
+            Assert.Equal(SecurityUtil.MD5Encrypt("n3w"), Install.Exec(ins.Conn, "SELECT Password FROM PersonInfo WHERE UserLogin='admin'"));
+        }
+
+        [Fact]
+        public void About_ShowsTheToolVersion()
+        {
+            Assert.Equal("E-Cell 系统工具版本：    1.0.0.0", Get<Control>("radLabel13").Text);
+        }
+
+        [Fact]
+        public void DongleStatusAndUpgrade_FindNoDongle()
+        {
+            Run("radButton1_Click");
+            Assert.Equal("未检测到您的计算机上有加密狗插入!", Get<Control>("radlblEncyptState").Text);
+            Assert.Equal(new[] { "未检测到您的计算机上有加密狗插入!" }, Run("radButton5_Click", Box()));
+            Assert.Equal(new[] { "未检测到您的计算机上有加密狗插入!" }, Run("radButton2_Click_1", Box()));
+        }
+
+        [Fact]
+        public void TrialExtension_RequestIsWritten_ImportIsRefused()
+        {
+            string rqt = ins.Dir + "t.rqt";
+            Assert.Equal(new[] { "ECell试用延长请求文件已成功生成！" }, Run("radButton6_Click", File(rqt), Box()));
+            Assert.True(new FileInfo(rqt).Length > 0);
+            Assert.Equal(new[] { "ECell试用次数增加失败！" }, Run("radButton7_Click", File(rqt), Box()));
+        }
     }
 }
