@@ -362,8 +362,6 @@ namespace ECellDesigner
                 s_log.Error("读入业务包", ee);
                 RadUIUtility.S_ErrorMessageBox(this, ee.Message);
             }
-            if (!ServerHelper.Instance.IsActivation)
-                RadUIUtility.S_ShowMessageBox(this, "感谢您使用E-Cell业务设计与运行系统！产品尚未激活。");
         }
 
         private void MainForm_SizeChanged(object sender, EventArgs e)
