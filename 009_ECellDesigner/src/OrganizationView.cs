@@ -100,7 +100,7 @@ namespace ECellDesigner
             string name, remark;
             if (!editOrg(string.Empty, string.Empty, out name, out remark))
                 return;
-            Server.AddOrganizations(new List<OrganizationInfo> { new OrganizationInfo { Id = Guid.NewGuid(), Name = name, Remark = remark, Parentid = parent.Id, OrgType = _type.ToString() } });
+            Server.AddOrganizations(new List<OrganizationInfo> { new OrganizationInfo { Id = Guid.NewGuid(), Name = name, Remark = remark, Parentid = parent.Id, OrgType = _type == OrganizationType.Groups ? "Groups" : "Departement" } }); // 021的区分码(Mono下Departement.ToString()给别名Department)
             Fresh();
         }
 
