@@ -351,13 +351,52 @@ namespace ECellDesigner
         private void radButtonElement94_Click(object sender, EventArgs e) { radButtonElement29_Click(sender, e); }
         private void radCheckBoxElement1_Click(object sender, EventArgs e) { edit(x => x.FunctionEditable = !x.FunctionEditable); }
         private void showGridLineCheckBox_Click(object sender, EventArgs e) { edit(x => x.ShowGridLine = !x.ShowGridLine); }
-        // 冻结窗格、页面设置、打印、导入Excel：表格控件的替身没有打印和Excel读入
+        // 冻结窗格、导入Excel：表格控件的替身没有冻结和Excel读入
         private void radButtonElement47_Click(object sender, EventArgs e) { notAvailable("冻结窗格"); }
-        private void radButtonElement42_Click(object sender, EventArgs e) { notAvailable("纸张方向"); }
-        private void radButtonElement45_Click(object sender, EventArgs e) { notAvailable("页面设置"); }
-        private void radButtonElement85_Click(object sender, EventArgs e) { notAvailable("打印预览"); }
-        private void radButtonElement137_Click(object sender, EventArgs e) { notAvailable("打印"); }
         private void importExcelBtnElmt_Click(object sender, EventArgs e) { notAvailable("导入Excel文件"); }
+
+        // 页面设置和打印：当前表格按其显示打印，一页一张
+        private System.Drawing.Printing.PageSettings _pageSettings = new System.Drawing.Printing.PageSettings();
+        private System.Drawing.Printing.PrintDocument printDocument()
+        {
+            CellBasePage page = ActivePage() as CellBasePage;
+            if (page == null)
+                return null;
+            Control cell = page.BillCell.CellControl;
+            System.Drawing.Printing.PrintDocument doc = new System.Drawing.Printing.PrintDocument { DefaultPageSettings = _pageSettings, DocumentName = page.BillCell.Detail == null ? "E-Cell" : page.BillCell.Detail.FormName };
+            doc.PrintPage += (s, a) =>
+            {
+                using (Bitmap bmp = new Bitmap(Math.Max(1, cell.Width), Math.Max(1, cell.Height)))
+                {
+                    cell.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                    float k = Math.Min(1f, Math.Min((float)a.MarginBounds.Width / bmp.Width, (float)a.MarginBounds.Height / bmp.Height));
+                    a.Graphics.DrawImage(bmp, a.MarginBounds.Left, a.MarginBounds.Top, bmp.Width * k, bmp.Height * k);
+                }
+            };
+            return doc;
+        }
+        private void radButtonElement42_Click(object sender, EventArgs e) { _pageSettings.Landscape = !_pageSettings.Landscape; }
+        private void radButtonElement45_Click(object sender, EventArgs e)
+        {
+            using (PageSetupDialog dlg = new PageSetupDialog { PageSettings = _pageSettings })
+                dlg.ShowDialog(this);
+        }
+        private void radButtonElement85_Click(object sender, EventArgs e)
+        {
+            System.Drawing.Printing.PrintDocument doc = printDocument();
+            if (doc != null)
+                using (PrintPreviewDialog dlg = new PrintPreviewDialog { Document = doc })
+                    dlg.ShowDialog(this);
+        }
+        private void radButtonElement137_Click(object sender, EventArgs e)
+        {
+            System.Drawing.Printing.PrintDocument doc = printDocument();
+            if (doc == null)
+                return;
+            using (PrintDialog dlg = new PrintDialog { Document = doc })
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    doc.Print();
+        }
         private void notAvailable(string what)
         {
             RadUIUtility.S_WarningMessageBox(this, "表格控件不支持“" + what + "”。");
