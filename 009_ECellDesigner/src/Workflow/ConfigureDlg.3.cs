@@ -222,9 +222,9 @@ namespace ECellDesigner.Workflow
         }
         private void getMessageType()
         {
-            // The value starts from Infomation (the client notice) and the flags are added to it, so client notices are
-            // always part of the result.
-            _config.Messager = MessageType.Infomation;
+            // The value starts from WorkBox (the client notice of the task: 019's MessageFactory sends it through
+            // Notify) and the flags are added to it, so client notices are always part of the result.
+            _config.Messager = MessageType.WorkBox;
             if (this.rchbSMS.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
             {
                 _config.Messager |= MessageType.SMS;
