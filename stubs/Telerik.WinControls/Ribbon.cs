@@ -24,6 +24,8 @@ namespace Telerik.WinControls.UI
             set { if (_selected == value) return; _selected = value; SyncStrip(); if (value && Owner != null) Owner(this); }
         }
         internal override ToolStripItem CreateStripItem() { return new ToolStripButton(); }
+        /// <summary>A click on the tab header selects the tab.</summary>
+        protected override void OnClick(EventArgs e) { IsSelected = true; base.OnClick(e); }
         internal override void SyncStrip()
         {
             base.SyncStrip();
