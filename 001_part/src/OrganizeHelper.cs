@@ -130,7 +130,7 @@ public class OrganizeHelper
 
     public IList<OrganizationInfo> GetAllDeptList(ISystem system)
     {
-        IOrganization dep1 = system.Factory.CreatOrganization(OrganizationType.Department);
+        IOrganization dep1 = system.Factory.CreatOrganization(OrganizationType.Departement);
         
         IList<OrganizationInfo> deps = dep1.GetAll();
         return deps;

@@ -515,7 +515,7 @@ namespace PELRILOR.SysManager
         Departement,
         [EnumMember]
         Groups,
-        Department = Departement, Group = Groups // 网站(001)用的名称
+        Group = Groups // 网站(004)用的名称
     }
     /// <summary>
     /// 系统整体权限(比如：可查看我方公司所有人员） 权限类型
