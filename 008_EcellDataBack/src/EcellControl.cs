@@ -439,11 +439,11 @@ namespace EcellDataBack
         /// <returns></returns>
         private bool dbValidate()
         {
-            DateTime modifyTime = _register.GetLastTryoutTime;
             using (SqlConnection conn = new SqlConnection(_connStr))
             {
                 try
                 {
+                    DateTime modifyTime = _register.GetLastTryoutTime;
                     conn.Open();
                     string sqlstr2 = "select Max(Date) from LogInfo where Logger='PELRILOR.Common.Ecell'";
                     SqlDataAdapter adapter = new SqlDataAdapter(sqlstr2, conn);

@@ -169,9 +169,7 @@ namespace EcellDataBack.Tests
         public void Restore_IsRefusedWithoutTrialData()
         {
             Get<Control>("radTxtDBRestoreFile").Text = ins.Dir + "ecell.bak";
-            Exception e = Assert.Throws<TargetInvocationException>(() => Run("radbtnBeginRestore_Click")).InnerException;
-            Assert.Contains("文件不存在", e.Message);
-            Assert.Empty(said);
+            Assert.Equal(new[] { "不满足数据库恢复条件!" }, Run("radbtnBeginRestore_Click", Box()));
         }
 
         [Fact]
