@@ -426,7 +426,7 @@ public class Bill : CellPage
                         RadAjaxManager1.ResponseScripts.Add("alert('保存成功！');location.href='Proceeding.aspx';");
                         return;
                     }
-                    if (wfConfigure.ActivityScheme.AssignType == PELRILOR.Workflows.AssigneScheme.AssigneType.Auto
+                    if (wfConfigure.ActivityScheme.AssignType == PELRILOR.Workflows.AssigneScheme.AssigneType.Runtime
                         || wfConfigure.AcitvityType == Configure.ActivityType.Begin)
                     {
                         //页面展示,可选择指派人

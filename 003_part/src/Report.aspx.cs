@@ -69,7 +69,7 @@ public partial class Report : CellPage
         {
             switch (field.FieldType)
             {
-                case FieldDataType.Date: { 
+                case FieldDataType.Datetime: { 
                  //创建第一行
                 row = new TableRow();
                 row.ID = field.Fieldid.ToString();
@@ -273,7 +273,7 @@ public partial class Report : CellPage
                 searchrule.Rows.Add(row);
                 break; 
                 }
-                case FieldDataType.Text: { 
+                case FieldDataType.Nvarchar: { 
                  //第一行
                 row = new TableRow();
                 row.ID = field.Fieldid.ToString();

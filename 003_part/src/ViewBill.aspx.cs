@@ -167,7 +167,7 @@ public partial class ViewBill : CellPage
             {
                 DoWorkType = Request.QueryString["DoWorkType"];
             }
-            if (DoWorkType == Configure.ConfigureType.RequestWork.ToString())
+            if (DoWorkType == Configure.ConfigureType.Dispense.ToString())
             {
                 workItem = new WorkItems()
                 {
@@ -187,7 +187,7 @@ public partial class ViewBill : CellPage
                 Guid wfId = new Guid(Request.QueryString["wfID"]);
                 Configure CurrentCfg = UserWorkflowApp.GetCurrentStateConfigure(wfId);
 
-                if (CurrentCfg.ActivityScheme.AssignType == AssigneScheme.AssigneType.SELECT || CurrentCfg.AcitvityType == Configure.ActivityType.End)
+                if (CurrentCfg.ActivityScheme.AssignType == AssigneScheme.AssigneType.Runtime || CurrentCfg.AcitvityType == Configure.ActivityType.End)
                 {
                     RadAjaxManager1.ResponseScripts.Add(string.Format("showSeniorSearch('WorkFlowOption.aspx?isNew=1{0}&wfId={1}',{2},{3},'{4}');saveafter();", "&formId=" + id.ToString(), wfId, 408, 350, "工作流设置"));
                 }
@@ -245,7 +245,7 @@ public partial class ViewBill : CellPage
                 else
                 {
                     Guid wfId = new Guid(Request.QueryString["wfID"]);
-                    if (cfg2.ActivityScheme.AssignType == AssigneScheme.AssigneType.SELECT || cfg2.AcitvityType == Configure.ActivityType.End)
+                    if (cfg2.ActivityScheme.AssignType == AssigneScheme.AssigneType.Runtime || cfg2.AcitvityType == Configure.ActivityType.End)
                     {
                         RadAjaxManager1.ResponseScripts.Add(readonlystr+string.Format("showSeniorSearch('WorkFlowOption.aspx?wfId={0}',{1},{2},'工作流向导');", wfid.ToString(), 408, 350));
                     }

@@ -61,7 +61,7 @@ public partial class WorkFlowOption : CellPage
             RadioButtonList1.Items.RemoveAt(1);
         }
         ViewState["config"] = config;
-        if (config.ActivityScheme.AssignType == AssigneScheme.AssigneType.AssigneUser)
+        if (config.ActivityScheme.AssignType == AssigneScheme.AssigneType.Runtime)
         {
             RadTabStrip1.Tabs[0].Visible = true;
             RadMultiPage1.SelectedIndex = 0;

@@ -248,15 +248,15 @@ namespace ECellDesigner
                 {
                     if (fi.DataType.IndexOf("nvarchar") != -1)
                     {
-                        f = new BrStringCondition(OpSignType.NONE);
+                        f = new BrStringCondition(OpSignType.Empty);
                     }
                     else if (fi.DataType.IndexOf("decimal") != -1)
                     {
-                        f = new BrDoubleCondition(OpSignType.NONE);
+                        f = new BrDoubleCondition(OpSignType.Empty);
                     }
                     else if (fi.DataType.IndexOf("datetime") != -1)
                     {
-                        f = new BrDateCondition(OpSignType.NONE);
+                        f = new BrDateCondition(OpSignType.Empty);
                     }
 
                     f.Load(rfi);

@@ -186,39 +186,39 @@ namespace ECellDesigner
             switch (combox.EditedFormattedValue.ToString())
             {
                 case "等于":
-                    combox.Tag = OpSignType.Equal;
+                    combox.Tag = OpSignType.等于;
                     // Single-value operators lock value 2 and fill it with a dash placeholder, so
                     // it is never null when read.
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].ReadOnly = true;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].Value = "           -";
                     break;
                 case "不等于":
-                    combox.Tag = OpSignType.NotEqual;
+                    combox.Tag = OpSignType.不等于;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].ReadOnly = true;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].Value = "           -";
                     break;
                 case "大于":
-                    combox.Tag = OpSignType.GreaterThan;
+                    combox.Tag = OpSignType.大于;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].ReadOnly = true;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].Value = "           -";
                     break;
                 case "大于或等于":
-                    combox.Tag = OpSignType.GreaterThanOrEqual;
+                    combox.Tag = OpSignType.大于或等于;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].ReadOnly = true;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].Value = "           -";
                     break;
                 case "小于":
-                    combox.Tag = OpSignType.LessThan;
+                    combox.Tag = OpSignType.小于;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].ReadOnly = true;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].Value = "           -";
                     break;
                 case "小于或等于":
-                    combox.Tag = OpSignType.LessThanOrEqual;
+                    combox.Tag = OpSignType.小于或等于;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].ReadOnly = true;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].Value = "           -";
                     break;
                 case "介于":
-                    combox.Tag = OpSignType.Between;
+                    combox.Tag = OpSignType.介于;
                     // The range operators clear value 2 only when it was locked. Switching between
                     // 介于 and 不介于 keeps a value already typed.
                     if (this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].ReadOnly)
@@ -228,7 +228,7 @@ namespace ECellDesigner
                     }
                     break;
                 case "不介于":
-                    combox.Tag = OpSignType.NotBetween;
+                    combox.Tag = OpSignType.不介于;
                     if (this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].ReadOnly)
                     {
                         this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].ReadOnly = false;
@@ -236,7 +236,7 @@ namespace ECellDesigner
                     }
                     break;
                 case "包含":
-                    combox.Tag = OpSignType.Contain;
+                    combox.Tag = OpSignType.包含;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].ReadOnly = true;
                     this.dataGVGroups.Rows[rowIndex].Cells[columnIndex + 2].Value = "           -";
                     break;

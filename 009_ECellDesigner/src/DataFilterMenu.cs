@@ -26,71 +26,71 @@ namespace ECellDesigner
             // find() compares these Tags with the stored Op to check the current choice when a
             // menu opens. The same Op can tag items in different menus (Equal and Between appear
             // in all three) because find() searches only the menu being shown.
-            radMenuItem17.Tag = OpSignType.Equal;//等于
-            radMenuItem21.Tag = OpSignType.Before;//之前
-            radMenuItem22.Tag = OpSignType.After;//之后
-            radMenuItem23.Tag = OpSignType.Between;//介于
+            radMenuItem17.Tag = OpSignType.等于;//等于
+            radMenuItem21.Tag = OpSignType.之前;//之前
+            radMenuItem22.Tag = OpSignType.之后;//之后
+            radMenuItem23.Tag = OpSignType.介于;//介于
 
-            radMenuItem24.Tag = OpSignType.Tomorrow;//明天
-            radMenuItem25.Tag = OpSignType.Today;//今天
-            radMenuItem26.Tag = OpSignType.Yesterday;//昨天
-            radMenuItem27.Tag = OpSignType.NextWeek;//下周
-            radMenuItem28.Tag = OpSignType.ThisWeek;//本周
-            radMenuItem29.Tag = OpSignType.LastWeek;//上周
-            radMenuItem30.Tag = OpSignType.NextMonth;//下月
-            radMenuItem31.Tag = OpSignType.ThisMonth;//本月
-            radMenuItem32.Tag = OpSignType.LastMonth;//上月
-            radMenuItem33.Tag = OpSignType.NextQuarter;//下季度
-            radMenuItem34.Tag = OpSignType.ThisQuarter;//本季度
-            radMenuItem35.Tag = OpSignType.LastQuarter;//上季度
-            radMenuItem36.Tag = OpSignType.NextYear;//明年
-            radMenuItem37.Tag = OpSignType.ThisYear;//今年
-            radMenuItem38.Tag = OpSignType.LastYear;//去年
-            radMenuItem39.Tag = OpSignType.YTD;//本年度截至到现在
+            radMenuItem24.Tag = OpSignType.明天;//明天
+            radMenuItem25.Tag = OpSignType.今天;//今天
+            radMenuItem26.Tag = OpSignType.昨天;//昨天
+            radMenuItem27.Tag = OpSignType.下周;//下周
+            radMenuItem28.Tag = OpSignType.本周;//本周
+            radMenuItem29.Tag = OpSignType.上周;//上周
+            radMenuItem30.Tag = OpSignType.下月;//下月
+            radMenuItem31.Tag = OpSignType.本月;//本月
+            radMenuItem32.Tag = OpSignType.上月;//上月
+            radMenuItem33.Tag = OpSignType.下季度;//下季度
+            radMenuItem34.Tag = OpSignType.本季度;//本季度
+            radMenuItem35.Tag = OpSignType.上季度;//上季度
+            radMenuItem36.Tag = OpSignType.明年;//明年
+            radMenuItem37.Tag = OpSignType.今年;//今年
+            radMenuItem38.Tag = OpSignType.去年;//去年
+            radMenuItem39.Tag = OpSignType.本年度截止到现在;//本年度截至到现在
 
-            radMenuItem42.Tag = OpSignType.Quarter_1;//第一季度
-            radMenuItem43.Tag = OpSignType.Quarter_2;//第二季度
-            radMenuItem44.Tag = OpSignType.Quarter_3;//第三季度
-            radMenuItem45.Tag = OpSignType.Quarter_4;//第四季度
+            radMenuItem42.Tag = OpSignType.第1季度;//第一季度
+            radMenuItem43.Tag = OpSignType.第2季度;//第二季度
+            radMenuItem44.Tag = OpSignType.第3季度;//第三季度
+            radMenuItem45.Tag = OpSignType.第4季度;//第四季度
 
-            radMenuItem46.Tag = OpSignType.Month_1;//1
-            radMenuItem47.Tag = OpSignType.Month_2;//2
-            radMenuItem48.Tag = OpSignType.Month_3;//3
-            radMenuItem49.Tag = OpSignType.Month_4;//4
-            radMenuItem50.Tag = OpSignType.Month_5;//5
-            radMenuItem51.Tag = OpSignType.Month_6;//6
-            radMenuItem52.Tag = OpSignType.Month_7;//7
-            radMenuItem53.Tag = OpSignType.Month_8;//8
-            radMenuItem54.Tag = OpSignType.Month_9;//9
-            radMenuItem55.Tag = OpSignType.Month_10;//10
-            radMenuItem56.Tag = OpSignType.Month_11;//11
-            radMenuItem57.Tag = OpSignType.Month_12;//12
+            radMenuItem46.Tag = OpSignType.一月;//1
+            radMenuItem47.Tag = OpSignType.二月;//2
+            radMenuItem48.Tag = OpSignType.三月;//3
+            radMenuItem49.Tag = OpSignType.四月;//4
+            radMenuItem50.Tag = OpSignType.五月;//5
+            radMenuItem51.Tag = OpSignType.六月;//6
+            radMenuItem52.Tag = OpSignType.七月;//7
+            radMenuItem53.Tag = OpSignType.八月;//8
+            radMenuItem54.Tag = OpSignType.九月;//9
+            radMenuItem55.Tag = OpSignType.十月;//10
+            radMenuItem56.Tag = OpSignType.十一月;//11
+            radMenuItem57.Tag = OpSignType.十二月;//12
 
-            radMenuItem2.Tag = OpSignType.Equal;//等于
-            radMenuItem3.Tag = OpSignType.NotEqual;//不等于
-            radMenuItem4.Tag = OpSignType.BeginWith;//开头是
-            radMenuItem6.Tag = OpSignType.NotBeginWith;//开头不是
-            radMenuItem5.Tag = OpSignType.EndWith;//结尾
-            radMenuItem7.Tag = OpSignType.NotEndWith;//结尾不是
-            radMenuItem8.Tag = OpSignType.Contains;//包含
-            radMenuItem9.Tag = OpSignType.NotContains;//不包含
+            radMenuItem2.Tag = OpSignType.等于;//等于
+            radMenuItem3.Tag = OpSignType.不等于;//不等于
+            radMenuItem4.Tag = OpSignType.开头是;//开头是
+            radMenuItem6.Tag = OpSignType.开头不是;//开头不是
+            radMenuItem5.Tag = OpSignType.结尾是;//结尾
+            radMenuItem7.Tag = OpSignType.结尾不是;//结尾不是
+            radMenuItem8.Tag = OpSignType.包含;//包含
+            radMenuItem9.Tag = OpSignType.不包含;//不包含
 
-            radMenuItem10.Tag = OpSignType.GreaterThan;//大于
-            radMenuItem11.Tag = OpSignType.GreaterThanOrEqual;//大于或等于
-            radMenuItem12.Tag = OpSignType.LessThan;//小于
-            radMenuItem13.Tag = OpSignType.LessThanOrEqual;//小于或等于
-            radMenuItem14.Tag = OpSignType.Between;//介于
-            radMenuItem15.Tag = OpSignType.NotBetween;//不介于
+            radMenuItem10.Tag = OpSignType.大于;//大于
+            radMenuItem11.Tag = OpSignType.大于或等于;//大于或等于
+            radMenuItem12.Tag = OpSignType.小于;//小于
+            radMenuItem13.Tag = OpSignType.小于或等于;//小于或等于
+            radMenuItem14.Tag = OpSignType.介于;//介于
+            radMenuItem15.Tag = OpSignType.不介于;//不介于
 
-            radMenuItem19.Tag = OpSignType.Equal;//等于
-            radMenuItem20.Tag = OpSignType.NotEqual;//不等于
-            radMenuItem58.Tag = OpSignType.GreaterThan;//大于
-            radMenuItem59.Tag = OpSignType.GreaterThanOrEqual;//大于或等于
-            radMenuItem60.Tag = OpSignType.LessThan;//小于
-            radMenuItem61.Tag = OpSignType.LessThanOrEqual;//小于或等于
-            radMenuItem62.Tag = OpSignType.Between;//介于
-            radMenuItem63.Tag = OpSignType.NotBetween;//不介于
-            radMenuItem64.Tag = OpSignType.Top10;//10个最大的值
+            radMenuItem19.Tag = OpSignType.等于;//等于
+            radMenuItem20.Tag = OpSignType.不等于;//不等于
+            radMenuItem58.Tag = OpSignType.大于;//大于
+            radMenuItem59.Tag = OpSignType.大于或等于;//大于或等于
+            radMenuItem60.Tag = OpSignType.小于;//小于
+            radMenuItem61.Tag = OpSignType.小于或等于;//小于或等于
+            radMenuItem62.Tag = OpSignType.介于;//介于
+            radMenuItem63.Tag = OpSignType.不介于;//不介于
+            radMenuItem64.Tag = OpSignType.十个最大的值;//10个最大的值
         }
 
 
@@ -618,300 +618,300 @@ namespace ECellDesigner
         #region EventHandle
         void radMenuItem19_Click(object sender, EventArgs e)
         {
-            oneDoubleParam(OpSignType.Equal);
+            oneDoubleParam(OpSignType.等于);
         }
 
         void radMenuItem20_Click(object sender, EventArgs e)
         {
-            oneDoubleParam(OpSignType.NotEqual);
+            oneDoubleParam(OpSignType.不等于);
         }
 
         void radMenuItem58_Click(object sender, EventArgs e)
         {
-            oneDoubleParam(OpSignType.GreaterThan);
+            oneDoubleParam(OpSignType.大于);
         }
 
         void radMenuItem59_Click(object sender, EventArgs e)
         {
-            oneDoubleParam(OpSignType.GreaterThanOrEqual);
+            oneDoubleParam(OpSignType.大于或等于);
         }
 
         void radMenuItem60_Click(object sender, EventArgs e)
         {
-            oneDoubleParam(OpSignType.LessThan);
+            oneDoubleParam(OpSignType.小于);
         }
 
         void radMenuItem61_Click(object sender, EventArgs e)
         {
-            oneDoubleParam(OpSignType.LessThanOrEqual);
+            oneDoubleParam(OpSignType.小于或等于);
         }
 
         void radMenuItem62_Click(object sender, EventArgs e)
         {
-            towDoubleParam(OpSignType.Between);
+            towDoubleParam(OpSignType.介于);
         }
 
         void radMenuItem63_Click(object sender, EventArgs e)
         {
-            towDoubleParam(OpSignType.NotBetween);
+            towDoubleParam(OpSignType.不介于);
         }
 
         void radMenuItem64_Click(object sender, EventArgs e)
         {
-            zeroDoubleParam(OpSignType.Top10);
+            zeroDoubleParam(OpSignType.十个最大的值);
         }
 
         void radMenuItem2_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.Equal);
+            oneStringParam(OpSignType.等于);
         }
 
         void radMenuItem3_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.NotEqual);
+            oneStringParam(OpSignType.不等于);
         }
 
         void radMenuItem4_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.BeginWith);
+            oneStringParam(OpSignType.开头是);
         }
 
         void radMenuItem5_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.EndWith);
+            oneStringParam(OpSignType.结尾是);
         }
 
         void radMenuItem6_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.NotBeginWith);
+            oneStringParam(OpSignType.开头不是);
         }
 
         void radMenuItem7_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.NotEndWith);
+            oneStringParam(OpSignType.结尾不是);
         }
 
         void radMenuItem8_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.Contains);
+            oneStringParam(OpSignType.包含);
         }
 
         void radMenuItem9_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.NotContains);
+            oneStringParam(OpSignType.不包含);
         }
 
         void radMenuItem10_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.GreaterThan);
+            oneStringParam(OpSignType.大于);
         }
 
         void radMenuItem11_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.GreaterThanOrEqual);
+            oneStringParam(OpSignType.大于或等于);
         }
 
         void radMenuItem12_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.LessThan);
+            oneStringParam(OpSignType.小于);
         }
 
         void radMenuItem13_Click(object sender, EventArgs e)
         {
-            oneStringParam(OpSignType.LessThanOrEqual);
+            oneStringParam(OpSignType.小于或等于);
         }
 
         void radMenuItem14_Click(object sender, EventArgs e)
         {
-            towStringParam(OpSignType.Between);
+            towStringParam(OpSignType.介于);
         }
 
         void radMenuItem15_Click(object sender, EventArgs e)
         {
-            towStringParam(OpSignType.NotBetween);
+            towStringParam(OpSignType.不介于);
         }
         #endregion
 
         #region 等于，之前，之后
         void radMenuItem17_Click(object sender, EventArgs e)//等于
         {
-            oneTimeParam(OpSignType.Equal);
+            oneTimeParam(OpSignType.等于);
         }
 
         void radMenuItem21_Click(object sender, EventArgs e)//之前
         {
-            oneTimeParam(OpSignType.Before);
+            oneTimeParam(OpSignType.之前);
         }
 
         void radMenuItem22_Click(object sender, EventArgs e)//之后
         {
-            oneTimeParam(OpSignType.After);
+            oneTimeParam(OpSignType.之后);
         }
 
         void radMenuItem23_Click(object sender, EventArgs e)//介于
         {
-            towTimeParam(OpSignType.Between);
+            towTimeParam(OpSignType.介于);
         }
         #endregion
 
         void radMenuItem24_Click(object sender, EventArgs e)//明天
         {
-            zeroTimeParam(OpSignType.Tomorrow);
+            zeroTimeParam(OpSignType.明天);
         }
 
         void radMenuItem25_Click(object sender, EventArgs e)//今天
         {
-            zeroTimeParam(OpSignType.Today);
+            zeroTimeParam(OpSignType.今天);
         }
 
         void radMenuItem26_Click(object sender, EventArgs e)//昨天
         {
-            zeroTimeParam(OpSignType.Yesterday);
+            zeroTimeParam(OpSignType.昨天);
         }
 
         void radMenuItem27_Click(object sender, EventArgs e)//下周
         {
-            zeroTimeParam(OpSignType.NextWeek);
+            zeroTimeParam(OpSignType.下周);
         }
 
         void radMenuItem28_Click(object sender, EventArgs e)//本周
         {
-            zeroTimeParam(OpSignType.ThisWeek);
+            zeroTimeParam(OpSignType.本周);
         }
 
         void radMenuItem29_Click(object sender, EventArgs e)//上周
         {
-            zeroTimeParam(OpSignType.LastWeek);
+            zeroTimeParam(OpSignType.上周);
         }
 
         void radMenuItem30_Click(object sender, EventArgs e)//下月
         {
-            zeroTimeParam(OpSignType.NextMonth);
+            zeroTimeParam(OpSignType.下月);
         }
 
         void radMenuItem31_Click(object sender, EventArgs e)//本月
         {
-            zeroTimeParam(OpSignType.ThisMonth);
+            zeroTimeParam(OpSignType.本月);
         }
 
         void radMenuItem32_Click(object sender, EventArgs e)//上月
         {
-            zeroTimeParam(OpSignType.LastMonth);
+            zeroTimeParam(OpSignType.上月);
         }
 
         void radMenuItem33_Click(object sender, EventArgs e)//下季度
         {
-            zeroTimeParam(OpSignType.NextQuarter);
+            zeroTimeParam(OpSignType.下季度);
         }
 
         void radMenuItem34_Click(object sender, EventArgs e)//本季度
         {
-            zeroTimeParam(OpSignType.ThisQuarter);
+            zeroTimeParam(OpSignType.本季度);
         }
 
         void radMenuItem35_Click(object sender, EventArgs e)//上季度
         {
-            zeroTimeParam(OpSignType.LastQuarter);
+            zeroTimeParam(OpSignType.上季度);
         }
 
         void radMenuItem36_Click(object sender, EventArgs e)//明年
         {
-            zeroTimeParam(OpSignType.NextYear);
+            zeroTimeParam(OpSignType.明年);
         }
 
         void radMenuItem37_Click(object sender, EventArgs e)//今年
         {
-            zeroTimeParam(OpSignType.ThisYear);
+            zeroTimeParam(OpSignType.今年);
         }
 
         void radMenuItem38_Click(object sender, EventArgs e)//去年
         {
-            zeroTimeParam(OpSignType.LastYear);
+            zeroTimeParam(OpSignType.去年);
         }
 
         void radMenuItem39_Click(object sender, EventArgs e)//本年度截至到现在
         {
-            zeroTimeParam(OpSignType.YTD);
+            zeroTimeParam(OpSignType.本年度截止到现在);
         }
 
         void radMenuItem42_Click(object sender, EventArgs e)//第一季度
         {
-            zeroTimeParam(OpSignType.Quarter_1);
+            zeroTimeParam(OpSignType.第1季度);
         }
 
         void radMenuItem43_Click(object sender, EventArgs e)//第二季度
         {
-            zeroTimeParam(OpSignType.Quarter_2);
+            zeroTimeParam(OpSignType.第2季度);
         }
 
         void radMenuItem44_Click(object sender, EventArgs e)//第三季度
         {
-            zeroTimeParam(OpSignType.Quarter_3);
+            zeroTimeParam(OpSignType.第3季度);
         }
 
         void radMenuItem45_Click(object sender, EventArgs e)//第四季度
         {
-            zeroTimeParam(OpSignType.Quarter_4);
+            zeroTimeParam(OpSignType.第4季度);
         }
 
         void radMenuItem46_Click(object sender, EventArgs e)//1月
         {
-            zeroTimeParam(OpSignType.Month_1);
+            zeroTimeParam(OpSignType.一月);
         }
 
         void radMenuItem47_Click(object sender, EventArgs e)//2 月
         {
-            zeroTimeParam(OpSignType.Month_2);
+            zeroTimeParam(OpSignType.二月);
         }
 
         void radMenuItem48_Click(object sender, EventArgs e)//3月
         {
-            zeroTimeParam(OpSignType.Month_3);
+            zeroTimeParam(OpSignType.三月);
         }
 
         void radMenuItem49_Click(object sender, EventArgs e)//4月
         {
-            zeroTimeParam(OpSignType.Month_4);
+            zeroTimeParam(OpSignType.四月);
         }
 
         void radMenuItem50_Click(object sender, EventArgs e)//5月
         {
-            zeroTimeParam(OpSignType.Month_5);
+            zeroTimeParam(OpSignType.五月);
         }
 
         void radMenuItem51_Click(object sender, EventArgs e)//6月
         {
-            zeroTimeParam(OpSignType.Month_6);
+            zeroTimeParam(OpSignType.六月);
         }
 
         void radMenuItem52_Click(object sender, EventArgs e)//7月
         {
-            zeroTimeParam(OpSignType.Month_7);
+            zeroTimeParam(OpSignType.七月);
         }
 
         void radMenuItem53_Click(object sender, EventArgs e)//8月
         {
-            zeroTimeParam(OpSignType.Month_8);
+            zeroTimeParam(OpSignType.八月);
         }
 
         void radMenuItem54_Click(object sender, EventArgs e)//9月
         {
-            zeroTimeParam(OpSignType.Month_9);
+            zeroTimeParam(OpSignType.九月);
         }
 
         void radMenuItem55_Click(object sender, EventArgs e)//10月
         {
-            zeroTimeParam(OpSignType.Month_10);
+            zeroTimeParam(OpSignType.十月);
         }
 
         void radMenuItem56_Click(object sender, EventArgs e)//11月
         {
-            zeroTimeParam(OpSignType.Month_11);
+            zeroTimeParam(OpSignType.十一月);
         }
 
         void radMenuItem57_Click(object sender, EventArgs e)//12月
         {
-            zeroTimeParam(OpSignType.Month_12);
+            zeroTimeParam(OpSignType.十二月);
         }
 
         void clear_Click(object sender, EventArgs e)//清除筛选

@@ -21,13 +21,13 @@ namespace ECellDesigner
         private List<ConditionParam> _params = new List<ConditionParam>();
 
         /// <summary>
-        /// Shared instance holding OpSignType.Unknown; reading its ParamCount throws.
+        /// Shared instance holding OpSignType.Empty; reading its ParamCount throws.
         /// </summary>
         public static FilterCondition S_Empty = new FilterCondition();
 
         private FilterCondition()
         {
-            _op = OpSignType.Unknown;
+            _op = OpSignType.Empty;
         }
 
         public FilterCondition(OpSignType op)
@@ -76,32 +76,32 @@ namespace ECellDesigner
                     case OpSignType.IntervalMinute:
                     case OpSignType.IntervalSecond:
                     case OpSignType.IntervalDays:
-                    case OpSignType.Equal:
-                    case OpSignType.NotEqual:
-                    case OpSignType.GreaterThan:
-                    case OpSignType.GreaterThanOrEqual:
-                    case OpSignType.LessThan:
-                    case OpSignType.LessThanOrEqual:
+                    case OpSignType.等于:
+                    case OpSignType.不等于:
+                    case OpSignType.大于:
+                    case OpSignType.大于或等于:
+                    case OpSignType.小于:
+                    case OpSignType.小于或等于:
                         return 1;
                     case OpSignType.IntervalMonth:
                     case OpSignType.IntervalYears:
                         return 2;
-                    case OpSignType.IsNull:
-                    case OpSignType.IsNotNull:
-                    case OpSignType.IsEmpty:
-                    case OpSignType.IsNotEmpty:
-                    case OpSignType.Today:
-                    case OpSignType.Tomorrow:
-                    case OpSignType.ThisWeek:
-                    case OpSignType.ThisMonth:
+                    case OpSignType.空值:
+                    case OpSignType.非空值:
+                    case OpSignType.空字符:
+                    case OpSignType.非空字符:
+                    case OpSignType.今天:
+                    case OpSignType.明天:
+                    case OpSignType.本周:
+                    case OpSignType.本月:
                     case OpSignType.InRecentWeek:
                     case OpSignType.InRecentMonth:
                     case OpSignType.InRecentQuarter:
                     case OpSignType.InRecentYear:
-                    case OpSignType.Yesterday:
+                    case OpSignType.昨天:
                     case OpSignType.BeforeYesterday:
-                    case OpSignType.LastWeek:
-                    case OpSignType.LastMonth:
+                    case OpSignType.上周:
+                    case OpSignType.上月:
                     case OpSignType.InThisWeek:
                     case OpSignType.InThisMonth:
                     case OpSignType.InThisQuarter:
@@ -110,10 +110,10 @@ namespace ECellDesigner
                     case OpSignType.InLastMonth:
                     case OpSignType.InLastQuarter:
                     case OpSignType.InLastYear:
-                    case OpSignType.LastQuarter:
-                    case OpSignType.LastYear:
-                    case OpSignType.ThisQuarter:
-                    case OpSignType.ThisYear:
+                    case OpSignType.上季度:
+                    case OpSignType.去年:
+                    case OpSignType.本季度:
+                    case OpSignType.今年:
                     case OpSignType.Yearly:
                     case OpSignType.Quarterly:
                     case OpSignType.Monthly:

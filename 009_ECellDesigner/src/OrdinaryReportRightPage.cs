@@ -976,15 +976,15 @@ namespace ECellDesigner
                 {
                     if (fmi.DataType.IndexOf("nvarchar") != -1)
                     {
-                        fc = new BrStringCondition(PELRILOR.Model.OpSignType.S_Empty);
+                        fc = new BrStringCondition(PELRILOR.Model.OpSignType.Empty);
                     }
                     else if (fmi.DataType.IndexOf("decimal") != -1)
                     {
-                        fc = new BrDoubleCondition(PELRILOR.Model.OpSignType.S_Empty);
+                        fc = new BrDoubleCondition(PELRILOR.Model.OpSignType.Empty);
                     }
                     else if (fmi.DataType.IndexOf("datetime") != -1)
                     {
-                        fc = new BrDateCondition(PELRILOR.Model.OpSignType.S_Empty);
+                        fc = new BrDateCondition(PELRILOR.Model.OpSignType.Empty);
                     }
                     fc.Load(rfi);
                     return fc;

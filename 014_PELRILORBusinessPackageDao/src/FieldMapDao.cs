@@ -121,14 +121,14 @@ namespace PELRILOR.BusinessPackage.Dao
         public FieldDataType GetDataType(string dataType)
         {
             string type = (dataType ?? "").ToLower();
-            if (type.IndexOf("datetime") >= 0) return FieldDataType.DATETIME;
-            if (type.IndexOf("decimal") >= 0 || type.IndexOf("numeric") >= 0 || type.IndexOf("money") >= 0 || type.IndexOf("float") >= 0) return FieldDataType.DECIMAL;
-            if (type.IndexOf("int") >= 0 || type.IndexOf("bit") >= 0) return FieldDataType.INTEGER;
-            if (type.IndexOf("uniqueidentifier") >= 0) return FieldDataType.UNIQUEIDENTIFIER;
-            if (type.IndexOf("image") >= 0 || type.IndexOf("binary") >= 0) return FieldDataType.BINARY;
-            if (type.IndexOf("ntext") >= 0) return FieldDataType.NTEXT;
-            if (type.IndexOf("char") >= 0 || type.IndexOf("text") >= 0) return FieldDataType.TEXT;
-            return FieldDataType.NULL;
+            if (type.IndexOf("datetime") >= 0) return FieldDataType.Datetime;
+            if (type.IndexOf("decimal") >= 0 || type.IndexOf("numeric") >= 0 || type.IndexOf("money") >= 0 || type.IndexOf("float") >= 0) return FieldDataType.Decimal;
+            if (type.IndexOf("int") >= 0 || type.IndexOf("bit") >= 0) return FieldDataType.Int;
+            if (type.IndexOf("uniqueidentifier") >= 0) return FieldDataType.Uniqueidentifier;
+            if (type.IndexOf("image") >= 0 || type.IndexOf("binary") >= 0) return FieldDataType.Image;
+            if (type.IndexOf("ntext") >= 0) return FieldDataType.Ntext;
+            if (type.IndexOf("char") >= 0 || type.IndexOf("text") >= 0) return FieldDataType.Nvarchar;
+            return FieldDataType.Unknown;
         }
         #endregion
 

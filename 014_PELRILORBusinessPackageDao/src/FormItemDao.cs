@@ -44,7 +44,7 @@ namespace PELRILOR.BusinessPackage.Dao
         public CellDataType GeCellTypetByFieldId(Guid fieldId)
         {
             IList<FormItemInfo> list = this.GetListByPropertyValue("Fieldid", fieldId);
-            CellDataType celltype = CellDataType.General;
+            CellDataType celltype = CellDataType.常规;
             if (list.Count > 0)
             {
                 // The labels must match the stored cell-type names exactly. An unknown label
@@ -52,52 +52,52 @@ namespace PELRILOR.BusinessPackage.Dao
                 switch (list[0].CellType)
                 {
                     case "常规":
-                        celltype = CellDataType.General;
+                        celltype = CellDataType.常规;
                         break;
                     case "文本":
-                        celltype = CellDataType.Text;
+                        celltype = CellDataType.文本;
                         break;
                     case "条形码框":
-                        celltype = CellDataType.BarCode;
+                        celltype = CellDataType.条形码框;
                         break;
                     case "数字":
-                        celltype = CellDataType.Numeric;
+                        celltype = CellDataType.数字;
                         break;
                     case "货币":
-                        celltype = CellDataType.Currency;
+                        celltype = CellDataType.货币;
                         break;
                     case "百分比":
-                        celltype = CellDataType.Percent;
+                        celltype = CellDataType.百分比;
                         break;
                     case "科学计数":
-                        celltype = CellDataType.SciNotation;
+                        celltype = CellDataType.科学计数;
                         break;
                     case "短日期":
-                        celltype = CellDataType.ShortDate;
+                        celltype = CellDataType.短日期;
                         break;
                     case "长日期":
-                        celltype = CellDataType.LongDate;
+                        celltype = CellDataType.长日期;
                         break;
                     case "时间":
-                        celltype = CellDataType.Time;
+                        celltype = CellDataType.时间;
                         break;
                     case "单选框":
-                        celltype = CellDataType.Radio;
+                        celltype = CellDataType.单选框;
                         break;
                     case "检查框":
-                        celltype = CellDataType.Check;
+                        celltype = CellDataType.检查框;
                         break;
                     case "下拉框":
-                        celltype = CellDataType.Drop;
+                        celltype = CellDataType.下拉框;
                         break;
                     case "自动编号":
-                        celltype = CellDataType.AutoNumber;
+                        celltype = CellDataType.自动编号;
                         break;
                     case "图片":
-                        celltype = CellDataType.Picture;
+                        celltype = CellDataType.图片;
                         break;
                     case "附件":
-                        celltype = CellDataType.Attach;
+                        celltype = CellDataType.附件;
                         break;
                     default:
                         break;
@@ -115,20 +115,20 @@ namespace PELRILOR.BusinessPackage.Dao
                         // Enum fields stay General.
                         case FieldDataType.Enum:
                             break;
-                        case FieldDataType.Date:
-                            celltype = CellDataType.ShortDate;
+                        case FieldDataType.Datetime:
+                            celltype = CellDataType.短日期;
                             break;
                         case FieldDataType.Int:
                         case FieldDataType.Decimal:
-                            celltype = CellDataType.Numeric;
+                            celltype = CellDataType.数字;
                             break;
                         case FieldDataType.Image:
-                            celltype = CellDataType.Attach;
+                            celltype = CellDataType.附件;
                             break;
                         // Boolean and any unlisted type are shown as Text.
                         case FieldDataType.Boolean:
                         default:
-                            celltype = CellDataType.Text;
+                            celltype = CellDataType.文本;
                             break;
                     }
                 }

@@ -66,16 +66,16 @@ namespace PELRILOR.BusinessPackage.Dao
             switch (item.Id.ToString())
             {
                 case "10000000-0000-0000-0000-000000000001": //登记日期
-                    whereStr = MakeQuery.CreateMakeQuery(PELRILOR.Model.DataBaseType.SqlServer).MakeCondition((PELRILOR.Model.OpSignType)(int)item.OperSign, item.Value, item.Value2, "FormRecord", "CreateDate", "datetime");
+                    whereStr = MakeQuery.CreateMakeQuery(PELRILOR.Model.DataBaseType.MSSQL).MakeCondition((PELRILOR.Model.OpSignType)(int)item.OperSign, item.Value, item.Value2, "FormRecord", "CreateDate", "datetime");
                     break;
                 case "10000000-0000-0000-0000-000000000002": //登记人
-                    whereStr = MakeQuery.CreateMakeQuery(PELRILOR.Model.DataBaseType.SqlServer).MakeCondition((PELRILOR.Model.OpSignType)(int)item.OperSign, item.Value, item.Value2, "FormRecord", "CreUserName", "nvarchar");
+                    whereStr = MakeQuery.CreateMakeQuery(PELRILOR.Model.DataBaseType.MSSQL).MakeCondition((PELRILOR.Model.OpSignType)(int)item.OperSign, item.Value, item.Value2, "FormRecord", "CreUserName", "nvarchar");
                     break;
                 case "10000000-0000-0000-0000-000000000003": //修改日期
-                    whereStr = MakeQuery.CreateMakeQuery(PELRILOR.Model.DataBaseType.SqlServer).MakeCondition((PELRILOR.Model.OpSignType)(int)item.OperSign, item.Value, item.Value2, "FormRecord", "UpdateDate", "datetime");
+                    whereStr = MakeQuery.CreateMakeQuery(PELRILOR.Model.DataBaseType.MSSQL).MakeCondition((PELRILOR.Model.OpSignType)(int)item.OperSign, item.Value, item.Value2, "FormRecord", "UpdateDate", "datetime");
                     break;
                 case "10000000-0000-0000-0000-000000000004": //修改人
-                    whereStr = MakeQuery.CreateMakeQuery(PELRILOR.Model.DataBaseType.SqlServer).MakeCondition((PELRILOR.Model.OpSignType)(int)item.OperSign, item.Value, item.Value2, "FormRecord", "UpdateUserName", "nvarchar");
+                    whereStr = MakeQuery.CreateMakeQuery(PELRILOR.Model.DataBaseType.MSSQL).MakeCondition((PELRILOR.Model.OpSignType)(int)item.OperSign, item.Value, item.Value2, "FormRecord", "UpdateUserName", "nvarchar");
                     break;
             }
             return whereStr;

@@ -12,7 +12,7 @@ namespace PELRILOR.BusinessPackage.Dao
             IMakeQuery mq = null;
             switch (dbType)
             {
-                case DataBaseType.SqlServer:
+                case DataBaseType.MSSQL:
                     mq = new SqlMakeQuery();
                     break;
                 case DataBaseType.Oracle:
@@ -31,7 +31,7 @@ namespace PELRILOR.BusinessPackage.Dao
             DataBaseType dbType = MakeQuery.GetDataBaseType(tableMap);
             switch (dbType)
             {
-                case DataBaseType.SqlServer:
+                case DataBaseType.MSSQL:
                     mq = new SqlMakeQuery(tableMap);
                     break;
                 case DataBaseType.Oracle:
@@ -50,7 +50,7 @@ namespace PELRILOR.BusinessPackage.Dao
             DataBaseType dbType =(DataBaseType) ds.DbType;
             switch (dbType)
             {
-                case DataBaseType.SqlServer:
+                case DataBaseType.MSSQL:
                     mq = new SqlMakeQuery(ds);
                     break;
                 case DataBaseType.Oracle:
@@ -71,7 +71,7 @@ namespace PELRILOR.BusinessPackage.Dao
             }
             else
             {
-                return CreateMakeQuery(DataBaseType.SqlServer);
+                return CreateMakeQuery(DataBaseType.MSSQL);
             }
         }
         public static IMakeQuery CreateMakeQuery(UserFunctionsInfo userFun)
@@ -89,7 +89,7 @@ namespace PELRILOR.BusinessPackage.Dao
         {
             if (tableMap.IdType == 1 ||tableMap.IdType == 0)  //本数据库   SqlServer
             {
-                return DataBaseType.SqlServer;
+                return DataBaseType.MSSQL;
             }
             else
             {

@@ -95,7 +95,7 @@ namespace PELRILOR.BusinessPackage.Dao
             int beginRow = 0;
             int endNextCol = 0;
             IList<ReportColumn> subList2 = new List<ReportColumn>();
-            ReportColumn rowField = new ReportColumn(-1, "", CellDataType.Text, Guid.Empty, Guid.Empty);
+            ReportColumn rowField = new ReportColumn(-1, "", CellDataType.文本, Guid.Empty, Guid.Empty);
             //行
             foreach (ReportColumn item in subList)
             {
@@ -1293,14 +1293,14 @@ namespace PELRILOR.BusinessPackage.Dao
             {
                 //固定不统计文本列的默认连乘所以在此屏蔽
                 case "PRODUCT({0})":
-                    if (cellType == CellDataType.Numeric || cellType == CellDataType.Decimal || cellType == CellDataType.Percent || cellType == CellDataType.Scientific)
+                    if (cellType == CellDataType.数字 || cellType == CellDataType.Decimal || cellType == CellDataType.百分比 || cellType == CellDataType.科学计数)
                     {
                         comList.Add(new ReportColumn(colCount, "EXP(SUM(LOG(" + fieldName + ")))", cellType, fieldId, colId));
                     }
                     break;
                 case "SUM({0})":
                     {
-                        if (cellType == CellDataType.Numeric || cellType == CellDataType.Decimal || cellType == CellDataType.Percent || cellType == CellDataType.Scientific)
+                        if (cellType == CellDataType.数字 || cellType == CellDataType.Decimal || cellType == CellDataType.百分比 || cellType == CellDataType.科学计数)
                         {
                             comList.Add(new ReportColumn(colCount, strTotal.Replace("{0}", fieldName), cellType, fieldId, colId));
                         }
@@ -1316,7 +1316,7 @@ namespace PELRILOR.BusinessPackage.Dao
                 case "VAR({0})":
                 case "VARP({0})":
                     {
-                        if (cellType == CellDataType.Numeric || cellType == CellDataType.Decimal || cellType == CellDataType.Percent || cellType == CellDataType.Scientific)
+                        if (cellType == CellDataType.数字 || cellType == CellDataType.Decimal || cellType == CellDataType.百分比 || cellType == CellDataType.科学计数)
                         {
                             comList.Add(new ReportColumn(colCount, strTotal.Replace("{0}", fieldName), cellType, fieldId, colId));
                         }
@@ -1331,7 +1331,7 @@ namespace PELRILOR.BusinessPackage.Dao
                     comList.Add(new ReportColumn(colCount, strTotal.Replace("{0}", fieldName), cellType, fieldId, colId));
                     break;
                 case "COUNT({0})":
-                    comList.Add(new ReportColumn(colCount, strTotal.Replace("{0}", fieldName), CellDataType.Numeric, fieldId, colId));
+                    comList.Add(new ReportColumn(colCount, strTotal.Replace("{0}", fieldName), CellDataType.数字, fieldId, colId));
                     break;
                 case "{0}":
                     break;
@@ -1404,7 +1404,7 @@ namespace PELRILOR.BusinessPackage.Dao
         {
             switch (cellVar.CellType)
             {
-                case CellDataType.Text:
+                case CellDataType.文本:
                     if (RegexExpression.IsDateTime(cellVar.StrValue) || RegexExpression.IsDate(cellVar.StrValue))
                     {
                         DateTime dt = DateTime.Parse(cellVar.StrValue);
@@ -1456,8 +1456,8 @@ namespace PELRILOR.BusinessPackage.Dao
                     cell.SetCellNumType(cellVar.col, cellVar.row, cellVar.Sheet, 0);
                     cell.S(cellVar.col, cellVar.row, cellVar.Sheet, cellVar.StrTab + cellVar.StrValue);
                     break;
-                case CellDataType.Numeric:
-                case CellDataType.Currency:
+                case CellDataType.数字:
+                case CellDataType.货币:
                     //Excel中的财会格式不支持公式，使用财会格式会无法实现sum、avg等操作
                     cell.SetCellNumType(cellVar.col, cellVar.row, cellVar.Sheet, 1);
                     if (!string.IsNullOrEmpty(cellVar.StrValue))
@@ -1468,17 +1468,17 @@ namespace PELRILOR.BusinessPackage.Dao
                     if (!string.IsNullOrEmpty(cellVar.StrValue))
                         cell.D(cellVar.col, cellVar.row, cellVar.Sheet, double.Parse(cellVar.StrValue));
                     break;
-                case CellDataType.Percent:
+                case CellDataType.百分比:
                     cell.SetCellNumType(cellVar.col, cellVar.row, cellVar.Sheet, 5);
                     if (!string.IsNullOrEmpty(cellVar.StrValue))
                         cell.D(cellVar.col, cellVar.row, cellVar.Sheet, double.Parse(cellVar.StrValue));
                     break;
-                case CellDataType.Scientific:
+                case CellDataType.科学计数:
                     cell.SetCellNumType(cellVar.col, cellVar.row, cellVar.Sheet, 6);
                     if (!string.IsNullOrEmpty(cellVar.StrValue))
                         cell.D(cellVar.col, cellVar.row, cellVar.Sheet, double.Parse(cellVar.StrValue));
                     break;
-                case CellDataType.Date:
+                case CellDataType.短日期:
                 case CellDataType.DateTime:
                     if (RegexExpression.IsDateTime(cellVar.StrValue) || RegexExpression.IsDate(cellVar.StrValue))
                     {
@@ -1498,7 +1498,7 @@ namespace PELRILOR.BusinessPackage.Dao
                         cell.S(cellVar.col, cellVar.row, cellVar.Sheet, cellVar.StrTab + cellVar.StrValue);
                     }
                     break;
-                case CellDataType.Time:
+                case CellDataType.时间:
                     if (RegexExpression.IsDateTime(cellVar.StrValue) || RegexExpression.IsDate(cellVar.StrValue))
                     {
                         DateTime dt = DateTime.Parse(cellVar.StrValue);

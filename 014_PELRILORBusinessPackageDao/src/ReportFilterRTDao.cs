@@ -55,7 +55,7 @@ namespace PELRILOR.BusinessPackage.Dao
                             groupValue = field.TrueName;
                         }
                         groupValue = ReportDao.Instance.GetFieldGroup(reportFilterInfo.FieldGroupid, reportFilterInfo.Fieldid, groupValue);
-                        condition = MakeQuery.CreateMakeQuery(DataBaseType.SqlServer).MakeCondition((OpSignType)(int)reportFilterInfo.OperSign, reportFilterInfo.Value1, reportFilterInfo.Value2, "", groupValue, field.DataType);
+                        condition = MakeQuery.CreateMakeQuery(DataBaseType.MSSQL).MakeCondition((OpSignType)(int)reportFilterInfo.OperSign, reportFilterInfo.Value1, reportFilterInfo.Value2, "", groupValue, field.DataType);
                     }
                     else
                     {

@@ -16,28 +16,28 @@ namespace PELRILOR.BusinessPackage.Dao
         {
           #region 构造函数
 
-            private Int16 _gettype = Convert.ToInt16(PELRILOR.Model.DataBaseType.SQLSERVER);
+            private Int16 _gettype = Convert.ToInt16(PELRILOR.Model.DataBaseType.MSSQL);
             public SqlMakeQuery()
             {
-                _dbtype = DataBaseType.SQLSERVER;//sql
+                _dbtype = DataBaseType.MSSQL;//sql
             }
 
             public SqlMakeQuery(string strConn)
                 : base(strConn)
             {
-                _dbtype = DataBaseType.SQLSERVER;//sql
+                _dbtype = DataBaseType.MSSQL;//sql
             }
 
             public SqlMakeQuery(TableMapInfo tableMap)
                 : base(tableMap)
             {
-                _dbtype = DataBaseType.SQLSERVER;//sql
+                _dbtype = DataBaseType.MSSQL;//sql
             }
 
             public SqlMakeQuery(DataSourceInfo ds)
                 : base(ds)
             {
-                _dbtype = DataBaseType.SQLSERVER;//sql
+                _dbtype = DataBaseType.MSSQL;//sql
             }
             #endregion
 
@@ -71,10 +71,10 @@ namespace PELRILOR.BusinessPackage.Dao
 
                 switch (field_type)
                 {
-                    case FieldDataType.DATETIME:
+                    case FieldDataType.Datetime:
                         sReturn = "CONVERT(Varchar(10)," + sFieldName + ",120)";
 
-                        if (operSign != OpSignType.ALL_LIKE)
+                        if (operSign != OpSignType.包含)
                         {
                             if (RegexExpression.IsDate(value1) || RegexExpression.IsDateTime(value1))
                             {
@@ -98,8 +98,8 @@ namespace PELRILOR.BusinessPackage.Dao
                             }
                         }
                         break;
-                    case FieldDataType.DECIMAL:
-                    case FieldDataType.INTEGER:
+                    case FieldDataType.Decimal:
+                    case FieldDataType.Int:
                         sReturn = sFieldName;
                         if (string.IsNullOrEmpty(value1))
                         {
@@ -110,8 +110,8 @@ namespace PELRILOR.BusinessPackage.Dao
                             value2 = "0";
                         }
                         break;
-                    case FieldDataType.TEXT:
-                    case FieldDataType.NTEXT:
+                    case FieldDataType.Nvarchar:
+                    case FieldDataType.Ntext:
                         sReturn = sFieldName;
                         break;
                     default:
@@ -135,179 +135,179 @@ namespace PELRILOR.BusinessPackage.Dao
                 StringBuilder strlogic = new StringBuilder();
                 switch (operSign)
                 {
-                    case OpSignType.EQUAL:
+                    case OpSignType.等于:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append("= '" + value1 + "'");
                         break;
-                    case OpSignType.NOT_EQUAL:
+                    case OpSignType.不等于:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append("<> '" + value1 + "'");
                         break;
-                    case OpSignType.GREATER:
+                    case OpSignType.大于:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append("> '" + value1 + "'");
                         break;
-                    case OpSignType.GREATER_EQUAL:
+                    case OpSignType.大于或等于:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append(">= '" + value1 + "'");
                         break;
-                    case OpSignType.LESS:
+                    case OpSignType.小于:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append("< '" + value1 + "'");
                         break;
-                    case OpSignType.LESS_EQUAL:
+                    case OpSignType.小于或等于:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append("<= '" + value1 + "'");
                         break;
-                    case OpSignType.SMALL_THAN:
+                    case OpSignType.之前:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append("< '" + value1 + "'");
                         break;
-                    case OpSignType.GREAT_THAN:
+                    case OpSignType.之后:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append("> '" + value1 + "'");
                         break;
-                    case OpSignType.RAND:
+                    case OpSignType.介于:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append(" Between '" + value1 + "' and '" + value2 + "' ");
                         break;
-                    case OpSignType.NOT_RAND:
+                    case OpSignType.不介于:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append(" Not Between '" + value1 + "' and '" + value2 + "' ");
                         break;
-                    case OpSignType.LEFT_LIKE:
+                    case OpSignType.开头是:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append(" Like '" + value1 + "%' ");
                         break;
-                    case OpSignType.NOT_LEFT_LIKE:
+                    case OpSignType.开头不是:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append(" Not Like '" + value1 + "%' ");
                         break;
-                    case OpSignType.RIGHT_LIKE:
+                    case OpSignType.结尾是:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append(" Like '%" + value1 + "' ");
                         break;
-                    case OpSignType.NOT_RIGHT_LIKE:
+                    case OpSignType.结尾不是:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append(" Not Like '%" + value1 + "' ");
                         break;
-                    case OpSignType.ALL_LIKE:
+                    case OpSignType.包含:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append(" Like '%" + value1 + "%' ");
                         break;
-                    case OpSignType.NOT_ALL_LIKE:
+                    case OpSignType.不包含:
                         strlogic.Append(fieldName + " ");
                         strlogic.Append(" Not Like '%" + value1 + "%' ");
                         break;
-                    case OpSignType.NULL:
+                    case OpSignType.空值:
                         strlogic.Append(fieldName + " IS NULL");
                         break;
-                    case OpSignType.NOT_NULL:
+                    case OpSignType.非空值:
                         strlogic.Append(fieldName + " IS NOT NULL");
                         break;
-                    case OpSignType.NO_CONTENT:
+                    case OpSignType.空字符:
                         strlogic.Append(fieldName + " = ''");
                         break;
-                    case OpSignType.ANY_CONTENT:
+                    case OpSignType.非空字符:
                         strlogic.Append(fieldName + " <> ''");
                         break;
-                    case OpSignType.SYS_Q1:
+                    case OpSignType.第1季度:
                         strlogic.Append("DATEPART(q," + sFieldName + ") = 1");
                         break;
-                    case OpSignType.SYS_Q2:
+                    case OpSignType.第2季度:
                         strlogic.Append("DATEPART(q," + sFieldName + ") = 2");
                         break;
-                    case OpSignType.SYS_Q3:
+                    case OpSignType.第3季度:
                         strlogic.Append("DATEPART(q," + sFieldName + ") = 3");
                         break;
-                    case OpSignType.SYS_Q4:
+                    case OpSignType.第4季度:
                         strlogic.Append("DATEPART(q," + sFieldName + ") = 4");
                         break;
-                    case OpSignType.SYS_M1:
+                    case OpSignType.一月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 1");
                         break;
-                    case OpSignType.SYS_M2:
+                    case OpSignType.二月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 2");
                         break;
-                    case OpSignType.SYS_M3:
+                    case OpSignType.三月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 3");
                         break;
-                    case OpSignType.SYS_M4:
+                    case OpSignType.四月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 4");
                         break;
-                    case OpSignType.SYS_M5:
+                    case OpSignType.五月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 5");
                         break;
-                    case OpSignType.SYS_M6:
+                    case OpSignType.六月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 6");
                         break;
-                    case OpSignType.SYS_M7:
+                    case OpSignType.七月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 7");
                         break;
-                    case OpSignType.SYS_M8:
+                    case OpSignType.八月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 8");
                         break;
-                    case OpSignType.SYS_M9:
+                    case OpSignType.九月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 9");
                         break;
-                    case OpSignType.SYS_M10:
+                    case OpSignType.十月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 10");
                         break;
-                    case OpSignType.SYS_M11:
+                    case OpSignType.十一月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 11");
                         break;
-                    case OpSignType.SYS_M12:
+                    case OpSignType.十二月:
                         strlogic.Append("MONTH(" + sFieldName + ") = 12");
                         break;
-                    case OpSignType.SYS_TOMORROW:
+                    case OpSignType.明天:
                         strlogic.Append("(CONVERT(Varchar(12), " + sFieldName + ", 112) = CONVERT(Varchar(12), GETDATE() + 1, 112))");
                         break;
-                    case OpSignType.SYS_TODAY:
+                    case OpSignType.今天:
                         strlogic.Append("(CONVERT(Varchar(12), " + sFieldName + ", 112) = CONVERT(Varchar(12), GETDATE(), 112))");
                         break;
-                    case OpSignType.SYS_YESTERDAY:
+                    case OpSignType.昨天:
                         strlogic.Append("(CONVERT(Varchar(12), " + sFieldName + ", 112) = CONVERT(Varchar(12), GETDATE() - 1, 112))");
                         break;
-                    case OpSignType.SYS_NEXTWEEK:
+                    case OpSignType.下周:
                         strlogic.Append("DATEPART(wk," + sFieldName + ") = DATEPART(wk,GETDATE()) + 1");
                         break;
-                    case OpSignType.SYS_THISWEEK:
+                    case OpSignType.本周:
                         strlogic.Append("DATEPART(wk," + sFieldName + ") = DATEPART(wk,GETDATE())");
                         break;
-                    case OpSignType.SYS_LASTWEEK:
+                    case OpSignType.上周:
                         strlogic.Append("DATEPART(wk," + sFieldName + ") = DATEPART(wk,GETDATE()) - 1");
                         break;
-                    case OpSignType.SYS_NEXTMON:
+                    case OpSignType.下月:
                         strlogic.Append("MONTH(" + sFieldName + ") = MONTH(GETDATE()) + 1");
                         break;
-                    case OpSignType.SYS_THISMON:
+                    case OpSignType.本月:
                         strlogic.Append("MONTH(" + sFieldName + ") = MONTH(GETDATE())");
                         break;
-                    case OpSignType.SYS_LASTMON:
+                    case OpSignType.上月:
                         strlogic.Append("MONTH(" + sFieldName + ") = MONTH(GETDATE()) - 1");
                         break;
-                    case OpSignType.SYS_NEXTQUARTER:
+                    case OpSignType.下季度:
                         strlogic.Append("DATEPART(q," + sFieldName + ") = DATEPART(q,GETDATE()) + 1");
                         break;
-                    case OpSignType.SYS_THISQUARTER:
+                    case OpSignType.本季度:
                         strlogic.Append("DATEPART(q," + sFieldName + ") = DATEPART(q,GETDATE())");
                         break;
-                    case OpSignType.SYS_LASTQUARTER:
+                    case OpSignType.上季度:
                         strlogic.Append("DATEPART(q," + sFieldName + ") = DATEPART(q,GETDATE()) - 1");
                         break;
-                    case OpSignType.SYS_NEXTYEAR:
+                    case OpSignType.明年:
                         strlogic.Append("YEAR(" + sFieldName + ") = YEAR(GETDATE()) + 1");
                         break;
-                    case OpSignType.SYS_THISYEAR:
+                    case OpSignType.今年:
                         strlogic.Append("YEAR(" + sFieldName + ") = YEAR(GETDATE())");
                         break;
-                    case OpSignType.SYS_LASTYEAR:
+                    case OpSignType.去年:
                         strlogic.Append("YEAR(" + sFieldName + ") = YEAR(GETDATE()) - 1");
                         break;
-                    case OpSignType.SYS_LASTMONSTART:
+                    case OpSignType.本年度截止到现在:
                         strlogic.Append("YEAR(" + sFieldName + ") = YEAR(GETDATE())");
                         break;
-                    case OpSignType.TILL_NOW_TOP_TEN:
+                    case OpSignType.十个最大的值:
                         strlogic.Append(sFieldName + " in ( SELECT TOP 10 " + sFieldName + " FROM " + tableName + " ORDER BY " + sFieldName + " DESC)");
                         break;
                     default:
@@ -366,10 +366,10 @@ namespace PELRILOR.BusinessPackage.Dao
 
                 switch (field_type)
                 {
-                    case FieldDataType.DATETIME:
+                    case FieldDataType.Datetime:
                         sFieldAndValue = "CONVERT(Varchar(10)," + sDefaultField + ",120)";
 
-                        if (operSign != OpSignType.ALL_LIKE)
+                        if (operSign != OpSignType.包含)
                         {
                             if (RegexExpression.IsDate(value1) || RegexExpression.IsDateTime(value1))
                             {
@@ -393,8 +393,8 @@ namespace PELRILOR.BusinessPackage.Dao
                             }
                         }
                         break;
-                    case FieldDataType.DECIMAL:
-                    case FieldDataType.INTEGER:
+                    case FieldDataType.Decimal:
+                    case FieldDataType.Int:
                         sFieldAndValue = sDefaultField;
                         if (string.IsNullOrEmpty(value1))
                         {
@@ -405,8 +405,8 @@ namespace PELRILOR.BusinessPackage.Dao
                             value2 = "0";
                         }
                         break;
-                    case FieldDataType.TEXT:
-                    case FieldDataType.NTEXT:
+                    case FieldDataType.Nvarchar:
+                    case FieldDataType.Ntext:
                         sFieldAndValue = sDefaultField;
                         break;
                     default:
@@ -416,181 +416,181 @@ namespace PELRILOR.BusinessPackage.Dao
 
                 switch (operSign)
                 {
-                    case OpSignType.EQUAL:
+                    case OpSignType.等于:
                         queryParam.Add(new QueryParamInfo(sValue, value1, field_type));
                         strlogic.Append(sFieldAndValue + " = " + sValue);
                         break;
-                    case OpSignType.NOT_EQUAL:
+                    case OpSignType.不等于:
                         queryParam.Add(new QueryParamInfo(sValue, value1, field_type));
                         strlogic.Append(sFieldAndValue + " <> " + sValue);
                         break;
-                    case OpSignType.GREATER:
+                    case OpSignType.大于:
                         queryParam.Add(new QueryParamInfo(sValue, value1, field_type));
                         strlogic.Append(sFieldAndValue + " > " + sValue);
                         break;
-                    case OpSignType.GREATER_EQUAL:
+                    case OpSignType.大于或等于:
                         queryParam.Add(new QueryParamInfo(sValue, value1, field_type));
                         strlogic.Append(sFieldAndValue + " >= " + sValue);
                         break;
-                    case OpSignType.LESS:
+                    case OpSignType.小于:
                         queryParam.Add(new QueryParamInfo(sValue, value1, field_type));
                         strlogic.Append(sFieldAndValue + " < " + sValue);
                         break;
-                    case OpSignType.LESS_EQUAL:
+                    case OpSignType.小于或等于:
                         queryParam.Add(new QueryParamInfo(sValue, value1, field_type));
                         strlogic.Append(sFieldAndValue + " <= " + sValue);
                         break;
-                    case OpSignType.SMALL_THAN:
+                    case OpSignType.之前:
                         queryParam.Add(new QueryParamInfo(sValue, value1, field_type));
                         strlogic.Append(sFieldAndValue + " < " + sValue);
                         break;
-                    case OpSignType.GREAT_THAN:
+                    case OpSignType.之后:
                         queryParam.Add(new QueryParamInfo(sValue, value1, field_type));
                         strlogic.Append(sFieldAndValue + " > " + sValue);
                         break;
-                    case OpSignType.RAND:
+                    case OpSignType.介于:
                         queryParam.Add(new QueryParamInfo(sValue, value1, field_type));
                         queryParam.Add(new QueryParamInfo(sValue + "2", value2, field_type));
                         strlogic.Append(sFieldAndValue + " Between " + sValue + " and " + sValue + "2");
                         break;
-                    case OpSignType.NOT_RAND:
+                    case OpSignType.不介于:
                         queryParam.Add(new QueryParamInfo(sValue, value1, field_type));
                         queryParam.Add(new QueryParamInfo(sValue + "2", value2, field_type));
                         strlogic.Append(sFieldAndValue + " Not Between " + sValue + " and " + sValue + "2");
                         break;
-                    case OpSignType.LEFT_LIKE:
+                    case OpSignType.开头是:
                         queryParam.Add(new QueryParamInfo(sValue, value1 + "%", field_type));
                         strlogic.Append(sFieldAndValue + " Like " + sValue);
                         break;
-                    case OpSignType.NOT_LEFT_LIKE:
+                    case OpSignType.开头不是:
                         queryParam.Add(new QueryParamInfo(sValue, value1 + "%", field_type));
                         strlogic.Append(sFieldAndValue + " Not Like " + sValue);
                         break;
-                    case OpSignType.RIGHT_LIKE:
+                    case OpSignType.结尾是:
                         queryParam.Add(new QueryParamInfo(sValue, "%" + value1, field_type));
                         strlogic.Append(sFieldAndValue + " Like " + sValue);
                         break;
-                    case OpSignType.NOT_RIGHT_LIKE:
+                    case OpSignType.结尾不是:
                         queryParam.Add(new QueryParamInfo(sValue, "%" + value1, field_type));
                         strlogic.Append(sFieldAndValue + " Not Like " + sValue);
                         break;
-                    case OpSignType.ALL_LIKE:
+                    case OpSignType.包含:
                         queryParam.Add(new QueryParamInfo(sValue, "%" + value1 + "%", field_type));
                         strlogic.Append(sFieldAndValue + " Like " + sValue);
                         break;
-                    case OpSignType.NOT_ALL_LIKE:
+                    case OpSignType.不包含:
                         queryParam.Add(new QueryParamInfo(sValue, "%" + value1 + "%", field_type));
                         strlogic.Append(sFieldAndValue + "  Not Like " + sValue);
                         break;
-                    case OpSignType.NULL:
+                    case OpSignType.空值:
                         strlogic.Append(sFieldAndValue + " IS NULL");
                         break;
-                    case OpSignType.NOT_NULL:
+                    case OpSignType.非空值:
                         strlogic.Append(sFieldAndValue + " IS NOT NULL");
                         break;
-                    case OpSignType.NO_CONTENT:
+                    case OpSignType.空字符:
                         strlogic.Append(sFieldAndValue + " = ''");
                         break;
-                    case OpSignType.ANY_CONTENT:
+                    case OpSignType.非空字符:
                         strlogic.Append(sFieldAndValue + " <> ''");
                         break;
-                    case OpSignType.SYS_Q1:
+                    case OpSignType.第1季度:
                         strlogic.Append("DATEPART(q," + sDefaultField + ") = 1");
                         break;
-                    case OpSignType.SYS_Q2:
+                    case OpSignType.第2季度:
                         strlogic.Append("DATEPART(q," + sDefaultField + ") = 2");
                         break;
-                    case OpSignType.SYS_Q3:
+                    case OpSignType.第3季度:
                         strlogic.Append("DATEPART(q," + sDefaultField + ") = 3");
                         break;
-                    case OpSignType.SYS_Q4:
+                    case OpSignType.第4季度:
                         strlogic.Append("DATEPART(q," + sDefaultField + ") = 4");
                         break;
-                    case OpSignType.SYS_M1:
+                    case OpSignType.一月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 1");
                         break;
-                    case OpSignType.SYS_M2:
+                    case OpSignType.二月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 2");
                         break;
-                    case OpSignType.SYS_M3:
+                    case OpSignType.三月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 3");
                         break;
-                    case OpSignType.SYS_M4:
+                    case OpSignType.四月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 4");
                         break;
-                    case OpSignType.SYS_M5:
+                    case OpSignType.五月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 5");
                         break;
-                    case OpSignType.SYS_M6:
+                    case OpSignType.六月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 6");
                         break;
-                    case OpSignType.SYS_M7:
+                    case OpSignType.七月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 7");
                         break;
-                    case OpSignType.SYS_M8:
+                    case OpSignType.八月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 8");
                         break;
-                    case OpSignType.SYS_M9:
+                    case OpSignType.九月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 9");
                         break;
-                    case OpSignType.SYS_M10:
+                    case OpSignType.十月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 10");
                         break;
-                    case OpSignType.SYS_M11:
+                    case OpSignType.十一月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 11");
                         break;
-                    case OpSignType.SYS_M12:
+                    case OpSignType.十二月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = 12");
                         break;
-                    case OpSignType.SYS_TOMORROW:
+                    case OpSignType.明天:
                         strlogic.Append("(CONVERT(Varchar(12), " + sDefaultField + ", 112) = CONVERT(Varchar(12), GETDATE() + 1, 112))");
                         break;
-                    case OpSignType.SYS_TODAY:
+                    case OpSignType.今天:
                         strlogic.Append("(CONVERT(Varchar(12), " + sDefaultField + ", 112) = CONVERT(Varchar(12), GETDATE(), 112))");
                         break;
-                    case OpSignType.SYS_YESTERDAY:
+                    case OpSignType.昨天:
                         strlogic.Append("(CONVERT(Varchar(12), " + sDefaultField + ", 112) = CONVERT(Varchar(12), GETDATE() - 1, 112))");
                         break;
-                    case OpSignType.SYS_NEXTWEEK:
+                    case OpSignType.下周:
                         strlogic.Append("DATEPART(wk," + sDefaultField + ") = DATEPART(wk,GETDATE()) + 1");
                         break;
-                    case OpSignType.SYS_THISWEEK:
+                    case OpSignType.本周:
                         strlogic.Append("DATEPART(wk," + sDefaultField + ") = DATEPART(wk,GETDATE())");
                         break;
-                    case OpSignType.SYS_LASTWEEK:
+                    case OpSignType.上周:
                         strlogic.Append("DATEPART(wk," + sDefaultField + ") = DATEPART(wk,GETDATE()) - 1");
                         break;
-                    case OpSignType.SYS_NEXTMON:
+                    case OpSignType.下月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = MONTH(GETDATE()) + 1");
                         break;
-                    case OpSignType.SYS_THISMON:
+                    case OpSignType.本月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = MONTH(GETDATE())");
                         break;
-                    case OpSignType.SYS_LASTMON:
+                    case OpSignType.上月:
                         strlogic.Append("MONTH(" + sDefaultField + ") = MONTH(GETDATE()) - 1");
                         break;
-                    case OpSignType.SYS_NEXTQUARTER:
+                    case OpSignType.下季度:
                         strlogic.Append("DATEPART(q," + sDefaultField + ") = DATEPART(q,GETDATE()) + 1");
                         break;
-                    case OpSignType.SYS_THISQUARTER:
+                    case OpSignType.本季度:
                         strlogic.Append("DATEPART(q," + sDefaultField + ") = DATEPART(q,GETDATE())");
                         break;
-                    case OpSignType.SYS_LASTQUARTER:
+                    case OpSignType.上季度:
                         strlogic.Append("DATEPART(q," + sDefaultField + ") = DATEPART(q,GETDATE()) - 1");
                         break;
-                    case OpSignType.SYS_NEXTYEAR:
+                    case OpSignType.明年:
                         strlogic.Append("YEAR(" + sDefaultField + ") = YEAR(GETDATE()) + 1");
                         break;
-                    case OpSignType.SYS_THISYEAR:
+                    case OpSignType.今年:
                         strlogic.Append("YEAR(" + sDefaultField + ") = YEAR(GETDATE())");
                         break;
-                    case OpSignType.SYS_LASTYEAR:
+                    case OpSignType.去年:
                         strlogic.Append("YEAR(" + sDefaultField + ") = YEAR(GETDATE()) - 1");
                         break;
-                    case OpSignType.SYS_LASTMONSTART:
+                    case OpSignType.本年度截止到现在:
                         strlogic.Append("YEAR(" + sDefaultField + ") = YEAR(GETDATE())");
                         break;
-                    case OpSignType.TILL_NOW_TOP_TEN:
+                    case OpSignType.十个最大的值:
                         strlogic.Append(sDefaultField + " in ( SELECT TOP 10 " + sDefaultField + " FROM " + sTableName + " ORDER BY " + sDefaultField + " DESC)");
                         break;
                     default:
@@ -797,7 +797,7 @@ namespace PELRILOR.BusinessPackage.Dao
             public override IList<object> GetDataServer()
             {
                 IList<object> allSev = new List<object>();
-                if (_gettype == Convert.ToInt16(PELRILOR.Model.DataBaseType.SQLSERVER))
+                if (_gettype == Convert.ToInt16(PELRILOR.Model.DataBaseType.MSSQL))
                 {
                     DataTable table = SqlClientFactory.Instance.CreateDataSourceEnumerator().GetDataSources();
 
@@ -821,7 +821,7 @@ namespace PELRILOR.BusinessPackage.Dao
             public override IList<object> GetServerDB(string strServer, string strUser, string strPass)
             {
                 IList<object> allDB = new List<object>();
-                if (_gettype == Convert.ToInt16(PELRILOR.Model.DataBaseType.SQLSERVER))
+                if (_gettype == Convert.ToInt16(PELRILOR.Model.DataBaseType.MSSQL))
                 {
                     string sql = "select name from sysdatabases order by name asc ";
                     DataTable DT = DataAccess.DataAccess.ExecuteQuery(sql, GetDataBaseConn(_datasource, 1), _dbtype);
@@ -845,7 +845,7 @@ namespace PELRILOR.BusinessPackage.Dao
             public override IList<ExternalTableInfo> GetServerObject(string strServer, string strDB, string strUser, string strPass, string strObjectType, DataSourceInfo ds)
             {
                 IList<ExternalTableInfo> olist = new List<ExternalTableInfo>();
-                if (_gettype == Convert.ToInt16(PELRILOR.Model.DataBaseType.SQLSERVER))
+                if (_gettype == Convert.ToInt16(PELRILOR.Model.DataBaseType.MSSQL))
                 {
                     string sql = "select a.name,a.id,a.crdate from sysobjects a where xtype = 'U' order by crdate";
                     DataTable DT = null;
@@ -899,42 +899,42 @@ namespace PELRILOR.BusinessPackage.Dao
 
             private FieldDataType GetSqlDataType(string strType)
             {
-                FieldDataType sType = FieldDataType.TEXT;
+                FieldDataType sType = FieldDataType.Nvarchar;
                 if (strType.IndexOf("datetime") >= 0)
                 {
-                    sType = FieldDataType.DATETIME;
+                    sType = FieldDataType.Datetime;
                 }
                 else if (strType.IndexOf("decimal") >= 0 || strType.IndexOf("numeric") >= 0 || strType.IndexOf("money") >= 0)
                 {
-                    sType = FieldDataType.DECIMAL;
+                    sType = FieldDataType.Decimal;
                 }
                 else if (strType.IndexOf("float") >= 0 || strType.IndexOf("real") >= 0)
                 {
-                    sType = FieldDataType.DECIMAL;
+                    sType = FieldDataType.Decimal;
                 }
                 else if (strType.IndexOf("int") >= 0 || strType.IndexOf("bit") >= 0)
                 {
-                    sType = FieldDataType.INTEGER;
+                    sType = FieldDataType.Int;
                 }
                 else if (strType.IndexOf("char") >= 0)
                 {
-                    sType = FieldDataType.TEXT;
+                    sType = FieldDataType.Nvarchar;
                 }
                 else if (strType.IndexOf("uniqueidentifier") >= 0)
                 {
-                    sType = FieldDataType.UNIQUEIDENTIFIER;
+                    sType = FieldDataType.Uniqueidentifier;
                 }
                 else if (strType.IndexOf("image") >= 0 || strType.IndexOf("binary") >= 0)
                 {
-                    sType = FieldDataType.BINARY;
+                    sType = FieldDataType.Image;
                 }
                 else if (strType.IndexOf("text") >= 0)
                 {
-                    sType = FieldDataType.NTEXT;
+                    sType = FieldDataType.Ntext;
                 }
                 else
                 {
-                    sType = FieldDataType.NULL;
+                    sType = FieldDataType.Unknown;
                 }
 
                 return sType;

@@ -118,7 +118,7 @@ namespace PELRILOR.BusinessPackage.Dao
         public bool CheckViewExist(string viewName)
         {
             IList<QueryParamInfo> param = new List<QueryParamInfo>();
-            param.Add(new QueryParamInfo("@name", viewName, FieldDataType.NVarChar));
+            param.Add(new QueryParamInfo("@name", viewName, FieldDataType.Nvarchar));
             return DataAccess.DataAccess.ExecuteQuery("SELECT 1 FROM INFORMATION_SCHEMA.VIEWS WHERE LOWER(TABLE_NAME) = LOWER(@name)", param).Rows.Count > 0;
         }
         /// <summary>

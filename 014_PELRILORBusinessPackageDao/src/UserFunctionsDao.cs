@@ -159,7 +159,7 @@ namespace PELRILOR.BusinessPackage.Dao
                     if (col == null)
                     {
                         col = "@w" + param.Count;
-                        param.Add(new QueryParamInfo(col, filter.FieldValue ?? "", FieldDataType.NVarChar));
+                        param.Add(new QueryParamInfo(col, filter.FieldValue ?? "", FieldDataType.Nvarchar));
                     }
                     cols.Add(col + " AS [W_" + target.TrueName + "]");
                 }

@@ -24,7 +24,7 @@ namespace PELRILOR.DataAccess
         {
             // Overloads without a connection string always go to SQL Server. Only those taking a
             // DataBaseType can reach Oracle.
-            return QueryFactory.Create(DataBaseType.SqlServer).Query(sql);
+            return QueryFactory.Create(DataBaseType.MSSQL).Query(sql);
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace PELRILOR.DataAccess
         /// <returns></returns>
         public static DataSet Queries(string sql)
         {
-            return QueryFactory.Create(DataBaseType.SqlServer).Queries(sql);
+            return QueryFactory.Create(DataBaseType.MSSQL).Queries(sql);
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace PELRILOR.DataAccess
         /// <returns></returns>
         public static DataTable UpdateDt(DataTable changedDT, string strSql)
         {
-             return QueryFactory.Create(DataBaseType.SqlServer).UpdateDt(changedDT, strSql);
+             return QueryFactory.Create(DataBaseType.MSSQL).UpdateDt(changedDT, strSql);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace PELRILOR.DataAccess
         /// <returns>DataTable</returns>
         public static DataTable ExecuteQuery(string sql)
         {
-            return QueryFactory.Create(DataBaseType.SqlServer).ExecuteQuery(sql);
+            return QueryFactory.Create(DataBaseType.MSSQL).ExecuteQuery(sql);
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace PELRILOR.DataAccess
         /// <returns></returns>
         public static DataTable ExecuteQuery(string sql, IList<QueryParamInfo> paramList)
         {
-            return QueryFactory.Create(DataBaseType.SqlServer).ExecuteQueryByParam(sql, paramList);
+            return QueryFactory.Create(DataBaseType.MSSQL).ExecuteQueryByParam(sql, paramList);
         }
 
         #endregion
@@ -81,7 +81,7 @@ namespace PELRILOR.DataAccess
         /// <returns></returns>
         public static int ExecuteSql(string sqlValue)
         {
-             return QueryFactory.Create(DataBaseType.SqlServer).ExecuteSql(sqlValue);
+             return QueryFactory.Create(DataBaseType.MSSQL).ExecuteSql(sqlValue);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace PELRILOR.DataAccess
         /// <returns></returns>
         public static object GetSingle(string sqlValue)
         {
-            return QueryFactory.Create(DataBaseType.SqlServer).GetSingle(sqlValue);
+            return QueryFactory.Create(DataBaseType.MSSQL).GetSingle(sqlValue);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace PELRILOR.DataAccess
         {
              // Unlike the other members, this is an instance method, so a DataAccess object is
              // needed to call it.
-             return QueryFactory.Create(DataBaseType.SqlServer).RunProcedure(storedProcName, parameters, tableName);
+             return QueryFactory.Create(DataBaseType.MSSQL).RunProcedure(storedProcName, parameters, tableName);
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace PELRILOR.DataAccess
         public static DataTable GetListByPage(int pageSize, int pageIndex, string strWhere, string tableName, string fieldName,
            string orderFldName, short isRECount)
         {
-             return QueryFactory.Create(DataBaseType.SqlServer).GetListByPage(pageSize, pageIndex, strWhere, tableName, fieldName, orderFldName, isRECount);
+             return QueryFactory.Create(DataBaseType.MSSQL).GetListByPage(pageSize, pageIndex, strWhere, tableName, fieldName, orderFldName, isRECount);
         }
         #endregion
 
@@ -216,7 +216,7 @@ namespace PELRILOR.DataAccess
         {
             switch (dBType)
             {
-                case DataBaseType.SqlServer: query = new SqlQuery(); break;
+                case DataBaseType.MSSQL: query = new SqlQuery(); break;
                 case DataBaseType.Oracle: query = new OracleQuery(); break;
                 case DataBaseType.SQLLite: break;
                 // Any DataBaseType value not listed falls back to SQL Server.

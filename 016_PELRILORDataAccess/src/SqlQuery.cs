@@ -508,7 +508,7 @@ namespace PELRILOR.DataAccess
                 SqlParameter sqlPam = new SqlParameter(param.ParamName, param.FieldValue);
                 switch (param.FieldType)
                 {
-                    case FieldDataType.DataTime:
+                    case FieldDataType.Datetime:
                         sqlPam.SqlDbType = SqlDbType.DateTime;
                         break;
                     case FieldDataType.Decimal:
@@ -517,7 +517,7 @@ namespace PELRILOR.DataAccess
                     case FieldDataType.Int:
                         sqlPam.SqlDbType = SqlDbType.Int;
                         break;
-                    case FieldDataType.NVarChar:
+                    case FieldDataType.Nvarchar:
                         sqlPam.SqlDbType = SqlDbType.NVarChar;
                         break;
                     case FieldDataType.Uniqueidentifier:

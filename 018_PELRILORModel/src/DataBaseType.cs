@@ -28,9 +28,6 @@ namespace PELRILOR.Model
         /// </summary>
         [EnumMember]
         Sybase = 3,
-        SqlServer = MSSQL,
-        SQLSERVER = MSSQL,
-        MsSql2005 = MSSQL,
         [EnumMember]
         OleDb = 4,
         [EnumMember]

@@ -17,9 +17,6 @@ namespace PELRILOR.Model
         [EnumMember]
         BusinessRule = 1,
         [EnumMember]
-        CustomRule = 2,
-        FIXEDDATA = FixedRule,
-        QUERY = BusinessRule,
-        CUSTOM = CustomRule
+        CustomRule = 2
     }
 }

@@ -14,8 +14,6 @@ namespace PELRILOR.Model
         [EnumMember]
         OneListToTree = 0,
         [EnumMember]
-        TreeToOneList = 1,
-        Tree = OneListToTree,
-        List = TreeToOneList
+        TreeToOneList = 1
     }
 }

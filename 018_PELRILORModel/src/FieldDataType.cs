@@ -24,20 +24,6 @@ namespace PELRILOR.Model
         Ntext=7,
         [EnumMember]
         Unknown = 0,
-        DATETIME = Datetime,
-        DataTime = Datetime,
-        Date = Datetime,
-        DECIMAL = Decimal,
-        INTEGER = Int,
-        NVarChar = Nvarchar,
-        TEXT = Nvarchar,
-        Text = Nvarchar,
-        UNIQUEIDENTIFIER = Uniqueidentifier,
-        BINARY = Image,
-        StringBinary = Image,
-        NTEXT = Ntext,
-        StringLong = Ntext,
-        NULL = Unknown,
         [EnumMember]
         Boolean = 8,
         [EnumMember]

@@ -29,9 +29,6 @@ namespace PELRILOR.Model
         [EnumMember]
         ComplexReport = 22,
         #endregion
-        BD_Form = BaseData,
-        BD_TreeForm = TreeBaseData,
-        BD_MachForm = SubjectBaseData,
         [EnumMember]
         Enterprise = 31,
         [EnumMember]

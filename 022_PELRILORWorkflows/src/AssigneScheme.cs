@@ -55,8 +55,6 @@ namespace PELRILOR.Workflows
             //不分派(转发状态)
             [EnumMemberAttribute()]
             None = 7,
-            Auto = Runtime, AssigneUser = Runtime, RunTimeSelect = Runtime, SELECT = Runtime, ThisApplyer = Initiator, //设计器与页面所用的名称
-            PreviousRef = PreviousMutuality, DeptRef = DeptPostLevel, GroupRef = GroupPost,
         }
 
         //活动级别
@@ -86,7 +84,6 @@ namespace PELRILOR.Workflows
             //所有下级
             [EnumMemberAttribute()]
             AllJunior = 4,
-            PreviousSuperior = AllSuperior, DirectlySuperiro = Superior, SameLevel = Equal, DirectlySubordinateOrder = Junior, PreviousSubordinateOrder = AllJunior, //设计器所用的名称
         }
 
 

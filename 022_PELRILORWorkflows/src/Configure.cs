@@ -770,7 +770,6 @@ namespace PELRILOR.Workflows
             Dispense, //活动分派
             [EnumMember]
             ApproveFromStart, //从开始审批
-            Normal = Work, Task = Work, Translated = Dispense, RequestWork = Dispense, //设计器与页面所用的名称
         }
 
         /// <summary>
@@ -804,7 +803,6 @@ namespace PELRILOR.Workflows
             Begin, //开始节点
             [EnumMember]
             End, //结束节点
-            OwnTask = None, AddifyTask = LeadUp, CountersignTask = Conference, NextTask = Subsequent, //设计器所用的名称
         }
     }
 }

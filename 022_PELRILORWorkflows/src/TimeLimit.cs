@@ -32,8 +32,7 @@ namespace PELRILOR.Workflows
             /// 时限点（距某某时间多久）
             /// </summary>
             [EnumMemberAttribute()]
-            RelativePoint = 3,
-            Relative = RelativeLength, Zone = RelativePoint, //设计器所用的名称
+            RelativePoint = 3
         }
         /// <summary>
         /// Which of these fields apply depends on Type: AbsoluteTime for Absolute, RelativeTime

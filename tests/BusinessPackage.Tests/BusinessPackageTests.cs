@@ -160,7 +160,7 @@ namespace BusinessPackage.Tests
         [Fact]
         public void ReportFilterKeepsOnlyMatchingRows()
         {
-            string[] texts = Report(new List<ReportFilterInfo> { new ReportFilterInfo { Id = Guid.NewGuid(), OperSign = (short)OpSignType.EQUAL, Value1 = "螺丝", Value2 = "", V1Type = 0 } }, "螺丝", "螺母");
+            string[] texts = Report(new List<ReportFilterInfo> { new ReportFilterInfo { Id = Guid.NewGuid(), OperSign = (short)OpSignType.等于, Value1 = "螺丝", Value2 = "", V1Type = 0 } }, "螺丝", "螺母");
             Assert.Contains("螺丝", texts);
             Assert.DoesNotContain("螺母", texts);
         }

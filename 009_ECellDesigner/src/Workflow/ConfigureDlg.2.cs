@@ -97,11 +97,11 @@ namespace ECellDesigner.Workflow
             {
                 List<KeyValuePair<string, AssigneScheme.LevelType>> leveRef = new List<KeyValuePair<string, AssigneScheme.LevelType>>();
                 leveRef = new List<KeyValuePair<string, AssigneScheme.LevelType>>();
-                leveRef.Add(new KeyValuePair<string, AssigneScheme.LevelType>("所有上级", AssigneScheme.LevelType.PreviousSuperior));
-                leveRef.Add(new KeyValuePair<string, AssigneScheme.LevelType>("直接上级", AssigneScheme.LevelType.DirectlySuperiro));
-                leveRef.Add(new KeyValuePair<string, AssigneScheme.LevelType>("同级", AssigneScheme.LevelType.SameLevel));
-                leveRef.Add(new KeyValuePair<string, AssigneScheme.LevelType>("直接下级", AssigneScheme.LevelType.DirectlySubordinateOrder));
-                leveRef.Add(new KeyValuePair<string, AssigneScheme.LevelType>("所有下级", AssigneScheme.LevelType.PreviousSubordinateOrder));
+                leveRef.Add(new KeyValuePair<string, AssigneScheme.LevelType>("所有上级", AssigneScheme.LevelType.AllSuperior));
+                leveRef.Add(new KeyValuePair<string, AssigneScheme.LevelType>("直接上级", AssigneScheme.LevelType.Superior));
+                leveRef.Add(new KeyValuePair<string, AssigneScheme.LevelType>("同级", AssigneScheme.LevelType.Equal));
+                leveRef.Add(new KeyValuePair<string, AssigneScheme.LevelType>("直接下级", AssigneScheme.LevelType.Junior));
+                leveRef.Add(new KeyValuePair<string, AssigneScheme.LevelType>("所有下级", AssigneScheme.LevelType.AllJunior));
                 return leveRef;
             }
         }
@@ -252,7 +252,7 @@ namespace ECellDesigner.Workflow
             {
                 rbtAtdateItemEnable(false);
             }
-            if (timeLimit.Type == TimeLimit.LimitType.Relative)
+            if (timeLimit.Type == TimeLimit.LimitType.RelativeLength)
             {
                 rbtLength.ToggleState = rapid.Enumerations.ToggleState.On;
                 rspLength.Value = timeLimit.RelativeTime;
@@ -262,7 +262,7 @@ namespace ECellDesigner.Workflow
             {
                 rbtLengthItemEnable(false);
             }
-            if (timeLimit.Type == TimeLimit.LimitType.Zone)
+            if (timeLimit.Type == TimeLimit.LimitType.RelativePoint)
             {
                 rbtZonePoint.ToggleState = rapid.Enumerations.ToggleState.On;
                 rspZone.Value = timeLimit.RelativeZone;
@@ -353,13 +353,13 @@ namespace ECellDesigner.Workflow
             }
             if (rbtLength.ToggleState == rapid.Enumerations.ToggleState.On)
             {
-                timeLimit.Type = TimeLimit.LimitType.Relative;
+                timeLimit.Type = TimeLimit.LimitType.RelativeLength;
                 timeLimit.RelativeTime = (int)rspLength.Value;
                 timeLimit.RelativeUnit = (TimeUnit)rcmbLengthUnit.SelectedValue;
             }
             if (rbtZonePoint.ToggleState == rapid.Enumerations.ToggleState.On)
             {
-                timeLimit.Type = TimeLimit.LimitType.Zone;
+                timeLimit.Type = TimeLimit.LimitType.RelativePoint;
                 timeLimit.RelativeZone = (int)rspZone.Value;
                 timeLimit.RelativeZoneUnit = (TimeUnit)rcmbZoneUnit.SelectedValue;
                 // For a zone counted in days there is no index within the period, so ZoneIndex is
@@ -458,19 +458,19 @@ namespace ECellDesigner.Workflow
             }
             else
             {
-                if (_config.AcitvityType == Configure.ActivityType.OwnTask)
+                if (_config.AcitvityType == Configure.ActivityType.None)
                 {
                     rbtDoRuntim.ToggleState = rapid.Enumerations.ToggleState.On;
                 }
-                if (_config.AcitvityType == Configure.ActivityType.AddifyTask)
+                if (_config.AcitvityType == Configure.ActivityType.LeadUp)
                 {
                     rbtDoLeadUp.ToggleState = rapid.Enumerations.ToggleState.On;
                 }
-                if (_config.AcitvityType == Configure.ActivityType.CountersignTask)
+                if (_config.AcitvityType == Configure.ActivityType.Conference)
                 {
                     rbtDoConference.ToggleState = rapid.Enumerations.ToggleState.On;
                 }
-                if (_config.AcitvityType == Configure.ActivityType.NextTask)
+                if (_config.AcitvityType == Configure.ActivityType.Subsequent)
                 {
                     rbtDoSubsequent.ToggleState = rapid.Enumerations.ToggleState.On;
                 }
@@ -480,21 +480,21 @@ namespace ECellDesigner.Workflow
                 return;
             }
             AssigneScheme scheme = _config.ActivityScheme;
-            bool enableTrue = scheme.AssignType == AssigneScheme.AssigneType.RunTimeSelect;
+            bool enableTrue = scheme.AssignType == AssigneScheme.AssigneType.Runtime;
             rcbxSelf.ToggleState = scheme.CanAssigneToSelf ? rapid.Enumerations.ToggleState.On : rapid.Enumerations.ToggleState.Off;
             rbtRuntime.ToggleState = enableTrue ? rapid.Enumerations.ToggleState.On : rapid.Enumerations.ToggleState.Off;
             rbtRuntimeItemEnable(enableTrue);
-            rbtApplyer.ToggleState = (scheme.AssignType == AssigneScheme.AssigneType.ThisApplyer) ? rapid.Enumerations.ToggleState.On : rapid.Enumerations.ToggleState.Off;
+            rbtApplyer.ToggleState = (scheme.AssignType == AssigneScheme.AssigneType.Initiator) ? rapid.Enumerations.ToggleState.On : rapid.Enumerations.ToggleState.Off;
             rbtPrev.ToggleState = (scheme.AssignType == AssigneScheme.AssigneType.Previous) ? rapid.Enumerations.ToggleState.On : rapid.Enumerations.ToggleState.Off;
             // The previous-level combo is loaded for every assign type, not only Previous or
             // PreviousRef. getAssigne always reads it back.
             rcmbxRef.SelectedValue = scheme.PreviousLevel;
 
-            enableTrue = scheme.AssignType == AssigneScheme.AssigneType.PreviousRef;
+            enableTrue = scheme.AssignType == AssigneScheme.AssigneType.PreviousMutuality;
             rbtPrevRef.ToggleState = enableTrue ? rapid.Enumerations.ToggleState.On : rapid.Enumerations.ToggleState.Off;
             rbtPrevRefItemEnable(enableTrue);
 
-            enableTrue = scheme.AssignType == AssigneScheme.AssigneType.DeptRef;
+            enableTrue = scheme.AssignType == AssigneScheme.AssigneType.DeptPostLevel;
             // Department and group entries are listed whatever the assign type is, so switching
             // type in the dialog does not lose them. Each list item keeps the Assembled object as
             // its value, and getAssigne reads that object back.
@@ -523,7 +523,7 @@ namespace ECellDesigner.Workflow
             rbtOrgPostLevel.ToggleState = enableTrue ? rapid.Enumerations.ToggleState.On : rapid.Enumerations.ToggleState.Off;
             rbtOrgPostLevelItemEnable(enableTrue);
 
-            enableTrue = scheme.AssignType == AssigneScheme.AssigneType.GroupRef;
+            enableTrue = scheme.AssignType == AssigneScheme.AssigneType.GroupPost;
             foreach (Assembled groupassembled in scheme.GroupAssembleds)
             {
                 string groupName = "";
@@ -555,38 +555,38 @@ namespace ECellDesigner.Workflow
         {
             if (rbtDoRuntim.ToggleState == rapid.Enumerations.ToggleState.On)
             {
-                _config.AcitvityType = Configure.ActivityType.OwnTask;
+                _config.AcitvityType = Configure.ActivityType.None;
             }
             if (rbtDoLeadUp.ToggleState == rapid.Enumerations.ToggleState.On)
             {
-                _config.AcitvityType = Configure.ActivityType.AddifyTask;
+                _config.AcitvityType = Configure.ActivityType.LeadUp;
             }
             if (rbtDoConference.ToggleState == rapid.Enumerations.ToggleState.On)
             {
-                _config.AcitvityType = Configure.ActivityType.CountersignTask;
+                _config.AcitvityType = Configure.ActivityType.Conference;
             }
             if (rbtDoSubsequent.ToggleState == rapid.Enumerations.ToggleState.On)
             {
-                _config.AcitvityType = Configure.ActivityType.NextTask;
+                _config.AcitvityType = Configure.ActivityType.Subsequent;
             }
 #region 将用户的操作保存变量到工作流的属性中
 
             AssigneScheme assignelScheme = new AssigneScheme();
 
             if (rbtRuntime.ToggleState == rapid.Enumerations.ToggleState.On)
-                assignelScheme.AssignType = AssigneScheme.AssigneType.RunTimeSelect;
+                assignelScheme.AssignType = AssigneScheme.AssigneType.Runtime;
             assignelScheme.CanAssigneToSelf = rcbxSelf.ToggleState == rapid.Enumerations.ToggleState.On;
             if (rbtApplyer.ToggleState == rapid.Enumerations.ToggleState.On)
-                assignelScheme.AssignType = AssigneScheme.AssigneType.ThisApplyer;
+                assignelScheme.AssignType = AssigneScheme.AssigneType.Initiator;
             if (rbtPrev.ToggleState == rapid.Enumerations.ToggleState.On)
                 assignelScheme.AssignType = AssigneScheme.AssigneType.Previous;
             // The SelectedValue cast requires the level combo to have a selection, which
             // setAssigne provides by binding LevelRef.
             assignelScheme.PreviousLevel =(AssigneScheme.LevelType)rcmbxRef.SelectedValue;
             if (rbtPrevRef.ToggleState == rapid.Enumerations.ToggleState.On)
-                assignelScheme.AssignType = AssigneScheme.AssigneType.PreviousRef;
+                assignelScheme.AssignType = AssigneScheme.AssigneType.PreviousMutuality;
             if (rbtOrgPostLevel.ToggleState == rapid.Enumerations.ToggleState.On)
-                assignelScheme.AssignType = AssigneScheme.AssigneType.DeptRef;
+                assignelScheme.AssignType = AssigneScheme.AssigneType.DeptPostLevel;
             List<Assembled> assmbles = new List<Assembled>();
             // Both entry lists are saved whatever the assign type is, matching the way setAssigne
             // loads them.
@@ -597,7 +597,7 @@ namespace ECellDesigner.Workflow
 
             assignelScheme.DeptAssembleds = assmbles;
             if (rbtGroupPost.ToggleState == rapid.Enumerations.ToggleState.On)
-                assignelScheme.AssignType = AssigneScheme.AssigneType.GroupRef;
+                assignelScheme.AssignType = AssigneScheme.AssigneType.GroupPost;
             assmbles = new List<Assembled>();
             foreach (userControl.RadListBoxItem item in rlstGP.Items)
             {

@@ -339,7 +339,7 @@ namespace ECellDesigner.Workflow
             // any other type hide tab 7 instead.
             switch (this.ConfigType)
             {
-                case Configure.ConfigureType.Task:
+                case Configure.ConfigureType.Work:
                     this.Text = "工作流向导-任务";
                     this.tabItem7.Visibility = Telerik.WinControls.ElementVisibility.Collapsed;
                     break;
@@ -405,7 +405,7 @@ namespace ECellDesigner.Workflow
             }
             // The last step (tab 7, tab 8, or tab 6 for a task) turns on OK and turns off Next.
             // Every other tab turns off OK.
-            if (args.TabItem == tabItem7 || args.TabItem == tabItem8 || (args.TabItem == tabItem6 && this.ConfigType == Configure.ConfigureType.Task))
+            if (args.TabItem == tabItem7 || args.TabItem == tabItem8 || (args.TabItem == tabItem6 && this.ConfigType == Configure.ConfigureType.Work))
             {
                 this.rbtnPrev.Enabled = true;
                 this.rbtnOk.Enabled = true;

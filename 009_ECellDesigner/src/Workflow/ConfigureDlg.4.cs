@@ -115,10 +115,10 @@ namespace ECellDesigner.Workflow
         {
             switch (ConfigType)
             {
-                case ConfigureType.Normal:
+                case ConfigureType.Work:
                     ECellHelper.SetHelp(Handle, "插入--工作流普通任务.html", e);
                     break;
-                case ConfigureType.Translated:
+                case ConfigureType.Dispense:
                     ECellHelper.SetHelp(Handle, "插入--工作流转填.html", e);
                     break;
                 // Any other task type falls back to the transfer-fill help page.

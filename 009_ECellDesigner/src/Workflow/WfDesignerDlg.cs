@@ -127,18 +127,18 @@ namespace ECellDesigner.Workflow
             if (partType == 13)
             {
                 // Stays Normal when the part has no "type" extend.
-                Configure.ConfigureType type = Configure.ConfigureType.Normal;
+                Configure.ConfigureType type = Configure.ConfigureType.Work;
 
                 string strTask = this.axBillOne1.GetPartExtend(e.lPartID, "type");
                 if (strTask == "普通任务")
                 {
                     //普通任务
-                    type = Configure.ConfigureType.Normal;
+                    type = Configure.ConfigureType.Work;
                 }
                 if (strTask == "转填任务")
                 {
                     //转填任务
-                    type = Configure.ConfigureType.Translated;
+                    type = Configure.ConfigureType.Dispense;
                 }
 
                 showConfigureDlg(e.lPartID, _bodv, type);
@@ -195,7 +195,7 @@ namespace ECellDesigner.Workflow
                         // the configure type.
                         this.axBillOne1.SetPartExtend(e.lPartID, "type", "普通任务");
                         // Opened last because the dialog hides this form.
-                        showConfigureDlg(e.lPartID, _bodv, Configure.ConfigureType.Normal);
+                        showConfigureDlg(e.lPartID, _bodv, Configure.ConfigureType.Work);
                     }
                     else if (_strTaskType == "转填任务")
                     {
@@ -203,7 +203,7 @@ namespace ECellDesigner.Workflow
                         
                         axBillOne1.SetPartLabelExSharp(e.lPartID, 1);
                         this.axBillOne1.SetPartExtend(e.lPartID, "type", "转填任务");
-                        showConfigureDlg(e.lPartID, _bodv, Configure.ConfigureType.Translated);
+                        showConfigureDlg(e.lPartID, _bodv, Configure.ConfigureType.Dispense);
 
                         axBillOne1.SetPartBkColor(e.lPartID, 
                             (uint)ColorTranslator.ToWin32(Color.FromArgb(200, 118, 74)));

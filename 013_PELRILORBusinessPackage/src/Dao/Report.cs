@@ -160,7 +160,7 @@ namespace PELRILOR.BusinessPackage.Dao
                 FieldDataType fieldDataType = FieldMapDao.Instance.GetDataType(fieldMap.DataType);
                 if (rc.IsSubTotal == 1)
                 {
-                    if (fieldDataType == FieldDataType.StringLong || fieldDataType == FieldDataType.StringBinary)
+                    if (fieldDataType == FieldDataType.Ntext || fieldDataType == FieldDataType.Image)
                     {
                         throw new WarningException("长文本或文件、图片不能作为小计！");
                     }
@@ -172,8 +172,8 @@ namespace PELRILOR.BusinessPackage.Dao
                 }
                 switch (fieldDataType)
                 {
-                    case FieldDataType.StringLong:
-                    case FieldDataType.StringBinary:
+                    case FieldDataType.Ntext:
+                    case FieldDataType.Image:
                         break;
                     default:
                         #region 按明细条目排序
@@ -270,7 +270,7 @@ namespace PELRILOR.BusinessPackage.Dao
                 throw new WarningException("数据项未找到！");
             }
             FieldDataType dataType = FieldMapDao.Instance.GetDataType(aFieldMap.DataType);
-            if (dataType == FieldDataType.StringLong || dataType == FieldDataType.StringBinary)
+            if (dataType == FieldDataType.Ntext || dataType == FieldDataType.Image)
             {
                 throw new WarningException("不能对长文本或文件、图片进行统计！");
             }

@@ -385,14 +385,14 @@ namespace PELRILOR.BusinessPackage.Imp
 
             switch (formList.FormType)
             {
-                case (int)FormBaseType.BD_Form: //普通档案
+                case (int)FormBaseType.BaseData: //普通档案
                     tableMap.DefineType = 0; //
                     break;
-                case (int)FormBaseType.BD_TreeForm: //树形档案
+                case (int)FormBaseType.TreeBaseData: //树形档案
                     tableMap.DefineType = 0; //业务表单定义表的-视图定义方式，0：导航，1：自定义，2：集成
                     //后两项都是基础档案所独有的
                     break;
-                case (int)FormBaseType.BD_MachForm: //匹配档案
+                case (int)FormBaseType.SubjectBaseData: //匹配档案
                     tableMap.DefineType = 1; //后两项都是基础档案所独有的
                     break;
                 default:
@@ -562,14 +562,14 @@ namespace PELRILOR.BusinessPackage.Imp
 
                         switch (formList.FormType)
                         {
-                            case (int)FormBaseType.BD_Form: //普通档案
+                            case (int)FormBaseType.BaseData: //普通档案
                                 FieldMapDao.Instance.BaseDataField(tableMap.Id, ref fieldMapList); //加一系统域  --非计算列
                                 //只是当前加到内存，为了保证和表结构一致性,在保存时执行建表语句
                                 break;
-                            case (int)FormBaseType.BD_TreeForm: //树形档案
+                            case (int)FormBaseType.TreeBaseData: //树形档案
                                 FieldMapDao.Instance.TreeBaseField(tableMap.Id, ref fieldMapList);
                                 break;
-                            case (int)FormBaseType.BD_MachForm: //匹配档案
+                            case (int)FormBaseType.SubjectBaseData: //匹配档案
                                 FieldMapDao.Instance.TreeBaseField(tableMap.Id, ref fieldMapList);
                                 break;
                             default: break;
@@ -3211,14 +3211,14 @@ namespace PELRILOR.BusinessPackage.Imp
                 }
                 switch (ddlType)
                 {
-                    case DropDownListType.Tree:
+                    case DropDownListType.OneListToTree:
                         if (tm.DefineType == 0)
                         {
                             message.WarnNo = 1;
                             message.WarnContent = "数据源为列表型不能转为树型！";
                         }
                         break;
-                    case DropDownListType.List:
+                    case DropDownListType.TreeToOneList:
                         break;
                     default:
                         break;
@@ -3235,14 +3235,14 @@ namespace PELRILOR.BusinessPackage.Imp
                 }
                 switch (ddlType)
                 {
-                    case DropDownListType.Tree:
+                    case DropDownListType.OneListToTree:
                         if (refer.DefineType == 0)
                         {
                             message.WarnNo = 1;
                             message.WarnContent = "数据源为列表型不能转为树型！";
                         }
                         break;
-                    case DropDownListType.List:
+                    case DropDownListType.TreeToOneList:
                         if (refer.SourceType == 0 && refer.DefineType != 0)
                         {
                             message.WarnNo = 2;

@@ -256,7 +256,7 @@ namespace PELRILOR.BusinessPackage.Imp
         {
             // Servers are always listed for the MsSql2005 database type, whatever type a data
             // source is configured with.
-            return DataSourceDao.Instance.GetDataServer(DataBaseType.MsSql2005);
+            return DataSourceDao.Instance.GetDataServer(DataBaseType.MSSQL);
         }
 
         /// <summary>

@@ -472,7 +472,7 @@ namespace PELRILOR.BusinessPackage.Imp
             }
             switch ((DataRuleType)thisReferInfo.SourceType)
             {
-                case DataRuleType.FIXEDDATA:
+                case DataRuleType.FixedRule:
                     switch (userFun.FillType)
                     {
                         case FillTypeInfo.FIXEDDATA:
@@ -486,7 +486,7 @@ namespace PELRILOR.BusinessPackage.Imp
                             break;
                     }
                     break;
-                case DataRuleType.QUERY:
+                case DataRuleType.BusinessRule:
                     IList<ReferTableInfo> referTableInfoList = ReferTableDao.Instance.GetListByReferId(thisReferInfo.Id);
                     if (referTableInfoList.Count > 0)
                     {
@@ -553,7 +553,7 @@ namespace PELRILOR.BusinessPackage.Imp
                         }
                     }
                     break;
-                case DataRuleType.CUSTOM:
+                case DataRuleType.CustomRule:
                     break;
             }
             return refer;

@@ -119,22 +119,22 @@ namespace PELRILOR.BusinessPackage.Imp
             string strOperSign = "";
             switch (OperSign)
             {
-                case OpSignType.Equal:
+                case OpSignType.等于:
                     strOperSign = "=";
                     break;
-                case OpSignType.NotEqual:
+                case OpSignType.不等于:
                     strOperSign = "<>";
                     break;
-                case OpSignType.Greater:
+                case OpSignType.大于:
                     strOperSign = ">";
                     break;
-                case OpSignType.GreaterEqual:
+                case OpSignType.大于或等于:
                     strOperSign = ">=";
                     break;
-                case OpSignType.Less:
+                case OpSignType.小于:
                     strOperSign = "<";
                     break;
-                case OpSignType.LessEqual:
+                case OpSignType.小于或等于:
                     strOperSign = "<=";
                     break;
                 case OpSignType.Left:
@@ -149,22 +149,22 @@ namespace PELRILOR.BusinessPackage.Imp
                 case OpSignType.NotIn:
                     strOperSign = "=";
                     break;
-                case OpSignType.IsNull:
+                case OpSignType.空值:
                     strOperSign = "=";
                     break;
-                case OpSignType.NotNull:
+                case OpSignType.非空值:
                     strOperSign = "=";
                     break;
-                case OpSignType.StartedWith:
+                case OpSignType.开头是:
                     strOperSign = "=";
                     break;
-                case OpSignType.NotStart:
+                case OpSignType.开头不是:
                     strOperSign = "=";
                     break;
-                case OpSignType.FinishWith:
+                case OpSignType.结尾是:
                     strOperSign = "=";
                     break;
-                case OpSignType.NotFinish:
+                case OpSignType.结尾不是:
                     strOperSign = "=";
                     break;
                 default:

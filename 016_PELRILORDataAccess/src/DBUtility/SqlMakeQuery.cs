@@ -17,231 +17,231 @@ namespace PELRILOR.DataAccess.DBUtility
             switch (operSign)
             {
 
-                case OpSignType.Equal:
+                case OpSignType.等于:
                     strSql.Append(fieldName + " ");
                     strSql.Append("= '" + value1 + "'");
                     break;
 
-                case OpSignType.NotEqual:
+                case OpSignType.不等于:
                     strSql.Append(fieldName + " ");
                     strSql.Append("<> '" + value1 + "'");
                     break;
 
-                case OpSignType.GreaterThanor:
+                case OpSignType.大于:
                     strSql.Append(fieldName + " ");
                     strSql.Append("> '" + value1 + "'");
                     break;
 
-                case OpSignType.GreaterEqual:
+                case OpSignType.大于或等于:
                     strSql.Append(fieldName + " ");
                     strSql.Append(">= '" + value1 + "'");
                     break;
 
-                case OpSignType.LessThanor:
+                case OpSignType.小于:
                     strSql.Append(fieldName + " ");
                     strSql.Append("< '" + value1 + "'");
                     break;
 
-                case OpSignType.LessEqual:
+                case OpSignType.小于或等于:
                     strSql.Append(fieldName + " ");
                     strSql.Append("<= '" + value1 + "'");
                     break;
 
-                case OpSignType.LessThanForDateTime:
+                case OpSignType.之前:
                     strSql.Append(fieldName + " ");
                     strSql.Append("< '" + value1 + "'");
                     break;
 
-                case OpSignType.GreaterThanorForDateTime:
+                case OpSignType.之后:
                     strSql.Append(fieldName + " ");
                     strSql.Append("> '" + value1 + "'");
                     break;
 
-                case OpSignType.Between:
+                case OpSignType.介于:
                     strSql.Append(fieldName + " ");
                     strSql.Append(" Between '" + value1 + "' and '" + value2 + "' ");
                     break;
 
-                case OpSignType.NotBetween:
+                case OpSignType.不介于:
                     strSql.Append(fieldName + " ");
                     strSql.Append(" Not Between '" + value1 + "' and '" + value2 + "' ");
                     break;
 
-                case OpSignType.Head:
+                case OpSignType.开头是:
                     strSql.Append(fieldName + " ");
                     strSql.Append(" Like '" + value1 + "%' ");
                     break;
 
-                case OpSignType.NotHead:
+                case OpSignType.开头不是:
                     strSql.Append(fieldName + " ");
                     strSql.Append(" Not Like '" + value1 + "%' ");
                     break;
 
-                case OpSignType.Rear:
+                case OpSignType.结尾是:
                     strSql.Append(fieldName + " ");
                     strSql.Append(" Like '%" + value1 + "' ");
                     break;
 
-                case OpSignType.NotRear:
+                case OpSignType.结尾不是:
                     strSql.Append(fieldName + " ");
                     strSql.Append(" Not Like '%" + value1 + "' ");
                     break;
 
-                case OpSignType.Content:
+                case OpSignType.包含:
                     strSql.Append(fieldName + " ");
                     strSql.Append(" Like '%" + value1 + "%' ");
                     break;
 
-                case OpSignType.NotContent:
+                case OpSignType.不包含:
                     strSql.Append(fieldName + " ");
                     strSql.Append(" Not Like '%" + value1 + "%' ");
                     break;
 
-                case OpSignType.NULL:
+                case OpSignType.空值:
                     strSql.Append(fieldName + " IS NULL");
                     break;
 
-                case OpSignType.NotNULL:
+                case OpSignType.非空值:
                     strSql.Append(fieldName + " IS NOT NULL");
                     break;
 
-                case OpSignType.NULLSTR:
+                case OpSignType.空字符:
                     strSql.Append(fieldName + " = ''");
                     break;
 
-                case OpSignType.NotNULLSTR:
+                case OpSignType.非空字符:
                     strSql.Append(fieldName + " <> ''");
                     break;
 
-                case OpSignType.Firstquarter:
+                case OpSignType.第1季度:
                     strSql.Append("DATEPART(q," + fieldName + ") = 1");
                     break;
 
-                case OpSignType.Secondquarter:
+                case OpSignType.第2季度:
                     strSql.Append("DATEPART(q," + fieldName + ") = 2");
                     break;
 
-                case OpSignType.Thirdquarter:
+                case OpSignType.第3季度:
                     strSql.Append("DATEPART(q," + fieldName + ") = 3");
                     break;
 
-                case OpSignType.Fourthquarter:
+                case OpSignType.第4季度:
                     strSql.Append("DATEPART(q," + fieldName + ") = 4");
                     break;
 
-                case OpSignType.January:
+                case OpSignType.一月:
                     strSql.Append("MONTH(" + fieldName + ") = 1");
                     break;
 
-                case OpSignType.February:
+                case OpSignType.二月:
                     strSql.Append("MONTH(" + fieldName + ") = 2");
                     break;
 
-                case OpSignType.March:
+                case OpSignType.三月:
                     strSql.Append("MONTH(" + fieldName + ") = 3");
                     break;
 
-                case OpSignType.April:
+                case OpSignType.四月:
                     strSql.Append("MONTH(" + fieldName + ") = 4");
                     break;
 
-                case OpSignType.May:
+                case OpSignType.五月:
                     strSql.Append("MONTH(" + fieldName + ") = 5");
                     break;
 
-                case OpSignType.June:
+                case OpSignType.六月:
                     strSql.Append("MONTH(" + fieldName + ") = 6");
                     break;
 
-                case OpSignType.July:
+                case OpSignType.七月:
                     strSql.Append("MONTH(" + fieldName + ") = 7");
                     break;
 
-                case OpSignType.August:
+                case OpSignType.八月:
                     strSql.Append("MONTH(" + fieldName + ") = 8");
                     break;
 
-                case OpSignType.September:
+                case OpSignType.九月:
                     strSql.Append("MONTH(" + fieldName + ") = 9");
                     break;
 
-                case OpSignType.October:
+                case OpSignType.十月:
                     strSql.Append("MONTH(" + fieldName + ") = 10");
                     break;
 
-                case OpSignType.November:
+                case OpSignType.十一月:
                     strSql.Append("MONTH(" + fieldName + ") = 11");
                     break;
 
-                case OpSignType.December:
+                case OpSignType.十二月:
                     strSql.Append("MONTH(" + fieldName + ") = 12");
                     break;
 
-                case OpSignType.Tommorow:
+                case OpSignType.明天:
                     strSql.Append("(CONVERT(Varchar(12), " + fieldName + ", 112) = CONVERT(Varchar(12), GETDATE() + 1, 112))");
                     break;
 
-                case OpSignType.Today:
+                case OpSignType.今天:
                     strSql.Append("(CONVERT(Varchar(12), " + fieldName + ", 112) = CONVERT(Varchar(12), GETDATE(), 112))");
                     break;
 
-                case OpSignType.Yesterday:
+                case OpSignType.昨天:
                     strSql.Append("(CONVERT(Varchar(12), " + fieldName + ", 112) = CONVERT(Varchar(12), GETDATE() - 1, 112))");
                     break;
 
-                case OpSignType.Nextweek:
+                case OpSignType.下周:
                     strSql.Append("DATEPART(wk," + fieldName + ") = DATEPART(wk,GETDATE()) + 1");
                     break;
 
-                case OpSignType.Thisweek:
+                case OpSignType.本周:
                     strSql.Append("DATEPART(wk," + fieldName + ") = DATEPART(wk,GETDATE())");
                     break;
 
-                case OpSignType.Lastweek:
+                case OpSignType.上周:
                     strSql.Append("DATEPART(wk," + fieldName + ") = DATEPART(wk,GETDATE()) - 1");
                     break;
 
-                case OpSignType.Nextmonth:
+                case OpSignType.下月:
                     strSql.Append("MONTH(" + fieldName + ") = MONTH(GETDATE()) + 1");
                     break;
 
-                case OpSignType.Thismonth:
+                case OpSignType.本月:
                     strSql.Append("MONTH(" + fieldName + ") = MONTH(GETDATE())");
                     break;
 
-                case OpSignType.Lastmonth:
+                case OpSignType.上月:
                     strSql.Append("MONTH(" + fieldName + ") = MONTH(GETDATE()) - 1");
                     break;
 
-                case OpSignType.Nextquarter:
+                case OpSignType.下季度:
                     strSql.Append("DATEPART(q," + fieldName + ") = DATEPART(q,GETDATE()) + 1");
                     break;
 
-                case OpSignType.Thisquarter:
+                case OpSignType.本季度:
                     strSql.Append("DATEPART(q," + fieldName + ") = DATEPART(q,GETDATE())");
                     break;
 
-                case OpSignType.Lastquarter:
+                case OpSignType.上季度:
                     strSql.Append("DATEPART(q," + fieldName + ") = DATEPART(q,GETDATE()) - 1");
                     break;
 
-                case OpSignType.Nextyear:
+                case OpSignType.明年:
                     strSql.Append("YEAR(" + fieldName + ") = YEAR(GETDATE()) + 1");
                     break;
 
-                case OpSignType.Thisyear:
+                case OpSignType.今年:
                     strSql.Append("YEAR(" + fieldName + ") = YEAR(GETDATE())");
                     break;
 
-                case OpSignType.Lastyear:
+                case OpSignType.去年:
                     strSql.Append("YEAR(" + fieldName + ") = YEAR(GETDATE()) - 1");
                     break;
 
-                case OpSignType.aboutYear:
+                case OpSignType.本年度截止到现在:
                     strSql.Append("YEAR(" + fieldName + ") = YEAR(GETDATE())");
                     break;
 
-                case OpSignType.MaxMinMouth:
+                case OpSignType.十个最大的值:
                     strSql.Append(sFieldName + " in ( SELECT TOP 10 " + sFieldName + " FROM " + tableName + " ORDER BY " + sFieldName + " DESC)");
                     break;
             }
