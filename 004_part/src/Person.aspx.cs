@@ -207,7 +207,7 @@ public class Person : CellPage, System.Web.SessionState.IRequiresSessionState
             return;
         drptreeview.Nodes.Clear();
         if (string.IsNullOrEmpty(Request.QueryString["dept"])) return;
-        IOrganization iog = base.SystemPlat.Factory.CreatOrganization(OrganizationType.Department, new Guid(Request.QueryString["dept"]));
+        IOrganization iog = base.SystemPlat.Factory.CreatOrganization(OrganizationType.Departement, new Guid(Request.QueryString["dept"]));
         TreeBindingHelper.BindingTree<OrganizationInfo>(Organization.OrganizationFullMap.Find(iog.CurrentInstanceInfo), drptreeview, false, false);
         if (drptreeview.Nodes.Count <= 0)
             return;
@@ -330,6 +330,7 @@ public class Person : CellPage, System.Web.SessionState.IRequiresSessionState
                 pi.Code = txtCode.Text;
                 pi.CreateDate = System.DateTime.Now;
                 pi.MenuShowType = (short)1;
+                pi.Manages = string.Empty; // PersonInfo.Manages 不可为空(CanBeNull=false)
                 pi.MobilePhone = txtMobilePhone.Text;
                 pi.Password = SecurityUtil.MD5Encrypt(txtPwd.Text);
                 pi.RealName = txtName.Text;

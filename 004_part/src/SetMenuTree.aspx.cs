@@ -195,7 +195,7 @@ public partial class SetMenuTree : CellPage
         // that root, so _Menus[0] always exists from this point on.
         if (_Menus.Count < 1)
         {
-            _Menus.Add(new MenuInfo() { Id = Guid.NewGuid(), KeyName = "", Name = SystemPlat.CurrentUser.CurrentInstanceInfo.RealName + "的菜单", Parentid = Guid.Empty, Remark = "" });
+            _Menus.Add(new MenuInfo() { Id = Guid.NewGuid(), KeyName = "", Name = SystemPlat.CurrentUser.CurrentInstanceInfo.RealName + "的菜单", Parentid = Guid.Empty, Remark = "", DataState = DataState.New });
         }
         IComponent<MenuInfo> _temprootMenu = _temp.BuildTree(_Menus[0]);
 

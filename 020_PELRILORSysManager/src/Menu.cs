@@ -262,8 +262,8 @@ namespace PELRILOR.SysManager
         /// <summary>
         /// Makes the given adapter the active menu of its owner and menu kind, and clears the flag
         /// on every other adapter in that group. Only the matching entry takes over the caller's
-        /// WithChild value. The match uses object.Equals against menuadpt; if no entry matches,
-        /// every adapter in the group ends up inactive.
+        /// WithChild value. The match is by Id (the adapters are loaded afresh here); if no entry
+        /// matches, every adapter in the group ends up inactive.
         /// </summary>
         public static void SetasActiveMenu(MenuAdapter menuadpt)
         {
@@ -276,7 +276,7 @@ namespace PELRILOR.SysManager
             {
                 foreach (MenuAdapter adapter2 in list)
                 {
-                    if (object.Equals(adapter2, menuadpt))
+                    if (adapter2.Id == menuadpt.Id)
                     {
                         adapter2.WithChild = menuadpt.WithChild;
                         adapter2.IsActive = true;

@@ -33,8 +33,8 @@ namespace Web.Tests
             {
                 c.Open();
                 var cmd = new SqlCommand("DELETE FROM [PersonInfo] WHERE [UserLogin] = @login; " +
-                    "INSERT INTO [PersonInfo] ([Userid], [Code], [RealName], [UserLogin], [Password], [CreateDate], [State], [Manages]) " +
-                    "VALUES (@id, @login, @login, @login, @pwd, GETDATE(), 0, '')", c);
+                    "INSERT INTO [PersonInfo] ([Userid], [Code], [RealName], [UserLogin], [Password], [CreateDate], [State], [Manages], [Deptid]) " +
+                    "VALUES (@id, @login, @login, @login, @pwd, GETDATE(), 0, '', (SELECT [Id] FROM [OrganizationInfo] WHERE [OrgType] = 'Company'))", c);
                 cmd.Parameters.AddWithValue("@login", "webtest");
                 cmd.Parameters.AddWithValue("@id", Guid.NewGuid());
                 cmd.Parameters.AddWithValue("@pwd", PELRILOR.Common.SecurityUtil.MD5Encrypt("pw1"));

@@ -1,0 +1,236 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.Hosting;
+using PELRILOR.Common;
+using PELRILOR.Factory;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Imp;
+using PELRILOR.SysManager.Model;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// The site in an application domain of its own where a sign-in page (served from memory, only in this domain) leaves
+    /// what login.aspx leaves after a successful sign-in: Session["SystemPlat"], Session["Company"] and the Onlines entry.
+    /// The licence check itself is not passed.
+    /// </summary>
+    public class SignedInSite : MarshalByRefObject
+    {
+        private static SignedInSite _site;
+        private WebHost _local;
+
+        public static SignedInSite Get()
+        {
+            lock (typeof(SignedInSite))
+            {
+                if (_site == null)
+                {
+                    WebHost.Start(); // copies this assembly into site/bin
+                    _site = (SignedInSite)ApplicationHost.CreateApplicationHost(typeof(SignedInSite), "/", WebHost.SiteDir);
+                    _site.Init();
+                }
+                return _site;
+            }
+        }
+
+        public override object InitializeLifetimeService() { return null; }
+
+        public void Init()
+        {
+            HostingEnvironment.RegisterVirtualPathProvider(new SignInFile());
+            _local = new WebHost();
+        }
+
+        /// <summary>A new client of the site, signed in as a new person of the department (the company when null).</summary>
+        public WebHost SignIn(out string login, Guid? dept = null)
+        {
+            login = NewPerson(dept);
+            WebHost client = new WebHost();
+            typeof(WebHost).GetField("_domain", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(client, _local);
+            client.Get("/signin.aspx?login=" + login);
+            return client;
+        }
+
+        public string NewPerson(Guid? dept)
+        {
+            string login = "w" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            SystemFactory.Instance.CreatPerson().Add(new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Code = login,
+                Password = SecurityUtil.MD5Encrypt("pw"), State = (short)PersonState.Normal, MenuShowType = (short)MenuType.UserDefine, Manages = "",
+                CreateDate = DateTime.Now, Deptid = dept ?? Organization.OrganizationFullMap.DataItem.Id });
+            return login;
+        }
+
+        /// <summary>A department or group under the company, added through the organisation map as the organisation service (010) adds it.</summary>
+        public Guid NewUnit(string name, bool group)
+        {
+            OrganizationInfo unit = group ? (OrganizationInfo)new GroupInfo() : new DepartementInfo();
+            unit.Id = Guid.NewGuid(); unit.Name = name; unit.Parentid = Organization.OrganizationFullMap.DataItem.Id;
+            unit.DataState = unit.DataState | DataState.New;
+            IComponent<OrganizationInfo> company = Organization.getNode(unit.Parentid.Value);
+            company.Add(new CmdComposite<OrganizationInfo>(unit, SystemFactory.Instance.CreatOrganization(unit).Command));
+            company.Update();
+            return unit.Id;
+        }
+
+        private class SignInFile : VirtualPathProvider
+        {
+            private static bool Mine(string path) { return VirtualPathUtility.ToAbsolute(path).Equals("/signin.aspx", StringComparison.OrdinalIgnoreCase); }
+            public override bool FileExists(string path) { return Mine(path) || Previous.FileExists(path); }
+            public override VirtualFile GetFile(string path) { return Mine(path) ? new Markup(path) : Previous.GetFile(path); }
+            public override System.Web.Caching.CacheDependency GetCacheDependency(string path, System.Collections.IEnumerable deps, DateTime start)
+            {
+                return Mine(path) ? null : Previous.GetCacheDependency(path, deps, start);
+            }
+            private class Markup : VirtualFile
+            {
+                public Markup(string path) : base(path) { }
+                public override Stream Open() { return new MemoryStream(Encoding.UTF8.GetBytes("<%@ Page Language=\"C#\" Inherits=\"Web.Tests.SignInPage, Web.Tests\" %>")); }
+            }
+        }
+    }
+
+    public class SignInPage : System.Web.UI.Page
+    {
+        protected override void OnLoad(EventArgs e)
+        {
+            string login = Request.QueryString["login"];
+            PersonInfo p = SystemFactory.Instance.CreatPerson().Login(login, SecurityUtil.MD5Encrypt("pw"));
+            SystemPlat sys = (SystemPlat)SystemFactory.Instance.CreatSystem(p.Userid);
+            typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
+                new LoginInfo { ClientType = ClientType.Web, LogId = login, LogAt = DateTime.Now, IpAddress = Request.UserHostAddress, Session = Session });
+            Onlines.AddOnline(Session.SessionID, sys);
+            Session["SystemPlat"] = sys;
+            Session["Company"] = sys.OrganizationMap.GetRoot().DataItem.Name;
+        }
+    }
+
+    /// <summary>Organisation, people, rights and menu pages, as a signed-in user uses them.</summary>
+    public class OrgPagesTests
+    {
+        static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 6); }
+
+        /// <summary>Posts the form back to the page with the previous answer's view state.</summary>
+        static Response Back(WebHost c, string path, Response page, params string[] fields)
+        {
+            var all = new System.Collections.Generic.List<string> { "__VIEWSTATE", page.Hidden("__VIEWSTATE") };
+            if (Array.IndexOf(fields, "__EVENTTARGET") < 0) all.AddRange(new[] { "__EVENTTARGET", "", "__EVENTARGUMENT", "" });
+            all.AddRange(fields);
+            return c.Post(path, all.ToArray());
+        }
+
+        /// <summary>"__EVENTTARGET", target, "__EVENTARGUMENT", argument of the link (tree node) showing the text.</summary>
+        static string[] Click(Response page, string text)
+        {
+            Match m = Regex.Match(HttpUtility.HtmlDecode(page.Body), @"__doPostBack\('([^']*)','([^']*)'\)""[^>]*>" + Regex.Escape(text) + "<");
+            Assert.True(m.Success, text + " not found");
+            return new[] { "__EVENTTARGET", m.Groups[1].Value, "__EVENTARGUMENT", m.Groups[2].Value };
+        }
+
+        [Fact]
+        public void PagesRenderForASignedInUser()
+        {
+            string login;
+            WebHost c = SignedInSite.Get().SignIn(out login);
+            foreach (string page in new[] { "Org.aspx", "Grop.aspx", "Person.aspx", "PersonForGrop.aspx?type=add", "RightSetting.aspx", "SetMenuTree.aspx",
+                "SysManage/SetMenuTree.aspx", "ChangePassword.aspx", "FindPassword.aspx", "SeniorSearch.aspx", "RuntimeSetting.aspx", "ImportOut.aspx",
+                "ViewDataDig.aspx", "Default2.aspx", "Default3.aspx", "OnLineUserMgr.aspx" })
+            {
+                Response r = c.Get("/" + page);
+                Assert.True(r.Status == 200 && r.Body.Contains("</form>") && !r.Body.Contains("重新登陆"), page + ": " + r.Status + r.Body);
+            }
+        }
+
+        [Fact]
+        public void NewDepartmentIsInTheOrganisationTreeWithItsPeople()
+        {
+            SignedInSite site = SignedInSite.Get();
+            string name = Unique("部门"), login, member;
+            Guid dept = site.NewUnit(name, false);
+            member = site.NewPerson(dept);
+            WebHost c = site.SignIn(out login);
+            Response org = c.Get("/Org.aspx");
+            Response r = Back(c, "/Org.aspx", org, Click(org, name));
+            Assert.Contains(">" + member + "</td>", r.Body);
+        }
+
+        [Fact]
+        public void PersonIsAddedAndPutInAGroup()
+        {
+            SignedInSite site = SignedInSite.Get();
+            string dname = Unique("部门"), gname = Unique("群组"), name = Unique("张"), login;
+            Guid dept = site.NewUnit(dname, false), group = site.NewUnit(gname, true);
+            WebHost c = site.SignIn(out login);
+            Response p = c.Get("/Person.aspx?dept=" + dept);
+            Response r = Back(c, "/Person.aspx?dept=" + dept, p, "txtName", name, "txtLogId", name, "txtPwd", "pw", "DropDownList1", "0", "btnSubmitperson", "确定");
+            Assert.Contains("新增人员成功", r.Body);
+
+            string add = "/PersonForGrop.aspx?type=add&dept=" + group;
+            Response g = c.Get(add);
+            g = Back(c, add, g, Click(g, name));
+            Back(c, add, g, "DropDownList1", "0", "btnSubmit", "确定");
+            Response grop = c.Get("/Grop.aspx");
+            Assert.Contains(">" + name + "</td>", Back(c, "/Grop.aspx", grop, Click(grop, gname)).Body);
+        }
+
+        [Fact]
+        public void RightIsAddedToTheRightsTreeButNotWithoutAName()
+        {
+            string login, name = Unique("权限");
+            WebHost c = SignedInSite.Get().SignIn(out login);
+            Response r = c.Get("/RightSetting.aspx");
+            r = Back(c, "/RightSetting.aspx", r, Click(r, "人员设置"));
+            r = Back(c, "/RightSetting.aspx", r, "FormView1$btnAdd", "新增下级");
+            Response empty = Back(c, "/RightSetting.aspx", r, "FormView1$txtCode", name, "FormView1$txtName", "", "FormView1$btnInsert", "保存");
+            Assert.DoesNotContain(">" + name + "<", empty.Body);
+            r = Back(c, "/RightSetting.aspx", r, "FormView1$txtCode", name, "FormView1$txtName", name, "FormView1$btnInsert", "保存");
+            Assert.Contains(">" + name + "<", r.Body);
+        }
+
+        [Fact]
+        public void RoleMenuGroupIsSavedButNotRenamedToNothing()
+        {
+            string login;
+            WebHost c = SignedInSite.Get().SignIn(out login);
+            Response r = c.Get("/SysManage/SetMenuTree.aspx");
+            r = Back(c, "/SysManage/SetMenuTree.aspx", r, "__EVENTTARGET", "lbtnAdd", "__EVENTARGUMENT", "");
+            Response renamed = Back(c, "/SysManage/SetMenuTree.aspx", r, "__EVENTTARGET", "RadTreeView1", "__EVENTARGUMENT", "e:0:");
+            Assert.Contains("alert('请输入节点名称！')", renamed.Body);
+            r = Back(c, "/SysManage/SetMenuTree.aspx", renamed, "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
+            Assert.Contains("alert('保存成功！')", r.Body);
+            Assert.Contains(">new Item<", c.Get("/SysManage/SetMenuTree.aspx").Body);
+        }
+
+        [Fact]
+        public void PasswordIsChangedOnlyWhenTheNewOneIsConfirmed()
+        {
+            string login;
+            WebHost c = SignedInSite.Get().SignIn(out login);
+            Response r = c.Get("/ChangePassword.aspx");
+            Response wrong = Back(c, "/ChangePassword.aspx", r, "txtSrcPwd", "pw", "txtPwd", "new", "txtPwd2", "neu", "btnOk", "确定");
+            Assert.DoesNotContain("修改成功", wrong.Body);
+            Assert.Contains("alert('修改成功！')", Back(c, "/ChangePassword.aspx", r, "txtSrcPwd", "pw", "txtPwd", "new", "txtPwd2", "new", "btnOk", "确定").Body);
+        }
+
+        [Fact]
+        public void OnlineUserIsListedAndSignedOut()
+        {
+            SignedInSite site = SignedInSite.Get();
+            string user, admin;
+            WebHost u = site.SignIn(out user), a = site.SignIn(out admin);
+            Response r = a.Get("/OnLineUserMgr.aspx");
+            r = Back(a, "/OnLineUserMgr.aspx", r, "btnRefresh", "刷新");
+            Match row = Regex.Match(r.Body, @"name=""(GVCurrentUser\$ctl\d+\$cboxSelect)""(?:(?!</tr>).)*>" + user + "</td>", RegexOptions.Singleline);
+            Assert.True(row.Success, r.Body);
+            Back(a, "/OnLineUserMgr.aspx", r, row.Groups[1].Value, "on", "btnLogOut", "强制下线");
+            Assert.Contains("重新登陆", u.Get("/Org.aspx").Body);
+            Assert.DoesNotContain("重新登陆", a.Get("/Org.aspx").Body);
+        }
+    }
+}
