@@ -34,6 +34,12 @@ namespace MelveTor
 
     public class KnownTypesHostFactory : ServiceHostFactory
     {
+        // Mono 的 .svc 处理程序调用此重载（其基类实现未实现）
+        public override ServiceHostBase CreateServiceHost(string constructorString, Uri[] baseAddresses)
+        {
+            return CreateServiceHost(System.Web.Compilation.BuildManager.GetType(constructorString, true), baseAddresses);
+        }
+
         protected override ServiceHost CreateServiceHost(Type serviceType, Uri[] baseAddresses)
         {
             ServiceHost host = base.CreateServiceHost(serviceType, baseAddresses);
