@@ -45,6 +45,15 @@ namespace PELRILOR.BusinessPackage
                 case Model.FormBaseType.szsjzdzb:
                     category = RightCategory.Form;
                     break;
+                case Model.FormBaseType.GeneralReport:
+                case Model.FormBaseType.ComplexReport:
+                    category = RightCategory.Report;//报表的权限在ReportSetting下(Right.SaveReportRights)
+                    break;
+                case Model.FormBaseType.BaseData:
+                case Model.FormBaseType.TreeBaseData:
+                case Model.FormBaseType.SubjectBaseData:
+                    category = RightCategory.Archives;//档案的权限在ArchivesSetting下
+                    break;
                 case Model.FormBaseType.Enterprise:
                 case Model.FormBaseType.NormalList:
                 default:

@@ -17,7 +17,11 @@ namespace Telerik.WebControls
     public enum GridKnownFunction
     {
         NoFilter, Contains, DoesNotContain, StartsWith, EndsWith, EqualTo, NotEqualTo, GreaterThan, LessThan,
-        GreaterThanOrEqualTo, LessThanOrEqualTo, Between, NotBetween, IsEmpty, NotIsEmpty, IsNull, NotIsNull, Custom
+        GreaterThanOrEqualTo, LessThanOrEqualTo, Between, NotBetween, IsEmpty, NotIsEmpty, IsNull, NotIsNull, Custom,
+        // 汉化的过滤菜单：函数名即运算符名(test.aspx 按名取运算符，也按 OpSignType 的名字取回函数)
+        等于 = EqualTo, 不等于 = NotEqualTo, 大于 = GreaterThan, 大于或等于 = GreaterThanOrEqualTo, 小于 = LessThan, 小于或等于 = LessThanOrEqualTo,
+        介于 = Between, 不介于 = NotBetween, 开头是 = StartsWith, 结尾是 = EndsWith, 包含 = Contains, 不包含 = DoesNotContain,
+        空值 = IsNull, 非空值 = NotIsNull, 空字符 = IsEmpty, 非空字符 = NotIsEmpty
     }
 
     public class GridColumn
@@ -43,6 +47,20 @@ namespace Telerik.WebControls
         {
             object v = DataBinder.Eval(dataItem, DataField);
             return v == null || v is DBNull ? "&nbsp;" : System.Web.HttpUtility.HtmlEncode(string.IsNullOrEmpty(DataFormatString) ? v.ToString() : string.Format(DataFormatString, v));
+        }
+    }
+
+    /// <summary>A link per row: DataNavigateUrlFormatString filled with the row's DataNavigateUrlFields.</summary>
+    public class GridHyperLinkColumn : GridColumn
+    {
+        public string Text { get; set; }
+        public string DataNavigateUrlFormatString { get; set; }
+        [TypeConverter(typeof(StringArrayConverter))]
+        public string[] DataNavigateUrlFields { get; set; }
+        internal override string CellText(object dataItem)
+        {
+            object[] v = Array.ConvertAll(DataNavigateUrlFields ?? new string[0], f => DataBinder.Eval(dataItem, f));
+            return "<a href=\"" + System.Web.HttpUtility.HtmlAttributeEncode(string.Format(DataNavigateUrlFormatString, v)) + "\">" + System.Web.HttpUtility.HtmlEncode(Text) + "</a>";
         }
     }
 
@@ -343,6 +361,7 @@ namespace Telerik.WebControls
                 }
                 var args = new GridCommandEventArgs(item, "Filter", new Pair(fn, a[1]));
                 if (ItemCommand != null) ItemCommand(this, args);
+                if (!args.Canceled && NeedDataSource != null) Rebind();
             }
         }
 

@@ -60,11 +60,17 @@ namespace Web.Tests
             return Send("POST", path, body.ToString());
         }
 
-        private Response Send(string method, string path, string body)
+        /// <summary>Calls an AjaxPro method ([AjaxMethod] of the type named "Type,Assembly") with its arguments as JSON.</summary>
+        public Response Ajax(string type, string method, string json)
+        {
+            return Send("POST", "/ajaxpro/" + type + ".ashx", json, method);
+        }
+
+        private Response Send(string method, string path, string body, string ajaxMethod = null)
         {
             var cookie = new StringBuilder();
             foreach (var c in _cookies) cookie.Append(cookie.Length == 0 ? "" : "; ").Append(c.Key).Append('=').Append(c.Value);
-            Response r = _domain.Process(method, path, body, cookie.ToString());
+            Response r = _domain.Process(method, path, body, cookie.ToString(), ajaxMethod);
             foreach (string set in r.SetCookies)
             {
                 string pair = set.Split(';')[0];
@@ -75,12 +81,12 @@ namespace Web.Tests
         }
 
         // Runs in the site's domain.
-        public Response Process(string method, string path, string body, string cookies)
+        public Response Process(string method, string path, string body, string cookies, string ajaxMethod = null)
         {
             string page = path.TrimStart('/'), query = "";
             int q = page.IndexOf('?');
             if (q >= 0) { query = page.Substring(q + 1); page = page.Substring(0, q); }
-            var wr = new Worker(page, query, method, body == null ? null : Encoding.UTF8.GetBytes(body), cookies);
+            var wr = new Worker(page, query, method, body == null ? null : Encoding.UTF8.GetBytes(body), cookies) { AjaxMethod = ajaxMethod };
             HttpRuntime.ProcessRequest(wr);
             wr.Done.WaitOne(TimeSpan.FromSeconds(60));
             return new Response { Status = wr.Status, Location = wr.Location, SetCookies = wr.SetCookies.ToArray(), Body = Encoding.UTF8.GetString(wr.Output.ToArray()) };
@@ -88,29 +94,42 @@ namespace Web.Tests
 
         private class Worker : SimpleWorkerRequest
         {
-            private readonly string _method, _cookies;
+            private readonly string _method, _cookies, _page;
             private readonly byte[] _body;
             public readonly MemoryStream Output = new MemoryStream();
             public readonly List<string> SetCookies = new List<string>();
             public readonly System.Threading.ManualResetEvent Done = new System.Threading.ManualResetEvent(false);
             public int Status = 200;
-            public string Location;
+            public string Location, AjaxMethod;
 
             public Worker(string page, string query, string method, byte[] body, string cookies) : base(page, query, TextWriter.Null)
             {
-                _method = method; _body = body; _cookies = cookies;
+                _method = method; _body = body; _cookies = cookies; _page = page;
             }
+            // The whole path names the file (the base class takes what follows its first folder as path info).
+            public override string GetUriPath() { return "/" + _page; }
+            public override string GetFilePath() { return "/" + _page; }
+            public override string GetPathInfo() { return ""; }
+            public override string GetFilePathTranslated() { return Path.Combine(GetAppPathTranslated(), _page); }
             public override string GetHttpVerbName() { return _method; }
             public override string GetKnownRequestHeader(int index)
             {
                 switch (index)
                 {
                     case HeaderCookie: return _cookies;
-                    case HeaderContentType: return _body == null ? null : "application/x-www-form-urlencoded; charset=utf-8";
+                    case HeaderContentType: return _body == null ? null : AjaxMethod != null ? "application/json; charset=utf-8" : "application/x-www-form-urlencoded; charset=utf-8";
                     case HeaderContentLength: return _body == null ? null : _body.Length.ToString();
                     case HeaderHost: return "127.0.0.1";
                 }
                 return base.GetKnownRequestHeader(index);
+            }
+            public override string GetUnknownRequestHeader(string name)
+            {
+                return name == "X-AjaxPro-Method" ? AjaxMethod : base.GetUnknownRequestHeader(name);
+            }
+            public override string[][] GetUnknownRequestHeaders()
+            {
+                return AjaxMethod == null ? base.GetUnknownRequestHeaders() : new[] { new[] { "X-AjaxPro-Method", AjaxMethod } };
             }
             public override byte[] GetPreloadedEntityBody() { return _body; }
             public override bool IsEntireEntityBodyIsPreloaded() { return true; }

@@ -220,7 +220,7 @@ namespace PELRILOR.BusinessPackage.Imp
             return list;
         }
         /// <summary>
-        /// 单据列表：count为1时返回一行一列的记录数，否则返回第pageIndex页（每页pageSize行），首列为单据Id
+        /// 单据列表：count为1时返回一行一列的记录数，否则返回第pageIndex页（每页pageSize行），首列为单据Id，末列为状态(正常/作废，列表页按它控制作废)
         /// </summary>
         public DataTable GetFormParentData(int pageIndex, int pageSize, int count, Guid formId, IList<FormParentFieldInfo> filters, ISystem sys)
         {
@@ -230,7 +230,7 @@ namespace PELRILOR.BusinessPackage.Imp
             {
                 fields += ",[" + main.TrueName + "].[" + field.TrueName + "] AS [" + field.Name + "]";
             }
-            fields += ",FormRecord.CreateDate AS [登记日期],FormRecord.CreUserName AS [登记人],FormRecord.UpdateDate AS [修改日期],FormRecord.UpdateUserName AS [修改人]";
+            fields += ",FormRecord.CreateDate AS [登记日期],FormRecord.CreUserName AS [登记人],FormRecord.UpdateDate AS [修改日期],FormRecord.UpdateUserName AS [修改人],CASE FormRecord.LockState WHEN 1 THEN '作废' ELSE '正常' END AS [状态]";
             string where = "";
             string order = "";
             foreach (FormParentFieldInfo item in filters ?? new List<FormParentFieldInfo>())

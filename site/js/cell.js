@@ -1,0 +1,49 @@
+// 运行端页面的客户端函数(单据、档案、报表、流程)。页面上的 Cell 控件(ActiveX)装好时由它打开模板；
+// 浏览器里没有该控件时，单据主表的字段以输入框列出，保存时按 Cell 的格式(singlenode)交给 CellPage.updatebill。
+var cell = null, formID = '', funstr = '', curHiden = '';
+function hasCell() { return cell != null && typeof cell.ReadFromURL != 'undefined'; }
+function LoginCell(c) { cell = c; }
+function newGuid() {
+    return 'xxxxxxxx-xxxx-4xxx-yxxx-xxxxxxxxxxxx'.replace(/[xy]/g, function (c) { var r = Math.random() * 16 | 0; return (c == 'x' ? r : (r & 3 | 8)).toString(16); });
+}
+// 打开模板(及记录)：testOpenfile.aspx 给出 .cll 文件；args 如 "&Bid=..."、"&type=1"(报表)、"&wfid=..&Bid=.."
+function CreateBill(args) {
+    var url = 'testOpenfile.aspx?id=' + formID + (args || '');
+    var bid = /Bid=([^&]*)/.exec(args || '');
+    var isNew = document.getElementById('IsNew'), b = document.getElementById('Bid');
+    if (b) { b.value = bid && bid[1] ? bid[1] : newGuid(); }
+    if (isNew) isNew.value = bid && bid[1] ? 'false' : 'true';
+    if (hasCell()) { cell.ReadFromURL(url); return; }
+    var box = document.getElementById('fields');
+    if (!box) return;
+    if (/type=1/.test(args || '')) { box.innerHTML = '<a href="' + url + '">报表文件(.cll)</a>'; return; }
+    var cols = CellPage.GetBillCols(formID).value || '', html = '';
+    var rows = cols ? cols.split('\n') : [];
+    for (var i = 0; i < rows.length; i++) {
+        var f = rows[i].split('\t');
+        html += '<tr><th>' + f[0] + '</th><td><input type="text" class="field" name="f_' + f[1] + '" data-id="' + f[1] + '" /></td></tr>';
+    }
+    box.innerHTML = '<table class="fields">' + html + '</table>';
+}
+// 输入框里的值，交给服务器端的待存单据(Session["bill"])
+function collectBill() {
+    if (hasCell()) return;
+    var inputs = document.getElementsByTagName('input'), finfo = '';
+    for (var i = 0; i < inputs.length; i++)
+        if (inputs[i].className == 'field')
+            finfo += "<singlenode id='" + inputs[i].getAttribute('data-id') + "' value='" + inputs[i].value.replace(/[<>&']/g, '') + "' type='1' />";
+    CellPage.updatebill(finfo);
+}
+function saveBill() { collectBill(); __doPostBack('LinkButton1', ''); }
+function saveafter() { }
+function controlrights() { }
+function openfile() { }
+function undiabledpanelbar() { }
+function refreshCell(arg) { var a = arg.split('|'); if (a[0] == 'donext') DoNext(a[1]); }
+function DoNext(arg) { location.href = arg.indexOf('ViewBill.aspx') == 0 ? arg : 'ViewBill.aspx?formID=' + formID + '&bID=' + document.getElementById('Bid').value + arg; }
+function showSeniorSearch(url, w, h, title) { window.open(url, '_blank', 'width=' + w + ',height=' + h); }
+function GetRadWindow() { return { Close: function () { window.close(); }, BrowserWindow: window.opener || window }; }
+function setMenu(text, enabled) { }
+function ControlBtn() { }
+function HideOthers() { }
+function importinafter() { location.reload(); }

@@ -1,0 +1,162 @@
+using System;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>The bill, records, report, import, workflow and message pages, as a signed-in user uses them.</summary>
+    public class BillPagesTests
+    {
+        readonly WebHost site = WebHost.Start();
+        string form, name, qty, report, user;
+
+        void SignIn(bool flow = false)
+        {
+            string[] ids = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "SignIn", "{\"flow\":" + (flow ? "true" : "false") + "}")).Split('|');
+            form = ids[0]; name = ids[1]; qty = ids[2]; report = ids[3]; user = ids[4];
+        }
+
+        static string Value(Response r)
+        {
+            Assert.True(r.Body.Contains("\"error\":null"), r.Status + " " + r.Body);
+            return Regex.Match(r.Body, "\"value\":\"([^\"]*)\"").Groups[1].Value;
+        }
+
+        /// <summary>Opens a new bill, fills 名称 and 数量 (as the page hands the cells to CellPage.updatebill) and saves it.</summary>
+        Response Save(string n, string q)
+        {
+            Response page = site.Get("/Bill.aspx?id=" + form);
+            string finfo = "<singlenode id='" + name + "' value='" + n + "' type='1' /><singlenode id='" + qty + "' value='" + q + "' type='1' />";
+            Value(site.Ajax("CellPage,ECellWeb.Base", "updatebill", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode(finfo) + "\"}"));
+            return site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
+                "Bid", Guid.NewGuid().ToString(), "IsNew", "true");
+        }
+
+        /// <summary>The records grid as its frame first loads it (the frame posts its size).</summary>
+        Response Grid(out Response page)
+        {
+            page = site.Get("/test.aspx?id=" + form);
+            return page = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
+                "op", "resize", "width", "800", "height", "400");
+        }
+
+        [Fact]
+        public void BillOfADesignedFormIsFilledAndSaved()
+        {
+            SignIn();
+            Response page = site.Get("/Bill.aspx?id=" + form);
+            Assert.Contains(">保存</a>", page.Body);
+            Assert.DoesNotContain("没有操作此单据的权限", page.Body);
+
+            Response r = Save("螺丝", "12");
+            Assert.Contains("保存成功", r.Body);
+            Response grid = Grid(out page);
+            Assert.Contains("螺丝", grid.Body);
+            Assert.Contains("12", grid.Body);
+        }
+
+        [Fact]
+        public void RecordsGridFindsTheBillWithAFilter()
+        {
+            SignIn();
+            Save("螺丝", "12");
+            Save("螺母", "30");
+            Response page;
+            Grid(out page);
+
+            Response r = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "RadGrid1", "__EVENTARGUMENT", "filter:名称",
+                "RadGrid1$f$名称", "螺母", "RadGrid1$fn$名称", "等于");
+            Assert.Contains("螺母", r.Body);
+            Assert.DoesNotContain("螺丝", r.Body);
+        }
+
+        [Fact]
+        public void ReportOpensWithTheBillsInIt()
+        {
+            SignIn();
+            Save("垫圈", "5");
+            Response page = site.Get("/Report.aspx?id=" + report);
+            Assert.Contains("CreateBill('&type=1')", page.Body);
+            Assert.DoesNotContain("没有查看此报表的权限", page.Body);
+
+            Response file = site.Get("/testOpenfile.aspx?id=" + report + "&type=1");
+            Assert.Contains("CELLSTUB", file.Body);
+            Assert.Contains("垫圈", file.Body);
+        }
+
+        [Fact]
+        public void ImportedRowsBecomeBills()
+        {
+            SignIn();
+            Response page = site.Get("/ImportInWizard.aspx?id=" + form);
+            Response r = site.Post("/ImportInWizard.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
+                "str1", "扳手\t3\n钳子\t4\n", "varnames", name + "\n" + qty, "vartypes", "1\n1", "HiddenField2", Guid.NewGuid() + "\t" + Guid.NewGuid() + "\t", "HiddenField3", form);
+            Assert.Contains("GetRadWindow().Close()", r.Body);
+
+            Response grid = Grid(out page);
+            Assert.Contains("扳手", grid.Body);
+            Assert.Contains("钳子", grid.Body);
+        }
+
+        /// <summary>Saves a bill of a form with a flow, and hands its first step (审批) to the user in the options dialog.</summary>
+        string Submit()
+        {
+            string wf = Regex.Match(Save("申请单", "1").Body, "WorkFlowOption.aspx\\?isNew=1&formId=[^&]*&wfId=([0-9a-f-]{36})").Groups[1].Value;
+            Assert.NotEqual("", wf);
+            string url = "/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf;
+            Response page = site.Get(url);
+            string select = Regex.Match(page.Body, "__doPostBack\\(&#39;TreeView1&#39;,&#39;([^&]*)&#39;\\)\">" + user + "<").Groups[1].Value;
+            page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "TreeView1", "__EVENTARGUMENT", select);
+            page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "", "Button1", ">>");
+            Response r = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "");
+            Assert.Contains("DoNext('&wfID=" + wf, r.Body);
+            return wf;
+        }
+
+        [Fact]
+        public void StartedWorkflowIsOnTheToDoList()
+        {
+            SignIn(flow: true);
+            string wf = Submit();
+
+            string todo = site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None)[0];
+            Assert.Contains("wfID=" + wf, todo);
+            Assert.Contains("审批", todo);
+        }
+
+        [Fact]
+        public void ApprovedStepIsDone()
+        {
+            SignIn(flow: true);
+            string wf = Submit();
+            string link = HttpUtility.HtmlDecode(Regex.Match(site.Get("/Proceeding.aspx").Body, "href=\"(ViewBill.aspx\\?[^\"]*wfID=" + wf + "[^\"]*)\"").Groups[1].Value);
+            Response page = site.Get("/" + link);
+            site.Get("/testOpenfile.aspx?id=" + form + "&wfID=" + wf + "&Bid=" + Regex.Match(link, "bID=([^&]*)").Groups[1].Value); // the page's Cell opens the record
+            Response r = site.Post("/" + link, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "HiddenField1", "同意");
+            Assert.Contains("提交成功", r.Body);
+
+            string[] lists = site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None);
+            Assert.DoesNotContain("wfID=" + wf, lists[0]);
+            Assert.Contains("wfID=" + wf, lists[1]);
+        }
+
+        [Fact]
+        public void MessageIsShownOnce()
+        {
+            SignIn();
+            site.Ajax("Web.Tests.SiteSetup,Web.Tests", "Message", "{\"title\":\"通知\",\"text\":\"请审批申请单\"}");
+            Assert.Contains("请审批申请单", site.Get("/message.aspx").Body);
+            Assert.DoesNotContain("请审批申请单", site.Get("/message.aspx").Body);
+        }
+
+        [Fact]
+        public void BillOfADeletedFormIsRefused()
+        {
+            SignIn();
+            Response r = site.Get("/Bill.aspx?id=" + Guid.NewGuid());
+            Assert.Contains("alert('表单已被删除！')", r.Body);
+        }
+    }
+}

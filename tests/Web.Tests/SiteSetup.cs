@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Web;
+using System.Workflow.Activities;
+using AxCELL50Lib_ECELL;
+using PELRILOR.BusinessPackage.Imp;
+using PELRILOR.Common;
+using PELRILOR.ExpressionValidate;
+using PELRILOR.Factory;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Imp;
+using PELRILOR.SysManager.Model;
+using PELRILOR.Workflows;
+using PELRILOR.Workflows.Activities;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// Runs in the site's domain (AjaxPro calls it with the visitor's session): a new person with every right on a new
+    /// bill form (fields 名称, 数量; optionally a flow StarWorkflow → 审批 → EndWorkflow), a report on it, and the state
+    /// a successful sign-in leaves in the session (Session["SystemPlat"], Session["Company"]), set up without the licence.
+    /// </summary>
+    public class SiteSetup
+    {
+        static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        /// <summary>Answers "formId|field1|field2|reportId|user name".</summary>
+        [AjaxPro.AjaxMethod]
+        public string SignIn(bool flow)
+        {
+            ISystemFactory factory = SystemFactory.Instance;
+            string login = Unique("u");
+            OrganizationInfo company = factory.CreatOrganization(OrganizationType.Company).CompanyInfo;
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Code = login, Password = SecurityUtil.MD5Encrypt("pw"),
+                State = (short)PersonState.Normal, MenuShowType = (short)MenuType.UserDefine, Manages = "", CreateDate = DateTime.Now, Deptid = company.Id };
+            factory.CreatPerson().Add(p);
+
+            BusinessPackageInfo bp = new BusinessPackageInfo { Id = Guid.NewGuid(), BusinessName = Unique("业务包"), CreateDate = DateTime.Now };
+            new BusinessPackage().Save(bp, new List<BusinessArgInfo>());
+            FormListInfo form = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("B"), FormType = 11, WebUse = 1, UpdTime = DateTime.Now, CreateTime = DateTime.Now };
+            TableMapInfo table = new TableMapInfo(Guid.NewGuid(), form.Id, form.FormName, "B" + form.FormName, 0, 0, 11, "", 1, bp.Id, Guid.Empty, 0);
+            var fields = new List<FieldMapInfo>();
+            var items = new List<FormItemInfo>();
+            foreach (string name in new[] { "名称", "数量" })
+            {
+                fields.Add(new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = name, TrueName = "" });
+                items.Add(new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, fields[items.Count].Id, 0, items.Count + 1, 1, 0, "文本"));
+            }
+            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); });
+            new Bill().SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo>(fields), new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bp.Id, 0), items, new List<CellTypeInfo>());
+
+            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("R"), FormType = 21, WebUse = 1, UpdTime = DateTime.Now };
+            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp.Id, 0),
+                new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[0].Id, Bpid = bp.Id, SortType = 0, OrderNo = 1, Total = "" } },
+                new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(), new List<ReportValueInfo>(), new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp.Id }, new List<ReportCellInfo>());
+
+            Right right = new Right();
+            right.AssignRight(p, new RightInfo { Code = form.Id + "FormSetting" }, true);
+            right.AssignRight(p, new RightInfo { Code = report.Id + "ReportSetting" }, true);
+            Right.RefreshMap();
+            if (flow) Design(form.Id);
+
+            SystemPlat sys = (SystemPlat)factory.CreatSystem(p.Userid);
+            typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
+                new LoginInfo { ClientType = ClientType.Browser, LogId = login, LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
+            HttpContext.Current.Session["SystemPlat"] = sys;
+            HttpContext.Current.Session["Company"] = company.Name;
+            return form.Id + "|" + fields[0].Id + "|" + fields[1].Id + "|" + report.Id + "|" + p.RealName;
+        }
+
+        /// <summary>A message waiting for the message page (a table of title and text).</summary>
+        [AjaxPro.AjaxMethod]
+        public void Message(string title, string text)
+        {
+            DataTable msg = new DataTable();
+            msg.Columns.Add("Title");
+            msg.Columns.Add("Content");
+            msg.Rows.Add(title, text);
+            HttpContext.Current.Session["msg"] = msg;
+        }
+
+        static byte[] Sheet(Action<AxCell> fill)
+        {
+            AxCell cell = new AxCell();
+            cell.CreateControl();
+            cell.SetCols(8, 0);
+            cell.SetRows(8, 0);
+            fill(cell);
+            object buffer = null;
+            cell.SaveToBuffer(ref buffer);
+            return (byte[])buffer;
+        }
+
+        /// <summary>The flow as the designer saves it: StarWorkflow (申请, 提交 → 审批) and 审批 (同意 → EndWorkflow).</summary>
+        static void Design(Guid formId)
+        {
+            UserStateMachineWorkflowActivity root = new UserStateMachineWorkflowActivity(Unique("流程"));
+            root.InitializeStarEndSate();
+            State(root, (UserStateActivity)root.Activities["StarWorkflow"], true);
+            UserStateActivity step = new UserStateActivity("审批");
+            root.Activities.Add(step);
+            State(root, step, false);
+            root.FormID = formId;
+            WorkflowHelper.Designer.SaveDesigner(formId, SerializerUtil.WorkflowSerialize(root), "<bill/>");
+            WorkflowHelper.Designer.SaveConfigure(formId, "StarWorkflow", Config("申请", formId, Configure.ActivityType.None, "提交", "审批"));
+            WorkflowHelper.Designer.SaveConfigure(formId, "审批", Config("审批", formId, Configure.ActivityType.LeadUp, "同意", "EndWorkflow"));
+        }
+
+        static Configure Config(string name, Guid formId, Configure.ActivityType type, string route, string to)
+        {
+            Configure c = new Configure(name, formId.ToString()) { AcitvityType = type, Messager = MessageType.WorkBox };
+            Conditions r = new Conditions(route, to);
+            c.ConditionPath.Add(r.ConditionID, r);
+            return c;
+        }
+
+        static void State(UserStateMachineWorkflowActivity root, UserStateActivity s, bool start)
+        {
+            StateInitializationActivity sia = new StateInitializationActivity { Name = s.Name + "_StateInit" };
+            InitializationsActivity init = new InitializationsActivity { Name = s.Name + "_InitializationsActivity" };
+            sia.Activities.Add(init);
+            init.ActivityGuidPropertyBinding(s);
+            init.ConfigPropertyBinding(s);
+            init.ApplyerPropertyBinding(root);
+            s.Activities.Add(sia);
+            EventDrivenActivity first = new EventDrivenActivity(s.Name + "_EventDrivenActivity"), second = new EventDrivenActivity(s.Name + "_EventDrivenActivity2");
+            if (start) first.Activities.Add(Event(root, s, "_ApplyWorkActivity", "Applying"));
+            EventDrivenActivity assign = start ? second : first;
+            assign.Activities.Add(Event(root, s, "_AssigneActivity", "Assigning"));
+            SendMessagerActivity send = new SendMessagerActivity { Name = s.Name + "_SendMessagerActivity" };
+            send.ActivityGuidPropertyBinding(s);
+            send.ConfigPropertyBinding(s);
+            assign.Activities.Add(send);
+            if (!start) second.Activities.Add(Event(root, s, "_WorkActivity", "DoWorking"));
+            s.Activities.Add(first);
+            s.Activities.Add(second);
+            StateFinalizationActivity sfa = new StateFinalizationActivity { Name = s.Name + "_StateFinal" };
+            FinalizationsActivity final = new FinalizationsActivity { Name = s.Name + "_FinalizationsActivity" };
+            sfa.Activities.Add(final);
+            final.ActivityGuidPropertyBinding(s);
+            s.Activities.Add(sfa);
+            s.FormIDPropertyBinding(root);
+        }
+
+        static UserExternalEventActivity Event(UserStateMachineWorkflowActivity root, UserStateActivity s, string suffix, string eventName)
+        {
+            UserExternalEventActivity e = new UserExternalEventActivity { Name = s.Name + suffix, InterfaceType = typeof(IExternalServer), EventName = eventName };
+            e.FormIDPropertyBinding(root);
+            e.ApplyerPropertyBinding(root);
+            e.ActivityGuidPropertyBinding(s);
+            e.ConfigPropertyBinding(s);
+            return e;
+        }
+    }
+}
