@@ -581,9 +581,9 @@ public partial class test : CellPage
         {
             return GridKnownFunction.NoFilter;
         }
-        // Relies on OpSignType's Chinese member names matching the (Chinese) filter function names of the grid;
-        // OpSignType also has English names for the same values, so the Chinese one is looked up.
-        return (GridKnownFunction)Enum.Parse(typeof(GridKnownFunction), Array.Find(Enum.GetNames(typeof(OpSignType)), n => n[0] > 0x2E80 && (int)Enum.Parse(typeof(OpSignType), n) == opsign));
+        // Relies on OpSignType member names matching GridKnownFunction names; a name missing from
+        // GridKnownFunction makes Enum.Parse throw.
+        return (GridKnownFunction)Enum.Parse(typeof(GridKnownFunction), ((OpSignType)opsign).ToString());
     }
     protected void RadGrid1_ItemCommand(object source, GridCommandEventArgs e)
     {
