@@ -429,7 +429,7 @@ public partial class test : CellPage
             }
             // Clears the op field in the browser so a refresh or later postback does not repeat
             // the operation.
-            Page.ClientScript.RegisterClientScriptBlock(base.GetType(), "clearop", "document.getElementById('op').value='';");
+            Page.ClientScript.RegisterClientScriptBlock(base.GetType(), "clearop", "document.getElementById('op').value='';", true);
         }
         catch (Exception ex)
         {

@@ -400,7 +400,8 @@ namespace Telerik.WebControls
                     sb.Append("<td><input type=\"text\" name=\"" + UniqueID + "$f$" + Esc(c.UniqueName) + "\" value=\"" + Esc(c.CurrentFilterValue) + "\" size=\"6\" />");
                     sb.Append("<select name=\"" + UniqueID + "$fn$" + Esc(c.UniqueName) + "\" onchange=\"" + Esc(Page.ClientScript.GetPostBackEventReference(this, "filter:" + c.UniqueName)) + "\">");
                     foreach (string fn in Enum.GetNames(typeof(GridKnownFunction)))
-                        sb.Append("<option" + (fn == c.CurrentFilterFunction.ToString() ? " selected=\"selected\"" : "") + ">" + fn + "</option>");
+                        if (fn == "NoFilter" || fn[0] > 0x2E80) // 汉化的菜单：不过滤和各运算符
+                            sb.Append("<option" + ((GridKnownFunction)Enum.Parse(typeof(GridKnownFunction), fn) == c.CurrentFilterFunction ? " selected=\"selected\"" : "") + ">" + fn + "</option>");
                     sb.Append("</select></td>");
                 }
                 sb.Append("</tr>");

@@ -225,7 +225,7 @@ namespace PELRILOR.BusinessPackage.Imp
         public DataTable GetFormParentData(int pageIndex, int pageSize, int count, Guid formId, IList<FormParentFieldInfo> filters, ISystem sys)
         {
             TableMapInfo main = GetMainTable(formId);
-            string fields = "[" + main.TrueName + "].[Id] AS [id]";
+            string fields = "[" + main.TrueName + "].[Id] AS [ID]";
             foreach (FieldMapInfo field in FieldMapDao.Instance.GetDataListByTableId(main.Id))
             {
                 fields += ",[" + main.TrueName + "].[" + field.TrueName + "] AS [" + field.Name + "]";
