@@ -127,7 +127,12 @@ namespace ECellDesigner
         private void radMenuItem106_Click(object sender, EventArgs e) { newBaseDataButtonElement3_Click(sender, e); }
 
         // 编码规则、数据规范、视图管理、数据表、关系视图、业务包、数据接口
-        private void radButtonElement103_Click(object sender, EventArgs e) { showTool(new AutoSNManagerView() { AutoSNManagerViewActivate = dockView_Activate }, "编码规则"); }
+        private void radButtonElement103_Click(object sender, EventArgs e)
+        {
+            AutoSNManagerView v = new AutoSNManagerView() { AutoSNManagerViewActivate = dockView_Activate };
+            v.UIEnabledEvent += view_UIEnabled;
+            showTool(v, "编码规则");
+        }
         private void radMenuItem88_Click(object sender, EventArgs e) { radButtonElement103_Click(sender, e); }
         private void radButtonElement104_Click(object sender, EventArgs e)
         {
@@ -140,6 +145,7 @@ namespace ECellDesigner
         {
             VMView v = new VMView(ServerHelper.Instance.CurrentBussinessPkg);
             v.VMViewActivate += dockView_Activate;
+            v.UIEnabledEvent += view_UIEnabled;
             v.Init();
             showTool(v, "视图管理");
         }
@@ -155,17 +161,9 @@ namespace ECellDesigner
         private void radButtonElement105_Click(object sender, EventArgs e)
         {
             DataInterfaceMgrView v = new DataInterfaceMgrView();
-            v.DataInterfaceMgrSetting = (o, a) =>
-            {
-                if (a.dataInfo is DataSourceInfo)
-                {
-                    DataInterfaceSettingView s = new DataInterfaceSettingView(((DataSourceInfo)a.dataInfo).Id);
-                    s.DockViewActivateEvent = dockView_Activate;
-                    showView(s, a.strTitle, ((DataSourceInfo)a.dataInfo).Id);
-                }
-                else
-                    dockView_Activate(o, a);
-            };
+            v.DataInterfaceMgrSetting = dockView_Activate;
+            v.UIEnabledEvent += view_UIEnabled;
+            v.OnDIAdded = v.OnDIDeleted = v.OnDIChangedName = (s, a) => _diPage.Fresh();
             v.Init();
             showTool(v, "数据接口管理");
         }
@@ -988,6 +986,7 @@ namespace ECellDesigner
                 return v;
             v = new BusinessManagerSettingView();
             v.BusinessManagerSetting += dockView_Activate;
+            v.UIEnabledEvent += view_UIEnabled;
             v.OnBPkAdded = v.OnBPkDeleted = v.OnBPkChangedName = (s, a) => _businessDesignPage.Fresh();
             v.Init();
             showTool(v, "业务包管理");
@@ -1019,7 +1018,7 @@ namespace ECellDesigner
         private void radImageButtonElement3_Click(object sender, EventArgs e) { DataInterfaceSettingView v = view<DataInterfaceSettingView>(); if (v != null) v.ReFresh(); }
         private void radImageButtonElement5_Click(object sender, EventArgs e) { radImageButtonElement3_Click(sender, e); }
         private void radImageButtonElement6_Click(object sender, EventArgs e) { dockViewCloseButton_Click(sender, e); }
-        private void radImageButtonElement7_Click(object sender, EventArgs e) { radButtonElement105_Click(sender, e); }
+        private void radImageButtonElement7_Click(object sender, EventArgs e) { DataSourceInfo d = _diPage.SelectedDataSource; if (d != null) openDataSource(d); }
         #endregion
             #region 部门人员、岗位、组、设计器权限
         /// <summary>

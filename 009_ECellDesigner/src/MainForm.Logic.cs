@@ -9,6 +9,7 @@ using PELRILOR.Model;
 using Telerik.WinControls;
 using Telerik.WinControls.Docking;
 using Telerik.WinControls.UI;
+using Telerik.WinControls.Enumerations;
 using TabItem = Telerik.WinControls.UI.TabItem;
 
 namespace ECellDesigner
@@ -49,6 +50,13 @@ namespace ECellDesigner
             _businessDesignPage.Dock = DockStyle.Fill;
             left.Controls.Add(_businessDesignPage);
             dockingManager.SetDock(left, DockPosition.Left);
+            // 左侧：数据接口（数据源），双击打开它的数据表设置
+            _diPage = new DataInterfaceSettingPage();
+            _diPage.OpenDataSource += (s, e) => openDataSource(e.Info);
+            UserDockForm diForm = new UserDockForm("数据接口");
+            _diPage.Dock = DockStyle.Fill;
+            diForm.Controls.Add(_diPage);
+            dockingManager.SetDock(diForm, DockPosition.Left);
 
             foreach (ContextualTabGroup g in new[] { contextualTabGroup1, contextualTabGroup2, contextualTabGroup3, contextualTabGroup4, contextualTabGroup5, contextualTabGroup6, contextualTabGroup7 })
                 g.Visibility = ElementVisibility.Collapsed;
@@ -138,7 +146,8 @@ namespace ECellDesigner
             switch (MessageBox.Show(this, "“" + form.Text + "”已修改，是否保存？", "E-Cell设计器", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
             {
                 case DialogResult.Yes:
-                    e.Cancel = !save.Save(true);
+                    try { e.Cancel = !save.Save(true); }
+                    catch (Exception ee) { s_log.Error("保存", ee); RadUIUtility.S_ErrorMessageBox(this, ee.Message); e.Cancel = true; }
                     break;
                 case DialogResult.Cancel:
                     e.Cancel = true;
@@ -170,6 +179,7 @@ namespace ECellDesigner
                 view.InitData();
             }
             view.BillOfDocumentViewActivate = dockView_Activate;
+            view.ExcelEditSelCellChanged = excelEdit_SelCellChanged;
             view.AddBillOfDocument2Tree = (s, a) => _businessDesignPage.Fresh();
             showView(view, e.strTitle, detail.Id);
         }
@@ -181,6 +191,8 @@ namespace ECellDesigner
             if (e.fileOperation == FileOperation.open)
                 view.LoadRTRight();
             view.BaseDataViewViewActivate = dockView_Activate;
+            view.UIEnabledEvent += view_UIEnabled;
+            view.ExcelEditSelCellChanged = excelEdit_SelCellChanged;
             view.AddBaseData2Tree = (s, a) => _businessDesignPage.Fresh();
             showView(view, e.strTitle, detail.Id);
         }
@@ -195,6 +207,7 @@ namespace ECellDesigner
                 view.InitData();
             }
             view.ReportViewActivate = dockView_Activate;
+            view.ExcelEditSelCellChanged = excelEdit_SelCellChanged;
             view.AddBillOfDocument2Tree = (s, a) => _businessDesignPage.Fresh();
             showView(view, e.strTitle, detail.Id);
         }
@@ -212,6 +225,63 @@ namespace ECellDesigner
             e.strTitle = title;
             e.dataInfo = s_NewForm(type, title);
             open(e);
+        }
+
+        private void openDataSource(DataSourceInfo dsi)
+        {
+            DataInterfaceSettingView s = new DataInterfaceSettingView(dsi.Id);
+            s.DockViewActivateEvent = dockView_Activate;
+            s.UIEnabledEvent += view_UIEnabled;
+            showView(s, dsi.DsName, dsi.Id);
+        }
+
+        /// <summary>
+        /// 表格的当前单元格改变：格式栏、字体按钮跟随单元格
+        /// </summary>
+        private void excelEdit_SelCellChanged(object obj, ExcelEditSelCellChangedEventArgs e)
+        {
+            _ignoreOperation = true;
+            try
+            {
+                string name = CellBasePage.S_GetPrimaryFormatName(e);
+                primaryFormatComboBoxElement.SelectedIndex = RadUIUtility.S_FindComboBoxItem(primaryFormatComboBoxElement, name);
+                _cellFormat = cellFormats().FirstOrDefault(c => c.CellFormatName == name) ?? _cellFormat;
+                IExcelEdit x = xl();
+                if (x != null)
+                {
+                    fontRadComboBoxElement.Text = x.FontName;
+                    fontSizeRadComboBoxElement.Text = x.FontSize.ToString();
+                    fontBoldRadButtonElement.ToggleState = x.FontBold ? ToggleState.On : ToggleState.Off;
+                    fontItalicRadButtonElement.ToggleState = x.FontItalic ? ToggleState.On : ToggleState.Off;
+                    fontUnderlineRadButtonElement.ToggleState = x.FontUnderline ? ToggleState.On : ToggleState.Off;
+                    fontStrikethroughRadButtonElement.ToggleState = x.FontStrikethrough ? ToggleState.On : ToggleState.Off;
+                    mergeAndMidRadButtonElement.ToggleState = e.bMerged ? ToggleState.On : ToggleState.Off;
+                    autoEnterRadButtonElement.ToggleState = e.bAutoEnter ? ToggleState.On : ToggleState.Off;
+                }
+            }
+            finally { _ignoreOperation = false; }
+            if (_cellFormat != null)
+                _cellFormat.SelSubsidaryFormatComboBoxItem(e);
+        }
+
+        /// <summary>
+        /// 管理类视图的选择改变：有选中项时才能修改、删除
+        /// </summary>
+        private void view_UIEnabled(object sender, UIEnabledEventArgs e)
+        {
+            bool on = e.Obj != null;
+            RadItem[] items;
+            switch (e.Name)
+            {
+                case "编码规则": items = new RadItem[] { SNRuleDelte, SNRuleUpdate, SNRuleReset, SNRuleAbandonSNRec }; break;
+                case "basedata": items = new RadItem[] { baseDataInsertButton, baseDataDeleteButton, baseDataRenameButton, baseDataNecessaryCheckBox, baseDataOnlyCheckBox }; break;
+                case "业务包管理": items = new RadItem[] { radButtonElement111, radButtonElement112, radButtonElement114 }; break;
+                case "数据接口管理": items = new RadItem[] { btnDIMgrModify, btnDIMgrDel }; break;
+                case "视图": items = new RadItem[] { radButtonElement117, radButtonElement118 }; break;
+                default: items = new RadItem[0]; break;
+            }
+            foreach (RadItem i in items)
+                i.Enabled = on;
         }
 
         /// <summary>
@@ -356,6 +426,7 @@ namespace ECellDesigner
             try
             {
                 _businessDesignPage.Fresh();
+                _diPage.Fresh();
             }
             catch (Exception ee)
             {
