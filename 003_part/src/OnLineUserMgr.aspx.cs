@@ -70,7 +70,7 @@ public partial class OnLineUserMgr : System.Web.UI.Page
                 CheckBox cb = (CheckBox)gvr.Cells[0].FindControl("cboxSelect");
                 if (cb.Checked)
                 {
-                    PELRILOR.SysManager.Onlines.Logout(gvr.Cells[2].Text, gvr.Cells[3].Text == ClientType.Browser.ToString()? ClientType.Web:ClientType.Ballon);
+                    PELRILOR.SysManager.Onlines.Logout(gvr.Cells[2].Text, gvr.Cells[3].Text == "Browser"? ClientType.Browser:ClientType.WindowForm);
                 }
             }
         }

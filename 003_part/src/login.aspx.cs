@@ -73,7 +73,7 @@ public partial class Login : System.Web.UI.Page
             {
                 PELRILOR.SysManager.LoginState kk = sys.Loginning(this.txtName.Text.Trim(),
                                                             SecurityUtil.MD5Encrypt(this.txtPassword.Text.Trim()),
-                                                            ClientType.Web);
+                                                            ClientType.Browser);
                 if (kk)
                 {
                     sys.OperateLog.Info("运行端-登录-登录", "登陆成功！");

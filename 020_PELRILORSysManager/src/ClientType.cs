@@ -13,6 +13,5 @@ namespace PELRILOR.SysManager
         Browser = 0,
         [EnumMember]
         WindowForm = 1,
-        Web = Browser, Ballon = WindowForm, // 网站(003 login, OnLineUserMgr)用的名称
     }
 }

@@ -104,7 +104,7 @@ namespace Web.Tests
             PersonInfo p = SystemFactory.Instance.CreatPerson().Login(login, SecurityUtil.MD5Encrypt("pw"));
             SystemPlat sys = (SystemPlat)SystemFactory.Instance.CreatSystem(p.Userid);
             typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
-                new LoginInfo { ClientType = ClientType.Web, LogId = login, LogAt = DateTime.Now, IpAddress = Request.UserHostAddress, Session = Session });
+                new LoginInfo { ClientType = ClientType.Browser, LogId = login, LogAt = DateTime.Now, IpAddress = Request.UserHostAddress, Session = Session });
             Onlines.AddOnline(Session.SessionID, sys);
             Session["SystemPlat"] = sys;
             Session["Company"] = sys.OrganizationMap.GetRoot().DataItem.Name;
