@@ -203,7 +203,7 @@ public class OrganizeHelper
     /// <returns></returns>
     public IList<OrganizationInfo> GetSysGroup(ISystem system)
     {
-        IOrganization temp = system.Factory.CreatOrganization(OrganizationType.Group);
+        IOrganization temp = system.Factory.CreatOrganization(OrganizationType.Groups);
         return temp.GetAll();
     }
 }

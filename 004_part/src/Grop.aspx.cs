@@ -176,7 +176,7 @@ public partial class Grop : CellPage
         if (string.IsNullOrEmpty(this.RadTreeView1.SelectedNode.Value))
             return;
 
-        PELRILOR.SysManager.IOrganization org = this.SystemPlat.Factory.CreatOrganization(OrganizationType.Group, new Guid(this.RadTreeView1.SelectedNode.Value));
+        PELRILOR.SysManager.IOrganization org = this.SystemPlat.Factory.CreatOrganization(OrganizationType.Groups, new Guid(this.RadTreeView1.SelectedNode.Value));
         PELRILOR.SysManager.IPerson p = SystemPlat.Factory.CreatPerson(new Guid(GridView1.DataKeys[GridView1.SelectedIndex].Values[0].ToString()));
         // Remove alone does not persist; Update writes the changed membership.
         org.PersonCollection.Remove(p.CurrentInstanceInfo);

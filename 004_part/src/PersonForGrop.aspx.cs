@@ -233,7 +233,7 @@ public partial class PersonForGrop : CellPage
             if (Request.QueryString["type"] == "add")
             {
                 IPerson person = PELRILOR.Factory.SystemFactory.Instance.CreatPerson(new Guid(DropDownList1.SelectedItem.Value ?? Guid.Empty.ToString()));
-                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.Group, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
+                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.Groups, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
                 bool IsExist = false;
                 PersonInfo existPerson = null;
                 foreach (PersonInfo pernInfo in org.PersonCollection)
@@ -264,7 +264,7 @@ public partial class PersonForGrop : CellPage
                 List<PostInfo> postinfos = new List<PostInfo>();
                 foreach (PostInfo postinfo in person.PostCollection)
                 {
-                    if ((postinfo.OrgType == "outer") || (postinfo.OrgType == OrganizationType.Group.ToString()))
+                    if ((postinfo.OrgType == "outer") || (postinfo.OrgType == OrganizationType.Groups.ToString()))
                     {
                         postinfos.Add(postinfo);
                     }
@@ -279,11 +279,11 @@ public partial class PersonForGrop : CellPage
             else
             {
                 IPerson person = _Person;
-                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.Group, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
+                IOrganization org = SystemPlat.Factory.CreatOrganization(OrganizationType.Groups, new Guid(Request.QueryString["dept"] ?? Guid.Empty.ToString()));
 
                 IList<GroupInfo> glist = new List<GroupInfo>();
 
-                IOrganization orgPlat = SystemPlat.Factory.CreatOrganization(OrganizationType.Group);
+                IOrganization orgPlat = SystemPlat.Factory.CreatOrganization(OrganizationType.Groups);
 
                 foreach (ListItem item in ListBox2.Items)
                 {
@@ -304,7 +304,7 @@ public partial class PersonForGrop : CellPage
                 List<PostInfo> postinfos = new List<PostInfo>();
                 foreach (PostInfo postinfo in person.PostCollection)
                 {
-                    if ((postinfo.OrgType == "outer") || (postinfo.OrgType == OrganizationType.Group.ToString()))
+                    if ((postinfo.OrgType == "outer") || (postinfo.OrgType == OrganizationType.Groups.ToString()))
                     {
                         postinfos.Add(postinfo);
                     }

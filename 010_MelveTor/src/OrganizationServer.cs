@@ -236,7 +236,7 @@ namespace MelveTor
                 case OrganizationType.Departement:
                     info = new DepartementInfo() { Id = id };
                     break;
-                case OrganizationType.Group:
+                case OrganizationType.Groups:
                     info = new GroupInfo() { Id = id };
                     break;
             }
