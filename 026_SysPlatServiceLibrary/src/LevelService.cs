@@ -11,6 +11,7 @@ namespace SysPlatServiceLibrary
     }
     public class LevelService:PELRILOR.SysManager.Imp.Level,ILevelService
     {
+        public PELRILOR.SysManager.Model.LevelInfo CurrentInstanceInfo { get; set; } // Level不记当前级别，由服务保存
 
         #region ILevelService Members
 

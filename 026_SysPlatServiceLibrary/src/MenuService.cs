@@ -17,6 +17,7 @@ namespace SysPlatServiceLibrary
     public class MenuService : IMenuService
     {
         IMenu _menu;
+        MenuInfo _current; // IMenu不记当前菜单，由服务保存
         public MenuService()
         {
         }
@@ -24,11 +25,11 @@ namespace SysPlatServiceLibrary
         #region IMenuService Members
         public void Initialize(MenuType type, PersonInfo person)
         {
-            _menu = ((SysFactory)PELRILOR.Factory.SystemFactory.Instance).CreatMenu(type,person);
+            _menu = type == MenuType.UserDefine ? SysFactory.Instance.CreatMenu(UserDefineType.Self, person) : SysFactory.Instance.CreatMenu(type);
         }
         public void setCurrentInstanceInfo(MenuInfo info)
         {
-            _menu.CurrentInstanceInfo = info;
+            _current = info;
         }
 
         public IComponent<MenuInfo> MenuMap
@@ -36,23 +37,42 @@ namespace SysPlatServiceLibrary
             get { return _menu.MenuMap; }
         }       
 
+        public IList<MenuInfo> getOwnerRoots()
+        {
+            return _menu.getOwnerRoots();
+        }
+
+        public MenuInfo CopyMenu(IDbComponent<MenuInfo> map, bool withChild)
+        {
+            return _menu.CopyMenu(map, withChild);
+        }
+
+        public void SetActiveMenu(MenuInfo root)
+        {
+            _menu.SetActiveMenu(root);
+        }
+
         #endregion
 
         #region ICommand<MenuInfo> Members
+        public ILinqCommand<MenuInfo> Command
+        {
+            get { return _menu.Command; }
+        }
 
         public MenuInfo CurrentInstanceInfo
         {
             get
             {
-                return _menu.CurrentInstanceInfo;
+                return _current;
             }
             set
             {
-                _menu.CurrentInstanceInfo = value;
+                _current = value;
             }
         }
 
-        public MenuInfo getInstance(object Id)
+        public MenuInfo getInstance(System.Guid Id)
         {
             return _menu.getInstance(Id);
         }
@@ -68,12 +88,12 @@ namespace SysPlatServiceLibrary
 
         public void Save(MenuInfo item)
         {
-            _menu.Save(item);
+            _menu.Command.Save(item);
         }
 
         public void Save(System.Collections.Generic.IEnumerable<MenuInfo> data)
         {
-            _menu.Save(data);
+            _menu.Command.Save(data);
         }
 
         #endregion
@@ -82,12 +102,12 @@ namespace SysPlatServiceLibrary
 
         public void Add(MenuInfo item)
         {
-            _menu.Add(item);
+            _menu.Command.Add(item);
         }
 
         public void Add(System.Collections.Generic.IEnumerable<MenuInfo> data)
         {
-            _menu.Add(data);
+            _menu.Command.Add(data);
         }
 
         #endregion
@@ -96,12 +116,12 @@ namespace SysPlatServiceLibrary
 
         public void Update(MenuInfo item)
         {
-            _menu.Update(item);
+            _menu.Command.Update(item);
         }
 
         public void Update(System.Collections.Generic.IEnumerable<MenuInfo> data)
         {
-            _menu.Update(data);
+            _menu.Command.Update(data);
         }
 
         #endregion
@@ -110,12 +130,12 @@ namespace SysPlatServiceLibrary
 
         public void Remove(MenuInfo item)
         {
-            _menu.Remove(item);
+            _menu.Command.Remove(item);
         }
 
         public void Remove(System.Collections.Generic.IEnumerable<MenuInfo> data)
         {
-            _menu.Remove(data);
+            _menu.Command.Remove(data);
         }
 
 
@@ -123,9 +143,19 @@ namespace SysPlatServiceLibrary
 
         #region ITreeCreator<MenuInfo> Members
 
-        public IComponent<MenuInfo> BuildTree(object parentId)
+        public IComponent<MenuInfo> BuildTree(MenuInfo root)
         {
-            return _menu.BuildTree(parentId);
+            return _menu.BuildTree(root);
+        }
+
+        public IComponent<MenuInfo> BuildTree()
+        {
+            return _menu.BuildTree();
+        }
+
+        public MenuInfo CreateRoot()
+        {
+            return _menu.CreateRoot();
         }
 
         public void SetBuilder(IComponentBuilder<MenuInfo> builder)
@@ -135,17 +165,17 @@ namespace SysPlatServiceLibrary
 
         public bool hasRoot(object parentId)
         {
-            return _menu.hasRoot(parentId);
+            return _menu.MenuMap.FindByDataId(parentId) != null;
         }
 
-        public MenuInfo GetRootInfo(object parentId)
+        public MenuInfo GetRoot(MenuInfo root)
         {
-            return _menu.GetRootInfo(parentId);
+            return _menu.GetRoot(root);
         }
 
         public System.Collections.Generic.IList<MenuInfo> GetChilds(MenuInfo parent)
         {
-            return _menu.MenuMap.Find(this.GetRootInfo(parent)).ChildToList();
+            return _menu.MenuMap.Find(this.GetRoot(parent)).ChildToList();
         }
 
         public IList<MenuInfo> GetFailingDefault()

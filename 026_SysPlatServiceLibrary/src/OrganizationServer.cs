@@ -65,9 +65,9 @@ namespace SysPlatServiceLibrary
             get { return Org.OrganizationMap; }
         }
 
-        public IEntryList<PostInfo> PostCollection
+        public IList<PostInfo> Posts
         {
-            get { return Org.PostCollection; }
+            get { return Org.Posts; }
         }
 
         public IList<PostInfo> BelongPost
@@ -88,6 +88,10 @@ namespace SysPlatServiceLibrary
         #endregion
 
         #region ICommand<OrganizationInfo> Members
+        public ILinqCommand<OrganizationInfo> Command
+        {
+            get { return Org.Command; }
+        }
 
         public OrganizationInfo CurrentInstanceInfo
         {
@@ -101,7 +105,7 @@ namespace SysPlatServiceLibrary
             }
         }
 
-        public OrganizationInfo getInstance(object Id)
+        public OrganizationInfo getInstance(System.Guid Id)
         {
             return Org.getInstance(Id);
         }
@@ -117,12 +121,12 @@ namespace SysPlatServiceLibrary
 
         public void Save(OrganizationInfo item)
         {
-            Org.Save(item);
+            Org.Command.Save(item);
         }
 
         public void Save(System.Collections.Generic.IEnumerable<OrganizationInfo> data)
         {
-            Org.Save(data);
+            Org.Command.Save(data);
         }
 
         #endregion
@@ -131,12 +135,12 @@ namespace SysPlatServiceLibrary
 
         public void Add(OrganizationInfo item)
         {
-           Org.Add(item);
+           Org.Command.Add(item);
         }
 
         public void Add(System.Collections.Generic.IEnumerable<OrganizationInfo> data)
         {
-            Org.Add(data);
+            Org.Command.Add(data);
         }
 
         #endregion
@@ -145,12 +149,12 @@ namespace SysPlatServiceLibrary
 
         public void Update(OrganizationInfo item)
         {
-            Org.Update(item);
+            Org.Command.Update(item);
         }
 
         public void Update(System.Collections.Generic.IEnumerable<OrganizationInfo> data)
         {
-            Org.Update(data);
+            Org.Command.Update(data);
         }
 
         #endregion
@@ -159,21 +163,31 @@ namespace SysPlatServiceLibrary
 
         public void Remove(OrganizationInfo item)
         {
-            Org.Remove(item);
+            Org.Command.Remove(item);
         }
 
         public void Remove(System.Collections.Generic.IEnumerable<OrganizationInfo> data)
         {
-            Org.Remove(data);
+            Org.Command.Remove(data);
         }
 
 
         #endregion
         #region ITreeCreator<OrganizationInfo> Members
 
-        public PELRILOR.Common.IComponent<OrganizationInfo> BuildTree(object parentId)
+        public PELRILOR.Common.IComponent<OrganizationInfo> BuildTree(OrganizationInfo root)
         {
-            return Org.BuildTree(parentId);
+            return Org.BuildTree(root);
+        }
+
+        public PELRILOR.Common.IComponent<OrganizationInfo> BuildTree()
+        {
+            return Org.BuildTree();
+        }
+
+        public OrganizationInfo CreateRoot()
+        {
+            return Org.CreateRoot();
         }
 
         public void SetBuilder(PELRILOR.Common.IComponentBuilder<OrganizationInfo> builder)
@@ -183,12 +197,12 @@ namespace SysPlatServiceLibrary
 
         public bool hasRoot(object parentId)
         {
-            return Org.hasRoot(parentId);
+            return Org.OrganizationMap.FindByDataId(parentId) != null;
         }
 
-        public OrganizationInfo GetRootInfo(object parentId)
+        public OrganizationInfo GetRoot(OrganizationInfo root)
         {
-            return Org.GetRootInfo(parentId);
+            return Org.GetRoot(root);
         }
 
         public System.Collections.Generic.IList<OrganizationInfo> GetChilds(OrganizationInfo parent)
@@ -209,7 +223,7 @@ namespace SysPlatServiceLibrary
 
         public IList<PELRILOR.SysManager.Model.PostInfo> getPostCollection()
         {
-            return Org.PostCollection.ToList();
+            return Org.Posts;
         }
 
         public IList<PostInfo> getBelongPost()
@@ -247,7 +261,7 @@ namespace SysPlatServiceLibrary
             else if(info is CompanyInfo)
                 _orgtype= OrganizationType.Company;
             _org = Organization.Create(_orgtype);
-             ((ICommand<OrganizationInfo>)_org).CurrentInstanceInfo =(OrganizationInfo)info;
+             ((IState<OrganizationInfo>)_org).CurrentInstanceInfo =(OrganizationInfo)info;
         }
 
         public CompanyInfo getCompanyInfo()

@@ -16,7 +16,7 @@ namespace SysPlatServiceLibrary
        [OperationContract()]
        void setCurrentInstanceInfo(PersonInfo info);
        [OperationContract()]
-       IList<RightInfo> getRightCollection(RightType right);
+       IList<RightInfo> getRightCollection(RightCategory right);
        [OperationContract()]
        IList<PostInfo> getPostCollection();
        [OperationContract()]
@@ -45,9 +45,9 @@ namespace SysPlatServiceLibrary
 
         #region IPersonService Members
 
-        public IList<RightInfo> getRightCollection(RightType right)
+        public IList<RightInfo> getRightCollection(RightCategory right)
         {
-            return this.RightCollection(right).ToList();
+            return new Right().getManagerRights(CurrentInstanceInfo, right);
         }
 
         public IList<PostInfo> getPostCollection()

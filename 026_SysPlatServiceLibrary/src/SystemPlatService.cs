@@ -7,7 +7,7 @@ using PELRILOR.SysManager.Imp;
 namespace SysPlatServiceLibrary
 {
     [ServiceContract()]
-   public interface ISystemPlatService:ISystem,ILogs
+   public interface ISystemPlatService:ISystem,ILogView
     {
         [OperationContract()]
         PersonInfo getCurrentUser();
@@ -23,6 +23,21 @@ namespace SysPlatServiceLibrary
         public PersonInfo getCurrentUser()
         {
             return  CurrentUser.CurrentInstanceInfo;
+        }
+
+        public System.Collections.Generic.List<LogInfo> OperateLogs(System.DateTime from, System.DateTime to)
+        {
+            return LogView.OperateLogs(from, to);
+        }
+
+        public System.Collections.Generic.List<LogInfo> OperateLogs(string logger, System.DateTime from, System.DateTime to)
+        {
+            return LogView.OperateLogs(logger, from, to);
+        }
+
+        public LogInfo GetLastLog(string logger)
+        {
+            return LogView.GetLastLog(logger);
         }
 
         #endregion
