@@ -20,7 +20,7 @@ namespace Services.Tests
         /// </summary>
         class Host : ServiceHost
         {
-            public Host(Type service, Uri uri) { InitializeDescription(service, new UriSchemeKeyedCollection(uri)); }
+            public Host(Uri uri) { InitializeDescription(typeof(OrganizationServer), new UriSchemeKeyedCollection(uri)); }
 
             protected override ServiceDescription CreateDescription(out IDictionary<string, ContractDescription> implementedContracts)
             {
@@ -39,7 +39,7 @@ namespace Services.Tests
             l.Start();
             Uri uri = new Uri("http://127.0.0.1:" + ((System.Net.IPEndPoint)l.LocalEndpoint).Port + "/OrganizationServer.svc");
             l.Stop();
-            Host host = new Host(typeof(OrganizationServer), uri);
+            Host host = new Host(uri);
             MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(IOrganizationServer), Svc.Binding, ""));
             host.Open();
             ChannelFactory<IOrganizationServer> f = new ChannelFactory<IOrganizationServer>(Svc.Binding, new EndpointAddress(uri));
