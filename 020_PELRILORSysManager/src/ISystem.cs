@@ -514,8 +514,7 @@ namespace PELRILOR.SysManager
         [EnumMember]
         Departement,
         [EnumMember]
-        Groups,
-        Group = Groups // 网站(004)用的名称
+        Groups
     }
     /// <summary>
     /// 系统整体权限(比如：可查看我方公司所有人员） 权限类型

@@ -257,7 +257,7 @@ namespace SysPlatServiceLibrary
             if(info is DepartementInfo)
                 _orgtype = OrganizationType.Departement;
             else if (info is GroupInfo)
-                _orgtype = OrganizationType.Group;
+                _orgtype = OrganizationType.Groups;
             else if(info is CompanyInfo)
                 _orgtype= OrganizationType.Company;
             _org = Organization.Create(_orgtype);
