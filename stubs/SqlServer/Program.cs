@@ -140,13 +140,16 @@ namespace SqlServerStandIn
 
         void Flush()
         {
-            var d = ob.ToArray(); ob.SetLength(0); byte id = 1; int off = 0;
+            // The whole reply goes out in one write: a client that drains a reply it left unread reads without
+            // waiting, and fails on a packet that is still on its way.
+            var d = ob.ToArray(); ob.SetLength(0); byte id = 1; int off = 0; var all = new MemoryStream();
             do
             {
                 int n = Math.Min(4088, d.Length - off);
-                ns.Write(new byte[] { 4, (byte)(off + n >= d.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), (byte)(spid >> 8), (byte)spid, id++, 0 }, 0, 8);
-                ns.Write(d, off, n); off += n;
+                all.Write(new byte[] { 4, (byte)(off + n >= d.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), (byte)(spid >> 8), (byte)spid, id++, 0 }, 0, 8);
+                all.Write(d, off, n); off += n;
             } while (off < d.Length);
+            ns.Write(all.GetBuffer(), 0, (int)all.Length);
         }
 
         // ---- token writers
