@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.ServiceModel;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
+using DrameTix.SystemPlatReference;
+using NHibernate.Cfg;
+using NHibernate.Cfg.ConfigurationSchema;
+using PELRILOR.Factory;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ECellDesigner.Tests
+{
+    /// <summary>
+    /// The designer signed in as ServerHelper is after a successful sign-in: 010's SystemPlatService hosted in this process
+    /// (basicHttp, a free port of 127.0.0.1) with its system signed in as the administrator (without passing the licence
+    /// check), ServerHelper's client pointed at it, and MainForm running on a UI thread of its own for the whole run.
+    /// The started database (scripts/db-start.sh) and app.config's settings (handed to ConfigurationManager).
+    /// </summary>
+    static class Designer
+    {
+        class CfgFile : ConfigurationProvider
+        {
+            public override IHibernateConfiguration GetConfiguration()
+            {
+                using (XmlReader r = XmlReader.Create(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml")))
+                    return new HibernateConfiguration(r);
+            }
+            public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
+            public override string GetLoggerFactoryClassName() { return null; }
+        }
+
+        public static readonly Guid AdminId = new Guid("3e1d5c7a-9b2f-4d6e-8a1c-0f9e8d7c6b50");
+        static MainForm s_form;
+
+        static Designer()
+        {
+            // 服务与客户端不在测试线程的同步上下文上完成调用（它在此等界面，界面线程的调用会卡住）
+            SynchronizationContext sc = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            string file = typeof(Designer).Assembly.Location + ".config";
+            XElement config = XElement.Load(file);
+            string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
+            ConnectionStringSettingsCollection cs = ConfigurationManager.ConnectionStrings;
+            (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
+                ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
+            foreach (XElement add in config.Element("connectionStrings").Elements("add"))
+                if (cs[(string)add.Attribute("name")] == null)
+                    cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            NameValueCollection app = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, false);
+            foreach (XElement add in config.Element("appSettings").Elements("add"))
+                app[(string)add.Attribute("key")] = (string)add.Attribute("value");
+            ConfigurationProvider.Current = new CfgFile();
+
+            // 登录后的服务端状态：系统以管理员登录（不经过授权检查）
+            MelveTor.SystemPlatService service = new MelveTor.SystemPlatService();
+            SystemPlat sys = (SystemPlat)SystemFactory.Instance.CreatSystem(AdminId);
+            typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
+                new LoginInfo { ClientType = ClientType.WindowForm, LogId = "admin", LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
+            typeof(MelveTor.SystemPlatService).GetField("_system", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(service, sys);
+            BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+            binding.ReaderQuotas.MaxStringContentLength = binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/SystemPlatService.svc";
+            l.Stop();
+            ServiceHost host = new ServiceHost(service, new Uri(uri));
+            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;   // 请求不排到测试线程的同步上下文（它在等界面）
+            MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(MelveTor.ISystemPlatService), binding, ""));
+            host.Open();
+
+            // 客户端：ServerHelper 登录成功后持有的系统平台客户端和当前用户
+            SystemPlatServiceClient client = new SystemPlatServiceClient(binding, new EndpointAddress(uri));
+            MelveTor.KnownTypesBehavior.Apply(client.Endpoint);
+            typeof(ServerHelper).GetField("_SystemServer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ServerHelper.Instance, client);
+            ServerHelper.Instance.LoginId = "admin";
+            ServerHelper.Instance.UpdataCurrentUserId();
+
+            // 界面线程不碰本类的静态成员（本类的静态构造还没结束）
+            ManualResetEvent shown = new ManualResetEvent(false);
+            MainForm form = null;
+            Thread ui = new Thread(() =>
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                form = new MainForm(new ProgressHelper());
+                form.Shown += (s, e) => shown.Set();
+                Application.Run(form);
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            shown.WaitOne();
+            s_form = form;
+            SynchronizationContext.SetSynchronizationContext(sc);
+        }
+
+        public static MainForm Form { get { return s_form; } }
+
+        /// <summary>Runs a on the UI thread.</summary>
+        public static void Do(Action a) { s_form.Invoke(a); }
+        public static T Get<T>(Func<T> f) { T t = default(T); s_form.Invoke(new Action(() => t = f())); return t; }
+
+        /// <summary>MainForm's field (a ribbon element, a menu item...).</summary>
+        public static T Field<T>(string name) { return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(s_form); }
+
+        /// <summary>Clicks a ribbon/menu element of MainForm (on the UI thread, not waiting: it may open a modal dialog).</summary>
+        public static IAsyncResult Click(string element)
+        {
+            object e = typeof(MainForm).GetField(element, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(s_form);
+            return s_form.BeginInvoke(new Action(() => e.GetType().GetMethod("PerformClick").Invoke(e, null)));
+        }
+
+        /// <summary>Waits for the open dialog of type T and runs act on it (on the UI thread).</summary>
+        public static void Dialog<T>(Action<T> act) where T : Form
+        {
+            T dlg = null;
+            for (int i = 0; i < 300 && dlg == null; i++)
+            {
+                dlg = Get(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible));
+                if (dlg == null) Thread.Sleep(100);
+            }
+            Assert.True(dlg != null, typeof(T).Name + " not shown; open: " + Get(() => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text))));
+            Do(() => act(dlg));
+        }
+
+        /// <summary>Waits for a click's handler to end.</summary>
+        public static void Wait(IAsyncResult r) { Assert.True(r.AsyncWaitHandle.WaitOne(30000), "handler still running"); s_form.EndInvoke(r); }
+
+        /// <summary>The screen under Xvfb.</summary>
+        public static void Shot(string name)
+        {
+            Do(() => Application.DoEvents());
+            try { System.Diagnostics.Process.Start("import", "-window root /tmp/18a-" + name + ".png").WaitForExit(20000); } catch { }
+        }
+
+        /// <summary>A private field of a form/view.</summary>
+        public static T Of<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o); }
+    }
+}
