@@ -25,20 +25,22 @@ namespace Web.Tests
         }
 
         /// <summary>Opens a new bill, fills 名称 and 数量 (as the page hands the cells to CellPage.updatebill) and saves it.</summary>
-        Response Save(string n, string q)
+        Response Save(string n, string q) { string bid; return Save(n, q, out bid); }
+
+        Response Save(string n, string q, out string bid)
         {
             Response page = site.Get("/Bill.aspx?id=" + form);
             string finfo = "<singlenode id='" + name + "' value='" + n + "' type='1' /><singlenode id='" + qty + "' value='" + q + "' type='1' />";
             Value(site.Ajax("CellPage,ECellWeb.Base", "updatebill", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode(finfo) + "\"}"));
             return site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
-                "Bid", Guid.NewGuid().ToString(), "IsNew", "true");
+                "Bid", bid = Guid.NewGuid().ToString(), "IsNew", "true");
         }
 
         /// <summary>The records grid as its frame first loads it (the frame posts its size).</summary>
-        Response Grid(out Response page)
+        Response Grid()
         {
-            page = site.Get("/test.aspx?id=" + form);
-            return page = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
+            Response page = site.Get("/test.aspx?id=" + form);
+            return site.Post("/test.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
                 "op", "resize", "width", "800", "height", "400");
         }
 
@@ -50,11 +52,11 @@ namespace Web.Tests
             Assert.Contains(">保存</a>", page.Body);
             Assert.DoesNotContain("没有操作此单据的权限", page.Body);
 
-            Response r = Save("螺丝", "12");
-            Assert.Contains("保存成功", r.Body);
-            Response grid = Grid(out page);
-            Assert.Contains("螺丝", grid.Body);
-            Assert.Contains("12", grid.Body);
+            string bid;
+            Assert.Contains("保存成功", Save("螺栓", "16", out bid).Body);
+            Response file = site.Get("/testOpenfile.aspx?id=" + form + "&Bid=" + bid); // the bill opened again
+            Assert.Contains("螺栓", file.Body);
+            Assert.Contains("16", file.Body);
         }
 
         [Fact]
@@ -63,13 +65,15 @@ namespace Web.Tests
             SignIn();
             Save("螺丝", "12");
             Save("螺母", "30");
-            Response page;
-            Grid(out page);
+            Response page = Grid();
 
             Response r = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "RadGrid1", "__EVENTARGUMENT", "filter:名称",
                 "RadGrid1$f$名称", "螺母", "RadGrid1$fn$名称", "等于");
             Assert.Contains("螺母", r.Body);
             Assert.DoesNotContain("螺丝", r.Body);
+            r = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", r.Hidden("__VIEWSTATE"), "__EVENTTARGET", "RadGrid1", "__EVENTARGUMENT", "filter:名称",
+                "RadGrid1$f$名称", "", "RadGrid1$fn$名称", "NoFilter"); // the filter is kept in the user's layout until it is taken off
+            Assert.Contains("螺丝", r.Body);
         }
 
         [Fact]
@@ -91,13 +95,13 @@ namespace Web.Tests
         {
             SignIn();
             Response page = site.Get("/ImportInWizard.aspx?id=" + form);
+            string first = Guid.NewGuid().ToString(), second = Guid.NewGuid().ToString();
             Response r = site.Post("/ImportInWizard.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
-                "str1", "扳手\t3\n钳子\t4\n", "varnames", name + "\n" + qty, "vartypes", "1\n1", "HiddenField2", Guid.NewGuid() + "\t" + Guid.NewGuid() + "\t", "HiddenField3", form);
+                "str1", "扳手\t3\n钳子\t4\n", "varnames", name + "\n" + qty, "vartypes", "1\n1", "HiddenField2", first + "\t" + second + "\t", "HiddenField3", form);
             Assert.Contains("GetRadWindow().Close()", r.Body);
 
-            Response grid = Grid(out page);
-            Assert.Contains("扳手", grid.Body);
-            Assert.Contains("钳子", grid.Body);
+            Assert.Contains("扳手", site.Get("/testOpenfile.aspx?id=" + form + "&Bid=" + first).Body);
+            Assert.Contains("钳子", site.Get("/testOpenfile.aspx?id=" + form + "&Bid=" + second).Body);
         }
 
         /// <summary>Saves a bill of a form with a flow, and hands its first step (审批) to the user in the options dialog.</summary>

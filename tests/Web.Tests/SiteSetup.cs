@@ -27,9 +27,25 @@ namespace Web.Tests
     {
         static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
-        /// <summary>Answers "formId|field1|field2|reportId|user name".</summary>
+        static readonly Dictionary<bool, string[]> made = new Dictionary<bool, string[]>();
+
+        /// <summary>Signs the visitor in as the person of a form with or without a flow (both made once in this domain);
+        /// answers "formId|field1|field2|reportId|user name".</summary>
         [AjaxPro.AjaxMethod]
         public string SignIn(bool flow)
+        {
+            string[] m;
+            lock (made) if (!made.TryGetValue(flow, out m)) made[flow] = m = Make(flow);
+            ISystemFactory factory = SystemFactory.Instance;
+            SystemPlat sys = (SystemPlat)factory.CreatSystem(new Guid(m[0]));
+            typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
+                new LoginInfo { ClientType = ClientType.Browser, LogId = sys.CurrentUser.CurrentInstanceInfo.UserLogin, LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
+            HttpContext.Current.Session["SystemPlat"] = sys;
+            HttpContext.Current.Session["Company"] = factory.CreatOrganization(OrganizationType.Company).CompanyInfo.Name;
+            return m[1];
+        }
+
+        static string[] Make(bool flow)
         {
             ISystemFactory factory = SystemFactory.Instance;
             string login = Unique("u");
@@ -62,13 +78,7 @@ namespace Web.Tests
             right.AssignRight(p, new RightInfo { Code = report.Id + "ReportSetting" }, true);
             Right.RefreshMap();
             if (flow) Design(form.Id);
-
-            SystemPlat sys = (SystemPlat)factory.CreatSystem(p.Userid);
-            typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
-                new LoginInfo { ClientType = ClientType.Browser, LogId = login, LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
-            HttpContext.Current.Session["SystemPlat"] = sys;
-            HttpContext.Current.Session["Company"] = company.Name;
-            return form.Id + "|" + fields[0].Id + "|" + fields[1].Id + "|" + report.Id + "|" + p.RealName;
+            return new[] { p.Userid.ToString(), form.Id + "|" + fields[0].Id + "|" + fields[1].Id + "|" + report.Id + "|" + p.RealName };
         }
 
         /// <summary>A message waiting for the message page (a table of title and text).</summary>
