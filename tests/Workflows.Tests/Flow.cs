@@ -100,8 +100,9 @@ namespace Workflows.Tests
                     + "<workflow var='amount' value='" + value + "' /><workflow var='opinion' value='" + opinion + "' /></document>" };
         }
 
-        /// <summary>Saves the design of the form's flow: markup of the state machine and each state's settings.</summary>
-        public static void Design(Guid formId, Configure.ActivityType directorType)
+        /// <summary>Saves the design of the form's flow: markup of the state machine and each state's settings. With remind,
+        /// each step reminds its handler at assignment, which the reminder runtime does on a thread of its own.</summary>
+        public static void Design(Guid formId, Configure.ActivityType directorType, bool remind = false)
         {
             UserStateMachineWorkflowActivity root = new UserStateMachineWorkflowActivity(Unique("报销"));
             root.InitializeStarEndSate();
@@ -117,10 +118,10 @@ namespace Workflows.Tests
             WorkflowHelper.Designer.SaveDesigner(formId, SerializerUtil.WorkflowSerialize(root), "<bill/>");
 
             Conditions big = Route("大额", "总监审批", "amount", ">", "1000"), back = Route("退回", "StarWorkflow", "opinion", "=", "退回");
-            WorkflowHelper.Designer.SaveConfigure(formId, "StarWorkflow", Config("申请", formId, Configure.ActivityType.None, Route("提交", "部门审批")));
-            WorkflowHelper.Designer.SaveConfigure(formId, "部门审批", Config("部门审批", formId, Configure.ActivityType.LeadUp, back, big, Route("同意", "EndWorkflow")));
-            WorkflowHelper.Designer.SaveConfigure(formId, "总监审批", Config("总监审批", formId, directorType, Route("否决", "EndWorkflow", "opinion", "=", "否决"), Route("同意", "出纳")));
-            WorkflowHelper.Designer.SaveConfigure(formId, "出纳", Config("出纳", formId, Configure.ActivityType.LeadUp, Route("付款", "EndWorkflow")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "StarWorkflow", Config("申请", formId, remind, Configure.ActivityType.None, Route("提交", "部门审批")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "部门审批", Config("部门审批", formId, remind, Configure.ActivityType.LeadUp, back, big, Route("同意", "EndWorkflow")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "总监审批", Config("总监审批", formId, remind, directorType, Route("否决", "EndWorkflow", "opinion", "=", "否决"), Route("同意", "出纳")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "出纳", Config("出纳", formId, remind, Configure.ActivityType.LeadUp, Route("付款", "EndWorkflow")));
         }
 
         /// <summary>A route to the state named to, taken when the bill's workflow variable key compares to value.</summary>
@@ -131,13 +132,13 @@ namespace Workflows.Tests
             return route;
         }
 
-        static Configure Config(string name, Guid formId, Configure.ActivityType type, params Conditions[] routes)
+        static Configure Config(string name, Guid formId, bool remind, Configure.ActivityType type, params Conditions[] routes)
         {
             Configure c = new Configure(name, formId.ToString()) { AcitvityType = type, Messager = MessageType.WorkBox };
             c.TimeLimit.Type = TimeLimit.LimitType.RelativeLength;
             c.TimeLimit.RelativeTime = 3;
             c.TimeLimit.RelativeUnit = TimeUnit.Day;
-            c.TimeLimit.HasRemind = true;
+            c.TimeLimit.HasRemind = remind;
             c.TimeLimit.Remind = new Remind { Forward = 3, ForwardUnit = TimeUnit.Day }; // 到期前3天(即分派时)提醒
             foreach (Conditions r in routes) c.ConditionPath.Add(r.ConditionID, r);
             return c;

@@ -140,6 +140,7 @@ namespace Workflows.Tests
         [Fact]
         public void AssigningSendsTheHandlerANotice()
         {
+            Flow.Design(form, Configure.ActivityType.LeadUp, remind: true);
             Guid wf = Submit(Bill(500));
             Guid step = Todo(manager, wf).ActivityGuid;
 
@@ -150,6 +151,7 @@ namespace Workflows.Tests
                 notices = MessageFactory.Singleton.CreateMessagedata().GetMessageByTitle("系统通知:" + step, MessageType.WorkBox);
             }
             Assert.Contains(wf.ToString(), Assert.Single(notices).HtmlBody);
+            Thread.Sleep(1000); // the reminder's thread finishes its work on the shared context before the next test
         }
 
         [Fact]
