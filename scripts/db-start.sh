@@ -18,6 +18,10 @@ if ! aspg "$PGBIN/pg_ctl" -D "$PGDATA" status >/dev/null 2>&1; then
   aspg "$PGBIN/pg_ctl" -D "$PGDATA" -l "$PGDATA/server.log" -w -o "-p $ECELL_PG_PORT -k $PGDATA -c listen_addresses=127.0.0.1" start >/dev/null
 fi
 PSQL="psql -h 127.0.0.1 -p $ECELL_PG_PORT -U postgres -v ON_ERROR_STOP=1 -q"
+if ! $PSQL -d postgres -c 'SELECT 1' >/dev/null 2>&1; then # running, but not reachable from here (another network namespace)
+  aspg "$PGBIN/pg_ctl" -D "$PGDATA" -m fast -w stop >/dev/null
+  aspg "$PGBIN/pg_ctl" -D "$PGDATA" -l "$PGDATA/server.log" -w -o "-p $ECELL_PG_PORT -k $PGDATA -c listen_addresses=127.0.0.1" start >/dev/null
+fi
 [ "${1:-}" = --reset ] && $PSQL -d postgres -c 'DROP DATABASE IF EXISTS "ECell" WITH (FORCE)'
 for db in master ECell; do
   if [ -z "$($PSQL -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '$db'")" ]; then
