@@ -183,6 +183,7 @@ namespace ECellDesigner
             // The dialog fills in the new package and its empty argument list. On cancel nothing
             // is saved and the grid is untouched.
             BusinessPackageInfo bpi = ServerHelper.Instance.BillServer.InitBP();
+            bpi.Id = Guid.NewGuid();    // 服务端保存时才给空Id赋值，那个Id回不到客户端：行的备注和参数都要用这里的Id
             List<BusinessArgInfo> bli = new List<BusinessArgInfo>();
 
             BPInfoDlg dlg = new BPInfoDlg(bpi, bli);

@@ -39,6 +39,7 @@ namespace AxCELL50Lib_ECELL
 
         Rectangle CellRect(int col, int row, int[] xs, int[] ys)
         {
+            if (col < 0 || row < 0 || col >= xs.Length - 1 || row >= ys.Length - 1) return Rectangle.Empty;   // 选区在表格之外（行列已减少）：不画
             int[] m = Sh(curSheet).MergeAt(col, row) ?? new[] { col, row, col, row };
             int c2 = Math.Min(m[2] + 1, xs.Length - 1), r2 = Math.Min(m[3] + 1, ys.Length - 1);
             return new Rectangle(xs[m[0]], ys[m[1]], xs[c2] - xs[m[0]], ys[r2] - ys[m[1]]);
