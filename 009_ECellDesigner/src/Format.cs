@@ -53,6 +53,8 @@ namespace ECellDesigner
                         _mainForm.ShowContextualTabGroups(_contextualTabGgroupsName);
 		}
 
+                public void FillSubsidiaryFormatComboBoxElement() { doFillSubsidiaryFormatComboBoxElement(); }
+
                 public virtual void BeforeFormatChanged() { }
 
                 /// <summary>

@@ -419,7 +419,7 @@ namespace ECellDesigner
         {
             if (_cellFormats == null)
             {
-                _cellFormats = new CellFormat[] { new RoutineCellFormat(), new TextCellFormat(), NumberCellFormat.S_Singleton, CurrencyCellFormat.S_Singleton, PercentCellFormat.S_Singleton,
+                _cellFormats = new CellFormat[] { new RoutineCellFormat(), new TextCellFormat(), new NumberCellFormat(), new CurrencyCellFormat(), new PercentCellFormat(),
                     new ScienceCellFormat(), new ShortDateCellFormat(), new LongDateCellFormat(), new TimeCellFormat(), new LongTextCellFormat(), new ComboboxCellFormat(),
                     new RadioCellFormat(), new CheckBoxCellFormat(), new PictureCellFormat(), new FileCellFormat(), new BarCodeCellFormat(), new AutocodingCellFormat() };
                 foreach (CellFormat f in _cellFormats)

@@ -165,7 +165,7 @@ namespace ECellDesigner
             f.FormName = name;
             f.FormType = (short)type;
             f.CreateTime = f.UpdTime = DateTime.Now;
-            f.CreaterUserid = f.UpdUserid = ServerHelper.Instance.CurrentUserId;
+            f.CreaterUserid = ServerHelper.Instance.CurrentUserId;   // 修改人空着：视图以它标记尚未保存过
             return f;
         }
 
@@ -245,7 +245,9 @@ namespace ECellDesigner
             {
                 string name = CellBasePage.S_GetPrimaryFormatName(e);
                 primaryFormatComboBoxElement.SelectedIndex = RadUIUtility.S_FindComboBoxItem(primaryFormatComboBoxElement, name);
-                _cellFormat = cellFormats().FirstOrDefault(c => c.CellFormatName == name) ?? _cellFormat;
+                CellFormat f = cellFormats().FirstOrDefault(c => c.CellFormatName == name);
+                if (f != null && f != _cellFormat)
+                    (_cellFormat = f).FillSubsidiaryFormatComboBoxElement();   // 子格式表换成该格式的，再选中单元格的子格式
                 IExcelEdit x = xl();
                 if (x != null)
                 {
