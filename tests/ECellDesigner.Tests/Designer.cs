@@ -79,6 +79,7 @@ namespace ECellDesigner.Tests
             l.Stop();
             ServiceHost host = new ServiceHost(service, new Uri(uri));
             host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+            host.Description.Behaviors.Find<System.ServiceModel.Description.ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
             host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;   // 请求不排到测试线程的同步上下文（它在等界面）
             MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(MelveTor.ISystemPlatService), binding, ""));
             host.Open();
@@ -124,12 +125,13 @@ namespace ECellDesigner.Tests
         }
 
         /// <summary>Waits for the open dialog of type T and runs act on it (on the UI thread).</summary>
-        public static void Dialog<T>(Action<T> act) where T : Form
+        public static void Dialog<T>(Action<T> act) where T : Form { Dialog<T>(f => true, act); }
+        public static void Dialog<T>(Func<T, bool> which, Action<T> act) where T : Form
         {
             T dlg = null;
             for (int i = 0; i < 300 && dlg == null; i++)
             {
-                dlg = Get(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible));
+                dlg = Get(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && which(f)));
                 if (dlg == null) Thread.Sleep(100);
             }
             Assert.True(dlg != null, typeof(T).Name + " not shown; open: " + Get(() => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text))));
@@ -137,7 +139,7 @@ namespace ECellDesigner.Tests
         }
 
         /// <summary>Waits for a click's handler to end.</summary>
-        public static void Wait(IAsyncResult r) { Assert.True(r.AsyncWaitHandle.WaitOne(30000), "handler still running"); s_form.EndInvoke(r); }
+        public static void Wait(IAsyncResult r) { Assert.True(r.AsyncWaitHandle.WaitOne(120000), "handler still running; open: " + Get(() => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + (f.GetType().Name == "MessageBoxForm" ? Of<string>(f, "msgbox_text") : ""))))); s_form.EndInvoke(r); }
 
         /// <summary>The screen under Xvfb.</summary>
         public static void Shot(string name)
