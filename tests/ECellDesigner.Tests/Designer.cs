@@ -138,8 +138,50 @@ namespace ECellDesigner.Tests
             Do(() => act(dlg));
         }
 
-        /// <summary>Waits for a click's handler to end.</summary>
-        public static void Wait(IAsyncResult r) { Assert.True(r.AsyncWaitHandle.WaitOne(120000), "handler still running; open: " + Get(() => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + (f.GetType().Name == "MessageBoxForm" ? Of<string>(f, "msgbox_text") : ""))))); s_form.EndInvoke(r); }
+        /// <summary>A new business package, picked in the left tree.</summary>
+        public static Guid Bp()
+        {
+            Assert.NotNull(Form);
+            PELRILOR.Model.BusinessPackageInfo bp = ServerHelper.Instance.BillServer.InitBP();
+            bp.Id = Guid.NewGuid();
+            bp.BusinessName = "业务包" + bp.Id.ToString("N").Substring(0, 8);
+            ServerHelper.Instance.BillServer.SaveBusinessPackage(bp, new System.Collections.Generic.List<PELRILOR.Model.BusinessArgInfo>());
+            Do(() =>
+            {
+                ((Telerik.WinControls.Docking.UserDockForm)ECellDesigner.BusinessDesignPage2.S_Singleton.Parent).Activate();   // 左侧“业务设计”页
+                TreeView tree = Of<TreeView>(ECellDesigner.BusinessDesignPage2.S_Singleton, "_tree");
+                ECellDesigner.BusinessDesignPage2.S_Singleton.Fresh();
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => ((PELRILOR.Model.BusinessPackageInfo)n.Tag).Id == bp.Id);
+            });
+            return bp.Id;
+        }
+
+        /// <summary>Answers the open message box (Yes/OK) and gives its text.</summary>
+        public static string Box()
+        {
+            string text = null;
+            Dialog<Form>(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                MessageBoxButtons b = Of<MessageBoxButtons>(f, "msgbox_buttons");
+                text = Of<string>(f, "msgbox_text");
+                f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+            });
+            return text;
+        }
+
+        /// <summary>The open dialog of type T.</summary>
+        public static T Find<T>() where T : Form { T f = null; Dialog<T>(d => f = d); return f; }
+
+        /// <summary>Clicks the button of that text in a dialog or view (not waiting: it may open a message box).</summary>
+        public static IAsyncResult Press(Control d, string text = "确定")
+        {
+            Control b = Get(() => All(d).First(c => c.Text == text && c.GetType().GetMethod("PerformClick", Type.EmptyTypes) != null));
+            return s_form.BeginInvoke(new Action(() => b.GetType().GetMethod("PerformClick", Type.EmptyTypes).Invoke(b, null)));
+        }
+        public static System.Collections.Generic.IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+
+        /// <summary>Waits for a click's handler to end (saving a package rebuilds the whole rights tree on the server: slow).</summary>
+        public static void Wait(IAsyncResult r) { Assert.True(r.AsyncWaitHandle.WaitOne(300000), "handler still running; open: " + Get(() => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + (f.GetType().Name == "MessageBoxForm" ? Of<string>(f, "msgbox_text") : ""))))); s_form.EndInvoke(r); }
 
         /// <summary>The screen under Xvfb.</summary>
         public static void Shot(string name)
