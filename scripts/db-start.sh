@@ -11,7 +11,7 @@ aspg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi;
 # Where user postgres cannot enter the checkout (a clone under /root, say), the cluster lives in /var/tmp.
 aspg test -x "$ROOT" || PGDATA=/var/tmp/ecell-$(echo "$ROOT" | md5sum | cut -c1-8)/pgdata
 if [ ! -f "$PGDATA/PG_VERSION" ]; then
-  mkdir -p "$PGDATA"; [ "$(id -u)" = 0 ] && chown postgres: "$PGDATA" "$(dirname "$PGDATA")"
+  mkdir -p "$PGDATA"; [ "$(id -u)" = 0 ] && chown postgres: "$PGDATA" && { [ "$PGDATA" = "$ROOT/.pgdata" ] || chown postgres: "$(dirname "$PGDATA")"; }
   aspg "$PGBIN/initdb" -D "$PGDATA" -U postgres -A trust -E UTF8 --locale=C.UTF-8 >/dev/null
 fi
 if ! aspg "$PGBIN/pg_ctl" -D "$PGDATA" status >/dev/null 2>&1; then
