@@ -860,9 +860,33 @@ namespace ECellDesigner
         private void wfDesignButton_Click(object sender, EventArgs e)
         {
             BillOfDocumentView v = view<BillOfDocumentView>();
-            if (v != null)
-                using (Workflow.WfDesignerDlg dlg = new Workflow.WfDesignerDlg(v))
-                    dlg.ShowDialog(this);
+            if (v == null)
+                return;
+            // 设计器读入表单已存的流程图和各任务的配置（起始任务的配置存在StarWorkflow状态名下），关闭时把流程、流程图和配置存回。
+            // 它不是模态的：打开任务配置时它隐藏自己，配置完再显示
+            Guid formId = v.BillCell.Detail.Id;
+            WorkflowClient.WorkflowDesignerReferences.WorkflowDesignerClient server = ServerHelper.Instance.WFDesigner;
+            Workflow.WfDesignerDlg dlg = new Workflow.WfDesignerDlg(v);
+            Dictionary<string, PELRILOR.Workflows.Configure> configs = new Dictionary<string, PELRILOR.Workflows.Configure>();
+            dlg.BillOneData = server.GetWorkflowDesignes(formId);
+            foreach (WorkflowClient.WorkflowDesignerReferences.WorkflowConfigers c in server.getWorkflowConfigures(formId))
+                configs[c.ActivityName == "StarWorkflow" ? dlg.StartPart : c.ActivityName] = PELRILOR.Common.SerializerUtil.ObjectDeserialize<PELRILOR.Workflows.Configure>(c.Configure.Bytes);
+            dlg.Configs = configs;
+            dlg.FormClosed += delegate
+            {
+                try
+                {
+                    PELRILOR.Workflows.Activities.UserStateMachineWorkflowActivity flow = dlg.WFData;
+                    if (flow == null)
+                        return;
+                    server.SaveDesigner(formId, PELRILOR.Common.SerializerUtil.WorkflowSerialize(flow), dlg.BillOneData);
+                    server.SaveConfigures(formId, configs.Select(c => new WorkflowClient.WorkflowDesignerReferences.WorkflowConfigers { FormId = formId,
+                        ActivityName = c.Key == dlg.StartPart ? "StarWorkflow" : c.Key,
+                        Configure = new WorkflowClient.WorkflowDesignerReferences.Binary { Bytes = PELRILOR.Common.SerializerUtil.ObjectSerializerTobyte(c.Value) } }).ToList());
+                }
+                catch (Exception ee) { s_log.Error("工作流设计", ee); RadUIUtility.S_ErrorMessageBox(this, ee.Message); }
+            };
+            dlg.Show(this);
         }
         private void wfClearButton_Click(object sender, EventArgs e)
         {

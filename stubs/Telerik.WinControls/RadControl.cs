@@ -65,6 +65,8 @@ namespace Telerik.WinControls
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
+            if (IsDisposed)
+                return;     // 点击关掉了所在的窗体
             RadElement hit = _root.HitTest(PointToClient(MousePosition));
             if (hit != null && hit != _root) hit.CallDoClick(e);
         }
@@ -99,6 +101,8 @@ namespace Telerik.WinControls
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
+            if (IsDisposed)
+                return;     // 点击关掉了所在的窗体
             RadElement hit = RootElement.HitTest(PointToClient(MousePosition));
             ToolStripDropDown dropDown = Parent as ToolStripDropDown;
             if (hit is UI.RadButtonElement && dropDown != null) dropDown.Close(ToolStripDropDownCloseReason.ItemClicked);

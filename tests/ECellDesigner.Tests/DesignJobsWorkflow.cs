@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.ServiceModel;
+using System.Windows.Forms;
+using AxBILLONELib;
+using ECellDesigner.Workflow;
+using PELRILOR.Model;
+using WorkflowClient.WorkflowDesignerReferences;
+using Xunit;
+
+namespace ECellDesigner.Tests
+{
+    // 设计器的作业：工作流设计（工作流向导、流转条件），业务包的导出与导入
+    public class DesignJobsWorkflow
+    {
+        static readonly object s_lock = new object();
+        static bool s_hosted;
+
+        /// <summary>
+        /// 工作流设计服务（站点的 WorkflowDesigner.svc：022 的 UserWorkflowDesigner）在本进程中，ServerHelper 的设计器客户端指向它
+        /// </summary>
+        static void HostWorkflowDesigner()
+        {
+            lock (s_lock)
+            {
+                if (s_hosted)
+                    return;
+                Assert.NotNull(Designer.Form);
+                BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+                binding.ReaderQuotas.MaxStringContentLength = binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/WorkflowDesigner.svc";
+                l.Stop();
+                ServiceHost host = new ServiceHost(new PELRILOR.Workflows.UserActivity.UserWorkflowDesigner(), new Uri(uri));
+                host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+                host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;
+                host.Description.Behaviors.Find<System.ServiceModel.Description.ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
+                MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(PELRILOR.Workflows.IWorkflowDesigner), binding, ""));
+                host.Open();
+                WorkflowDesignerClient client = new WorkflowDesignerClient(binding, new EndpointAddress(uri));
+                MelveTor.KnownTypesBehavior.Apply(client.Endpoint);
+                typeof(ServerHelper).GetField("_Designeclient", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ServerHelper.Instance, client);
+                s_hosted = true;
+            }
+        }
+
+        /// <summary>服务端建的一张表单（在新业务包中），在设计器中打开</summary>
+        static Guid OpenNewBill()
+        {
+            BusinessPackageInfo bp = ServerHelper.Instance.BillServer.InitBP();
+            bp.Id = Guid.NewGuid();
+            bp.BusinessName = "业务包" + bp.Id.ToString("N").Substring(0, 8);
+            ServerHelper.Instance.BillServer.SaveBusinessPackage(bp, new List<BusinessArgInfo>());
+            FormListInfo form = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = "报销" + bp.Id.ToString("N").Substring(0, 8), FormType = (short)FormBaseType.Bill, WebUse = 1, UpdTime = DateTime.Now, CreateTime = DateTime.Now };
+            TableMapInfo table = new TableMapInfo(Guid.NewGuid(), form.Id, form.FormName, "B" + form.FormName, 0, 0, 11, "", 1, bp.Id, Guid.Empty, 0);
+            FieldMapInfo amount = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = "金额", TrueName = "" };
+            byte[] sheet = Designer.Get(() =>
+            {
+                AxCELL50Lib_ECELL.AxCell c = new AxCELL50Lib_ECELL.AxCell();
+                c.CreateControl();
+                c.SetCols(4, 0);
+                c.SetRows(4, 0);
+                c.SetCellNote(2, 2, 0, amount.Id.ToString());
+                object buffer = null;
+                c.SaveToBuffer(ref buffer);
+                return (byte[])buffer;
+            });
+            Assert.True(ServerHelper.Instance.BillServer.SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo> { amount },
+                new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bp.Id, 0),
+                new List<FormItemInfo> { new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, amount.Id, 0, 1, 1, 0, "数字") }, new List<CellTypeInfo>()));
+            Designer.Do(() => ServerHelper.Instance.OpenBill(form.Id));
+            return form.Id;
+        }
+
+        /// <summary>在流程图上拖出一个部件（先按工具按钮）</summary>
+        static void Drag(WfDesignerDlg dlg, string tool, int x0, int y0, int x1, int y1)
+        {
+            Designer.Wait(Designer.Press(dlg, tool));
+            AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
+            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+            Designer.Form.BeginInvoke(new Action(() =>
+            {
+                down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x0, y0, 0) });
+                up.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0) });
+            }));
+        }
+
+        /// <summary>工作流向导：填名称，逐页“下一步”到最后一页，完成</summary>
+        static void Wizard(ConfigureDlg w, string name)
+        {
+            Designer.Do(() => Designer.Of<Telerik.WinControls.UI.RadTextBox>(w, "rtxtName").Text = name);
+            for (int i = 0; i < 8 && !Designer.Get(() => Designer.Of<Control>(w, "rbtnOk").Enabled); i++)
+                Designer.Wait(Designer.Press(w, "下一步"));
+            Designer.Wait(Designer.Press(w, "完  成"));
+        }
+
+        [Fact]
+        public void WorkflowIsDesignedSavedAndReadBack()
+        {
+            HostWorkflowDesigner();
+            Guid formId = OpenNewBill();
+            IAsyncResult r = Designer.Click("wfDesignButton");
+            WfDesignerDlg dlg = Designer.Find<WfDesignerDlg>();
+            Drag(dlg, "普通任务", 20, 20, 220, 60);
+            Assert.Equal("还没有起始任务，是否将该任务设置为起始？", Designer.Box());
+            ConfigureDlg w = Designer.Find<ConfigureDlg>();
+            Wizard(w, "");                                                                // 名称为空：向导不关，回到第一页，提示在名称上
+            Assert.Equal("名称不能为空！", Designer.Get(() => Designer.Of<ErrorProvider>(w, "errorProvider1").GetError(Designer.Of<Control>(w, "rtxtName"))));
+            Wizard(w, "申请");
+            Drag(dlg, "普通任务", 20, 120, 220, 160);
+            Wizard(Designer.Find<ConfigureDlg>(), "审批");
+            Drag(dlg, "任务流向", 100, 40, 100, 140);
+            WorkflowPathConfigDlg path = Designer.Find<WorkflowPathConfigDlg>();
+            Designer.Wait(Designer.Press(path, "确定"));
+            Designer.Shot("workflow");
+            Designer.Wait(r);
+            Designer.Wait(Designer.Press(dlg, "关闭"));                                 // 关闭时存回服务端
+
+            Assert.True(ServerHelper.Instance.WFDesigner.hasWorkflow(formId));
+            Dictionary<string, PELRILOR.Workflows.Configure> configs = ServerHelper.Instance.WFDesigner.getWorkflowConfigures(formId)
+                .ToDictionary(c => c.ActivityName, c => PELRILOR.Common.SerializerUtil.ObjectDeserialize<PELRILOR.Workflows.Configure>(c.Configure.Bytes));
+            Assert.Equal(new[] { "LabelEx2", "StarWorkflow" }, configs.Keys.OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal("申请", configs["StarWorkflow"].Name);                          // 起始任务：流向审批，另有结束条件
+            Assert.Equal(new[] { "LabelEx2", "EndWorkflow" }, configs["StarWorkflow"].ConditionPath.Values.Select(c => c.CommandName));
+            Assert.Equal("审批", configs["LabelEx2"].Name);
+            Assert.Contains("LabelEx2", ServerHelper.Instance.WFDesigner.GetWorkflowXaml(formId));
+
+            r = Designer.Click("wfDesignButton");                                        // 再打开：读回流程图
+            dlg = Designer.Find<WfDesignerDlg>();
+            AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
+            Assert.Equal(new[] { "申请", "审批" }, Designer.Get(() => new[] { chart.GetPartValueString(chart.GetPartID("LabelEx1")), chart.GetPartValueString(chart.GetPartID("LabelEx2")) }));
+            Designer.Wait(r);
+            Designer.Wait(Designer.Press(dlg, "关闭"));
+            Designer.Do(() => Designer.Form.FindView(formId).Close());
+        }
+    }
+}
