@@ -1012,8 +1012,8 @@ namespace ECellDesigner
             v.BusinessManagerSetting += dockView_Activate;
             v.UIEnabledEvent += view_UIEnabled;
             v.OnBPkAdded = v.OnBPkDeleted = v.OnBPkChangedName = (s, a) => _businessDesignPage.Fresh();
-            v.Init();
             showTool(v, "业务包管理");
+            v.Init();       // 显示（Load 把表格设成只有表头）之后再列出业务包
             return v;
         }
         private void radButtonElement110_Click(object sender, EventArgs e) { bpView().AddBp(); }
@@ -1022,12 +1022,16 @@ namespace ECellDesigner
         private void radButtonElement114_Click(object sender, EventArgs e) { bpView().Export(); }
         private void radButtonElement113_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog dlg = new OpenFileDialog { Filter = "业务包(*.bpk)|*.bpk|所有文件|*.*" })
+            // 导出的业务包是同名的 .xml（数据）和 .xsd（结构）两个文件：服务端取不带扩展名的路径
+            using (OpenFileDialog dlg = new OpenFileDialog { Filter = "业务包(*.xml)|*.xml|所有文件|*.*" })
             {
                 if (dlg.ShowDialog(this) != DialogResult.OK)
                     return;
-                ServerHelper.Instance.BillServer.ImpBusinessPackage(System.IO.Path.GetFileName(dlg.FileName));
-                bpView().Init();
+                ServerHelper.Instance.BillServer.ImpBusinessPackage(System.IO.Path.ChangeExtension(dlg.FileName, null));
+                BusinessManagerSettingView v = view<BusinessManagerSettingView>();
+                if (v != null)
+                    v.Close();      // 重新打开列出全部业务包（Init 只往表格后面添加）
+                bpView();
                 _businessDesignPage.Fresh();
             }
         }

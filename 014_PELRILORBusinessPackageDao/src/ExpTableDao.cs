@@ -265,7 +265,7 @@ namespace PELRILOR.BusinessPackage.Dao
                        FormBaseType formType=(FormBaseType)Int16.Parse(dtFormList.Rows[i]["FormType"].ToString());
                        
                        IList<TableMapInfo> listTable =new List<TableMapInfo>();
-                       DataView dvTable = dtTableMap.AsDataView();
+                       DataView dvTable = new DataView(dtTableMap);
                        string sRowFilter = "FormId='" + FormId + "'";
                        dvTable.RowFilter = sRowFilter;
                        dvTable.Sort = "TableType ASC";

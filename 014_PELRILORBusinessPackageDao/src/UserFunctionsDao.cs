@@ -59,14 +59,14 @@ namespace PELRILOR.BusinessPackage.Dao
         }
 
         /// <summary>
-        /// formIds为逗号分隔、带单引号的表单ID列表
+        /// formIds为逗号分隔、带单引号的表单ID列表，可带括号（导出业务包时为 ('id1','id2')）
         /// </summary>
         public IList<UserFunctionsInfo> GetListAllFun(string formIds)
         {
             List<object> ids = new List<object>();
             foreach (string part in (formIds ?? "").Split(','))
             {
-                string value = part.Trim().Trim('\'');
+                string value = part.Trim(' ', '(', ')', '\'');
                 if (value.Length > 0) ids.Add(new Guid(value));
             }
             IList<ICriterion> list = new List<ICriterion>();

@@ -49,10 +49,11 @@ namespace ECellDesigner.Tests
             }
         }
 
-        /// <summary>服务端建的一张表单（在新业务包中），在设计器中打开</summary>
-        static Guid OpenNewBill()
+        /// <summary>服务端建的一张表单（在新业务包中）</summary>
+        static Guid NewBill(out BusinessPackageInfo bp)
         {
-            BusinessPackageInfo bp = ServerHelper.Instance.BillServer.InitBP();
+            Assert.NotNull(Designer.Form);
+            bp = ServerHelper.Instance.BillServer.InitBP();
             bp.Id = Guid.NewGuid();
             bp.BusinessName = "业务包" + bp.Id.ToString("N").Substring(0, 8);
             ServerHelper.Instance.BillServer.SaveBusinessPackage(bp, new List<BusinessArgInfo>());
@@ -73,7 +74,6 @@ namespace ECellDesigner.Tests
             Assert.True(ServerHelper.Instance.BillServer.SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo> { amount },
                 new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bp.Id, 0),
                 new List<FormItemInfo> { new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, amount.Id, 0, 1, 1, 0, "数字") }, new List<CellTypeInfo>()));
-            Designer.Do(() => ServerHelper.Instance.OpenBill(form.Id));
             return form.Id;
         }
 
@@ -104,7 +104,9 @@ namespace ECellDesigner.Tests
         public void WorkflowIsDesignedSavedAndReadBack()
         {
             HostWorkflowDesigner();
-            Guid formId = OpenNewBill();
+            BusinessPackageInfo bp;
+            Guid formId = NewBill(out bp);
+            Designer.Do(() => ServerHelper.Instance.OpenBill(formId));
             IAsyncResult r = Designer.Click("wfDesignButton");
             WfDesignerDlg dlg = Designer.Find<WfDesignerDlg>();
             Drag(dlg, "普通任务", 20, 20, 220, 60);
@@ -138,6 +140,46 @@ namespace ECellDesigner.Tests
             Designer.Wait(r);
             Designer.Wait(Designer.Press(dlg, "关闭"));
             Designer.Do(() => Designer.Form.FindView(formId).Close());
+        }
+
+        /// <summary>在打开的文件对话框中填文件名，按“打开”</summary>
+        static void OpenFile(string file)
+        {
+            Designer.Dialog<Form>(f => f.GetType().Name == "DialogForm", f =>
+            {
+                FileDialog fd = Designer.Of<FileDialog>(f, "owner");
+                Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fd);
+                ((ComboBox)field("fileNameComboBox")).Text = file;
+                ((Button)field("openSaveButton")).PerformClick();
+            });
+        }
+
+        [Fact]
+        public void BusinessPackageIsExportedAndImportedBack()
+        {
+            BusinessPackageInfo bp;
+            Guid formId = NewBill(out bp);
+            Designer.Wait(Designer.Click("radButtonElement114"));                        // 导出：打开业务包管理（导出选中的业务包）
+            BusinessManagerSettingView v = Designer.Get(() => (BusinessManagerSettingView)Designer.Form.ActivePage());
+            AxCELL50Lib_ECELL.AxCell grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
+            int row = Designer.Get(() => Enumerable.Range(1, grid.GetRows(0) - 1).First(i => grid.GetCellString(1, i, 0) == bp.BusinessName));
+            Designer.Do(() => { grid.SelectRange(1, 0, 1, 0); grid.SelectRange(1, row, 1, row); });
+            string file = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "YWB.xml";   // 服务端（本进程）导出到它的目录
+            System.IO.File.Delete(file);
+            Designer.Wait(Designer.Click("radButtonElement114"));
+            Assert.Contains(bp.BusinessName, System.IO.File.ReadAllText(file));
+            Designer.Shot("packages-export");
+
+            ServerHelper.Instance.BillServer.DeleteBusinessPackage(bp.Id);
+            Assert.DoesNotContain(ServerHelper.Instance.BillServer.GetAllBusinessPackage(), p => p.Id == bp.Id);
+            IAsyncResult r = Designer.Click("radButtonElement113");                      // 导入：选导出的文件
+            OpenFile(file);
+            Designer.Wait(r);
+            Assert.Contains(ServerHelper.Instance.BillServer.GetAllBusinessPackage(), p => p.Id == bp.Id && p.BusinessName == bp.BusinessName);
+            Assert.Equal(new[] { formId }, ServerHelper.Instance.BillServer.GetListBill(bp.Id).Select(f => f.Id));
+            v = Designer.Get(() => (BusinessManagerSettingView)Designer.Form.ActivePage());   // 重新列出，导入的业务包在内
+            grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
+            Assert.Equal(1, Designer.Get(() => Enumerable.Range(1, grid.GetRows(0) - 1).Count(i => grid.GetCellString(1, i, 0) == bp.BusinessName)));
         }
     }
 }

@@ -57,8 +57,11 @@ namespace ECellDesigner.Tests
             (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
                 ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
             foreach (XElement add in config.Element("connectionStrings").Elements("add"))
-                if (cs[(string)add.Attribute("name")] == null)
-                    cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            {
+                if (cs[(string)add.Attribute("name")] != null)
+                    cs.Remove((string)add.Attribute("name"));   // 运行器已读入的配置文件里是默认端口
+                cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            }
             NameValueCollection app = ConfigurationManager.AppSettings;
             typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, false);
             foreach (XElement add in config.Element("appSettings").Elements("add"))
