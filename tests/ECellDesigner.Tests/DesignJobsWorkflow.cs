@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using AxBILLONELib;
 using ECellDesigner.Workflow;
 using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
 using WorkflowClient.WorkflowDesignerReferences;
 using Xunit;
 
@@ -91,12 +93,27 @@ namespace ECellDesigner.Tests
             }));
         }
 
-        /// <summary>工作流向导：填名称，逐页“下一步”到最后一页，完成</summary>
-        static void Wizard(ConfigureDlg w, string name)
+        /// <summary>工作流向导：填名称，逐页“下一步”到最后一页（经过处理人一页时指定部门 dept），完成</summary>
+        static void Wizard(ConfigureDlg w, string name, string dept = null)
         {
             Designer.Do(() => Designer.Of<Telerik.WinControls.UI.RadTextBox>(w, "rtxtName").Text = name);
             for (int i = 0; i < 8 && !Designer.Get(() => Designer.Of<Control>(w, "rbtnOk").Enabled); i++)
+            {
                 Designer.Wait(Designer.Press(w, "下一步"));
+                Control add = Designer.Of<Control>(w, "rbtnAddOPL");
+                if (dept == null || !Designer.Get(() => add.Visible))
+                    continue;
+                Designer.Do(() => Designer.Of<Telerik.WinControls.UI.RadRadioButton>(w, "rbtOrgPostLevel").ToggleState = Telerik.WinControls.Enumerations.ToggleState.On);
+                IAsyncResult r = Designer.Form.BeginInvoke(new Action(() => ((Telerik.WinControls.UI.RadButton)add).PerformClick()));
+                SelectAssimbeDlg s = Designer.Find<SelectAssimbeDlg>();                  // 指定部门/岗位职务/岗位级别：勾选部门
+                Designer.Do(() => Designer.All(s).OfType<Telerik.WinControls.UI.RadTreeView>().First(t => t.Visible).Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>()
+                    .First(n => n.Text == dept).CheckState = Telerik.WinControls.Enumerations.ToggleState.On);
+                for (int k = 0; k < 50 && !Designer.Get(() => Designer.Of<Control>(s, "rbtnOk").Enabled); k++)
+                    System.Threading.Thread.Sleep(100);
+                Designer.Press(s, "确  定");
+                Designer.Wait(r);
+                dept = null;
+            }
             Designer.Wait(Designer.Press(w, "完  成"));
         }
 
@@ -104,6 +121,10 @@ namespace ECellDesigner.Tests
         public void WorkflowIsDesignedSavedAndReadBack()
         {
             HostWorkflowDesigner();
+            string dept = "部门" + Guid.NewGuid().ToString("N").Substring(0, 8);      // 审批任务的处理人所在部门
+            OrganizationInfo company = ServerHelper.Instance.SystemServer.getAllOrganization(OrganizationType.Company).First();
+            DepartementInfo d = new DepartementInfo { Id = Guid.NewGuid(), Name = dept, Parentid = company.Id };
+            ServerHelper.Instance.SystemServer.AddOrganizations(new List<OrganizationInfo> { d });
             BusinessPackageInfo bp;
             Guid formId = NewBill(out bp);
             Designer.Do(() => ServerHelper.Instance.OpenBill(formId));
@@ -116,7 +137,7 @@ namespace ECellDesigner.Tests
             Assert.Equal("名称不能为空！", Designer.Get(() => Designer.Of<ErrorProvider>(w, "errorProvider1").GetError(Designer.Of<Control>(w, "rtxtName"))));
             Wizard(w, "申请");
             Drag(dlg, "普通任务", 20, 120, 220, 160);
-            Wizard(Designer.Find<ConfigureDlg>(), "审批");
+            Wizard(Designer.Find<ConfigureDlg>(), "审批", dept);
             Drag(dlg, "任务流向", 100, 40, 100, 140);
             WorkflowPathConfigDlg path = Designer.Find<WorkflowPathConfigDlg>();
             Designer.Wait(Designer.Press(path, "确定"));
@@ -131,6 +152,8 @@ namespace ECellDesigner.Tests
             Assert.Equal("申请", configs["StarWorkflow"].Name);                          // 起始任务：流向审批，另有结束条件
             Assert.Equal(new[] { "LabelEx2", "EndWorkflow" }, configs["StarWorkflow"].ConditionPath.Values.Select(c => c.CommandName));
             Assert.Equal("审批", configs["LabelEx2"].Name);
+            Assert.Equal(PELRILOR.Workflows.AssigneScheme.AssigneType.DeptPostLevel, configs["LabelEx2"].ActivityScheme.AssignType);
+            Assert.Equal(new Guid?[] { d.Id }, configs["LabelEx2"].ActivityScheme.DeptAssembleds.Select(a => a.Organization));
             Assert.Contains("LabelEx2", ServerHelper.Instance.WFDesigner.GetWorkflowXaml(formId));
 
             r = Designer.Click("wfDesignButton");                                        // 再打开：读回流程图
@@ -164,6 +187,7 @@ namespace ECellDesigner.Tests
         {
             BusinessPackageInfo bp;
             Guid formId = NewBill(out bp);
+            Designer.Do(() => Designer.All(Designer.Form).OfType<BusinessManagerSettingView>().ToList().ForEach(x => x.Close()));   // 打开时才列出业务包
             Designer.Wait(Designer.Click("radButtonElement114"));                        // 导出：打开业务包管理（导出选中的业务包）
             BusinessManagerSettingView v = Designer.Get(() => (BusinessManagerSettingView)Designer.Form.ActivePage());
             AxCELL50Lib_ECELL.AxCell grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
