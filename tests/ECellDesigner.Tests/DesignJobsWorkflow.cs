@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.ServiceModel;
+using System.Windows.Forms;
+using AxBILLONELib;
+using ECellDesigner.Workflow;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
+using WorkflowClient.WorkflowDesignerReferences;
+using Xunit;
+
+namespace ECellDesigner.Tests
+{
+    // 设计器的作业：工作流设计（工作流向导、流转条件），业务包的导出与导入
+    public class DesignJobsWorkflow
+    {
+        static readonly object s_lock = new object();
+        static bool s_hosted;
+
+        /// <summary>
+        /// 工作流设计服务（站点的 WorkflowDesigner.svc：022 的 UserWorkflowDesigner）在本进程中，ServerHelper 的设计器客户端指向它
+        /// </summary>
+        static void HostWorkflowDesigner()
+        {
+            lock (s_lock)
+            {
+                if (s_hosted)
+                    return;
+                Assert.NotNull(Designer.Form);
+                BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+                binding.ReaderQuotas.MaxStringContentLength = binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/WorkflowDesigner.svc";
+                l.Stop();
+                ServiceHost host = new ServiceHost(new PELRILOR.Workflows.UserActivity.UserWorkflowDesigner(), new Uri(uri));
+                host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+                host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;
+                host.Description.Behaviors.Find<System.ServiceModel.Description.ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
+                MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(PELRILOR.Workflows.IWorkflowDesigner), binding, ""));
+                host.Open();
+                WorkflowDesignerClient client = new WorkflowDesignerClient(binding, new EndpointAddress(uri));
+                MelveTor.KnownTypesBehavior.Apply(client.Endpoint);
+                typeof(ServerHelper).GetField("_Designeclient", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ServerHelper.Instance, client);
+                s_hosted = true;
+            }
+        }
+
+        /// <summary>服务端建的一张表单（在新业务包中）</summary>
+        static Guid NewBill(out BusinessPackageInfo bp)
+        {
+            Assert.NotNull(Designer.Form);
+            bp = ServerHelper.Instance.BillServer.InitBP();
+            bp.Id = Guid.NewGuid();
+            bp.BusinessName = "业务包" + bp.Id.ToString("N").Substring(0, 8);
+            ServerHelper.Instance.BillServer.SaveBusinessPackage(bp, new List<BusinessArgInfo>());
+            FormListInfo form = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = "报销" + bp.Id.ToString("N").Substring(0, 8), FormType = (short)FormBaseType.Bill, WebUse = 1, UpdTime = DateTime.Now, CreateTime = DateTime.Now };
+            TableMapInfo table = new TableMapInfo(Guid.NewGuid(), form.Id, form.FormName, "B" + form.FormName, 0, 0, 11, "", 1, bp.Id, Guid.Empty, 0);
+            FieldMapInfo amount = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = "金额", TrueName = "" };
+            byte[] sheet = Designer.Get(() =>
+            {
+                AxCELL50Lib_ECELL.AxCell c = new AxCELL50Lib_ECELL.AxCell();
+                c.CreateControl();
+                c.SetCols(4, 0);
+                c.SetRows(4, 0);
+                c.SetCellNote(2, 2, 0, amount.Id.ToString());
+                object buffer = null;
+                c.SaveToBuffer(ref buffer);
+                return (byte[])buffer;
+            });
+            Assert.True(ServerHelper.Instance.BillServer.SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo> { amount },
+                new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bp.Id, 0),
+                new List<FormItemInfo> { new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, amount.Id, 0, 1, 1, 0, "数字") }, new List<CellTypeInfo>()));
+            return form.Id;
+        }
+
+        /// <summary>在流程图上拖出一个部件（先按工具按钮）</summary>
+        static void Drag(WfDesignerDlg dlg, string tool, int x0, int y0, int x1, int y1)
+        {
+            Designer.Wait(Designer.Press(dlg, tool));
+            AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
+            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+            Designer.Form.BeginInvoke(new Action(() =>
+            {
+                down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x0, y0, 0) });
+                up.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0) });
+            }));
+        }
+
+        /// <summary>工作流向导：填名称，逐页“下一步”到最后一页（经过处理人一页时指定部门 dept），完成</summary>
+        static void Wizard(ConfigureDlg w, string name, string dept = null)
+        {
+            Designer.Do(() => Designer.Of<Telerik.WinControls.UI.RadTextBox>(w, "rtxtName").Text = name);
+            for (int i = 0; i < 8 && !Designer.Get(() => Designer.Of<Control>(w, "rbtnOk").Enabled); i++)
+            {
+                Designer.Wait(Designer.Press(w, "下一步"));
+                Control add = Designer.Of<Control>(w, "rbtnAddOPL");
+                if (dept == null || !Designer.Get(() => add.Visible))
+                    continue;
+                Designer.Do(() => Designer.Of<Telerik.WinControls.UI.RadRadioButton>(w, "rbtOrgPostLevel").ToggleState = Telerik.WinControls.Enumerations.ToggleState.On);
+                IAsyncResult r = Designer.Form.BeginInvoke(new Action(() => ((Telerik.WinControls.UI.RadButton)add).PerformClick()));
+                SelectAssimbeDlg s = Designer.Find<SelectAssimbeDlg>();                  // 指定部门/岗位职务/岗位级别：勾选部门
+                Designer.Do(() => Designer.All(s).OfType<Telerik.WinControls.UI.RadTreeView>().First(t => t.Visible).Nodes.Cast<Telerik.WinControls.UI.RadTreeNode>()
+                    .First(n => n.Text == dept).CheckState = Telerik.WinControls.Enumerations.ToggleState.On);
+                for (int k = 0; k < 50 && !Designer.Get(() => Designer.Of<Control>(s, "rbtnOk").Enabled); k++)
+                    System.Threading.Thread.Sleep(100);
+                Designer.Press(s, "确  定");
+                Designer.Wait(r);
+                dept = null;
+            }
+            Designer.Wait(Designer.Press(w, "完  成"));
+        }
+
+        [Fact]
+        public void WorkflowIsDesignedSavedAndReadBack()
+        {
+            HostWorkflowDesigner();
+            string dept = "部门" + Guid.NewGuid().ToString("N").Substring(0, 8);      // 审批任务的处理人所在部门
+            OrganizationInfo company = ServerHelper.Instance.SystemServer.getAllOrganization(OrganizationType.Company).First();
+            DepartementInfo d = new DepartementInfo { Id = Guid.NewGuid(), Name = dept, Parentid = company.Id };
+            ServerHelper.Instance.SystemServer.AddOrganizations(new List<OrganizationInfo> { d });
+            BusinessPackageInfo bp;
+            Guid formId = NewBill(out bp);
+            Designer.Do(() => ServerHelper.Instance.OpenBill(formId));
+            IAsyncResult r = Designer.Click("wfDesignButton");
+            WfDesignerDlg dlg = Designer.Find<WfDesignerDlg>();
+            Drag(dlg, "普通任务", 20, 20, 220, 60);
+            Assert.Equal("还没有起始任务，是否将该任务设置为起始？", Designer.Box());
+            ConfigureDlg w = Designer.Find<ConfigureDlg>();
+            Wizard(w, "");                                                                // 名称为空：向导不关，回到第一页，提示在名称上
+            Assert.Equal("名称不能为空！", Designer.Get(() => Designer.Of<ErrorProvider>(w, "errorProvider1").GetError(Designer.Of<Control>(w, "rtxtName"))));
+            Wizard(w, "申请");
+            Drag(dlg, "普通任务", 20, 120, 220, 160);
+            Wizard(Designer.Find<ConfigureDlg>(), "审批", dept);
+            Drag(dlg, "任务流向", 100, 40, 100, 140);
+            WorkflowPathConfigDlg path = Designer.Find<WorkflowPathConfigDlg>();
+            Designer.Wait(Designer.Press(path, "确定"));
+            Designer.Shot("workflow");
+            Designer.Wait(r);
+            Designer.Wait(Designer.Press(dlg, "关闭"));                                 // 关闭时存回服务端
+
+            Assert.True(ServerHelper.Instance.WFDesigner.hasWorkflow(formId));
+            Dictionary<string, PELRILOR.Workflows.Configure> configs = ServerHelper.Instance.WFDesigner.getWorkflowConfigures(formId)
+                .ToDictionary(c => c.ActivityName, c => PELRILOR.Common.SerializerUtil.ObjectDeserialize<PELRILOR.Workflows.Configure>(c.Configure.Bytes));
+            Assert.Equal(new[] { "LabelEx2", "StarWorkflow" }, configs.Keys.OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal("申请", configs["StarWorkflow"].Name);                          // 起始任务：流向审批，另有结束条件
+            Assert.Equal(new[] { "LabelEx2", "EndWorkflow" }, configs["StarWorkflow"].ConditionPath.Values.Select(c => c.CommandName));
+            Assert.Equal("审批", configs["LabelEx2"].Name);
+            Assert.Equal(PELRILOR.Workflows.AssigneScheme.AssigneType.DeptPostLevel, configs["LabelEx2"].ActivityScheme.AssignType);
+            Assert.Equal(new Guid?[] { d.Id }, configs["LabelEx2"].ActivityScheme.DeptAssembleds.Select(a => a.Organization));
+            Assert.Contains("LabelEx2", ServerHelper.Instance.WFDesigner.GetWorkflowXaml(formId));
+
+            r = Designer.Click("wfDesignButton");                                        // 再打开：读回流程图
+            dlg = Designer.Find<WfDesignerDlg>();
+            AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
+            Assert.Equal(new[] { "申请", "审批" }, Designer.Get(() => new[] { chart.GetPartValueString(chart.GetPartID("LabelEx1")), chart.GetPartValueString(chart.GetPartID("LabelEx2")) }));
+            Designer.Wait(r);
+            MethodInfo dbl = typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            Designer.Form.BeginInvoke(new Action(() => dbl.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 100, 40, 0) })));
+            w = Designer.Find<ConfigureDlg>();                                           // 双击起始任务：向导显示它读回的配置
+            Assert.Equal("申请", Designer.Get(() => Designer.Of<Control>(w, "rtxtName").Text));
+            Designer.Wait(Designer.Press(w, "取  消"));
+            Designer.Wait(Designer.Press(dlg, "关闭"));
+            Designer.Do(() => Designer.Form.FindView(formId).Close());
+        }
+
+        /// <summary>在打开的文件对话框中填文件名，按“打开”</summary>
+        static void OpenFile(string file)
+        {
+            Designer.Dialog<Form>(f => f.GetType().Name == "DialogForm", f =>
+            {
+                FileDialog fd = Designer.Of<FileDialog>(f, "owner");
+                Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fd);
+                ((ComboBox)field("fileNameComboBox")).Text = file;
+                ((Button)field("openSaveButton")).PerformClick();
+            });
+        }
+
+        [Fact]
+        public void BusinessPackageIsExportedAndImportedBack()
+        {
+            BusinessPackageInfo bp;
+            Guid formId = NewBill(out bp);
+            Designer.Do(() => Designer.All(Designer.Form).OfType<BusinessManagerSettingView>().ToList().ForEach(x => x.Close()));   // 打开时才列出业务包
+            Designer.Wait(Designer.Click("radButtonElement114"));                        // 导出：打开业务包管理（导出选中的业务包）
+            BusinessManagerSettingView v = Designer.Get(() => (BusinessManagerSettingView)Designer.Form.ActivePage());
+            AxCELL50Lib_ECELL.AxCell grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
+            int row = Designer.Get(() => Enumerable.Range(1, grid.GetRows(0) - 1).First(i => grid.GetCellString(1, i, 0) == bp.BusinessName));
+            Designer.Do(() => { grid.SelectRange(1, 0, 1, 0); grid.SelectRange(1, row, 1, row); });
+            string file = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "YWB.xml";   // 服务端（本进程）导出到它的目录
+            System.IO.File.Delete(file);
+            Designer.Wait(Designer.Click("radButtonElement114"));
+            Assert.Contains(bp.BusinessName, System.IO.File.ReadAllText(file));
+            Designer.Shot("packages-export");
+
+            ServerHelper.Instance.BillServer.DeleteBusinessPackage(bp.Id);
+            Assert.DoesNotContain(ServerHelper.Instance.BillServer.GetAllBusinessPackage(), p => p.Id == bp.Id);
+            IAsyncResult r = Designer.Click("radButtonElement113");                      // 导入：选导出的文件
+            OpenFile(file);
+            Designer.Wait(r);
+            Assert.Contains(ServerHelper.Instance.BillServer.GetAllBusinessPackage(), p => p.Id == bp.Id && p.BusinessName == bp.BusinessName);
+            Assert.Equal(new[] { formId }, ServerHelper.Instance.BillServer.GetListBill(bp.Id).Select(f => f.Id));
+            v = Designer.Get(() => (BusinessManagerSettingView)Designer.Form.ActivePage());   // 重新列出，导入的业务包在内
+            grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
+            Assert.Equal(1, Designer.Get(() => Enumerable.Range(1, grid.GetRows(0) - 1).Count(i => grid.GetCellString(1, i, 0) == bp.BusinessName)));
+        }
+    }
+}
