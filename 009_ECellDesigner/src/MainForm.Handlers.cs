@@ -136,8 +136,9 @@ namespace ECellDesigner
         private void radMenuItem88_Click(object sender, EventArgs e) { radButtonElement103_Click(sender, e); }
         private void radButtonElement104_Click(object sender, EventArgs e)
         {
-            using (UserDefineRefDlg dlg = new UserDefineRefDlg(ServerHelper.Instance.CurrentBussinessPkg))
-                dlg.ShowDialog(this);
+            // “数据规范”页：新建预置（列表、层次）、业务、自定义数据规范，修改、删除
+            selfDefineRefTabItem.Visibility = ElementVisibility.Visible;
+            selfDefineRefTabItem.IsSelected = true;
         }
         private void radButtonElement107_Click(object sender, EventArgs e) { radButtonElement104_Click(sender, e); }
         private void radMenuItem89_Click(object sender, EventArgs e) { radButtonElement104_Click(sender, e); }
@@ -940,12 +941,37 @@ namespace ECellDesigner
         }
         private void refNewtButton_Click(object sender, EventArgs e)
         {
-            Form dlg = sender == refNewFixedListButton ? new RefFixedListDlg()
-                : sender == refNewFixedTreetButton ? new RefFixedTreeDlg(true)
-                : sender == refNewBusinessButton ? new BusinessRefDlg()
-                : (Form)new UserDefineRefDlg(ServerHelper.Instance.CurrentBussinessPkg);
+            Guid bp = ServerHelper.Instance.CurrentBussinessPkg, id = Guid.NewGuid();
+            if (bp == Guid.Empty)
+            {
+                RadUIUtility.S_ShowMessageBox(this, "请先选择一个业务包。");
+                return;
+            }
+            Form dlg = sender == refNewFixedListButton ? new RefFixedListDlg { RefId = id }
+                : sender == refNewFixedTreetButton ? new RefFixedTreeDlg(true) { RefId = id }
+                : sender == refNewBusinessButton ? new BusinessRefDlg { RefId = id }
+                : (Form)new UserDefineRefDlg(bp);
             using (dlg)
-                dlg.ShowDialog(this);
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                // 数据规范属于当前业务包（IdType 1）；SourceType 0固定值、1业务表，DefineType 0列表、1层次
+                RefFixedListDlg list = dlg as RefFixedListDlg;
+                RefFixedTreeDlg tree = dlg as RefFixedTreeDlg;
+                BusinessRefDlg business = dlg as BusinessRefDlg;
+                if (list != null)
+                    ServerHelper.Instance.BillServer.SaveRefer(newRefer(id, list.RefName, 0, 0, bp), list.ReferValues);
+                else if (tree != null)
+                    ServerHelper.Instance.BillServer.SaveRefer(newRefer(id, tree.RefName, 1, 0, bp), tree.ReferValues.ToList());
+                else if (business != null)
+                    ServerHelper.Instance.BillServer.SaveBusinessRefer(newRefer(id, business.RefName, 0, 1, bp), business.ReferTables, new List<ReferDataSchemaInfo>(), business.ReferFilters, business.ReferSorts);
+            }
+        }
+        private static ReferInfo newRefer(Guid id, string name, short defineType, short sourceType, Guid bp)
+        {
+            ReferInfo r = ServerHelper.Instance.BillServer.InitRefer(id, name, defineType, sourceType, bp, 0);
+            r.IdType = (short)IdType.Bp;
+            return r;
         }
         private Guid chooseRef(out string name)
         {

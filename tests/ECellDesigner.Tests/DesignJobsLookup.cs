@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ECellDesigner;
+using PELRILOR.Model;
+using Telerik.WinControls;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace ECellDesigner.Tests
+{
+    // 设计器的作业：数据规范（预置列表、预置层次、业务、自定义）
+    public class DesignJobsLookup
+    {
+        /// <summary>Presses the dialog's button that asks for a name (Input1Dlg) and enters text.</summary>
+        static void Input(Form dlg, string button, string text)
+        {
+            IAsyncResult r = Designer.Press(dlg, button);
+            Input1Dlg i = Designer.Find<Input1Dlg>();
+            Designer.Do(() => Designer.Of<TextBox>(i, "_textBox").Text = text);
+            Designer.Press(i);
+            Designer.Wait(r);
+        }
+
+        static string Error(Form dlg, string box) { return Designer.Get(() => Designer.Of<ErrorProvider>(dlg, "errorProvider1").GetError(Designer.Of<Control>(dlg, box))); }
+
+        [Fact]
+        public void FixedListAndTreeAreCreatedReadBackAndDeleted()
+        {
+            Guid bp = Designer.Bp();
+            string list = "列表" + Guid.NewGuid().ToString("N").Substring(0, 8), tree = "层次" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Designer.Wait(Designer.Click("radButtonElement104"));               // 数据规范页
+            Assert.True(Designer.Get(() => Designer.Field<TabItem>("selfDefineRefTabItem").IsSelected));
+
+            IAsyncResult r = Designer.Click("refNewFixedListButton");            // 列表型预置规范
+            RefFixedListDlg ld = Designer.Find<RefFixedListDlg>();
+            Designer.Do(() => Designer.Of<RadTextBox>(ld, "radTextBox2").Text = list);
+            Input(ld, "添加", "红");
+            Input(ld, "添加", "绿");
+            Designer.Press(ld);
+            Designer.Wait(r);
+
+            r = Designer.Click("refNewFixedTreetButton");                         // 层次型预置规范
+            RefFixedTreeDlg td = Designer.Find<RefFixedTreeDlg>();
+            Designer.Do(() => Designer.Of<RadTextBox>(td, "radTextBox2").Text = list);
+            Designer.Press(td);                                                   // 重名：对话框提示，不保存
+            Assert.Equal("名字已经被使用，不能重名！", Error(td, "radTextBox2"));
+            Designer.Do(() => Designer.Of<RadTextBox>(td, "radTextBox2").Text = tree);
+            Input(td, "添加节点", "华东");                                         // 在占位根节点下
+            Designer.Do(() => Designer.Of<RadTreeView>(td, "radTreeView1").Nodes[0].Nodes[0].Selected = true);
+            Input(td, "添加节点", "上海");
+            Designer.Shot("lookups");
+            Designer.Press(td);
+            Designer.Wait(r);
+
+            var refers = ServerHelper.Instance.BillServer.GetListReferByBusinessPackage(bp);
+            ReferInfo l = refers.Single(x => x.Name == list), t = refers.Single(x => x.Name == tree);
+            Assert.Equal(new short[] { 0, 0, 0, 1 }, new[] { l.SourceType, l.DefineType, t.SourceType, t.DefineType });
+            Assert.Equal(new[] { "红|", "绿|" }, ServerHelper.Instance.BillServer.GetListReferValueSet(l.Id).Select(v => v.ReferValue + "|" + v.ParentReferValue));
+            Assert.Equal(new[] { "华东|", "上海|华东" }, ServerHelper.Instance.BillServer.GetListReferValueSet(t.Id).Select(v => v.ReferValue + "|" + v.ParentReferValue));
+
+            r = Designer.Click("refDelButton");                                   // 删除：选数据规范，确认
+            RefChooseDlg c = Designer.Find<RefChooseDlg>();
+            Designer.Do(() =>
+            {
+                RadListBox box = Designer.All(c).OfType<RadListBox>().First(b => b.Items.Cast<RadItem>().Any(i => i.Text == list));
+                box.SelectedItem = box.Items.Cast<RadItem>().First(i => i.Text == list);
+            });
+            Designer.Press(c);
+            Assert.Equal("确定删除数据规范“" + list + "”吗？", Designer.Box());
+            Designer.Wait(r);
+            Assert.DoesNotContain(ServerHelper.Instance.BillServer.GetListReferByBusinessPackage(bp), x => x.Name == list);
+        }
+    }
+}
