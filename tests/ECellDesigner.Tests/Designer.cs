@@ -35,7 +35,8 @@ namespace ECellDesigner.Tests
         {
             public override IHibernateConfiguration GetConfiguration()
             {
-                using (XmlReader r = XmlReader.Create(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml")))
+                string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT"), xml = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml"));
+                using (XmlReader r = XmlReader.Create(new StringReader(port == null ? xml : xml.Replace(",14330;", "," + port + ";"))))   // NHibernate 也连本次的数据库
                     return new HibernateConfiguration(r);
             }
             public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
@@ -57,8 +58,11 @@ namespace ECellDesigner.Tests
             (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
                 ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
             foreach (XElement add in config.Element("connectionStrings").Elements("add"))
+            {
+                if (port != null) cs.Remove((string)add.Attribute("name"));   // 配置文件已载入的连接串也指向本次的数据库
                 if (cs[(string)add.Attribute("name")] == null)
                     cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            }
             NameValueCollection app = ConfigurationManager.AppSettings;
             typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, false);
             foreach (XElement add in config.Element("appSettings").Elements("add"))
