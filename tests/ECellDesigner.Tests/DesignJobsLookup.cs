@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ECellDesigner;
 using PELRILOR.Model;
+using DrameTix.SystemPlatReference;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -70,6 +72,38 @@ namespace ECellDesigner.Tests
             Assert.Equal("确定删除数据规范“" + list + "”吗？", Designer.Box());
             Designer.Wait(r);
             Assert.DoesNotContain(ServerHelper.Instance.BillServer.GetListReferByBusinessPackage(bp), x => x.Name == list);
+        }
+        [Fact]
+        public void BusinessLookupIsSavedOnAFormsTable()
+        {
+            Guid bp = Designer.Bp();
+            FormListInfo f = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = "表单" + Guid.NewGuid().ToString("N").Substring(0, 8), FormType = (short)FormBaseType.Bill, CreateTime = DateTime.Now, UpdTime = DateTime.Now, CreaterUserid = ServerHelper.Instance.CurrentUserId };
+            TableMapInfo t = new TableMapInfo { Id = Guid.NewGuid(), Formid = f.Id, Name = "主表" + f.FormName.Substring(2), OtherType = 11, TrueName = "T" + f.Id.ToString("N") };
+            FieldMapInfo fm = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = t.Id, Name = "名称", TrueName = "FName", IsNull = 1 };
+            Assert.True(ServerHelper.Instance.BillServer.SaveBill(f, new List<TableMapInfo> { t }, new List<FieldMapInfo> { fm }, new FormCellInfo(Guid.NewGuid(), f.Id, bp, 0),
+                new List<FormItemInfo> { new FormItemInfo(Guid.NewGuid(), f.Id, t.Id, fm.Id, 0, 2, 1, 50, "文本") }, new List<CellTypeInfo>()));   // 业务包里一张表单
+            string name = "业务" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+            Designer.Wait(Designer.Click("radButtonElement104"));
+            IAsyncResult r = Designer.Click("refNewBusinessButton");             // 业务数据规范
+            BusinessRefDlg d = Designer.Find<BusinessRefDlg>();
+            Designer.Do(() => Designer.Of<RadTextBox>(d, "radTextBox1").Text = name);
+            IAsyncResult drop = Designer.Press(Designer.Of<ResourceComboBox>(d, "resourceComboBox"), "▼");   // 选数据表
+            RefChooseDlg c = Designer.Find<RefChooseDlg>();
+            Designer.Do(() =>
+            {
+                RadListBox forms = Designer.All(c).OfType<RadListBox>().Single(l => l.Items.Cast<RadItem>().Any(i => i.Text == f.FormName));
+                forms.SelectedItem = forms.Items.Cast<RadItem>().Single(i => i.Text == f.FormName);   // 只有一张表：选中表单即选中它的表
+            });
+            Designer.Press(c);
+            Designer.Wait(drop);
+            Assert.Equal(new[] { "名称" }, Designer.Get(() => Designer.Of<DragListBox>(d, "radListBox1").Items.Cast<DragListBoxItem>().Select(i => i.RealText).ToArray()));
+            Designer.Press(d);
+            Designer.Wait(r);
+
+            ReferInfo b = ServerHelper.Instance.BillServer.GetListReferByBusinessPackage(bp).Single(x => x.Name == name);
+            Assert.Equal(1, b.SourceType);
+            Assert.Equal(t.Id, ServerHelper.Instance.BillServer.GetListReferTableByReferId(b.Id).Single().Tableid);
         }
     }
 }
