@@ -26,6 +26,34 @@ namespace ECellDesigner.Tests
 
         static string Error(Form dlg, string box) { return Designer.Get(() => Designer.Of<ErrorProvider>(dlg, "errorProvider1").GetError(Designer.Of<Control>(dlg, box))); }
 
+        /// <summary>A saved form (one table with the field 名称) in the business package.</summary>
+        static string Bill(Guid bp, out TableMapInfo t)
+        {
+            FormListInfo f = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = "表单" + Guid.NewGuid().ToString("N").Substring(0, 8), FormType = (short)FormBaseType.Bill, CreateTime = DateTime.Now, UpdTime = DateTime.Now, CreaterUserid = ServerHelper.Instance.CurrentUserId };
+            t = new TableMapInfo { Id = Guid.NewGuid(), Formid = f.Id, Name = "主表" + f.FormName.Substring(2), OtherType = 11, TrueName = "T" + f.Id.ToString("N") };
+            FieldMapInfo fm = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = t.Id, Name = "名称", TrueName = "FName", IsNull = 1 };
+            Assert.True(ServerHelper.Instance.BillServer.SaveBill(f, new List<TableMapInfo> { t }, new List<FieldMapInfo> { fm }, new FormCellInfo(Guid.NewGuid(), f.Id, bp, 0),
+                new List<FormItemInfo> { new FormItemInfo(Guid.NewGuid(), f.Id, t.Id, fm.Id, 0, 2, 1, 50, "文本") }, new List<CellTypeInfo>()));
+            return f.FormName;
+        }
+
+        /// <summary>Drops a dialog's ResourceComboBox down and picks the form's (only) table in RefChooseDlg.</summary>
+        static void Choose(Form dlg, string combo, string form)
+        {
+            Designer.FreshMenus();
+            IAsyncResult drop = Designer.Press(Designer.Of<ResourceComboBox>(dlg, combo), "▼");
+            RefChooseDlg c = Designer.Find<RefChooseDlg>();
+            Designer.Do(() =>
+            {
+                RadListBox forms = Designer.All(c).OfType<RadListBox>().Single(l => l.Items.Cast<RadItem>().Any(i => i.Text == form));
+                forms.SelectedItem = forms.Items.Cast<RadItem>().Single(i => i.Text == form);   // 只有一张表：选中表单即选中它的表
+            });
+            Designer.Press(c);
+            Designer.Wait(drop);
+        }
+
+        static string[] Fields(Form dlg, string list) { return Designer.Get(() => Designer.Of<DragListBox>(dlg, list).Items.Cast<DragListBoxItem>().Select(i => i.RealText).ToArray()); }
+
         [Fact]
         public void FixedListAndTreeAreCreatedReadBackAndDeleted()
         {
@@ -61,6 +89,7 @@ namespace ECellDesigner.Tests
             Assert.Equal(new[] { "红|", "绿|" }, ServerHelper.Instance.BillServer.GetListReferValueSet(l.Id).Select(v => v.ReferValue + "|" + v.ParentReferValue));
             Assert.Equal(new[] { "华东|", "上海|华东" }, ServerHelper.Instance.BillServer.GetListReferValueSet(t.Id).Select(v => v.ReferValue + "|" + v.ParentReferValue));
 
+            Designer.FreshMenus();
             r = Designer.Click("refDelButton");                                   // 删除：选数据规范，确认
             RefChooseDlg c = Designer.Find<RefChooseDlg>();
             Designer.Do(() =>
@@ -77,33 +106,38 @@ namespace ECellDesigner.Tests
         public void BusinessLookupIsSavedOnAFormsTable()
         {
             Guid bp = Designer.Bp();
-            FormListInfo f = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = "表单" + Guid.NewGuid().ToString("N").Substring(0, 8), FormType = (short)FormBaseType.Bill, CreateTime = DateTime.Now, UpdTime = DateTime.Now, CreaterUserid = ServerHelper.Instance.CurrentUserId };
-            TableMapInfo t = new TableMapInfo { Id = Guid.NewGuid(), Formid = f.Id, Name = "主表" + f.FormName.Substring(2), OtherType = 11, TrueName = "T" + f.Id.ToString("N") };
-            FieldMapInfo fm = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = t.Id, Name = "名称", TrueName = "FName", IsNull = 1 };
-            Assert.True(ServerHelper.Instance.BillServer.SaveBill(f, new List<TableMapInfo> { t }, new List<FieldMapInfo> { fm }, new FormCellInfo(Guid.NewGuid(), f.Id, bp, 0),
-                new List<FormItemInfo> { new FormItemInfo(Guid.NewGuid(), f.Id, t.Id, fm.Id, 0, 2, 1, 50, "文本") }, new List<CellTypeInfo>()));   // 业务包里一张表单
+            TableMapInfo t;
+            string form = Bill(bp, out t);
             string name = "业务" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
             Designer.Wait(Designer.Click("radButtonElement104"));
             IAsyncResult r = Designer.Click("refNewBusinessButton");             // 业务数据规范
             BusinessRefDlg d = Designer.Find<BusinessRefDlg>();
             Designer.Do(() => Designer.Of<RadTextBox>(d, "radTextBox1").Text = name);
-            IAsyncResult drop = Designer.Press(Designer.Of<ResourceComboBox>(d, "resourceComboBox"), "▼");   // 选数据表
-            RefChooseDlg c = Designer.Find<RefChooseDlg>();
-            Designer.Do(() =>
-            {
-                RadListBox forms = Designer.All(c).OfType<RadListBox>().Single(l => l.Items.Cast<RadItem>().Any(i => i.Text == f.FormName));
-                forms.SelectedItem = forms.Items.Cast<RadItem>().Single(i => i.Text == f.FormName);   // 只有一张表：选中表单即选中它的表
-            });
-            Designer.Press(c);
-            Designer.Wait(drop);
-            Assert.Equal(new[] { "名称" }, Designer.Get(() => Designer.Of<DragListBox>(d, "radListBox1").Items.Cast<DragListBoxItem>().Select(i => i.RealText).ToArray()));
+            Choose(d, "resourceComboBox", form);                                  // 选数据表
+            Assert.Equal(new[] { "名称" }, Fields(d, "radListBox1"));
             Designer.Press(d);
             Designer.Wait(r);
 
             ReferInfo b = ServerHelper.Instance.BillServer.GetListReferByBusinessPackage(bp).Single(x => x.Name == name);
             Assert.Equal(1, b.SourceType);
             Assert.Equal(t.Id, ServerHelper.Instance.BillServer.GetListReferTableByReferId(b.Id).Single().Tableid);
+        }
+        [Fact]
+        public void UserDefinedLookupRefusesAnEmptyNameAndListsItsSourcesFields()
+        {
+            Guid bp = Designer.Bp();
+            TableMapInfo t;
+            string form = Bill(bp, out t);
+            Designer.Wait(Designer.Click("radButtonElement104"));
+            IAsyncResult r = Designer.Click("refNewUserDefineButton");          // 自定义数据规范
+            UserDefineRefDlg d = Designer.Find<UserDefineRefDlg>();
+            Designer.Press(d);                                                    // 名称为空：提示，不关闭
+            Assert.Equal("请输入数据规范名称!", Error(d, "txtRefName"));
+            Choose(d, "resourceCmbList", form);                                   // 列表部分的数据来源
+            Assert.Contains("名称", Fields(d, "drglDataItems1"));          // 表的字段（含系统字段）
+            Designer.Press(d, "取消");
+            Designer.Wait(r);
         }
     }
 }

@@ -75,6 +75,7 @@ namespace ECellDesigner.Tests
             typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
                 new LoginInfo { ClientType = ClientType.WindowForm, LogId = "admin", LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
             typeof(MelveTor.SystemPlatService).GetField("_system", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(service, sys);
+            s_service = service;
             BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
             binding.ReaderQuotas.MaxStringContentLength = binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -111,6 +112,11 @@ namespace ECellDesigner.Tests
             s_form = form;
             SynchronizationContext.SetSynchronizationContext(sc);
         }
+
+        static MelveTor.SystemPlatService s_service;
+
+        /// <summary>The hosted service reads its menu trees afresh (the site makes a service per call; this one holds them for the run).</summary>
+        public static void FreshMenus() { typeof(MelveTor.SystemPlatService).GetField("_menuService", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(s_service, new MelveTor.MenuService()); }
 
         public static MainForm Form { get { return s_form; } }
 
