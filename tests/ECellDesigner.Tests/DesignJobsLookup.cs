@@ -37,18 +37,24 @@ namespace ECellDesigner.Tests
             return f.FormName;
         }
 
-        /// <summary>Drops a dialog's ResourceComboBox down and picks the form's (only) table in RefChooseDlg.</summary>
+        /// <summary>Picks the entry of that name in the open RefChooseDlg (the tree read afresh) and presses 确定.</summary>
+        static void Pick(string text)
+        {
+            RefChooseDlg c = Designer.Find<RefChooseDlg>();
+            Designer.Do(() =>
+            {
+                RadListBox l = Designer.All(c).OfType<RadListBox>().Single(b => b.Items.Cast<RadItem>().Any(i => i.Text == text));
+                l.SelectedItem = l.Items.Cast<RadItem>().Single(i => i.Text == text);   // 表单只有一张表：选中表单即选中它的表
+            });
+            Designer.Press(c);
+        }
+
+        /// <summary>Drops a dialog's ResourceComboBox down and picks the form's table.</summary>
         static void Choose(Form dlg, string combo, string form)
         {
             Designer.FreshMenus();
             IAsyncResult drop = Designer.Press(Designer.Of<ResourceComboBox>(dlg, combo), "▼");
-            RefChooseDlg c = Designer.Find<RefChooseDlg>();
-            Designer.Do(() =>
-            {
-                RadListBox forms = Designer.All(c).OfType<RadListBox>().Single(l => l.Items.Cast<RadItem>().Any(i => i.Text == form));
-                forms.SelectedItem = forms.Items.Cast<RadItem>().Single(i => i.Text == form);   // 只有一张表：选中表单即选中它的表
-            });
-            Designer.Press(c);
+            Pick(form);
             Designer.Wait(drop);
         }
 
@@ -91,17 +97,12 @@ namespace ECellDesigner.Tests
 
             Designer.FreshMenus();
             r = Designer.Click("refDelButton");                                   // 删除：选数据规范，确认
-            RefChooseDlg c = Designer.Find<RefChooseDlg>();
-            Designer.Do(() =>
-            {
-                RadListBox box = Designer.All(c).OfType<RadListBox>().First(b => b.Items.Cast<RadItem>().Any(i => i.Text == list));
-                box.SelectedItem = box.Items.Cast<RadItem>().First(i => i.Text == list);
-            });
-            Designer.Press(c);
+            Pick(list);
             Assert.Equal("确定删除数据规范“" + list + "”吗？", Designer.Box());
             Designer.Wait(r);
             Assert.DoesNotContain(ServerHelper.Instance.BillServer.GetListReferByBusinessPackage(bp), x => x.Name == list);
         }
+
         [Fact]
         public void BusinessLookupIsSavedOnAFormsTable()
         {
@@ -123,6 +124,7 @@ namespace ECellDesigner.Tests
             Assert.Equal(1, b.SourceType);
             Assert.Equal(t.Id, ServerHelper.Instance.BillServer.GetListReferTableByReferId(b.Id).Single().Tableid);
         }
+
         [Fact]
         public void UserDefinedLookupRefusesAnEmptyNameAndListsItsSourcesFields()
         {
@@ -135,7 +137,7 @@ namespace ECellDesigner.Tests
             Designer.Press(d);                                                    // 名称为空：提示，不关闭
             Assert.Equal("请输入数据规范名称!", Error(d, "txtRefName"));
             Choose(d, "resourceCmbList", form);                                   // 列表部分的数据来源
-            Assert.Contains("名称", Fields(d, "drglDataItems1"));          // 表的字段（含系统字段）
+            Assert.Contains("名称", Fields(d, "drglDataItems1"));                 // 表的字段（含系统字段）
             Designer.Press(d, "取消");
             Designer.Wait(r);
         }
