@@ -35,7 +35,8 @@ namespace ECellDesigner.Tests
         {
             public override IHibernateConfiguration GetConfiguration()
             {
-                using (XmlReader r = XmlReader.Create(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml")))
+                string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT"), xml = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml"));
+                using (XmlReader r = XmlReader.Create(new StringReader(port == null ? xml : xml.Replace(",14330;", "," + port + ";"))))   // NHibernate 也连本次的数据库
                     return new HibernateConfiguration(r);
             }
             public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
@@ -74,6 +75,7 @@ namespace ECellDesigner.Tests
             typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
                 new LoginInfo { ClientType = ClientType.WindowForm, LogId = "admin", LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
             typeof(MelveTor.SystemPlatService).GetField("_system", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(service, sys);
+            s_service = service;
             BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
             binding.ReaderQuotas.MaxStringContentLength = binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -110,6 +112,11 @@ namespace ECellDesigner.Tests
             s_form = form;
             SynchronizationContext.SetSynchronizationContext(sc);
         }
+
+        static MelveTor.SystemPlatService s_service;
+
+        /// <summary>The hosted service reads its menu trees afresh (the site makes a service per call; this one holds them for the run).</summary>
+        public static void FreshMenus() { typeof(MelveTor.SystemPlatService).GetField("_menuService", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(s_service, new MelveTor.MenuService()); }
 
         public static MainForm Form { get { return s_form; } }
 
