@@ -66,7 +66,7 @@ namespace ECellDesigner
         private bool _showGridLine = true;
 
         /// <summary>
-        /// Cell内容：模板存入TempFile，第一次取时新建
+        /// Cell内容：设计模板存入InitTemp（服务端由它生成运行模板TempFile），第一次取时新建；打开时读设计模板
         /// </summary>
         public FormCellInfo CellData
         {
@@ -76,14 +76,15 @@ namespace ECellDesigner
                     _cellData = new FormCellInfo(Guid.NewGuid(), FormID, Detail == null ? Guid.Empty : Detail.Bpid, 0);
                 object o = null;
                 _cell.SaveToBuffer(ref o);
-                _cellData.TempFile = o as byte[];
+                _cellData.InitTemp = _cellData.TempFile = o as byte[];
                 return _cellData;
             }
             set
             {
                 _cellData = value;
-                if (value != null && value.TempFile != null)
-                    _cell.ReadFromBuffer(value.TempFile);
+                byte[] temp = value == null ? null : value.InitTemp != null && value.InitTemp.Length > 0 ? value.InitTemp : value.TempFile;
+                if (temp != null)
+                    _cell.ReadFromBuffer(temp);
             }
         }
 

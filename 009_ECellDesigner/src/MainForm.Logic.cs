@@ -187,12 +187,26 @@ namespace ECellDesigner
         public void OpenBaseDataView(DockViewActivateEventArgs e)
         {
             FormListInfo detail = e.dataInfo as FormListInfo ?? s_NewForm(FormBaseType.BaseData, e.strTitle);
-            BaseDataView view = new BaseDataView(detail, null);
+            BaseDataRTRight right = null;
+            if (e.fileOperation != FileOperation.open)
+            {
+                // 新的基础档案：先设置名称和权限
+                BaseDataSettingDlg dlg = BaseDataSettingDlg.S_Singleton(null);
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                detail.FormName = e.strTitle = dlg.BillName;
+                right = dlg.RTRight;
+            }
+            BaseDataView view = new BaseDataView(detail, right);
             if (e.fileOperation == FileOperation.open)
+            {
                 view.LoadRTRight();
+                view.BillCell.CellData = ServerHelper.Instance.BillServer.GetByFormId(detail.Id);   // 设计时的数据项表
+            }
             view.BaseDataViewViewActivate = dockView_Activate;
             view.UIEnabledEvent += view_UIEnabled;
             view.ExcelEditSelCellChanged = excelEdit_SelCellChanged;
+            view.CellSelChanging += (s, a) => { if (_cellFormat != null) _cellFormat.Finish(); };   // 离开一行前，当前格式未写入的设置写入该行
             view.AddBaseData2Tree = (s, a) => _businessDesignPage.Fresh();
             showView(view, e.strTitle, detail.Id);
         }
