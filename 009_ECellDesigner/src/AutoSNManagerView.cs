@@ -62,6 +62,19 @@ namespace ECellDesigner
 
             axCell1.RdonlyCellColor = ColorTranslator.ToWin32(Color.White);
             axCell1.SetSelectMode(0, 2);
+            // 业务包的编码规则逐行列出（第1列批注为规则Id）
+            foreach (System.Data.DataRow rule in ServerHelper.Instance.BillServer.GetByBusinessPackage(bpId).Rows)
+            {
+                int row = axCell1.GetRows(0);
+                axCell1.SetRows(row + 1, 0);
+                axCell1.SetCellNote(1, row, 0, rule["id"].ToString());
+                string[] columns = { "ruleName", "remark", "initNum", "maxcode", "unuse" };
+                for (int c = 1; c <= 5; c++)
+                {
+                    axCell1.SetCellInput(c, row, 0, 5);
+                    axCell1.SetCellString(c, row, 0, rule[columns[c - 1]].ToString());
+                }
+            }
             axCell1.SelChanged += new AxCELL50Lib_ECELL._DCell2000Events_SelChangedEventHandler(axCell1_SelChanged);
             axCell1.MouseDClick += new AxCELL50Lib_ECELL._DCell2000Events_MouseDClickEventHandler(axCell1_MouseDClick);
         }

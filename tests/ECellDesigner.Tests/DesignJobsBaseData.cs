@@ -107,5 +107,29 @@ namespace ECellDesigner.Tests
             close(list.FormID);
             close(subject.FormID);
         }
+        [Fact]
+        public void CodingRuleIsCreatedListedAndGivenToACell()
+        {
+            Guid bp = Designer.Bp();
+            string name = "规则" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Designer.Wait(Designer.Click("radButtonElement103"));               // 编码规则
+            AutoSNManagerView v = Designer.Get(() => (AutoSNManagerView)Designer.Form.ActivePage());
+            Designer.Wait(Designer.Click("SNRuleNew"));                          // 新增（不模态）
+            AutoSNRuleSettingDlg dlg = Designer.Find<AutoSNRuleSettingDlg>();
+            Designer.Do(() => Designer.Of<TextBox>(dlg, "_name").Text = " ");
+            Designer.Press(dlg);                                                // 名称为空：提示，不保存
+            Assert.Equal("规则名称为空或已经存在。", Designer.Box());
+            Designer.Do(() => { Designer.Of<TextBox>(dlg, "_name").Text = name; Designer.Of<TextBox>(dlg, "_pre").Text = "NO"; });
+            Designer.Wait(Designer.Press(dlg));
+            Guid rule = ServerHelper.Instance.BillServer.GetByBusinessPackage(bp).Rows.Cast<System.Data.DataRow>().Where(x => (string)x["ruleName"] == name).Select(x => (Guid)x["id"]).Single();
+            Assert.Equal("NO", ServerHelper.Instance.BillServer.GetCodeRule(rule).Pre);
+            Designer.Do(() => v.Close());
+            Designer.Wait(Designer.Click("radButtonElement103"));               // 再打开：规则在列
+            v = Designer.Get(() => (AutoSNManagerView)Designer.Form.ActivePage());
+            AxCELL50Lib_ECELL.AxCell grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
+            Assert.Equal(new[] { name, "NO0001", rule.ToString() }, Designer.Get(() => new[] { grid.GetCellString(1, 1, 0), grid.GetCellString(3, 1, 0), grid.GetCellNote(1, 1, 0) }));
+            Designer.Shot("codingrules");
+            Designer.Do(() => v.Close());
+        }
     }
 }

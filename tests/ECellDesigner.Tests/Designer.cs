@@ -57,8 +57,10 @@ namespace ECellDesigner.Tests
             (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
                 ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
             foreach (XElement add in config.Element("connectionStrings").Elements("add"))
-                if (cs[(string)add.Attribute("name")] == null)
-                    cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            {
+                cs.Remove((string)add.Attribute("name"));   // 运行器已按本配置文件读入的（端口还是14330）换掉
+                cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            }
             NameValueCollection app = ConfigurationManager.AppSettings;
             typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, false);
             foreach (XElement add in config.Element("appSettings").Elements("add"))
