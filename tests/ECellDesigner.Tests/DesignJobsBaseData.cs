@@ -130,6 +130,21 @@ namespace ECellDesigner.Tests
             Assert.Equal(new[] { name, "NO0001", rule.ToString() }, Designer.Get(() => new[] { grid.GetCellString(1, 1, 0), grid.GetCellString(3, 1, 0), grid.GetCellNote(1, 1, 0) }));
             Designer.Shot("codingrules");
             Designer.Do(() => v.Close());
+
+            Designer.Wait(Designer.Click("newBillButton"));                     // 表单的一个单元格用这条规则自动编号
+            CellBasePage bill = Designer.Get(() => (CellBasePage)Designer.Form.ActivePage());
+            AxCELL50Lib_ECELL.AxCell cell = bill.BillCell.CellControl;
+            Telerik.WinControls.UI.RadComboBoxElement format = Designer.Field<Telerik.WinControls.UI.RadComboBoxElement>("primaryFormatComboBoxElement");
+            Telerik.WinControls.UI.RadComboBoxElement rules = Designer.Field<Telerik.WinControls.UI.RadComboBoxElement>("radButtonElement26");
+            Designer.Do(() =>
+            {
+                cell.SelectRange(2, 2, 2, 2);
+                format.SelectedIndex = format.Items.Cast<Telerik.WinControls.UI.RadComboBoxItem>().ToList().FindIndex(i => i.Text == "自动编号");   // 主格式
+                rules.SelectedIndex = rules.Items.Cast<Telerik.WinControls.UI.RadComboBoxItem>().ToList().FindIndex(i => i.Text == name);
+            });
+            Assert.Equal(new[] { rule.ToString(), name }, Designer.Get(() => new[] { cell.GetCellNote(2, 2, 0), cell.GetCellString(2, 2, 0) }));
+            Assert.Equal(rule, Designer.Get(() => ((IECellType)bill).GetAutoSNToCell()));
+            close(((IDockView)bill).MyId);
         }
     }
 }
