@@ -130,8 +130,16 @@ namespace Telerik.WinControls
 
 namespace Telerik.WinControls.UI
 {
+    /// <summary>Hosts a control in a tool strip. A strip rebuilt drops its old hosts: their finalizers leave the controls alone
+    /// (the element's control may be shown by the new host; disposing controls there fails once the display is gone).</summary>
+    internal class StripHost : ToolStripControlHost
+    {
+        public StripHost(Control c) : base(c) { }
+        protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
+    }
+
     /// <summary>Hosts a control in a tool strip at a fixed size (the strip would otherwise shrink it).</summary>
-    internal class FixedSizeHost : ToolStripControlHost
+    internal class FixedSizeHost : StripHost
     {
         readonly Size _size;
         public FixedSizeHost(Control c, Size size) : base(c) { _size = size; Size = size; }
@@ -228,7 +236,7 @@ namespace Telerik.WinControls.UI
         {
             box.AutoCheck = false; box.AutoSize = true; box.BackColor = Color.Transparent;
             box.Click += delegate { CallDoClick(EventArgs.Empty); };
-            return new ToolStripControlHost(box);
+            return new StripHost(box);
         }
         internal override void PaintContent(Graphics g)
         {
@@ -254,7 +262,7 @@ namespace Telerik.WinControls.UI
             RadioButton box = new RadioButton();
             box.AutoCheck = false; box.AutoSize = true; box.BackColor = Color.Transparent;
             box.Click += delegate { CallDoClick(EventArgs.Empty); };
-            return new ToolStripControlHost(box);
+            return new StripHost(box);
         }
         internal override void SyncStrip()
         {
