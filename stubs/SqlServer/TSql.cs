@@ -50,6 +50,7 @@ namespace SqlServerStandIn
         // CONVERT styles for dates.
         static readonly Dictionary<string, string> Styles = new Dictionary<string, string> {
             {"112","YYYYMMDD"},{"120","YYYY-MM-DD HH24:MI:SS"},{"20","YYYY-MM-DD HH24:MI:SS"},{"121","YYYY-MM-DD HH24:MI:SS.MS"},{"23","YYYY-MM-DD"},
+            {"12","YYMMDD"},
             {"108","HH24:MI:SS"},{"8","HH24:MI:SS"},{"111","YYYY/MM/DD"},{"102","YYYY.MM.DD"},{"101","MM/DD/YYYY"},{"126","YYYY-MM-DD\"T\"HH24:MI:SS.MS"}};
 
         // Whole-statement forms, on the rewritten text.
