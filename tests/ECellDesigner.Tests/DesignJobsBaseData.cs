@@ -56,7 +56,7 @@ namespace ECellDesigner.Tests
         [Fact]
         public void BaseDataIsDesignedSavedAndReopened()
         {
-            Guid bp = Designer.Bp();
+            Designer.Bp();
             string name = "档案" + Guid.NewGuid().ToString("N").Substring(0, 8);
             IAsyncResult r = Designer.Click("newBaseDataButtonElement2");        // 新建层次型基础档案
             BaseDataSettingDlg dlg = Designer.Find<BaseDataSettingDlg>();
@@ -107,6 +107,7 @@ namespace ECellDesigner.Tests
             close(list.FormID);
             close(subject.FormID);
         }
+
         [Fact]
         public void CodingRuleIsCreatedListedAndGivenToACell()
         {
