@@ -35,7 +35,8 @@ namespace ECellDesigner.Tests
         {
             public override IHibernateConfiguration GetConfiguration()
             {
-                using (XmlReader r = XmlReader.Create(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml")))
+                string xml = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml")), port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
+                using (XmlReader r = XmlReader.Create(new StringReader(port == null ? xml : xml.Replace(",14330;", "," + port + ";"))))   // 也连ECELL_SQL_PORT的库
                     return new HibernateConfiguration(r);
             }
             public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
@@ -57,8 +58,10 @@ namespace ECellDesigner.Tests
             (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
                 ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
             foreach (XElement add in config.Element("connectionStrings").Elements("add"))
-                if (cs[(string)add.Attribute("name")] == null)
-                    cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            {
+                cs.Remove((string)add.Attribute("name"));   // 测试程序集的配置已载入时，连接串同样换成ECELL_SQL_PORT的端口
+                cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            }
             NameValueCollection app = ConfigurationManager.AppSettings;
             typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, false);
             foreach (XElement add in config.Element("appSettings").Elements("add"))
