@@ -1027,7 +1027,7 @@ namespace ECellDesigner
         private OrganizationView orgView(PELRILOR.SysManager.OrganizationType type)
         {
             OrganizationView v = view<OrganizationView>();
-            if (v != null)
+            if (v != null && v.Type == type)
                 return v;
             v = new OrganizationView(type);
             v.OrganizationViewActivate = dockView_Activate;

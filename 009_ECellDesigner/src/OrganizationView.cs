@@ -74,6 +74,7 @@ namespace ECellDesigner
             _tree.EndUpdate();
         }
 
+        public OrganizationType Type { get { return _type; } }
         public OrganizationInfo SelectedOrg { get { return _tree.SelectedNode == null ? null : (OrganizationInfo)_tree.SelectedNode.Tag; } }
         public PersonInfo SelectedPerson { get { return _persons.SelectedItems.Count == 0 ? null : (PersonInfo)_persons.SelectedItems[0].Tag; } }
         public PostInfo SelectedPost { get { return _posts.SelectedItems.Count == 0 ? null : (PostInfo)_posts.SelectedItems[0].Tag; } }
@@ -85,7 +86,7 @@ namespace ECellDesigner
             OrganizationInfo org = SelectedOrg;
             if (org == null)
                 return;
-            foreach (PersonInfo p in Server.getOrganizationPersons(org))
+            foreach (PersonInfo p in org is CompanyInfo ? new List<PersonInfo>() : Server.getOrganizationPersons(org))   // 公司没有人员集合（服务端的Company不列人员）
                 _persons.Items.Add(new ListViewItem(new[] { p.RealName, p.UserLogin, p.Code }) { Tag = p });
             foreach (PostInfo p in Server.getOrganizationPosts(org))
                 _posts.Items.Add(new ListViewItem(p.Name) { Tag = p });
@@ -98,9 +99,14 @@ namespace ECellDesigner
             if (parent == null)
                 return;
             string name, remark;
-            if (!editOrg(string.Empty, string.Empty, out name, out remark))
+            if (!editOrg(parent, null, out name, out remark))
                 return;
-            Server.AddOrganizations(new List<OrganizationInfo> { new OrganizationInfo { Id = Guid.NewGuid(), Name = name, Remark = remark, Parentid = parent.Id, OrgType = _type == OrganizationType.Groups ? "Groups" : "Departement" } }); // 021的区分码(Mono下Departement.ToString()给别名Department)
+            OrganizationInfo org = _type == OrganizationType.Groups ? (OrganizationInfo)new GroupInfo() : new DepartementInfo();   // 服务端按类建组织命令
+            org.Id = Guid.NewGuid();
+            org.Name = name;
+            org.Remark = remark;
+            org.Parentid = parent.Id;
+            Server.AddOrganizations(new List<OrganizationInfo> { org });
             Fresh();
         }
 
@@ -108,7 +114,7 @@ namespace ECellDesigner
         {
             OrganizationInfo org = SelectedOrg;
             string name, remark;
-            if (org == null || !editOrg(org.Name, org.Remark, out name, out remark))
+            if (org == null || !editOrg(_tree.SelectedNode.Parent == null ? null : (OrganizationInfo)_tree.SelectedNode.Parent.Tag, org, out name, out remark))
                 return;
             org.Name = name;
             org.Remark = remark;
@@ -125,9 +131,13 @@ namespace ECellDesigner
             Fresh();
         }
 
-        private bool editOrg(string name0, string remark0, out string name, out string remark)
+        /// <summary>
+        /// 编辑parent下的新组织（org为null）或org的名称和描述
+        /// </summary>
+        private bool editOrg(OrganizationInfo parent, OrganizationInfo org, out string name, out string remark)
         {
             name = remark = null;
+            string name0 = org == null ? string.Empty : org.Name, remark0 = org == null ? string.Empty : org.Remark;
             if (_type == OrganizationType.Groups)
             {
                 using (GroupEditDlg dlg = new GroupEditDlg())
@@ -141,7 +151,9 @@ namespace ECellDesigner
                     return true;
                 }
             }
-            using (DeptSettingDlg dlg = new DeptSettingDlg(ServerHelper.Instance.ECellSystem.OrganizationMap))
+            IComponent<OrganizationInfo> map = new DrameTix.OrganizationProxy(ServerHelper.Instance, OrganizationType.Departement).OrganizationMap;   // 服务端现有的组织：同级部门不重名
+            IComponent<OrganizationInfo> siblings = (parent == null ? null : map.FindByDataId(parent.Id)) ?? map, self = org == null ? null : map.FindByDataId(org.Id);
+            using (DeptSettingDlg dlg = new DeptSettingDlg(siblings, self == null ? null : self.DataItem as DepartementInfo))
             {
                 dlg.DeptName = name0;
                 dlg.Remark = remark0;
@@ -174,7 +186,7 @@ namespace ECellDesigner
             string name, login;
             if (org == null || (name = ask("姓名", string.Empty)) == null || (login = ask("登录名", string.Empty)) == null)
                 return;
-            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), RealName = name, UserLogin = login, Password = SecurityUtil.MD5Encrypt(string.Empty), Deptid = org.Id, CreateDate = DateTime.Now, State = 1 };
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), RealName = name, UserLogin = login, Password = SecurityUtil.MD5Encrypt(string.Empty), Deptid = org.Id, CreateDate = DateTime.Now, State = 1, Manages = string.Empty };   // Manages不可为空
             Server.AddPersons(new List<PersonInfo> { p });
             Server.AddOrgPersons(org, new List<PersonInfo> { p });
             loadMembers();
@@ -286,7 +298,7 @@ namespace ECellDesigner
             if (org == null || (name = ask("岗位名称", string.Empty)) == null)
                 return;
             PostInfo parent = SelectedPost;
-            Server.AddPosts(new List<PostInfo> { new PostInfo { Id = Guid.NewGuid(), Name = name, Orgid = org.Id, Parentid = parent == null ? (Guid?)null : parent.Id } });
+            Server.AddPosts(new List<PostInfo> { new PostInfo { Id = Guid.NewGuid(), Name = name, Orgid = org.Id, Parentid = (parent ?? Server.CreatePostRoot()).Id } });   // 岗位树：没有选上级岗位时挂在岗位根下
             loadMembers();
         }
 
