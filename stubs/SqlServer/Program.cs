@@ -217,6 +217,14 @@ namespace SqlServerStandIn
         void Tm(Reader r)
         {
             int type = r.U16(); string sql; byte[] id = BitConverter.GetBytes(txId);
+            if (type == 0)
+            {   // TM_GET_DTC_ADDRESS (a second connection in one System.Transactions transaction asks for the DTC to promote it to):
+                // the address comes as a one-column result (TM Address); there is no DTC here, so the result has no row and the
+                // client reports that it cannot get the DTC address
+                B(0x81); U16(1); w.Write(0); U16(0x09); TypeInfo(new Col { T = T.Bin }); BVar("TM Address");
+                Done(0xFD, 0x10, 0, 0);
+                return;
+            }
             if (type == 5) { sql = "BEGIN"; id = BitConverter.GetBytes(++txId); }
             else if (type == 7) sql = "COMMIT";
             else if (type == 8) { int n = r.U8(); sql = n > 0 ? "ROLLBACK TO SAVEPOINT \"" + r.Str(n) + "\"" : "ROLLBACK"; }
