@@ -95,5 +95,28 @@ namespace ECellDesigner.Tests
             Assert.Equal(login, s.getOrganizationPersons(s.getAllOrganization(OrganizationType.Groups).Single(o => o.Name == group)).Single().UserLogin);
             Designer.Do(() => { g.Close(); v.Close(); });
         }
+
+        [Fact]
+        public void DeptDialogRefusesASiblingsName()
+        {
+            Assert.NotNull(Designer.Form);
+            var s = ServerHelper.Instance.SystemServer;
+            OrganizationInfo company = s.getAllOrganization(OrganizationType.Company).First();
+            string parent = Uniq("部门"), dept = Uniq("部门");
+            DepartementInfo p = new DepartementInfo { Id = Guid.NewGuid(), Name = parent, Parentid = company.Id };
+            s.AddOrganizations(new System.Collections.Generic.List<OrganizationInfo> { p });
+            s.AddOrganizations(new System.Collections.Generic.List<OrganizationInfo> { new DepartementInfo { Id = Guid.NewGuid(), Name = dept, Parentid = p.Id } });
+            OrganizationView v = Page("deptNewButton", parent);             // 下级部门中已有dept
+            IAsyncResult r = Designer.Click("deptNewButton");
+            DeptSettingDlg dd = Designer.Find<DeptSettingDlg>();
+            Designer.Do(() => dd.DeptName = dept);
+            Designer.Press(dd);                                               // 同级已有此名：提示，对话框不关
+            Assert.Equal("部门名称不能重复！", Designer.Get(() => Designer.Of<ErrorProvider>(dd, "errorProvider1").GetError(Designer.Of<Control>(dd, "radTextBox1"))));
+            Assert.True(Designer.Get(() => dd.Visible));
+            Designer.Press(dd, "取消");
+            Wait(r);
+            Assert.Single(s.getAllOrganization(OrganizationType.Departement), o => o.Name == dept);
+            Designer.Do(() => v.Close());
+        }
     }
 }
