@@ -97,7 +97,7 @@ namespace ECellDesigner.Tests
         }
 
         [Fact]
-        public void DeptDialogRefusesASiblingsName()
+        public void DeptDialogRefusesASiblingsNameAndRenames()
         {
             Assert.NotNull(Designer.Form);
             var s = ServerHelper.Instance.SystemServer;
@@ -116,6 +116,13 @@ namespace ECellDesigner.Tests
             Designer.Press(dd, "取消");
             Wait(r);
             Assert.Single(s.getAllOrganization(OrganizationType.Departement), o => o.Name == dept);
+            Page("deptNewButton", dept);
+            r = Designer.Click("deptModifyButton");                           // 修改部门：改名也改它的权限分支的名字
+            dd = Designer.Find<DeptSettingDlg>();
+            Designer.Do(() => dd.DeptName = dept + "改");
+            Designer.Press(dd);
+            Wait(r);
+            Assert.Single(s.getAllOrganization(OrganizationType.Departement), o => o.Name == dept + "改");
             Designer.Do(() => v.Close());
         }
     }

@@ -69,11 +69,10 @@ namespace PELRILOR.SysManager.Imp
             IDbComponent<RightInfo> instance = Right.RightMap.FindByDataId(item.Id + Rights.OrganziationSetting.ToString()) as IDbComponent<RightInfo>;
             if (instance != null)
             {
-                foreach (var r in instance.ToList())
+                foreach (var r in new[] { instance.DataItem })
                 {
-                    // Keeps the last six characters of each permission name and puts the new
-                    // organisation name in front, so a rename carries through; a name shorter than
-                    // six characters makes Substring throw.
+                    // Only the branch's own entry carries the organisation name (SetRight names it name +
+                    // "组织机构设置"); its last six characters are kept and the new name put in front.
                     r.Name = item.Name + r.Name.Substring(r.Name.Length - 6);
                 }
                 instance.Update();
@@ -95,7 +94,7 @@ namespace PELRILOR.SysManager.Imp
                 IDbComponent<RightInfo> instance = Right.RightMap.FindByDataId(item.Id + Rights.OrganziationSetting.ToString()) as IDbComponent<RightInfo>;
                 if (instance != null)
                 {
-                    foreach (var r in instance.ToList())
+                    foreach (var r in new[] { instance.DataItem })
                     {
                         r.Name = item.Name + r.Name.Substring(r.Name.Length - 6);
                     }
