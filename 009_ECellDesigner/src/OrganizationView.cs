@@ -248,9 +248,7 @@ namespace ECellDesigner
             OrganizationInfo org = pick("调整部门", Server.getAllOrganization(OrganizationType.Departement), o => o.Name);
             if (org == null)
                 return;
-            Server.RemoveOrgPersons(SelectedOrg, new List<PersonInfo> { p });
-            Server.AddOrgPersons(org, new List<PersonInfo> { p });
-            p.Deptid = org.Id;
+            p.Deptid = org.Id;   // 部门人员集合的增删是人员本身的增删(会丢掉岗位和组)，调部门只改人员的部门
             Server.UpdatePersons(new List<PersonInfo> { p });
             loadMembers();
         }
