@@ -19,7 +19,7 @@ namespace PELRILOR.Common
             /// </summary>
             ReadOnely,
             /// <summary>
-            /// 隐藏
+            /// 可见
             /// </summary>
             Visiable,
             /// <summary>

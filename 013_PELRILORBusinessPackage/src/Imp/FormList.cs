@@ -646,7 +646,7 @@ namespace PELRILOR.BusinessPackage.Imp
                     {
                         cell.SetCellInput(item.X, item.Y, 0, 5);
                     }
-                    else if (right.Right != CellRight.RightType.Edit)
+                    else if (right.Right == CellRight.RightType.Hide)
                     {
                         cell.S(item.X, item.Y, 0, "");
                         cell.SetCellInput(item.X, item.Y, 0, 5);
