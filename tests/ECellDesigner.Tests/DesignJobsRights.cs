@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AxCELL50Lib_ECELL;
+using DrameTix.SystemPlatReference;
+using ECellDesigner;
+using PELRILOR.Common;
+using PELRILOR.Model;
+using PELRILOR.SysManager;
+using PELRILOR.SysManager.Model;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace ECellDesigner.Tests
+{
+    // 设计器的作业：表单的运行时权限（填报、查看、修改）、单元格权限
+    public class DesignJobsRights
+    {
+        /// <summary>A new form of a new package, open in the designer, and its settings dialog (表单属性).</summary>
+        static BillSettingDlg settings(out BillOfDocumentView v, out IAsyncResult r)
+        {
+            Guid bp = Designer.Bp();
+            Designer.Wait(Designer.Click("newBillButton"));
+            v = Designer.Get(() => (BillOfDocumentView)Designer.Form.ActivePage());
+            r = Designer.Click("billPropertiesBtnElmt");
+            BillSettingDlg dlg = Designer.Find<BillSettingDlg>();
+            Designer.Do(() =>
+            {
+                dlg.BillName = "表单" + bp.ToString("N");
+                Designer.Of<RadTabStrip>(dlg, "radTabStrip1").SelectedTab = Designer.Of<TabItem>(dlg, "tabItem2");   // 填报权限
+                Designer.Of<RadComboBox>(dlg, "radComboBox1").SelectedIndex = 1;                                   // 按照部门或岗位职务
+            });
+            return dlg;
+        }
+
+        static void close(BillOfDocumentView v)
+        {
+            bool dirty = Designer.Get(() => v.IsDirty);
+            IAsyncResult c = Designer.Form.BeginInvoke(new Action(() => Designer.Form.FindView(v.BillCell.Detail.Id).Close()));
+            if (dirty) Designer.Dialog<System.Windows.Forms.Form>(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = System.Windows.Forms.DialogResult.No);   // 不保存
+            Designer.Wait(c);
+        }
+
+        [Fact]
+        public void FormWriteRightIsGivenToAPostSavedAndReadBack()
+        {
+            Assert.NotNull(Designer.Form);
+            SystemPlatServiceClient sys = ServerHelper.Instance.SystemServer;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            OrganizationInfo dept = new DepartementInfo { Id = Guid.NewGuid(), Name = "部门" + tag, Parentid = sys.getAllOrganization(OrganizationType.Company).First().Id, OrgType = "Departement" };
+            sys.AddOrganizations(new List<OrganizationInfo> { dept });
+            PostInfo post = new PostInfo { Id = Guid.NewGuid(), Name = "岗位" + tag, Orgid = dept.Id, Parentid = sys.CreatePostRoot().Id };
+            sys.AddPosts(new List<PostInfo> { post });
+
+            BillOfDocumentView v;
+            IAsyncResult r;
+            BillSettingDlg dlg = settings(out v, out r);
+            Designer.Do(() =>
+            {
+                DeptAndStationControl c = Designer.Of<DeptAndStationControl>(Designer.Of<OrgRightControl>(dlg, "orgRightControl1"), "deptAndStationControl1");
+                RadTreeView tree = Designer.Of<RadTreeView>(c, "radTreeView1");
+                tree.SelectedNode = all(tree.Nodes).Single(n => n.Text == dept.Name);                                // 部门的岗位列进右边
+                DataListBoxItem2 item = Designer.Of<DragListBox>(c, "radListBox1").Items.OfType<DataListBoxItem2>().Single(i => i.Id == post.Id);
+                item.Checked = true;                                                                                  // 勾选岗位（点击勾选框）
+                typeof(DragListBoxItem).GetMethod("onCheckedEvent", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(item, new object[] { item, new ListBoxDragDropEventArgs(item, item.ParentListBox, null) });
+            });
+            Designer.Shot("rights");
+            Designer.Press(dlg);
+            Designer.Wait(r);
+            IAsyncResult save = Designer.Click("saveButtonElement");
+            Assert.Equal("保存后是否发布？", Designer.Box());
+            Designer.Wait(save);
+
+            Guid formId = Designer.Get(() => v.BillCell.Detail.Id);
+            BillRTRight rt = (BillRTRight)ServerHelper.Instance.LoadRTRight(formId);
+            Assert.Equal(new[] { post.Id }, ((DeptAndStationSet)rt.WriteRight).StationList);
+            close(v);
+        }
+
+        [Fact]
+        public void FormSettingsRefuseAnEmptyChoiceOfDepartmentsAndPosts()
+        {
+            BillOfDocumentView v;
+            IAsyncResult r;
+            BillSettingDlg dlg = settings(out v, out r);   // 按照部门或岗位职务，一个也没选
+            System.Threading.Thread.Sleep(500);                                                   // 对话框的计时器检查
+            Assert.False(Designer.Get(() => Designer.All(dlg).Single(c => c.Text == "确定").Enabled));
+            Designer.Press(dlg, "取消");
+            Designer.Wait(r);
+            close(v);
+        }
+
+        static IEnumerable<RadTreeNode> all(RadTreeNodeCollection nodes) { return nodes.Cast<RadTreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes))); }
+    }
+}
