@@ -91,6 +91,44 @@ namespace ECellDesigner.Tests
             close(v);
         }
 
+        [Fact]
+        public void FormRuntimeBlanksOnlyHiddenCells()
+        {
+            // 工作流节点的单元格权限：可编辑 Edit、只读 ReadOnely、可见 Visiable、隐藏 Hide（ConfigureDlg 的四个列表）
+            Designer.Bp();
+            Designer.Wait(Designer.Click("newBillButton"));
+            BillOfDocumentView v = Designer.Get(() => (BillOfDocumentView)Designer.Form.ActivePage());
+            AxCell cell = v.BillCell.CellControl;
+            Designer.Do(() => { cell.SetCellString(1, 1, 0, "金额："); cell.SelectRange(2, 1, 2, 1); });
+            Designer.Do(() => v.Monicker = "表单" + Guid.NewGuid().ToString("N"));
+            Designer.Wait(Designer.Click("singleDataItemButton"));
+            IAsyncResult save = Designer.Click("saveButtonElement");
+            Designer.Box();
+            Designer.Wait(save);
+            Guid formId = Designer.Get(() => v.BillCell.Detail.Id);
+            close(v);
+
+            PELRILOR.BusinessPackage.Imp.FormList runtime = new PELRILOR.BusinessPackage.Imp.FormList();
+            string key = runtime.GetListFormItem(formId).Single().Fieldid.ToString();
+            PersonInfo admin = ServerHelper.Instance.SystemServer.getAllUser().First(p => p.Userid == Designer.AdminId);
+            string record = null;
+            System.Threading.Thread th = new System.Threading.Thread(() => record = runtime.SetBillXML(formId, "<document><singlenode id=\"" + key + "\" value=\"100\"/></document>", "", admin, "").ToString());
+            th.Start(); th.Join();   // 在测试线程上连库，SQL Server 替身答 Unsupported transaction request 0：运行时放在新线程里
+            Func<CellRight.RightType, string> shown = t =>
+            {
+                AxCell c = Designer.Get(() => new AxCell());
+                byte[] b = null;
+                th = new System.Threading.Thread(() => b = runtime.GetCellBinary(formId, record, new List<CellRight> { new CellRight(key, t) }, null));
+                th.Start(); th.Join();
+                c.ReadFromBuffer(b);
+                return c.GetCellString(2, 1, 0);
+            };
+            Assert.Equal("100", shown(CellRight.RightType.Edit));
+            Assert.Equal("100", shown(CellRight.RightType.Visiable));
+            Assert.Equal("100", shown(CellRight.RightType.ReadOnely));
+            Assert.Equal("", shown(CellRight.RightType.Hide));
+        }
+
         static IEnumerable<RadTreeNode> all(RadTreeNodeCollection nodes) { return nodes.Cast<RadTreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes))); }
     }
 }
