@@ -254,8 +254,9 @@ namespace ECellDesigner
             // Column 1 holds IsUse as a number, and 1 means enabled.
             var used = this.axCellTables.GetCellDouble2(1, e.newrow, 0) == 1;
             // Listeners tell enabled from disabled by the sender: this when the table is in use,
-            // null when not. Invoking with no subscriber throws NullReferenceException.
-            this.UIEnabledEvent.Invoke(used ? (object)this : null, null);
+            // null when not. The constructor selects the first table before anyone has subscribed.
+            if (this.UIEnabledEvent != null)
+                this.UIEnabledEvent.Invoke(used ? (object)this : null, null);
             this.changeRowsState();
         }
         /// <summary>

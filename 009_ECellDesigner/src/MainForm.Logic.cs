@@ -231,7 +231,8 @@ namespace ECellDesigner
         {
             DataInterfaceSettingView s = new DataInterfaceSettingView(dsi.Id);
             s.DockViewActivateEvent = dockView_Activate;
-            s.UIEnabledEvent += view_UIEnabled;
+            // 选中的表已启用时发送者为视图，未启用时为null：启用、停用按钮随之
+            s.UIEnabledEvent += (o, a) => { radImageButtonElement1.Enabled = o == null; radImageButtonElement2.Enabled = o != null; };
             showView(s, dsi.DsName, dsi.Id);
         }
 

@@ -43,6 +43,19 @@ CREATE VIEW sysobjects AS
     (CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END)::char(2) AS type, to_timestamp(c.oid::int8)::timestamp AS crdate
   FROM pg_class c WHERE c.relnamespace = 'public'::regnamespace AND c.relkind IN ('r', 'v', 'p')
   UNION ALL SELECT p.oid::int, p.proname::text, 'P', 'P', to_timestamp(p.oid::int8)::timestamp FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace;
+-- syscolumns/systypes: a table's columns (id = sysobjects.id) and their types under SQL Server's names (xtype = xusertype)
+CREATE VIEW syscolumns AS
+  SELECT a.attrelid::int AS id, a.attnum::smallint AS colid, a.attname::text AS name, a.atttypid::int AS xtype, a.atttypid::int AS xusertype,
+    (CASE WHEN a.attlen > 0 THEN a.attlen ELSE greatest(a.atttypmod - 4, -1) END)::smallint AS length
+  FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid
+  WHERE c.relnamespace = 'public'::regnamespace AND a.attnum > 0 AND NOT a.attisdropped;
+CREATE VIEW systypes AS
+  SELECT t.oid::int AS xtype, t.oid::int AS xusertype, t.typlen::smallint AS length,
+    (CASE t.typname WHEN 'uuid' THEN 'uniqueidentifier' WHEN 'text' THEN 'nvarchar' WHEN 'varchar' THEN 'nvarchar' WHEN 'bpchar' THEN 'nchar'
+      WHEN 'int2' THEN 'smallint' WHEN 'int4' THEN 'int' WHEN 'int8' THEN 'bigint' WHEN 'numeric' THEN 'decimal' WHEN 'float4' THEN 'real'
+      WHEN 'float8' THEN 'float' WHEN 'bool' THEN 'bit' WHEN 'bytea' THEN 'image' WHEN 'timestamp' THEN 'datetime' WHEN 'date' THEN 'datetime'
+      ELSE t.typname::text END) AS name
+  FROM pg_type t WHERE t.typtype = 'b' AND t.typcategory <> 'A';
 CREATE VIEW sysdatabases AS SELECT oid::int AS dbid, datname::text AS "Name" FROM pg_database; -- named as the callers write them
 CREATE VIEW sysprocesses AS
   SELECT a.pid AS spid, d.oid::int AS dbid, a.usename::text AS loginame FROM pg_stat_activity a JOIN pg_database d ON d.datname = a.datname;
