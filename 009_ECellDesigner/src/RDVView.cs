@@ -80,6 +80,7 @@ namespace ECellDesigner
             _dbView.Id = Guid.NewGuid();
             _dbView.TableType = (short)TableType.View;
             _dbView.Name = "新建视图";
+            _dbView.TrueName = "V" + _dbView.Id.ToString("N");   // 库中视图的名称（表单的表为"T"+Id）
             _dbView.TableType = (short)TableType.View;
 
             axBillOne1.AutoExpandBillSize = true;
@@ -274,7 +275,7 @@ namespace ECellDesigner
         }
 
         /// <summary>
-        /// Builds a view field that copies the source field's type and flags. The source field must
+        /// Builds a view field that copies the source field's type and flags (not its true name). The source field must
         /// be present in _tables, otherwise info_t is null and the copy throws.
         /// </summary>
         private FieldMapInfo cloneAlias(Guid id, string name)
@@ -290,8 +291,7 @@ namespace ECellDesigner
             info.IsCalculate = info_t.IsCalculate;
             info.IsNull = info_t.IsNull;
             info.IsPk = info_t.IsPk;
-            info.State = info_t.State;
-            info.TrueName = info_t.TrueName;
+            info.State = info_t.State;   // 实际名空着：保存时取"F"+别名（两表的同名字段在视图中不重名）
             return info;
         }
 

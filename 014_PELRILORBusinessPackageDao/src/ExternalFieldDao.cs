@@ -30,6 +30,17 @@ namespace PELRILOR.BusinessPackage.Dao
             {
                 base.Update(UpdateChange(ef, item));
             }
+            // 启用的表（已有数据表TableMap）的字段同时是它的数据项FieldMap：名称取别名，实际名为字段名（停用时ExternalTableDao删除之）
+            if (TableMapDao.Instance.Get(item.Tableid) != null)
+            {
+                FieldMapInfo fm = new FieldMapInfo(item.Id, item.Tableid, string.IsNullOrEmpty(item.FieldAlias) ? item.FieldName : item.FieldAlias,
+                    item.FieldName, item.FieldType, 1, item.IsPk, "", 0, 0);
+                FieldMapInfo old = FieldMapDao.Instance.Get(item.Id);
+                if (old == null)
+                    FieldMapDao.Instance.AddItem(fm);
+                else
+                    FieldMapDao.Instance.Update(FieldMapDao.Instance.UpdateChange(old, fm));
+            }
         }
 
         public ExternalFieldInfo UpdateChange(ExternalFieldInfo sourceItem, ExternalFieldInfo changeItem)

@@ -14,6 +14,78 @@ namespace ECellDesigner.Tests
         static DrameTix.SystemPlatReference.SystemPlatServiceClient Server { get { return ServerHelper.Instance.BillServer; } }
 
         [Fact]
+        public void ViewOfTwoTablesWithAJoinIsSavedListedAndReopened()
+        {
+            Assert.NotNull(Designer.Form);
+            // 准备：一个指向本库的数据接口，启用其中两张表（DataSource、ExternalTable），引用树随之刷新
+            DataSourceInfo ds = new DataSourceInfo { Id = Guid.NewGuid(), DsName = "接口" + Guid.NewGuid().ToString("N").Substring(0, 8), Server = "127.0.0.1",
+                Port = int.Parse(Environment.GetEnvironmentVariable("ECELL_SQL_PORT") ?? "14330"), Db = "ECell", Loginid = "sa", LoginPwd = "sa" };
+            Server.SaveDataSource(ds);
+            foreach (ExternalTableInfo t in Server.GetDataBaseTable(ds).Where(t => t.TableName == "DataSource" || t.TableName == "ExternalTable"))
+            {
+                t.IsUse = 1;
+                Server.SaveExternalTable(t);
+            }
+            ServerHelper.Instance.ECellSystem.Refresh();
+            FieldMapInfo id = Server.GetListTableByDs(ds.Id).Where(t => t.Name == "DataSource").Select(t => Server.GetListByTableId(t.Id).Single(f => f.Name == "Id")).Single();
+            FieldMapInfo dsid = Server.GetListTableByDs(ds.Id).Where(t => t.Name == "ExternalTable").Select(t => Server.GetListByTableId(t.Id).Single(f => f.Name == "Dsid")).Single();
+            Guid bp = Designer.Bp();
+            string name = "视图" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+            Designer.Wait(Designer.Click("radButtonElement119"));      // 视图管理
+            VMView list = Designer.Get(() => (VMView)Designer.Form.ActivePage());
+            IAsyncResult r = Designer.Click("radButtonElement116");    // 新建视图
+            RDVDlg dlg = Designer.Find<RDVDlg>();
+            Designer.Do(() => Designer.Of<TextBox>(dlg, "_name").Text = name);
+            foreach (string table in new[] { "DataSource", "ExternalTable" })
+            {
+                IAsyncResult add = Designer.Press(dlg, "添加数据表");
+                RefChooseDlg choose = Designer.Find<RefChooseDlg>();
+                Designer.Do(() =>                                           // 数据接口的页、“数据表”组里选中表
+                {
+                    TabPage page = Designer.Of<TabControl>(Designer.Of<RefChooseControl>(choose, "_refChooseControl"), "_tabs").TabPages.Cast<TabPage>().Single(p => p.Text == ds.DsName);
+                    Telerik.WinControls.UI.RadListBox l = Designer.All(page).OfType<Telerik.WinControls.UI.RadListBox>().Single();
+                    l.SelectedItem = l.Items.Cast<Telerik.WinControls.UI.RadListBoxItem>().Single(i => i.Text == table);
+                });
+                Designer.Press(choose);
+                Designer.Wait(add);
+            }
+            RDVView canvas = Designer.Of<RDVView>(dlg, "_rdvView");
+            AxBILLONELib.AxBillOne bill = Designer.Of<AxBILLONELib.AxBillOne>(canvas, "axBillOne1");
+            Designer.Press(dlg, "连接");                                // 从 DataSource.Id 拖到 ExternalTable.Dsid
+            IAsyncResult drag = Designer.Form.BeginInvoke(new Action(() =>
+            {
+                foreach (var end in new[] { Tuple.Create("OnMouseDown", id), Tuple.Create("OnMouseUp", dsid) })
+                {
+                    int x0 = 0, y0 = 0, x1 = 0, y1 = 0;
+                    bill.GetPartRect(bill.GetPartID(RDVView.S_Guid2PartName(end.Item2.Id)), ref x0, ref y0, ref x1, ref y1);
+                    typeof(AxBILLONELib.AxBillOne).GetMethod(end.Item1, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(bill, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (x0 + x1) / 2, (y0 + y1) / 2, 0) });
+                }
+            }));
+            Designer.Press(Designer.Find<LinkPropertyDlg>());             // 连接属性：内连接
+            Designer.Wait(drag);
+            Designer.Press(dlg);
+            Designer.Wait(r);
+
+            Assert.Contains(Server.GetListView(bp), v => v.Name == name);
+            AxCell grid = Designer.Of<AxCell>(list, "axCell1");
+            int row = Designer.Get(() => Enumerable.Range(1, grid.GetRows(0) - 1).Single(i => grid.GetCellString(1, i, 0) == name));
+            Designer.Do(() => { grid.SelectRange(1, 0, 1, 0); grid.SelectRange(1, row, 1, row); });
+            r = Designer.Click("radButtonElement117");                   // 修改视图：表与连接回到图上
+            dlg = Designer.Find<RDVDlg>();
+            canvas = Designer.Of<RDVView>(dlg, "_rdvView");
+            Designer.Shot("views");
+            Assert.Equal(new[] { id.Tableid, dsid.Tableid }.OrderBy(g => g), Designer.Get(() => Designer.Of<System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<FieldMapInfo>>>(canvas, "_tables").Keys.Select(k => new Guid(k)).OrderBy(g => g).ToList()));
+            ViewOnInfo on = Designer.Get(() => Designer.Of<System.Collections.Generic.Dictionary<Guid, ViewOnInfo>>(canvas, "_tableLink").Values.Single());
+            Assert.Equal(new[] { dsid.Id, id.Id }, new[] { on.FrontField, on.BackField });
+            Assert.Equal(1, Designer.Get(() => Designer.Of<System.Collections.Generic.List<ViewJoinInfoEx>>(canvas, "_joinList").Count));
+            Designer.Press(dlg, "取消");
+            Designer.Wait(r);
+            Designer.Do(() => list.Close());
+        }
+
+        [Fact]
         public void DataSourceIsAddedAndItsTableEnabledWithItsFields()
         {
             string name = "接口" + Guid.NewGuid().ToString("N").Substring(0, 8);

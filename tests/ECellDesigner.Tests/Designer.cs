@@ -35,7 +35,10 @@ namespace ECellDesigner.Tests
         {
             public override IHibernateConfiguration GetConfiguration()
             {
-                using (XmlReader r = XmlReader.Create(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml")))
+                // 连接串同app.config的一样换成ECELL_SQL_PORT的端口（否则NHibernate连到默认端口的库）
+                string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
+                string xml = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml"));
+                using (XmlReader r = XmlReader.Create(new StringReader(port == null ? xml : xml.Replace(",14330;", "," + port + ";"))))
                     return new HibernateConfiguration(r);
             }
             public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
@@ -57,8 +60,11 @@ namespace ECellDesigner.Tests
             (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
                 ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
             foreach (XElement add in config.Element("connectionStrings").Elements("add"))
-                if (cs[(string)add.Attribute("name")] == null)
-                    cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            {
+                if (cs[(string)add.Attribute("name")] != null)   // 测试域已读入本配置（端口未换）
+                    cs.Remove((string)add.Attribute("name"));
+                cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
+            }
             NameValueCollection app = ConfigurationManager.AppSettings;
             typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, false);
             foreach (XElement add in config.Element("appSettings").Elements("add"))
