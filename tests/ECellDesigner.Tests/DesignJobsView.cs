@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AxCELL50Lib_ECELL;
@@ -76,10 +77,10 @@ namespace ECellDesigner.Tests
             dlg = Designer.Find<RDVDlg>();
             canvas = Designer.Of<RDVView>(dlg, "_rdvView");
             Designer.Shot("views");
-            Assert.Equal(new[] { id.Tableid, dsid.Tableid }.OrderBy(g => g), Designer.Get(() => Designer.Of<System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<FieldMapInfo>>>(canvas, "_tables").Keys.Select(k => new Guid(k)).OrderBy(g => g).ToList()));
-            ViewOnInfo on = Designer.Get(() => Designer.Of<System.Collections.Generic.Dictionary<Guid, ViewOnInfo>>(canvas, "_tableLink").Values.Single());
+            Assert.Equal(new[] { id.Tableid, dsid.Tableid }.OrderBy(g => g), Designer.Get(() => Designer.Of<Dictionary<string, List<FieldMapInfo>>>(canvas, "_tables").Keys.Select(k => new Guid(k)).OrderBy(g => g).ToList()));
+            ViewOnInfo on = Designer.Get(() => Designer.Of<Dictionary<Guid, ViewOnInfo>>(canvas, "_tableLink").Values.Single());
             Assert.Equal(new[] { dsid.Id, id.Id }, new[] { on.FrontField, on.BackField });
-            Assert.Equal(1, Designer.Get(() => Designer.Of<System.Collections.Generic.List<ViewJoinInfoEx>>(canvas, "_joinList").Count));
+            Assert.Equal(1, Designer.Get(() => Designer.Of<List<ViewJoinInfoEx>>(canvas, "_joinList").Count));
             Designer.Press(dlg, "取消");
             Designer.Wait(r);
             Designer.Do(() => list.Close());
