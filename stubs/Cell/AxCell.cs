@@ -451,7 +451,7 @@ namespace AxCELL50Lib_ECELL
         public void AddFloatIcon(string name, int imageindex, int col, int row, int sheet, string tip) { floatIcons[name] = new[] { imageindex, col, row, sheet }; Invalidate(); }
 
         // ---- persistence ----
-        public int SaveToBuffer(ref object data) { SaveEdit(); data = book.Save(); return 1; }
+        public int SaveToBuffer(ref object data) { SaveEdit(); data = book.Save(); modified = false; return 1; }   // saved: no longer modified
 
         /// <summary>Loads a buffer written by SaveToBuffer; 0 (and the sheet left as it was) for other data.</summary>
         public int ReadFromBuffer(object data)

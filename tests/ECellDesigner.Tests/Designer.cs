@@ -35,7 +35,10 @@ namespace ECellDesigner.Tests
         {
             public override IHibernateConfiguration GetConfiguration()
             {
-                using (XmlReader r = XmlReader.Create(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml")))
+                // NHibernate's connection goes to the same stand-in as the connection strings (ECELL_SQL_PORT)
+                string xml = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml"));
+                string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
+                using (XmlReader r = XmlReader.Create(new StringReader(port == null ? xml : xml.Replace(",14330;", "," + port + ";"))))
                     return new HibernateConfiguration(r);
             }
             public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
