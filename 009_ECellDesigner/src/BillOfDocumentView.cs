@@ -289,6 +289,8 @@ namespace ECellDesigner
                     {
                         tables.Add(dt.MainStruct);
                         fields.AddRange(dt.DataItems.Select(p => p.FieldMapStruct));
+                        foreach (DataItem di in dt.DataItems)   // 数据项的类型随单元格当前的格式（服务端据此定字段类型）
+                            di.FormItemStruct.CellType = S_GetPrimaryFormatName(S_GetCellExcelEditSelCellChangedEventArgs(BillCell, di.Col, di.Row));
                         items.AddRange(dt.DataItems.Select(p => p.FormItemStruct));
                     }
                     if (BillCell.Detail.UpdUserid != Guid.Empty)

@@ -66,7 +66,7 @@ namespace ECellDesigner
         private bool _showGridLine = true;
 
         /// <summary>
-        /// Cell内容：模板存入TempFile，第一次取时新建
+        /// Cell内容：设计的表样存入InitTemp（服务端由它生成填报用的TempFile），第一次取时新建
         /// </summary>
         public FormCellInfo CellData
         {
@@ -76,15 +76,36 @@ namespace ECellDesigner
                     _cellData = new FormCellInfo(Guid.NewGuid(), FormID, Detail == null ? Guid.Empty : Detail.Bpid, 0);
                 object o = null;
                 _cell.SaveToBuffer(ref o);
-                _cellData.TempFile = o as byte[];
+                _cellData.InitTemp = o as byte[];
                 return _cellData;
             }
             set
             {
                 _cellData = value;
-                if (value != null && value.TempFile != null)
-                    _cell.ReadFromBuffer(value.TempFile);
+                if (value != null && value.InitTemp != null && _cell.ReadFromBuffer(value.InitTemp) == 1)
+                    readFormats();
             }
+        }
+
+        /// <summary>
+        /// 读入表样后，按Cell控件上记着的格式（日期、时间样式，数值输入）重建格式记录
+        /// </summary>
+        private void readFormats()
+        {
+            _formats.Clear();
+            for (int r = 1; r < _cell.GetRows(0); r++)
+                for (int c = 1; c < _cell.GetCols(0); c++)
+                {
+                    Format f = new Format();
+                    f.DateStyle = _cell.GetCellDateStyle(c, r, 0);
+                    f.TimeStyle = _cell.GetCellTimeStyle(c, r, 0);
+                    f.Kind = f.DateStyle != 0 ? "日期" : f.TimeStyle != 0 ? "时间" : _cell.GetCellInput(c, r, 0) == 2 ? "数字" : null;
+                    if (f.Kind == null)
+                        continue;
+                    f.Digital = _cell.GetCellDigital(c, r, 0);
+                    f.Minus = (Minus)_cell.GetCellMinus(c, r, 0);
+                    _formats[new Point(c, r)] = f;
+                }
         }
 
         /// <summary>
