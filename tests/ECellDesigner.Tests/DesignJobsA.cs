@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using AxCELL50Lib_ECELL;
+using ECellDesigner;
+using PELRILOR.Model;
+using Telerik.WinControls;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace ECellDesigner.Tests
+{
+    // 设计器的作业（一）：表单、明细报表、基础档案、数据规范、编码规则
+    public class DesignJobsA
+    {
+        // 新表单：A1“金额：”、A2“日期：”，B1:B2成为表头的两个数据项（名字取左边的文字）
+        static BillOfDocumentView newBill(Guid bp)
+        {
+            Designer.Wait(Designer.Click("newBillButton"));
+            BillOfDocumentView v = Designer.Get(() => (BillOfDocumentView)Designer.Form.ActivePage());
+            Designer.Do(() => v.Monicker = "表单" + bp.ToString("N"));   // 表单名和数据表名（取表单名）不能与别的表单重复
+            AxCell cell = v.BillCell.CellControl;
+            Designer.Do(() => { cell.SetCellString(1, 1, 0, "金额："); cell.SetCellString(1, 2, 0, "日期："); cell.SelectRange(2, 1, 2, 2); });
+            Designer.Wait(Designer.Click("singleDataItemButton"));
+            return v;
+        }
+
+        static void primaryFormat(string name)
+        {
+            RadComboBoxElement combo = Designer.Field<RadComboBoxElement>("primaryFormatComboBoxElement");
+            Designer.Do(() => combo.SelectedIndex = combo.Items.Cast<RadItem>().ToList().FindIndex(i => i.Text == name));
+        }
+
+        static string formatAt(BillOfDocumentView v, int col, int row)
+        {
+            return Designer.Get(() => CellBasePage.S_GetPrimaryFormatName(CellBasePage.S_GetCellExcelEditSelCellChangedEventArgs(v.BillCell, col, row)));
+        }
+
+        // 关闭不保存（“已修改，是否保存？”答否）
+        static void discard(BillOfDocumentView v)
+        {
+            IAsyncResult r = Designer.Form.BeginInvoke(new Action(() => v.Close()));
+            Designer.Dialog<Form>(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.No);
+            Designer.Wait(r);
+        }
+
+        [Fact]
+        public void BillFormIsDesignedSavedAndReopened()
+        {
+            Guid bp = Designer.Bp();
+            BillOfDocumentView v = newBill(bp);
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 2));
+            primaryFormat("短日期");
+            Designer.Shot("bill");
+            IAsyncResult save = Designer.Click("saveButtonElement");
+            Assert.Equal("保存后是否发布？", Designer.Box());
+            Designer.Wait(save);
+
+            FormListInfo saved = ServerHelper.Instance.BillServer.GetListBill(bp).Single();
+            Assert.Equal(1, saved.WebUse);
+            Assert.Equal(new[] { "文本", "短日期" }, ServerHelper.Instance.BillServer.GetListFormItem(saved.Id, v.SingleDataTable.Id).OrderBy(i => i.Y).Select(i => i.CellType));
+            Designer.Do(() => v.Close());                                   // 已保存：关闭时不再问
+            Designer.Do(() => ServerHelper.Instance.OpenBill(saved.Id));
+            BillOfDocumentView v2 = Designer.Get(() => (BillOfDocumentView)Designer.Form.ActivePage());
+            Assert.NotSame(v, v2);
+            Assert.Equal("日期：", Designer.Get(() => v2.BillCell.CellControl.GetCellString(1, 2, 0)));
+            Assert.Equal(new[] { "金额", "日期" }, v2.SingleDataTable.DataItems.Select(d => d.Name));
+            Assert.Equal("短日期", formatAt(v2, 2, 2));
+            Designer.Do(() => v2.Close());
+        }
+
+        [Fact]
+        public void FormatComboNamesComeBackFromTheCell()
+        {
+            BillOfDocumentView v = newBill(Designer.Bp());
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 1));
+            foreach (string name in new[] { "数字", "百分比", "科学计数", "短日期", "时间", "文本" })
+            {
+                primaryFormat(name);
+                Assert.Equal(name, formatAt(v, 2, 1));
+            }
+            Assert.Equal("文本", formatAt(v, 3, 1));                        // 没设过格式的单元格
+            discard(v);
+        }
+
+        [Fact]
+        public void CellsAlreadyDataItemsAreSkipped()
+        {
+            BillOfDocumentView v = newBill(Designer.Bp());
+            Designer.Do(() => v.BillCell.CellControl.SelectRange(2, 1, 2, 3));   // B1:B2已是数据项，B3左边没有文字
+            Designer.Wait(Designer.Click("singleDataItemButton"));
+            Assert.Equal(new[] { "金额", "日期", "B3" }, v.SingleDataTable.DataItems.Select(d => d.Name));
+            discard(v);
+        }
+    }
+}
