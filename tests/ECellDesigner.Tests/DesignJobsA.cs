@@ -59,7 +59,8 @@ namespace ECellDesigner.Tests
             FormListInfo saved = ServerHelper.Instance.BillServer.GetListBill(bp).Single();
             Assert.Equal(1, saved.WebUse);
             Assert.Equal(new[] { "文本", "短日期" }, ServerHelper.Instance.BillServer.GetListFormItem(saved.Id, v.SingleDataTable.Id).OrderBy(i => i.Y).Select(i => i.CellType));
-            Designer.Do(() => v.Close());                                   // 已保存：关闭时不再问
+            Assert.False(Designer.Get(() => v.IsDirty));                    // 已保存：关闭时不再问
+            Designer.Do(() => v.Close());
             Designer.Do(() => ServerHelper.Instance.OpenBill(saved.Id));
             BillOfDocumentView v2 = Designer.Get(() => (BillOfDocumentView)Designer.Form.ActivePage());
             Assert.NotSame(v, v2);
