@@ -85,12 +85,21 @@ namespace ECellDesigner.Tests
         }
 
         [Fact]
-        public void CellsAlreadyDataItemsAreSkipped()
+        public void DuplicateDataItemNameIsRefused()
         {
             BillOfDocumentView v = newBill(Designer.Bp());
-            Designer.Do(() => v.BillCell.CellControl.SelectRange(2, 1, 2, 3));   // B1:B2已是数据项，B3左边没有文字
-            Designer.Wait(Designer.Click("singleDataItemButton"));
-            Assert.Equal(new[] { "金额", "日期", "B3" }, v.SingleDataTable.DataItems.Select(d => d.Name));
+            IAsyncResult r = Designer.Click("modifyDataItemButton");                  // 管理数据项
+            ManageDataItemDlg dlg = Designer.Find<ManageDataItemDlg>();
+            Designer.Do(() => Designer.Of<AxCell>(dlg, "axCell1").MoveToCell(2, 2));   // “日期”一行
+            IAsyncResult rename = Designer.Press(dlg, "修改数据项名");
+            Input1Dlg input = Designer.Find<Input1Dlg>();
+            Designer.Do(() => input.Input = "金额");
+            Designer.Press(input);
+            Assert.Equal("此数据项名称已存在！", Designer.Box());
+            Designer.Wait(rename);
+            Designer.Press(dlg);
+            Designer.Wait(r);
+            Assert.Equal(new[] { "金额", "日期" }, v.SingleDataTable.DataItems.Select(d => d.Name));
             discard(v);
         }
     }
