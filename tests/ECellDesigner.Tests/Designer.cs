@@ -59,8 +59,7 @@ namespace ECellDesigner.Tests
                 ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
             foreach (XElement add in config.Element("connectionStrings").Elements("add"))
             {
-                if (cs[(string)add.Attribute("name")] != null)
-                    cs.Remove((string)add.Attribute("name"));   // 运行器已读入的配置文件里是默认端口
+                cs.Remove((string)add.Attribute("name"));   // 运行器已按本配置文件读入的（端口还是14330）换掉
                 cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
             }
             NameValueCollection app = ConfigurationManager.AppSettings;
