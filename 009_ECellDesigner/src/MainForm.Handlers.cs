@@ -831,6 +831,8 @@ namespace ECellDesigner
         }
         private void billPropertiesBtnElmt_Click(object sender, EventArgs e)
         {
+            if (reportProperties())
+                return;
             BillOfDocumentView v = view<BillOfDocumentView>();
             if (v == null)
                 return;
@@ -876,11 +878,15 @@ namespace ECellDesigner
         #region 报表
         private void radButtonElement61_Click(object sender, EventArgs e) { ReportView v = view<ReportView>(); if (v != null) v.Refurbish(); }
         private void radButtonElement62_Click(object sender, EventArgs e) { ReportView v = view<ReportView>(); if (v != null) v.Clear(); }
-        private void radButtonElement58_Click(object sender, EventArgs e)
+        private void radButtonElement58_Click(object sender, EventArgs e) { reportMenu(m => m.LayoutShow((RadItem)sender)); }
+        /// <summary>
+        /// 报表属性（名称、权限）：设置页的“属性”按钮作用于当前报表
+        /// </summary>
+        private bool reportProperties()
         {
             ReportView v = view<ReportView>();
             if (v == null)
-                return;
+                return false;
             ReportSettingDlg rs = ReportSettingDlg.Singleton(v);
             if (rs.ShowDialog(this) == DialogResult.OK)
             {
@@ -888,15 +894,18 @@ namespace ECellDesigner
                 v.RTRight = rs.RTRight;
                 v.Parent.Text = rs.BillName;
             }
+            return true;
         }
         private void reportSettingShowHideRightPanelButton_Click(object sender, EventArgs e) { CellBasePage p = ActivePage() as CellBasePage; if (p != null) p.RightDockPanel.Visible = !p.RightDockPanel.Visible; }
         private void radCheckBoxElement9_ToggleStateChanged(object sender, StateChangedEventArgs args) { CellBasePage p = ActivePage() as CellBasePage; if (p != null) p.BillCell.CellControl.ShowSideLabel(isOn(sender) ? 1 : 0, p.BillCell.CellControl.GetCurSheet()); }
         private void radCheckBoxElement10_ToggleStateChanged(object sender, StateChangedEventArgs args) { CellBasePage p = ActivePage() as CellBasePage; if (p != null) p.BillCell.CellControl.ShowTopLabel(isOn(sender) ? 1 : 0, p.BillCell.CellControl.GetCurSheet()); }
-        // 分类小计、总计、空行、数据区、计算字段由右侧数据项面板设置
-        private void radButtonElement55_Click(object sender, EventArgs e) { reportPanel(); }
-        private void radButtonElement56_Click(object sender, EventArgs e) { reportPanel(); }
-        private void radButtonElement59_Click(object sender, EventArgs e) { reportPanel(); }
-        private void radButtonElement60_Click(object sender, EventArgs e) { reportPanel(); }
+        // 分类小计、总计、报表布局、空行、数据区：报表的设置菜单（明细/统计各一种）
+        private void radButtonElement55_Click(object sender, EventArgs e) { reportMenu(m => m.GatherShow((RadItem)sender)); }
+        private void radButtonElement56_Click(object sender, EventArgs e) { reportMenu(m => m.TotalShow((RadItem)sender)); }
+        private void radButtonElement59_Click(object sender, EventArgs e) { reportMenu(m => m.BlankLineShow((RadItem)sender)); }
+        private void radButtonElement60_Click(object sender, EventArgs e) { reportMenu(m => { if (m.IsDataSectionEnabel) m.DataSectionShow((RadItem)sender); }); }
+        private void reportMenu(Action<IReportViewMenu> show) { ReportView v = view<ReportView>(); if (v != null) show(v.SettingDropDownMenu); }
+        // 计算字段由右侧数据项面板设置
         private void radButtonElement63_Click(object sender, EventArgs e) { reportPanel(); }
         private void reportPanel()
         {

@@ -200,7 +200,7 @@ namespace ECellDesigner
         public void OpenReportingView(DockViewActivateEventArgs e)
         {
             FormListInfo detail = e.dataInfo as FormListInfo ?? s_NewForm(FormBaseType.GeneralReport, e.strTitle);
-            ReportView view = new ReportView(detail, null);
+            ReportView view = new ReportView(detail, new ReportRTRight());   // 新报表的权限为空设置；打开的报表从服务端读入
             if (e.fileOperation == FileOperation.open)
             {
                 view.LoadRTRight();
@@ -306,7 +306,7 @@ namespace ECellDesigner
             if (view is BillOfDocumentView)
                 return new[] { excelTabItem, billOfDocumentInsertTabItem, pageLayoutTabItem };
             if (view is ReportView)
-                return new[] { reportSettingTabItem, excelTabItem, reportInsertTabItem, pageLayoutTabItem };
+                return new[] { reportSettingTabItem, excelTabItem, reportInsertTabItem, pageLayoutTabItem, settingTabItem };
             if (view is BaseDataView)
                 return new[] { baseDataTabItem };
             if (view is AutoSNManagerView)

@@ -65,7 +65,7 @@ namespace Telerik.WinControls.UI
         internal bool Propagating;
         readonly VScrollBar _v = new VScrollBar { Visible = false };
         readonly HScrollBar _h = new HScrollBar { Visible = false };
-        public RadTreeView() { HideSelection = false; }
+        public RadTreeView() { HideSelection = false; SetStyle(ControlStyles.SupportsTransparentBackColor, true); }   // Telerik's tree takes a transparent background
         public new RadTreeNodeCollection Nodes { get { return new RadTreeNodeCollection(base.Nodes); } }
         public new RadTreeNode SelectedNode { get { return base.SelectedNode as RadTreeNode; } set { base.SelectedNode = value; } }
         public bool TriStateMode { get; set; }
