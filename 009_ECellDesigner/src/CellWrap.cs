@@ -66,7 +66,7 @@ namespace ECellDesigner
         private bool _showGridLine = true;
 
         /// <summary>
-        /// Cell内容：模板存入TempFile，第一次取时新建
+        /// Cell内容：设计时的表样存入InitTemp（服务端由它生成填写用的TempFile），第一次取时新建
         /// </summary>
         public FormCellInfo CellData
         {
@@ -76,14 +76,14 @@ namespace ECellDesigner
                     _cellData = new FormCellInfo(Guid.NewGuid(), FormID, Detail == null ? Guid.Empty : Detail.Bpid, 0);
                 object o = null;
                 _cell.SaveToBuffer(ref o);
-                _cellData.TempFile = o as byte[];
+                _cellData.InitTemp = o as byte[];
                 return _cellData;
             }
             set
             {
                 _cellData = value;
-                if (value != null && value.TempFile != null)
-                    _cell.ReadFromBuffer(value.TempFile);
+                if (value != null && value.InitTemp != null)
+                    _cell.ReadFromBuffer(value.InitTemp);
             }
         }
 

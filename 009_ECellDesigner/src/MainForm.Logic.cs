@@ -203,8 +203,10 @@ namespace ECellDesigner
             ReportView view = new ReportView(detail, new ReportRTRight());   // 新报表的权限为空设置；打开的报表从服务端读入
             if (e.fileOperation == FileOperation.open)
             {
+                view.BillCell.CellData = ServerHelper.Instance.BillServer.GetByFormId(detail.Id);   // 保存的表样
                 view.LoadRTRight();
                 view.InitData();
+                view.ReportDirty = false;   // 面板装入保存的列和过滤不算修改
             }
             view.ReportViewActivate = dockView_Activate;
             view.ExcelEditSelCellChanged = excelEdit_SelCellChanged;
