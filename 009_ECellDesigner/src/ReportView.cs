@@ -120,10 +120,13 @@ namespace ECellDesigner
                 _settingmenu = new OrdinaryReportViewMenu(this);
             else
                 _settingmenu = new ComplexReportViewMenu(this);
-            // 右侧数据项面板：RightDockPanel.Controls[0]
-            OrdinaryReportRightPage rightPage = new OrdinaryReportRightPage(this);
-            rightPage.Dock = DockStyle.Fill;
-            this.RightDockPanel.Controls.Add(rightPage);
+            // 右侧数据项面板（明细报表）：RightDockPanel.Controls[0]
+            if (IsGeneralReport)
+            {
+                OrdinaryReportRightPage rightPage = new OrdinaryReportRightPage(this);
+                rightPage.Dock = DockStyle.Fill;
+                this.RightDockPanel.Controls.Add(rightPage);
+            }
 
             // A fresh set id is used for unsaved reports. InitData replaces _reportSet with the
             // server copy.

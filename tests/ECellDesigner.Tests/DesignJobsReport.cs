@@ -114,6 +114,8 @@ namespace ECellDesigner.Tests
             Designer.Wait(ClickItem(Item(cols, "名称"), i => new Point(i.Bounds.Width - 24, 4)));   // 名称的排序箭头：升序 → 降序
             Designer.Wait(Designer.Click("radButtonElement61"));                // 刷新：服务端按报表列生成表样
             Assert.Contains("名称", Texts(v));
+            Designer.Wait(Designer.Click("radButtonElement55"));                // 分类小计菜单：在组的底部显示
+            Designer.Do(() => Designer.Of<RadDropDownMenu>(Designer.Of<ReportViewSameMenu>(v.SettingDropDownMenu, "_sameMenu"), "_gatherMenu").Items.Cast<RadMenuItem>().Single(i => i.Text == "在组的底部显示分类小计").PerformClick());
             Designer.Shot("report");
 
             r = Designer.Click("saveButtonElement");
@@ -124,6 +126,7 @@ namespace ECellDesigner.Tests
             Func<Guid, string> fieldName = id => ServerHelper.Instance.BillServer.GetFieldMap(id).Name;
             List<ReportrcInfo> rc = ServerHelper.Instance.BillServer.GetRowColListByFormId(saved.Id).OrderBy(c => c.OrderNo).ToList();
             Assert.Equal(new[] { "名称:1", "数量:0" }, rc.Select(c => fieldName(c.Fieldid) + ":" + c.SortType));
+            Assert.Equal(2, ServerHelper.Instance.BillServer.GetReportSet(saved.Id).SubTotal);
             ReportFilterInfo filter = ServerHelper.Instance.BillServer.GetReportFilterListByFormId(saved.Id).Single();
             Assert.Equal(new object[] { "数量", (short)OpSignType.大于, "5" }, new object[] { fieldName(filter.Fieldid), filter.OperSign, filter.Value1 });
 
