@@ -54,6 +54,11 @@ namespace ECellDesigner.Tests
         {
             return Designer.Form.BeginInvoke(new Action(() => { Cursor.Position = item.PointToScreen(at(item)); item.PerformClick(); }));
         }
+        /// <summary>点弹出菜单的一项：菜单先收起，再执行该项（可能打开对话框，不等待）</summary>
+        static IAsyncResult Menu(RadDropDownMenu menu, RadMenuItem item)
+        {
+            return Designer.Form.BeginInvoke(new Action(() => { menu.ClosePopup(); item.PerformClick(); }));
+        }
         static List<string> Texts(ReportView v)
         {
             return Designer.Get(() => { AxCell c = v.BillCell.CellControl; return Enumerable.Range(1, c.GetRows(0)).SelectMany(row => Enumerable.Range(1, c.GetCols(0)).Select(col => c.GetCellString(col, row, 0))).ToList(); });
@@ -106,7 +111,8 @@ namespace ECellDesigner.Tests
             Designer.Wait(ClickItem(Item(fields, "数量"), i => new Point(4, 4)));
             Assert.Equal(new[] { "名称", "数量" }, Designer.Get(() => cols.Items.Cast<DragListBoxItem>().Select(i => i.RealText).ToArray()));
             Designer.Wait(ClickItem(Item(fields, "数量"), i => new Point(i.Bounds.Width - 8, 4)));   // 数量的下拉：数字过滤菜单
-            IAsyncResult r = Designer.Form.BeginInvoke(new Action(() => Designer.Of<RadMenuItem>(Designer.Of<DataFilterMenu>(page, "_dataFilterMenu"), "radMenuItem58").PerformClick()));   // 大于
+            DataFilterMenu filters = Designer.Of<DataFilterMenu>(page, "_dataFilterMenu");
+            IAsyncResult r = Menu(Designer.Of<RadDropDownMenu>(filters, "numericalKindDropDownMenu"), Designer.Of<RadMenuItem>(filters, "radMenuItem58"));   // 大于
             Input2Dlg input = Designer.Find<Input2Dlg>();
             Designer.Do(() => Designer.Of<RadTextBox>(input, "radTextBox1").Text = "5");
             Designer.Press(input);
@@ -115,7 +121,8 @@ namespace ECellDesigner.Tests
             Designer.Wait(Designer.Click("radButtonElement61"));                // 刷新：服务端按报表列生成表样
             Assert.Contains("名称", Texts(v));
             Designer.Wait(Designer.Click("radButtonElement55"));                // 分类小计菜单：在组的底部显示
-            Designer.Do(() => Designer.Of<RadDropDownMenu>(Designer.Of<ReportViewSameMenu>(v.SettingDropDownMenu, "_sameMenu"), "_gatherMenu").Items.Cast<RadMenuItem>().Single(i => i.Text == "在组的底部显示分类小计").PerformClick());
+            RadDropDownMenu gather = Designer.Of<RadDropDownMenu>(Designer.Of<ReportViewSameMenu>(v.SettingDropDownMenu, "_sameMenu"), "_gatherMenu");
+            Designer.Wait(Menu(gather, Designer.Get(() => gather.Items.Cast<RadMenuItem>().Single(i => i.Text == "在组的底部显示分类小计"))));
             Designer.Shot("report");
 
             r = Designer.Click("saveButtonElement");
