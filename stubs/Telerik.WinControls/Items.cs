@@ -130,8 +130,18 @@ namespace Telerik.WinControls
 
 namespace Telerik.WinControls.UI
 {
+    /// <summary>
+    /// Hosts a control in a tool strip. Mono's host disposes its control even from the finalizer, which at the
+    /// program's end runs after the X display has gone and kills the process: only an explicit Dispose passes on.
+    /// </summary>
+    internal class ControlHost : ToolStripControlHost
+    {
+        public ControlHost(Control c) : base(c) { }
+        protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
+    }
+
     /// <summary>Hosts a control in a tool strip at a fixed size (the strip would otherwise shrink it).</summary>
-    internal class FixedSizeHost : ToolStripControlHost
+    internal class FixedSizeHost : ControlHost
     {
         readonly Size _size;
         public FixedSizeHost(Control c, Size size) : base(c) { _size = size; Size = size; }
@@ -228,7 +238,7 @@ namespace Telerik.WinControls.UI
         {
             box.AutoCheck = false; box.AutoSize = true; box.BackColor = Color.Transparent;
             box.Click += delegate { CallDoClick(EventArgs.Empty); };
-            return new ToolStripControlHost(box);
+            return new ControlHost(box);
         }
         internal override void PaintContent(Graphics g)
         {
@@ -254,7 +264,7 @@ namespace Telerik.WinControls.UI
             RadioButton box = new RadioButton();
             box.AutoCheck = false; box.AutoSize = true; box.BackColor = Color.Transparent;
             box.Click += delegate { CallDoClick(EventArgs.Empty); };
-            return new ToolStripControlHost(box);
+            return new ControlHost(box);
         }
         internal override void SyncStrip()
         {

@@ -65,7 +65,7 @@ namespace ECellDesigner.Tests
         }
         static DragListBoxItem Item(DragListBox l, string text) { return Designer.Get(() => l.Items.Cast<DragListBoxItem>().SingleOrDefault(i => i.RealText == text)) ?? throw new Exception(Designer.Get(() => l.Items.Count + ":" + string.Join("|", l.Items.Cast<DragListBoxItem>().Select(i => i.RealText + "/" + i.Text)))); }
 
-        /// <summary>新报表：报表设置（空名称被拒绝，再起一个名字）、在右侧面板选数据源（表单的主表）</summary>
+        /// <summary>新报表：报表设置（空名称、已被使用的名称被拒绝，再起一个名字）、在右侧面板选数据源（表单的主表）</summary>
         static ReportView NewReport(string button, Guid bp, string bill, string name)
         {
             Designer.Do(() => Designer.Form.Bounds = Screen.PrimaryScreen.Bounds);   // 右侧面板在屏幕内：列表项按鼠标位置响应
@@ -77,6 +77,9 @@ namespace ECellDesigner.Tests
             Designer.Do(() => nameBox.Text = "");
             Designer.Press(rs);
             Assert.Equal("名称不能为空。", Designer.Box());
+            Designer.Do(() => nameBox.Text = bill);                              // 表单已用的名字
+            Designer.Press(rs);
+            Assert.Equal("名称已经被使用，请重新输入。", Designer.Box());
             Designer.Do(() => nameBox.Text = name);
             Designer.Press(rs);
             Designer.Wait(r);
