@@ -10,11 +10,15 @@ if ! { [ -f .run/sqlserver.pid ] && kill -0 "$(cat .run/sqlserver.pid)" 2>/dev/n
 scripts/db-start.sh ${started_db:+--reset}   # a database this run starts is created afresh from db/*.sql
 trap '[ -z "$started_db" ] || scripts/db-stop.sh || true' EXIT
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-mapfile -t dlls < <(ls tests/*/bin/Debug/net48/*.Tests.dll)
+mapfile -t dlls < <(ls tests/*/bin/Debug/net48/*.Tests.dll | grep -v /ECellDesigner.Tests.dll)
 mkdir -p .run
+rm -f .run/*.xml
 rc=0
 xvfb-run -a mono --debug "$runner" "${dlls[@]}" -nologo -noshadow -xml .run/tests.xml || rc=$?
-count() { grep -o '<assembly [^>]*' .run/tests.xml | grep -oE " ($1)=\"[0-9]+\"" | grep -oE '[0-9]+' | awk '{s+=$1} END {print s+0}'; }
+# The designer's tests share one main window for the run, in the runner's own application domain (their harness reads
+# its config file itself): unloading a domain of its own leaves Mono's form finalizers laying out after the display has gone.
+xvfb-run -a mono --debug "$runner" tests/ECellDesigner.Tests/bin/Debug/net48/ECellDesigner.Tests.dll -nologo -noshadow -appdomains denied -xml .run/designer.xml || rc=$?
+count() { cat .run/*.xml | grep -o '<assembly [^>]*' | grep -oE " ($1)=\"[0-9]+\"" | grep -oE '[0-9]+' | awk '{s+=$1} END {print s+0}'; }
 passed=$(count passed); failed=$(count 'failed|errors')
 echo "${passed:-0} passed, ${failed:-0} failed"
 [ "$rc" -eq 0 ] && [ "${failed:-0}" -eq 0 ]

@@ -86,6 +86,7 @@ namespace ECellDesigner.Tests
             Assert.Equal(name, Designer.Get(() => v.Monicker));
 
             OrdinaryReportRightPage page = Designer.Get(() => (OrdinaryReportRightPage)v.RightDockPanel.Controls[0]);
+            Designer.FreshMenus();
             IAsyncResult drop = Designer.Press(Designer.Of<ResourceComboBox>(page, "resourceComboBox"), "▼");   // 选择数据源
             RefChooseDlg dlg = Designer.Find<RefChooseDlg>();
             string bpName = ServerHelper.Instance.BillServer.GetBusinessPackage(bp).BusinessName;
