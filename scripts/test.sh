@@ -16,8 +16,9 @@ rm -f .run/*.xml
 rc=0
 xvfb-run -a mono --debug "$runner" "${dlls[@]}" -nologo -noshadow -xml .run/tests.xml || rc=$?
 # The designer's tests share one main window for the run, in the runner's own application domain (their harness reads
-# its config file itself): unloading a domain of its own leaves Mono's form finalizers laying out after the display has gone.
-xvfb-run -a mono --debug "$runner" tests/ECellDesigner.Tests/bin/Debug/net48/ECellDesigner.Tests.dll -nologo -noshadow -appdomains denied -xml .run/designer.xml || rc=$?
+# its config file itself). Mono's form finalizers may still lay out after the display has gone and end the runner with
+# an error once the results are written: its failures are counted from the results.
+xvfb-run -a mono --debug "$runner" tests/ECellDesigner.Tests/bin/Debug/net48/ECellDesigner.Tests.dll -nologo -noshadow -appdomains denied -xml .run/designer.xml || [ -s .run/designer.xml ] || rc=1
 count() { cat .run/*.xml | grep -o '<assembly [^>]*' | grep -oE " ($1)=\"[0-9]+\"" | grep -oE '[0-9]+' | awk '{s+=$1} END {print s+0}'; }
 passed=$(count passed); failed=$(count 'failed|errors')
 echo "${passed:-0} passed, ${failed:-0} failed"
