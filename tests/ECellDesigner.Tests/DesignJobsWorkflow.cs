@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel;
 using System.Windows.Forms;
@@ -32,19 +30,9 @@ namespace ECellDesigner.Tests
                 if (s_hosted)
                     return;
                 Assert.NotNull(Designer.Form);
-                BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
-                binding.ReaderQuotas.MaxStringContentLength = binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
-                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-                l.Start();
-                string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/WorkflowDesigner.svc";
-                l.Stop();
-                ServiceHost host = new ServiceHost(new PELRILOR.Workflows.UserActivity.UserWorkflowDesigner(), new Uri(uri));
-                host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
-                host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;
-                host.Description.Behaviors.Find<System.ServiceModel.Description.ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
-                MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(PELRILOR.Workflows.IWorkflowDesigner), binding, ""));
-                host.Open();
-                WorkflowDesignerClient client = new WorkflowDesignerClient(binding, new EndpointAddress(uri));
+                BasicHttpBinding binding;
+                EndpointAddress address = Designer.Host(new PELRILOR.Workflows.UserActivity.UserWorkflowDesigner(), typeof(PELRILOR.Workflows.IWorkflowDesigner), "WorkflowDesigner.svc", out binding);
+                WorkflowDesignerClient client = new WorkflowDesignerClient(binding, address);
                 MelveTor.KnownTypesBehavior.Apply(client.Endpoint);
                 typeof(ServerHelper).GetField("_Designeclient", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ServerHelper.Instance, client);
                 s_hosted = true;

@@ -75,21 +75,11 @@ namespace ECellDesigner.Tests
                 new LoginInfo { ClientType = ClientType.WindowForm, LogId = "admin", LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
             typeof(MelveTor.SystemPlatService).GetField("_system", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(service, sys);
             s_service = service;
-            BasicHttpBinding binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
-            binding.ReaderQuotas.MaxStringContentLength = binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/SystemPlatService.svc";
-            l.Stop();
-            ServiceHost host = new ServiceHost(service, new Uri(uri));
-            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
-            host.Description.Behaviors.Find<System.ServiceModel.Description.ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
-            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;   // 请求不排到测试线程的同步上下文（它在等界面）
-            MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(MelveTor.ISystemPlatService), binding, ""));
-            host.Open();
+            BasicHttpBinding binding;
+            EndpointAddress address = Host(service, typeof(MelveTor.ISystemPlatService), "SystemPlatService.svc", out binding);
 
             // 客户端：ServerHelper 登录成功后持有的系统平台客户端和当前用户
-            SystemPlatServiceClient client = new SystemPlatServiceClient(binding, new EndpointAddress(uri));
+            SystemPlatServiceClient client = new SystemPlatServiceClient(binding, address);
             MelveTor.KnownTypesBehavior.Apply(client.Endpoint);
             typeof(ServerHelper).GetField("_SystemServer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ServerHelper.Instance, client);
             ServerHelper.Instance.LoginId = "admin";
@@ -116,6 +106,24 @@ namespace ECellDesigner.Tests
 
         /// <summary>The hosted service reads its menu trees afresh (the site makes a service per call; this one holds them for the run).</summary>
         public static void FreshMenus() { typeof(MelveTor.SystemPlatService).GetField("_menuService", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(s_service, new MelveTor.MenuService()); }
+
+        /// <summary>Hosts a service object (basicHttp, a free port of 127.0.0.1) as the site serves it under that name.</summary>
+        public static EndpointAddress Host(object service, Type contract, string name, out BasicHttpBinding binding)
+        {
+            binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+            binding.ReaderQuotas.MaxStringContentLength = binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/" + name;
+            l.Stop();
+            ServiceHost host = new ServiceHost(service, new Uri(uri));
+            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+            host.Description.Behaviors.Find<System.ServiceModel.Description.ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
+            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;   // 请求不排到测试线程的同步上下文（它在等界面）
+            MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(contract, binding, ""));
+            host.Open();
+            return new EndpointAddress(uri);
+        }
 
         public static MainForm Form { get { return s_form; } }
 
