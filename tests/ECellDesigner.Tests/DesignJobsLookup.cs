@@ -26,17 +26,6 @@ namespace ECellDesigner.Tests
 
         static string Error(Form dlg, string box) { return Designer.Get(() => Designer.Of<ErrorProvider>(dlg, "errorProvider1").GetError(Designer.Of<Control>(dlg, box))); }
 
-        /// <summary>A saved form (one table with the field 名称) in the business package.</summary>
-        static string Bill(Guid bp, out TableMapInfo t)
-        {
-            FormListInfo f = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = "表单" + Guid.NewGuid().ToString("N").Substring(0, 8), FormType = (short)FormBaseType.Bill, CreateTime = DateTime.Now, UpdTime = DateTime.Now, CreaterUserid = ServerHelper.Instance.CurrentUserId };
-            t = new TableMapInfo { Id = Guid.NewGuid(), Formid = f.Id, Name = "主表" + f.FormName.Substring(2), OtherType = 11, TrueName = "T" + f.Id.ToString("N") };
-            FieldMapInfo fm = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = t.Id, Name = "名称", TrueName = "FName", IsNull = 1 };
-            Assert.True(ServerHelper.Instance.BillServer.SaveBill(f, new List<TableMapInfo> { t }, new List<FieldMapInfo> { fm }, new FormCellInfo(Guid.NewGuid(), f.Id, bp, 0),
-                new List<FormItemInfo> { new FormItemInfo(Guid.NewGuid(), f.Id, t.Id, fm.Id, 0, 2, 1, 50, "文本") }, new List<CellTypeInfo>()));
-            return f.FormName;
-        }
-
         /// <summary>Picks the entry of that name in the open RefChooseDlg (the tree read afresh) and presses 确定.</summary>
         static void Pick(string text)
         {
@@ -108,7 +97,7 @@ namespace ECellDesigner.Tests
         {
             Guid bp = Designer.Bp();
             TableMapInfo t;
-            string form = Bill(bp, out t);
+            string form = Designer.SavedBill(bp, out t, "名称", "文本").FormName;
             string name = "业务" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
             Designer.Wait(Designer.Click("radButtonElement104"));
@@ -130,7 +119,7 @@ namespace ECellDesigner.Tests
         {
             Guid bp = Designer.Bp();
             TableMapInfo t;
-            string form = Bill(bp, out t);
+            string form = Designer.SavedBill(bp, out t, "名称", "文本").FormName;
             Designer.Wait(Designer.Click("radButtonElement104"));
             IAsyncResult r = Designer.Click("refNewUserDefineButton");          // 自定义数据规范
             UserDefineRefDlg d = Designer.Find<UserDefineRefDlg>();

@@ -15,40 +15,6 @@ namespace ECellDesigner.Tests
     // 设计器的作业：明细报表、统计报表（数据项面板、过滤、排序、分组、报表设置）
     public class DesignJobsReport
     {
-        /// <summary>新业务包里一张保存过的表单（主表：名称 文本、数量 数字），报表从它取数</summary>
-        static Guid Bill(Guid bp, out string table)
-        {
-            FormListInfo f = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = "表单" + Guid.NewGuid().ToString("N").Substring(0, 8), FormType = (short)FormBaseType.Bill, CreateTime = DateTime.Now, UpdTime = DateTime.Now, CreaterUserid = ServerHelper.Instance.CurrentUserId };
-            TableMapInfo t = new TableMapInfo { Id = Guid.NewGuid(), Formid = f.Id, Name = "主表" + f.FormName.Substring(2), OtherType = 11 };
-            t.TrueName = "T" + t.Id.ToString("N");
-            List<FieldMapInfo> fields = new List<FieldMapInfo>();
-            List<FormItemInfo> items = new List<FormItemInfo>();
-            string[][] defs = { new[] { "名称", "文本" }, new[] { "数量", "数字" } };
-            for (int i = 0; i < defs.Length; i++)
-            {
-                FieldMapInfo fm = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = t.Id, Name = defs[i][0], TrueName = "F" + defs[i][0], IsNull = 1 };
-                fields.Add(fm);
-                items.Add(new FormItemInfo(Guid.NewGuid(), f.Id, t.Id, fm.Id, 0, 2, i + 1, 50, defs[i][1]));
-            }
-            byte[] buffer = Designer.Get(() =>
-            {
-                using (AxCell c = new AxCell())
-                {
-                    ((System.ComponentModel.ISupportInitialize)c).BeginInit();
-                    ((System.ComponentModel.ISupportInitialize)c).EndInit();
-                    c.SetCellString(1, 1, 0, "名称");
-                    c.SetCellString(1, 2, 0, "数量");
-                    object o = null;
-                    c.SaveToBuffer(ref o);
-                    return (byte[])o;
-                }
-            });
-            FormCellInfo cell = new FormCellInfo(Guid.NewGuid(), f.Id, bp, 0) { TempFile = buffer };
-            Assert.True(ServerHelper.Instance.BillServer.SaveBill(f, new List<TableMapInfo> { t }, fields, cell, items, new List<CellTypeInfo>()));
-            table = t.Name;
-            return f.Id;
-        }
-
         /// <summary>点列表项上的一处（项内坐标）：鼠标移到那里再点，项按鼠标位置判断点的是勾选框、排序还是下拉</summary>
         static IAsyncResult ClickItem(RadItem item, Func<RadItem, Point> at)
         {
@@ -106,9 +72,9 @@ namespace ECellDesigner.Tests
         public void DetailReportIsDesignedSavedAndReopened()
         {
             Guid bp = Designer.Bp();
-            string table, name = "明细" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Guid bill = Bill(bp, out table);
-            ReportView v = NewReport("newCommonReportButtonElement", bp, ServerHelper.Instance.BillServer.GetFormList(bill).FormName, name);
+            string name = "明细" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            TableMapInfo table;
+            ReportView v = NewReport("newCommonReportButtonElement", bp, Designer.SavedBill(bp, out table, "名称", "文本", "数量", "数字").FormName, name);
             OrdinaryReportRightPage page = Designer.Get(() => (OrdinaryReportRightPage)v.RightDockPanel.Controls[0]);
             DragListBox fields = Designer.Of<DragListBox>(page, "radListBox1"), cols = Designer.Of<DragListBox>(page, "radListBox2");
             Designer.Wait(ClickItem(Item(fields, "名称"), i => new Point(4, 4)));         // 勾选：成为报表列

@@ -47,24 +47,8 @@ namespace ECellDesigner.Tests
             bp.Id = Guid.NewGuid();
             bp.BusinessName = "业务包" + bp.Id.ToString("N").Substring(0, 8);
             ServerHelper.Instance.BillServer.SaveBusinessPackage(bp, new List<BusinessArgInfo>());
-            FormListInfo form = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = "报销" + bp.Id.ToString("N").Substring(0, 8), FormType = (short)FormBaseType.Bill, WebUse = 1, UpdTime = DateTime.Now, CreateTime = DateTime.Now };
-            TableMapInfo table = new TableMapInfo(Guid.NewGuid(), form.Id, form.FormName, "B" + form.FormName, 0, 0, 11, "", 1, bp.Id, Guid.Empty, 0);
-            FieldMapInfo amount = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = "金额", TrueName = "" };
-            byte[] sheet = Designer.Get(() =>
-            {
-                AxCELL50Lib_ECELL.AxCell c = new AxCELL50Lib_ECELL.AxCell();
-                c.CreateControl();
-                c.SetCols(4, 0);
-                c.SetRows(4, 0);
-                c.SetCellNote(2, 2, 0, amount.Id.ToString());
-                object buffer = null;
-                c.SaveToBuffer(ref buffer);
-                return (byte[])buffer;
-            });
-            Assert.True(ServerHelper.Instance.BillServer.SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo> { amount },
-                new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bp.Id, 0),
-                new List<FormItemInfo> { new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, amount.Id, 0, 1, 1, 0, "数字") }, new List<CellTypeInfo>()));
-            return form.Id;
+            TableMapInfo table;
+            return Designer.SavedBill(bp.Id, out table, "金额", "数字").Id;
         }
 
         /// <summary>在流程图上拖出一个部件（先按工具按钮）</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
@@ -15,6 +16,7 @@ using DrameTix.SystemPlatReference;
 using NHibernate.Cfg;
 using NHibernate.Cfg.ConfigurationSchema;
 using PELRILOR.Factory;
+using PELRILOR.Model;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
 using Xunit;
@@ -31,18 +33,6 @@ namespace ECellDesigner.Tests
     /// </summary>
     static class Designer
     {
-        class CfgFile : ConfigurationProvider
-        {
-            public override IHibernateConfiguration GetConfiguration()
-            {
-                string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT"), xml = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Designer).Assembly.Location), "hibernate.cfg.xml"));
-                using (XmlReader r = XmlReader.Create(new StringReader(port == null ? xml : xml.Replace(",14330;", "," + port + ";"))))   // NHibernate 也连本次的数据库
-                    return new HibernateConfiguration(r);
-            }
-            public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
-            public override string GetLoggerFactoryClassName() { return null; }
-        }
-
         public static readonly Guid AdminId = new Guid("3e1d5c7a-9b2f-4d6e-8a1c-0f9e8d7c6b50");
         static MainForm s_form;
 
@@ -51,22 +41,7 @@ namespace ECellDesigner.Tests
             // 服务与客户端不在测试线程的同步上下文上完成调用（它在此等界面，界面线程的调用会卡住）
             SynchronizationContext sc = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(null);
-            string file = typeof(Designer).Assembly.Location + ".config";
-            XElement config = XElement.Load(file);
-            string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
-            ConnectionStringSettingsCollection cs = ConfigurationManager.ConnectionStrings;
-            (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
-                ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
-            foreach (XElement add in config.Element("connectionStrings").Elements("add"))
-            {
-                cs.Remove((string)add.Attribute("name"));   // 运行器已按本配置文件读入的（端口还是14330）换掉
-                cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
-            }
-            NameValueCollection app = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, false);
-            foreach (XElement add in config.Element("appSettings").Elements("add"))
-                app[(string)add.Attribute("key")] = (string)add.Attribute("value");
-            ConfigurationProvider.Current = new CfgFile();
+            global::Tests.TestConfig.Load(typeof(Designer));
 
             // 登录后的服务端状态：系统以管理员登录（不经过授权检查）
             MelveTor.SystemPlatService service = new MelveTor.SystemPlatService();
@@ -171,6 +146,41 @@ namespace ECellDesigner.Tests
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => ((PELRILOR.Model.BusinessPackageInfo)n.Tag).Id == bp.Id);
             });
             return bp.Id;
+        }
+
+        /// <summary>
+        /// A form saved through the server in package bp (as the designer saves a bill): one main table t, a field per
+        /// name/cell-type pair; each name in column 1 of its row of the sheet, its data item beside it.
+        /// </summary>
+        public static FormListInfo SavedBill(Guid bp, out TableMapInfo t, params string[] nameAndType)
+        {
+            FormListInfo f = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = "表单" + Guid.NewGuid().ToString("N").Substring(0, 8), FormType = (short)FormBaseType.Bill, WebUse = 1, CreateTime = DateTime.Now, UpdTime = DateTime.Now, CreaterUserid = ServerHelper.Instance.CurrentUserId };
+            TableMapInfo table = t = new TableMapInfo { Id = Guid.NewGuid(), Formid = f.Id, Name = "主表" + f.FormName.Substring(2), OtherType = 11, IdType = 1, Oid = bp, TrueName = "T" + f.Id.ToString("N") };
+            var fields = new List<FieldMapInfo>();
+            var items = new List<FormItemInfo>();
+            for (int i = 0; i < nameAndType.Length; i += 2)
+            {
+                fields.Add(new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = nameAndType[i], TrueName = "F" + nameAndType[i], IsNull = 1 });
+                items.Add(new FormItemInfo(Guid.NewGuid(), f.Id, table.Id, fields.Last().Id, 0, 2, i / 2 + 1, 50, nameAndType[i + 1]));
+            }
+            byte[] sheet = Get(() =>
+            {
+                using (AxCELL50Lib_ECELL.AxCell c = new AxCELL50Lib_ECELL.AxCell())
+                {
+                    c.CreateControl();
+                    foreach (FormItemInfo item in items)
+                    {
+                        c.SetCellString(1, item.Y, 0, fields.Single(x => x.Id == item.Fieldid).Name);
+                        c.SetCellNote(item.X, item.Y, 0, item.Fieldid.ToString());
+                    }
+                    object o = null;
+                    c.SaveToBuffer(ref o);
+                    return (byte[])o;
+                }
+            });
+            Assert.True(ServerHelper.Instance.BillServer.SaveBill(f, new List<TableMapInfo> { table }, fields,
+                new FormCellInfo(Guid.NewGuid(), f.Id, sheet, "", "", sheet, bp, 0), items, new List<CellTypeInfo>()));
+            return f;
         }
 
         /// <summary>Answers the open message box (Yes/OK) and gives its text.</summary>

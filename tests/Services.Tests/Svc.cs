@@ -26,36 +26,11 @@ namespace Services.Tests
     /// </summary>
     static class Svc
     {
-        class CfgFile : ConfigurationProvider
-        {
-            public override IHibernateConfiguration GetConfiguration()
-            {
-                using (XmlReader r = XmlReader.Create(Path.Combine(Path.GetDirectoryName(typeof(Svc).Assembly.Location), "hibernate.cfg.xml")))
-                    return new HibernateConfiguration(r);
-            }
-            public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
-            public override string GetLoggerFactoryClassName() { return null; }
-        }
-
         static Svc()
         {
             // Sign-out (forms authentication) puts ASP.NET's configuration in place of the program's: that first, so the settings below stay.
             System.Web.Configuration.WebConfigurationManager.GetSection("system.web/authentication");
-            string file = typeof(Svc).Assembly.Location + ".config";
-            XElement config = XElement.Load(file);
-            string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
-            ConnectionStringSettingsCollection cs = ConfigurationManager.ConnectionStrings;
-            (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
-                ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
-            foreach (XElement add in config.Element("connectionStrings").Elements("add"))
-                if (cs[(string)add.Attribute("name")] == null)
-                    cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
-            NameValueCollection app = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, false);
-            foreach (XElement add in config.Element("appSettings").Elements("add"))
-                app[(string)add.Attribute("key")] = (string)add.Attribute("value");
-            log4net.Config.XmlConfigurator.Configure(new FileInfo(file));
-            ConfigurationProvider.Current = new CfgFile();
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(global::Tests.TestConfig.Load(typeof(Svc))));
         }
 
         /// <summary>Settings in place before a test builds its service objects.</summary>

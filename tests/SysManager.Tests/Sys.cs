@@ -27,25 +27,7 @@ namespace SysManager.Tests
             // Sign-out (FormsAuthentication) sets up System.Web's configuration, which replaces ConfigurationManager's
             // settings: done first, so the settings below stay.
             try { System.Web.Security.FormsAuthentication.Initialize(); } catch (NullReferenceException) { }
-            string file = typeof(Sys).Assembly.Location + ".config";
-            XElement config = XElement.Load(file);
-            string port = Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
-            ConnectionStringSettingsCollection cs = ConfigurationManager.ConnectionStrings;
-            (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
-                ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
-            foreach (XElement add in config.Element("connectionStrings").Elements("add"))
-            {
-                string name = (string)add.Attribute("name"), value = (string)add.Attribute("connectionString");
-                if (port != null) value = value.Replace(",14330;", "," + port + ";");
-                if (cs[name] != null && cs[name].ConnectionString == value) continue;
-                cs.Remove(name);
-                cs.Add(new ConnectionStringSettings(name, value, "System.Data.SqlClient"));
-            }
-            NameValueCollection app = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(app, false);
-            foreach (XElement add in config.Element("appSettings").Elements("add"))
-                app[(string)add.Attribute("key")] = (string)add.Attribute("value");
-            log4net.Config.XmlConfigurator.Configure(new FileInfo(file));
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(global::Tests.TestConfig.Load(typeof(Sys))));
         }
 
         public static ISystemFactory Factory { get { return SystemFactory.Instance; } }

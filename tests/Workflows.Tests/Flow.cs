@@ -31,36 +31,9 @@ namespace Workflows.Tests
     /// </summary>
     static class Flow
     {
-        class CfgFile : ConfigurationProvider
-        {
-            public override IHibernateConfiguration GetConfiguration()
-            {
-                using (XmlReader r = XmlReader.Create(Path.Combine(Path.GetDirectoryName(typeof(Flow).Assembly.Location), "hibernate.cfg.xml")))
-                    return new HibernateConfiguration(r);
-            }
-            public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
-            public override string GetLoggerFactoryClassName() { return null; }
-        }
-
         static Flow()
         {
-            string file = typeof(Flow).Assembly.Location + ".config";
-            XElement config = XElement.Load(file);
-            string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
-            ConnectionStringSettingsCollection cs = ConfigurationManager.ConnectionStrings;
-            (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
-                ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
-            foreach (XElement add in config.Element("connectionStrings").Elements("add"))
-                if (cs[(string)add.Attribute("name")] == null)
-                    cs.Add(new ConnectionStringSettings((string)add.Attribute("name"), port == null ? (string)add.Attribute("connectionString") : ((string)add.Attribute("connectionString")).Replace(",14330;", "," + port + ";")));
-            // Mono hands out a copy of appSettings on each read: the settings go into the section its config system keeps.
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            KeyValueConfigurationCollection app = ((AppSettingsSection)((System.Configuration.Configuration)system.GetType()
-                .GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system)).GetSection("appSettings")).Settings;
-            foreach (XElement add in config.Element("appSettings").Elements("add"))
-                if (app[(string)add.Attribute("key")] == null) app.Add((string)add.Attribute("key"), (string)add.Attribute("value"));
-            log4net.Config.XmlConfigurator.Configure(new FileInfo(file));
-            ConfigurationProvider.Current = new CfgFile();
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(global::Tests.TestConfig.Load(typeof(Flow))));
         }
 
         public static IWorkflow App { get { return WorkflowHelper.UserWorkflowApp; } }
