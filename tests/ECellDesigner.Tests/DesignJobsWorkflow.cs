@@ -176,20 +176,22 @@ namespace ECellDesigner.Tests
             BusinessPackageInfo bp;
             Guid formId = NewBill(out bp);
             Designer.Do(() => Designer.All(Designer.Form).OfType<BusinessManagerSettingView>().ToList().ForEach(x => x.Close()));   // 打开时才列出业务包
-            Designer.Wait(Designer.Click("radButtonElement114"));                        // 导出：打开业务包管理（导出选中的业务包）
+            IAsyncResult r = Designer.Click("radButtonElement110");                      // 新建（总可用）打开业务包管理，取消新建
+            Designer.Press(Designer.Find<BPInfoDlg>(), "取消");                         // 导出等按钮随上次的选中行，可能已停用
+            Designer.Wait(r);
             BusinessManagerSettingView v = Designer.Get(() => (BusinessManagerSettingView)Designer.Form.ActivePage());
             AxCELL50Lib_ECELL.AxCell grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
             int row = Designer.Get(() => Enumerable.Range(1, grid.GetRows(0) - 1).First(i => grid.GetCellString(1, i, 0) == bp.BusinessName));
             Designer.Do(() => { grid.SelectRange(1, 0, 1, 0); grid.SelectRange(1, row, 1, row); });
             string file = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "YWB.xml";   // 服务端（本进程）导出到它的目录
             System.IO.File.Delete(file);
-            Designer.Wait(Designer.Click("radButtonElement114"));
+            Designer.Wait(Designer.Click("radButtonElement114"));                        // 导出选中的业务包
             Assert.Contains(bp.BusinessName, System.IO.File.ReadAllText(file));
             Designer.Shot("packages-export");
 
             ServerHelper.Instance.BillServer.DeleteBusinessPackage(bp.Id);
             Assert.DoesNotContain(ServerHelper.Instance.BillServer.GetAllBusinessPackage(), p => p.Id == bp.Id);
-            IAsyncResult r = Designer.Click("radButtonElement113");                      // 导入：选导出的文件
+            r = Designer.Click("radButtonElement113");                                   // 导入：选导出的文件
             OpenFile(file);
             Designer.Wait(r);
             Assert.Contains(ServerHelper.Instance.BillServer.GetAllBusinessPackage(), p => p.Id == bp.Id && p.BusinessName == bp.BusinessName);
