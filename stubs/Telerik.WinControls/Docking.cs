@@ -123,6 +123,9 @@ namespace Telerik.WinControls.Docking
         {
             TabPage page = form.Parent as TabPage;
             form.DockManager = null;
+            int i = page == null ? -1 : _site.Tabs.TabPages.IndexOf(page);
+            if (page != null && page == _site.Tabs.SelectedTab && _site.Tabs.TabCount > 1)
+                _site.Tabs.SelectedIndex = i + 1 < _site.Tabs.TabCount ? i + 1 : i - 1;   // the neighbour (next, else previous) becomes active and is shown
             if (page != null) { _site.Tabs.TabPages.Remove(page); page.Controls.Remove(form); page.Dispose(); }
             OnChanged();
         }
