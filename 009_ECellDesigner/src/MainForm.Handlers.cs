@@ -984,6 +984,13 @@ namespace ECellDesigner
                 : sender == refNewFixedTreetButton ? new RefFixedTreeDlg(true) { RefId = id }
                 : sender == refNewBusinessButton ? new BusinessRefDlg { RefId = id }
                 : (Form)new UserDefineRefDlg(bp);
+            editRef(dlg, id, bp);
+        }
+        /// <summary>
+        /// 新建、修改数据规范：显示对话框，确定后保存（服务端按编号新增或更新）
+        /// </summary>
+        private void editRef(Form dlg, Guid id, Guid bp)
+        {
             using (dlg)
             {
                 if (dlg.ShowDialog(this) != DialogResult.OK)
@@ -1020,13 +1027,23 @@ namespace ECellDesigner
         private void refModifyListButton_Click(object sender, EventArgs e)
         {
             string name;
-            Guid id = chooseRef(out name);
-            if (id == Guid.Empty)
+            Guid id = chooseRef(out name), bp = ServerHelper.Instance.CurrentBussinessPkg;
+            ReferInfo r = ServerHelper.Instance.BillServer.GetListReferByBusinessPackage(bp).FirstOrDefault(x => x.Id == id);
+            if (r == null)
                 return;
-            RefData data = new RefData();
-            data.AppendSrcList(id);
-            using (UserDefineRefDlg dlg = new UserDefineRefDlg(ServerHelper.Instance.CurrentBussinessPkg, data))
-                dlg.ShowDialog(this);
+            // 打开新建它的对话框并带入已存的内容（RefId 使重名检查不算它自己）
+            if (r.SourceType == 1)
+            {
+                BusinessRefDlg b = new BusinessRefDlg { RefId = id, RefName = r.Name, ReferTables = ServerHelper.Instance.BillServer.GetListReferTableByReferId(id),
+                    ReferFilters = ServerHelper.Instance.BillServer.GetListReferFilterByReferId(id), ReferSorts = ServerHelper.Instance.BillServer.GetListReferSortByReferId(id) };
+                b.Init();
+                editRef(b, id, bp);
+            }
+            else if (r.SourceType == 0)
+            {
+                List<ReferValueSetInfo> values = ServerHelper.Instance.BillServer.GetListReferValueSet(id);
+                editRef(r.DefineType == 0 ? new RefFixedListDlg { RefId = id, RefName = r.Name, ReferValues = values } : (Form)new RefFixedTreeDlg(true) { RefId = id, RefName = r.Name, ReferValues = values }, id, bp);
+            }
         }
         private void refDelButton_Click(object sender, EventArgs e)
         {
