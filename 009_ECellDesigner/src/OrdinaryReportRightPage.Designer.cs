@@ -558,16 +558,16 @@ namespace ECellDesigner
         }
 
         private Telerik.WinControls.UI.RadButton radButton1;
-        private Telerik.WinControls.UI.RadLabel radLabel1;
-        private DragListBox radListBox1;
-        private Telerik.WinControls.UI.RadLabel radLabel2;
-        private Telerik.WinControls.UI.RadLabel radLabel3;
-        private Telerik.WinControls.UI.RadLabel radLabel4;
-        private DragListBox radListBox2;
-        private DragListBox radListBox3;
+        protected Telerik.WinControls.UI.RadLabel radLabel1;
+        protected DragListBox radListBox1;
+        protected Telerik.WinControls.UI.RadLabel radLabel2;
+        protected Telerik.WinControls.UI.RadLabel radLabel3;
+        protected Telerik.WinControls.UI.RadLabel radLabel4;
+        protected DragListBox radListBox2;
+        protected DragListBox radListBox3;
         private Telerik.WinControls.UI.RadCheckBox radCheckBox1;
         private Telerik.WinControls.UI.RadButton radButton3;
-        private ResourceComboBox resourceComboBox;
+        protected ResourceComboBox resourceComboBox;
         private Telerik.WinControls.UI.RadDropDownMenu filterConditionDropDownMenu;
         private Telerik.WinControls.UI.RadMenuItem radMenuItem6;
         private Telerik.WinControls.UI.RadMenuItem radMenuItem7;

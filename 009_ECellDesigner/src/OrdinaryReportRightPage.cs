@@ -21,7 +21,7 @@ namespace ECellDesigner
         DataFilterMenu _dataFilterMenu;
         List<FieldMapInfo> _fieldmapinfos;
         DragListBoxItem _listboxitem;
-        bool _bInit = false;
+        protected bool _bInit = false;
         /// <summary>
         /// Column and filter lists each carry both a dirty-marking handler and, for columns, an
         /// auto-refresh handler. Filter inserts and removals also register filter functions with
@@ -268,7 +268,7 @@ namespace ECellDesigner
             }
             return false;
         }
-        FenralixListBoxItem createFilterConditionItem(DragListBoxItem srcitem)
+        protected FenralixListBoxItem createFilterConditionItem(DragListBoxItem srcitem)
         {
             FenralixListBoxItem trglbi = new FenralixListBoxItem(srcitem.Id);
             trglbi.DropDownMenu = this;
@@ -280,7 +280,7 @@ namespace ECellDesigner
         /// all others to "{0}". Both the refresh handler and the dirty handler are attached to sort
         /// and subtotal changes.
         /// </summary>
-        StatisticListBoxItem createColItem(DragListBoxItem srcitem)
+        protected StatisticListBoxItem createColItem(DragListBoxItem srcitem)
         {
             StatisticListBoxItem slbi = new StatisticListBoxItem(srcitem.Id);
             slbi.DropDownMenu = this;
@@ -595,7 +595,7 @@ namespace ECellDesigner
         /// condition or appears in the column or filter list. Returns that result. The item must
         /// have a match in radListBox1, since the result is dereferenced unchecked.
         /// </summary>
-        bool checkValidate(DragListBoxItem item)
+        protected virtual bool checkValidate(DragListBoxItem item)
         {
             DataListBoxItem same = radListBox1.GetSameItem(item) as DataListBoxItem;
             if (same.Condition != FilterCondition.S_Empty)
@@ -651,7 +651,16 @@ namespace ECellDesigner
         /// are then rebuilt from the conditions of items currently in the source list. Sub-items of
         /// a collapsed parent are not in that list, so they are not visited.
         /// </summary>
-        void generateDesignInfo()
+        protected virtual void generateDesignInfo()
+        {
+            generateRcInfo(radListBox2, 1);
+            generateFilterInfo();
+        }
+
+        /// <summary>
+        /// 一种行列类型（RcType）的记录与一个列表对齐；别的类型的记录不动
+        /// </summary>
+        protected void generateRcInfo(DragListBox list, short rcType)
         {
             // Removals are collected first, because ReportRcList cannot be changed while it is
             // being enumerated.
@@ -659,7 +668,7 @@ namespace ECellDesigner
             //查找删除掉的报表行统计设计信息
             foreach (ReportrcInfo rci in _rv.ReportRcList)
             {
-                if (null == radListBox2.GetSameItem(rci.Fieldid))
+                if (rci.RcType == rcType && null == list.GetSameItem(rci.Fieldid))
                 {
                     needDeleted.Add(rci);
                 }
@@ -670,12 +679,12 @@ namespace ECellDesigner
                 _rv.ReportRcList.Remove(rci);
             }
             int order = 0;
-            foreach (DragListBoxItem item in radListBox2.Items)
+            foreach (DragListBoxItem item in list.Items)
             {
                 StatisticListBoxItem slbi = item as StatisticListBoxItem;
                 if (null != slbi)
                 {
-                    var v = from p in _rv.ReportRcList where p.Fieldid == slbi.Id select p;
+                    var v = from p in _rv.ReportRcList where p.Fieldid == slbi.Id && p.RcType == rcType select p;
                     if (v.Count() == 0)
                     {
                         //添加itemInfo
@@ -687,7 +696,7 @@ namespace ECellDesigner
                         rci.IsSubTotal = (short)((slbi.Checked ? 1 : 0));
                         rci.OrderNo = (short)(order++);
                         rci.SortType = (short)slbi.Sort;
-                        rci.RcType = (short)1;//默认行统计
+                        rci.RcType = rcType;//明细报表为1
 
                         // A subtotalled column stores an empty Total. Otherwise the aggregate
                         // format kept in the item's Tag is stored.
@@ -745,6 +754,10 @@ namespace ECellDesigner
                     }
                 }
             }
+        }
+
+        protected void generateFilterInfo()
+        {
             foreach (DragListBoxItem item in radListBox1.Items)
             {
                 DataListBoxItem dlbi = item as DataListBoxItem;
@@ -876,7 +889,7 @@ namespace ECellDesigner
             rv.BillCell.CellControl.SaveToBuffer(ref buffer);
             try
             {
-                object buffer1 = ServerHelper.Instance.BillServer.SetGeneralReport(buffer, _rv.ReportRcList, _rv.ReportFilterList, _rv.ReportSet, _rv.ReportCellList);
+                object buffer1 = setReport(buffer);
                 rv.BillCell.CellControl.ReadFromBuffer(buffer1);
             }
             catch (WarningException eex)
@@ -890,11 +903,27 @@ namespace ECellDesigner
         }
 
         /// <summary>
+        /// 服务端按设计信息生成表样（明细报表）
+        /// </summary>
+        protected virtual object setReport(object buffer)
+        {
+            return ServerHelper.Instance.BillServer.SetGeneralReport(buffer, _rv.ReportRcList, _rv.ReportFilterList, _rv.ReportSet, _rv.ReportCellList);
+        }
+
+        /// <summary>
+        /// 装入一种行列类型的记录的列表
+        /// </summary>
+        protected virtual DragListBox rcListBox(short rcType)
+        {
+            return radListBox2;
+        }
+
+        /// <summary>
         /// Rebuilds the panel from the saved report. Filters are loaded first, so the source items
         /// already carry their conditions and checks before the column and filter items are created
         /// from them.
         /// </summary>
-        public void Init()
+        public virtual void Init()
         {
             _bInit = true;
             TableMapInfo tmi = ServerHelper.Instance.BillServer.GetReportSourceTable(_rv.BillCell.Detail.Id);
@@ -935,7 +964,7 @@ namespace ECellDesigner
                 {
                     slbi.RealText = rci.Alias;
                 }
-                radListBox2.AddItem(slbi);
+                rcListBox(rci.RcType).AddItem(slbi);
                 item.Checked = true;
             }
 
@@ -1110,7 +1139,7 @@ namespace ECellDesigner
         /// <summary>
         /// 清空右分类
         /// </summary>
-        public void ClearRightPage()
+        public virtual void ClearRightPage()
         {
             foreach (RadItem item in radListBox1.Items)
             {

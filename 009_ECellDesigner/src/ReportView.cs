@@ -120,10 +120,9 @@ namespace ECellDesigner
                 _settingmenu = new OrdinaryReportViewMenu(this);
             else
                 _settingmenu = new ComplexReportViewMenu(this);
-            // 右侧数据项面板（明细报表）：RightDockPanel.Controls[0]
-            if (IsGeneralReport)
+            // 右侧数据项面板（明细报表；统计报表另有列区、值区）：RightDockPanel.Controls[0]
             {
-                OrdinaryReportRightPage rightPage = new OrdinaryReportRightPage(this);
+                OrdinaryReportRightPage rightPage = IsGeneralReport ? new OrdinaryReportRightPage(this) : new ComplexReportRightPage(this);
                 rightPage.Dock = DockStyle.Fill;
                 this.RightDockPanel.Controls.Add(rightPage);
             }
