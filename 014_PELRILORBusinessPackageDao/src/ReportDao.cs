@@ -972,7 +972,8 @@ namespace PELRILOR.BusinessPackage.Dao
                 return rowColNum;
             }
             ///输出列表头
-            DataView dataView = dataReport.AsDataView();
+            // new DataView(table) 与 AsDataView() 相同（全部行）；Mono 的 DataSetExtensions 没有 AsDataView
+            DataView dataView = new DataView(dataReport);
             dataView.RowFilter = rowFilter;
             ///取列分类列名
             //列表头内容去重，重复的不重复打印内容
@@ -1088,7 +1089,8 @@ namespace PELRILOR.BusinessPackage.Dao
                     col = 1;
                 }
             }
-            DataView dataView = dtColumn.AsDataView();
+            // new DataView(table) 与 AsDataView() 相同（全部行）；Mono 的 DataSetExtensions 没有 AsDataView
+            DataView dataView = new DataView(dtColumn);
             dataView.RowFilter = rowFilter;
             IList<ReportColumn> colList2 = new List<ReportColumn>();
             if (colList.Count > 0)

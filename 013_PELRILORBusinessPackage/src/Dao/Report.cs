@@ -1947,7 +1947,8 @@ namespace PELRILOR.BusinessPackage.Dao
                     col = 1;
                 }
             }
-            DataView dataView = dtColumn.AsDataView();
+            // new DataView(table) 与 AsDataView() 相同（全部行）；Mono 的 DataSetExtensions 没有 AsDataView
+            DataView dataView = new DataView(dtColumn);
             dataView.RowFilter = rowFilter;
             IList<ReportColumn> query1 = new List<ReportColumn>();
             if (colList.Count > 0)
