@@ -47,15 +47,17 @@ namespace ECellDesigner.Tests
             Guid bill = Report<Guid>("Bill", args);
             ReportView v = Report<ReportView>("NewReport", "newComplexReportButton", bp, ServerHelper.Instance.BillServer.GetFormList(bill).FormName, name);
             ComplexReportRightPage page = Designer.Get(() => (ComplexReportRightPage)v.RightDockPanel.Controls[0]);
-            DragListBox fields = Designer.Of<DragListBox>(page, "radListBox1"), rows = Designer.Of<DragListBox>(page, "radListBox2"), values = Designer.Of<DragListBox>(page, "_values");
+            DragListBox fields = Designer.Of<DragListBox>(page, "radListBox1"), rows = Designer.Of<DragListBox>(page, "radListBox2"), cols = Designer.Of<DragListBox>(page, "_cols"), values = Designer.Of<DragListBox>(page, "_values");
             DragListBoxItem amount = Item(fields, "数量");
             DragListBoxItem title = Item(fields, "名称");
             Designer.Do(() => { Cursor.Position = title.PointToScreen(new Point(4, 4)); title.PerformClick(); });   // 勾选：成为行
             Drag(fields, amount, title, values);                  // 拖到值区：数字默认求和
-            Assert.Equal(new[] { "名称:{0}" }, Texts(rows));
-            Assert.Equal(new[] { "数量:SUM({0})" }, Texts(values));
             Designer.Wait(Designer.Click("radButtonElement61"));                // 刷新：服务端按行、值生成表样
             Assert.Contains("求和：数量", Report<List<string>>("Texts", v));
+            Drag(fields, amount, title, cols);                    // 也拖到列区：交叉表
+            Assert.Equal(new[] { "名称:{0}" }, Texts(rows));
+            Assert.Equal(new[] { "数量:SUM({0})" }, Texts(cols));
+            Assert.Equal(new[] { "数量:SUM({0})" }, Texts(values));
             Designer.Shot("statreport");
 
             IAsyncResult r = Designer.Click("saveButtonElement");
@@ -64,7 +66,7 @@ namespace ECellDesigner.Tests
             FormListInfo saved = ServerHelper.Instance.BillServer.GetListReport(bp).Single(f => f.FormName == name);
             Assert.Equal((short)FormBaseType.ComplexReport, saved.FormType);
             Func<Guid, string> fieldName = id => ServerHelper.Instance.BillServer.GetFieldMap(id).Name;
-            Assert.Equal(new[] { "名称:0" }, ServerHelper.Instance.BillServer.GetRowColListByFormId(saved.Id).Select(c => fieldName(c.Fieldid) + ":" + c.RcType));
+            Assert.Equal(new[] { "名称:0", "数量:1" }, ServerHelper.Instance.BillServer.GetRowColListByFormId(saved.Id).Select(c => fieldName(c.Fieldid) + ":" + c.RcType).OrderBy(c => c));
             Assert.Equal(new[] { "数量:SUM({0})" }, ServerHelper.Instance.BillServer.GetReportValueListByFormId(saved.Id).Select(c => fieldName(c.Fieldid) + ":" + c.Total));
 
             Designer.Wait(Designer.Form.BeginInvoke(new Action(() => v.Close())));
@@ -72,6 +74,7 @@ namespace ECellDesigner.Tests
             v = Designer.Get(() => (ReportView)Designer.Form.FindView(saved.Id).Controls[0]);
             page = Designer.Get(() => (ComplexReportRightPage)v.RightDockPanel.Controls[0]);
             Assert.Equal(new[] { "名称:{0}" }, Texts(Designer.Of<DragListBox>(page, "radListBox2")));
+            Assert.Equal(new[] { "数量:SUM({0})" }, Texts(Designer.Of<DragListBox>(page, "_cols")));
             Assert.Equal(new[] { "数量:SUM({0})" }, Texts(Designer.Of<DragListBox>(page, "_values")));
             Designer.Wait(Designer.Form.BeginInvoke(new Action(() => v.Close())));
         }
