@@ -43,13 +43,11 @@ namespace ECellDesigner.Tests
         {
             Guid bp = Designer.Bp();
             string name = "统计" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            object[] args = { bp, null };
-            Guid bill = Report<Guid>("Bill", args);
+            Guid bill = Report<Guid>("Bill", bp, null);
             ReportView v = Report<ReportView>("NewReport", "newComplexReportButton", bp, ServerHelper.Instance.BillServer.GetFormList(bill).FormName, name);
             ComplexReportRightPage page = Designer.Get(() => (ComplexReportRightPage)v.RightDockPanel.Controls[0]);
             DragListBox fields = Designer.Of<DragListBox>(page, "radListBox1"), rows = Designer.Of<DragListBox>(page, "radListBox2"), cols = Designer.Of<DragListBox>(page, "_cols"), values = Designer.Of<DragListBox>(page, "_values");
-            DragListBoxItem amount = Item(fields, "数量");
-            DragListBoxItem title = Item(fields, "名称");
+            DragListBoxItem amount = Item(fields, "数量"), title = Item(fields, "名称");
             Designer.Do(() => { Cursor.Position = title.PointToScreen(new Point(4, 4)); title.PerformClick(); });   // 勾选：成为行
             Drag(fields, amount, title, values);                  // 拖到值区：数字默认求和
             Designer.Wait(Designer.Click("radButtonElement61"));                // 刷新：服务端按行、值生成表样
@@ -70,7 +68,7 @@ namespace ECellDesigner.Tests
             Assert.Equal(new[] { "数量:SUM({0})" }, ServerHelper.Instance.BillServer.GetReportValueListByFormId(saved.Id).Select(c => fieldName(c.Fieldid) + ":" + c.Total));
 
             Designer.Wait(Designer.Form.BeginInvoke(new Action(() => v.Close())));
-            Designer.Do(() => ServerHelper.Instance.OpenBill(saved.Id));          // 重新打开：行区、值区从服务端恢复
+            Designer.Do(() => ServerHelper.Instance.OpenBill(saved.Id));          // 重新打开：行、列、值区从服务端恢复
             v = Designer.Get(() => (ReportView)Designer.Form.FindView(saved.Id).Controls[0]);
             page = Designer.Get(() => (ComplexReportRightPage)v.RightDockPanel.Controls[0]);
             Assert.Equal(new[] { "名称:{0}" }, Texts(Designer.Of<DragListBox>(page, "radListBox2")));
