@@ -32,6 +32,8 @@ namespace ECellDesigner
         /// </summary>
         private void each(Action<int, int> a)
         {
+            if (BillCell.SelChanging)
+                return;   // 选中单元格时格式栏换成它的格式（子格式表的缺省设置不写到单元格上）
             BillCell.CellControl.BeginRecordAction();
             foreach (Point p in BillCell.GetSelectCells())
                 a(p.X, p.Y);

@@ -34,7 +34,6 @@ namespace ECellDesigner
             public int ImgLayout, ImgExtend;
             public string TypeRestrict = string.Empty, ImgPath = string.Empty;
             public decimal SizeRestrict;
-            public object[] Vld, VldInput, VldError;
         }
 
         private AxCell _cell;
@@ -132,6 +131,14 @@ namespace ECellDesigner
                         list.Add(info);
                     }
                 }
+                // 自动编号的单元格（只读，批注为编码规则Id，见CellBasePage.SetAutoSNToCell）
+                for (int r = 1; r < _cell.GetRows(0); r++)
+                    for (int c = 1; c < _cell.GetCols(0); c++)
+                    {
+                        Guid rule;
+                        if (_cell.GetCellInput(c, r, 0) == 5 && Guid.TryParse(_cell.GetCellNote(c, r, 0), out rule))
+                            list.Add(new FormCodeInfo(Guid.NewGuid(), FormID, rule, c, r));
+                    }
                 return list;
             }
         }
@@ -434,30 +441,19 @@ namespace ECellDesigner
             Format f = fmt(col, row);
             typeRestrict = f.TypeRestrict; sizeRestrict = f.SizeRestrict;
         }
+        // 有效性记在Cell表样中（随表样保存，如服务端Bill用SetCellVld给必填项设的校验）
         public void SetVld(int col, int row, int nCheckType, int cmpType, string strMin, bool bMergeMin, string strMax, bool bMergeMax, bool ignoreNullValue)
         {
-            fmt(col, row).Vld = new object[] { nCheckType, cmpType, strMin, bMergeMin, strMax, bMergeMax, ignoreNullValue };
+            _cell.SetCellVld(col, row, 0, nCheckType, cmpType, strMin, bMergeMin, strMax, bMergeMax, ignoreNullValue);
         }
         public bool GetVld(int col, int row, out int nCheckType, out int cmpType, out string strMin, out bool bMergeMin, out string strMax, out bool bMergeMax, out bool ignoreNullValue)
         {
-            object[] v = fmt(col, row).Vld ?? new object[] { 0, 0, string.Empty, false, string.Empty, false, false };
-            nCheckType = (int)v[0]; cmpType = (int)v[1]; strMin = (string)v[2]; bMergeMin = (bool)v[3]; strMax = (string)v[4]; bMergeMax = (bool)v[5]; ignoreNullValue = (bool)v[6];
-            return fmt(col, row).Vld != null;
+            return _cell.GetCellVld(col, row, 0, out nCheckType, out cmpType, out strMin, out bMergeMin, out strMax, out bMergeMax, out ignoreNullValue);
         }
-        public void SetVldInput(int col, int row, string title, string content) { fmt(col, row).VldInput = new object[] { title, content }; }
-        public bool GetVldInput(int col, int row, out string title, out string content)
-        {
-            object[] v = fmt(col, row).VldInput ?? new object[] { string.Empty, string.Empty };
-            title = (string)v[0]; content = (string)v[1];
-            return fmt(col, row).VldInput != null;
-        }
-        public void SetVldError(int col, int row, string title, string content, int errortype) { fmt(col, row).VldError = new object[] { title, content, errortype }; }
-        public bool GetVldError(int col, int row, out string title, out string content, out int errortype)
-        {
-            object[] v = fmt(col, row).VldError ?? new object[] { string.Empty, string.Empty, 0 };
-            title = (string)v[0]; content = (string)v[1]; errortype = (int)v[2];
-            return fmt(col, row).VldError != null;
-        }
+        public void SetVldInput(int col, int row, string title, string content) { _cell.SetCellVldInput(col, row, 0, title, content); }
+        public bool GetVldInput(int col, int row, out string title, out string content) { return _cell.GetCellVldInput(col, row, 0, out title, out content); }
+        public void SetVldError(int col, int row, string title, string content, int errortype) { _cell.SetCellVldError(col, row, 0, title, content, errortype); }
+        public bool GetVldError(int col, int row, out string title, out string content, out int errortype) { return _cell.GetCellVldError(col, row, 0, out title, out content, out errortype); }
         #endregion
 
         /// <summary>

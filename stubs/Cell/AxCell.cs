@@ -131,7 +131,35 @@ namespace AxCELL50Lib_ECELL
         public void SetCellVldType(int col, int row, int sheet, bool enable, int type) { SetA(col, row, sheet, "vldtype" + type, enable ? 1 : 0); }
         public void SetCellVld(int col, int row, int sheet, int checkType, int cmpType, double min, double max)
         {
-            SetA(col, row, sheet, "vld", string.Join(",", checkType, cmpType, min.ToString(CultureInfo.InvariantCulture), max.ToString(CultureInfo.InvariantCulture)));
+            SetCellVld(col, row, sheet, checkType, cmpType, min.ToString(CultureInfo.InvariantCulture), false, max.ToString(CultureInfo.InvariantCulture), false, false);
+        }
+
+        // Validity (有效性) is part of the sheet: the check (type, comparison, bounds as entered: numbers, dates or
+        // "=formula"), the input prompt and the error message, kept with the cell's attributes and saved with them.
+        public void SetCellVld(int col, int row, int sheet, int checkType, int cmpType, string min, bool mergeMin, string max, bool mergeMax, bool ignoreNull)
+        {
+            CellBook.Item c = W(col, row, sheet);
+            c.Attr["vld"] = string.Join(",", checkType, cmpType, mergeMin ? 1 : 0, mergeMax ? 1 : 0, ignoreNull ? 1 : 0);
+            c.Attr["vldmin"] = min ?? ""; c.Attr["vldmax"] = max ?? "";
+        }
+        public bool GetCellVld(int col, int row, int sheet, out int checkType, out int cmpType, out string min, out bool mergeMin, out string max, out bool mergeMax, out bool ignoreNull)
+        {
+            int[] v = (A(col, row, sheet, "vld") ?? "0,0,0,0,0").Split(',').Select(int.Parse).ToArray();
+            checkType = v[0]; cmpType = v[1]; mergeMin = v[2] != 0; mergeMax = v[3] != 0; ignoreNull = v[4] != 0;
+            min = A(col, row, sheet, "vldmin") ?? ""; max = A(col, row, sheet, "vldmax") ?? "";
+            return A(col, row, sheet, "vld") != null;
+        }
+        public void SetCellVldInput(int col, int row, int sheet, string title, string content) { SetA(col, row, sheet, "vldinput", title ?? ""); SetA(col, row, sheet, "vldinputtext", content ?? ""); }
+        public bool GetCellVldInput(int col, int row, int sheet, out string title, out string content)
+        {
+            title = A(col, row, sheet, "vldinput") ?? ""; content = A(col, row, sheet, "vldinputtext") ?? "";
+            return A(col, row, sheet, "vldinput") != null;
+        }
+        public void SetCellVldError(int col, int row, int sheet, string title, string content, int errType) { SetA(col, row, sheet, "vlderror", title ?? ""); SetA(col, row, sheet, "vlderrortext", content ?? ""); SetA(col, row, sheet, "vlderrortype", errType); }
+        public bool GetCellVldError(int col, int row, int sheet, out string title, out string content, out int errType)
+        {
+            title = A(col, row, sheet, "vlderror") ?? ""; content = A(col, row, sheet, "vlderrortext") ?? ""; errType = AI(col, row, sheet, "vlderrortype");
+            return A(col, row, sheet, "vlderror") != null;
         }
         public void SetCellCheckUnique(int col, int row, int sheet, string areaVar) { SetA(col, row, sheet, "unique", areaVar); }
 
