@@ -26,7 +26,7 @@ namespace ECellDesigner
         /// </summary>
         protected string _defineCellVarName()
         {
-            return "Ext_" + Guid.NewGuid().ToString("N");
+            return "Ext_" + Id.ToString("N");   // 重新打开时按函数Id找回所在单元格
         }
 
         /// <summary>

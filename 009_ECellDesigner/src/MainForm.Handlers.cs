@@ -630,7 +630,7 @@ namespace ECellDesigner
         {
             Guid id = chooseRefTable(dynamicRefTextBox_Radio, dataFieldComboBox_Radio, dataFieldComboBox_Radio2);
             if (id != Guid.Empty)
-                type(t => t.SetRefRadioTemp(id, 0, "列表", radRadioButtonElement1.IsChecked));
+                type(t => t.SetRefRadioTemp(id, 0, "单选钮", radRadioButtonElement1.IsChecked));   // 取数函数的填写方式（UserDefineFun2.Temp2Instance）
         }
         private void dynamicRefTextBox_Radio_MouseDown(object sender, MouseEventArgs e) { dynamicRefButton_Radio_Click(sender, e); }
         private void dataFieldComboBox_Radio_SelectedIndexChanged(object sender, EventArgs e) { FieldMapInfo f = s_Field(sender); if (f != null) type(t => t.SetRefRadio(f)); }
