@@ -109,7 +109,7 @@ namespace ECellDesigner
         public void LoadUserFun()
         {
             _userFuns = new UserFunInfo();
-            foreach (UserFunctionsInfo fun in ServerHelper.Instance.BillServer.GetUserFunList(BillCell.FormID))
+            foreach (UserFunctionsInfo fun in ServerHelper.Instance.BillServer.GetNotFillUserFunList(BillCell.FormID))   // 取值函数：SaveFun0存的那一类
                 _userFuns.UserFunList.Add(fun);
             foreach (UserFunctionsInfo fun in _userFuns.UserFunList)
             {
