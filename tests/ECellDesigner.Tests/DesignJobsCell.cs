@@ -1,0 +1,120 @@
+using System;
+using System.Linq;
+using PELRILOR.Model;
+using Telerik.WinControls;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace ECellDesigner.Tests
+{
+    // 表单单元格的有效性、引用函数、自动编号：保存后重新打开还在
+    public class DesignJobsCell
+    {
+        // 新表单：B1、B2为表头数据项，当前单元格为第row行的B列
+        static BillOfDocumentView newBill(Guid bp, int row)
+        {
+            Designer.Wait(Designer.Click("newBillButton"));
+            var v = Designer.Get(() => (BillOfDocumentView)Designer.Form.ActivePage());
+            Designer.Do(() => { v.Monicker = "表单" + Guid.NewGuid().ToString("N"); v.BillCell.CellControl.SelectRange(2, 1, 2, 2); });
+            Designer.Wait(Designer.Click("singleDataItemButton"));
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, row));
+            return v;
+        }
+
+        static void pick(string combo, string text)
+        {
+            var c = F<RadComboBoxElement>(combo);
+            Designer.Do(() => c.SelectedIndex = c.Items.Cast<RadItem>().ToList().FindIndex(i => i.Text == text));
+        }
+
+        static void save()
+        {
+            IAsyncResult r = Designer.Click("saveButtonElement");
+            Assert.Equal("保存后是否发布？", Designer.Box());
+            Designer.Wait(r);
+        }
+
+        static BillOfDocumentView reopen(BillOfDocumentView v)
+        {
+            save();
+            Designer.Do(() => { v.Close(); ServerHelper.Instance.OpenBill(v.BillCell.FormID); });
+            return Designer.Get(() => (BillOfDocumentView)Designer.Form.ActivePage());
+        }
+
+        static T F<T>(string name) { return Designer.Field<T>(name); }
+
+        [Fact]
+        public void ValidityRuleIsSavedWithTheSheet()
+        {
+            var v = newBill(Designer.Bp(), 1);
+            Designer.Do(() => { F<RadTextBoxItem>("minTextBox").Text = "abc"; F<RadComboBoxElement>("cmpComboBox").SelectedIndex = 0; });   // 介于
+            var r = Designer.Click("radMenuItem80");                           // 允许：文本长度范围
+            Assert.Equal("“abc”不是有效的文本长度范围。", Designer.Box());
+            Designer.Wait(r);
+            Designer.Do(() =>
+            {
+                F<RadTextBoxItem>("minTextBox").Text = "1";
+                F<RadTextBoxItem>("maxTextBox").Text = "=A1";
+                F<RadCheckBoxElement>("inputCheckBox").IsChecked = true;
+                F<RadTextBoxItem>("inputTitleTextBox").Text = "金额";
+            });
+            Designer.Wait(Designer.Click("radMenuItem80"));
+            Designer.Shot("cell");
+            var v2 = reopen(v);
+            int check = 0, cmp = 0; string min = null, max = null, title = null, content; bool m1, m2, ignore;
+            Assert.True(Designer.Get(() => v2.BillCell.GetVld(2, 1, out check, out cmp, out min, out m1, out max, out m2, out ignore) & v2.BillCell.GetVldInput(2, 1, out title, out content)));
+            Assert.Equal(new object[] { 6, 0, "1", "=A1", "金额" }, new object[] { check, cmp, min, max, title });
+            Designer.Do(() => v2.Close());
+        }
+
+        [Fact]
+        public void RefFunctionOfACellIsLoadedAgain()
+        {
+            Guid bp = Designer.Bp();                                            // 引用的来源表
+            var f = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = "来源" + bp.ToString("N"), FormType = (short)FormBaseType.Bill, CreateTime = DateTime.Now, UpdTime = DateTime.Now };
+            var t = new TableMapInfo { Id = Guid.NewGuid(), Formid = f.Id, Name = f.FormName, OtherType = 11, TrueName = "T" + f.Id.ToString("N") };
+            var m = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = t.Id, Name = "名称", TrueName = "FName", IsNull = 1 };
+            ServerHelper.Instance.BillServer.SaveBill(f, new[] { t }.ToList(), new[] { m }.ToList(), new FormCellInfo(Guid.NewGuid(), f.Id, bp, 0), new FormItemInfo[0].ToList(), new CellTypeInfo[0].ToList());
+            var v = newBill(bp, 1);
+            pick("primaryFormatComboBoxElement", "单选框");
+            Designer.Wait(Designer.Click("radioFixedData_Radio2"));           // 单选：引用数据
+            Designer.FreshMenus();
+            var r = Designer.Click("dynamicRefButton_Radio");
+            var c = Designer.Find<RefChooseDlg>();
+            Designer.Do(() =>
+            {
+                var l = Designer.All(c).OfType<RadListBox>().Single(b => b.Items.Cast<RadItem>().Any(i => i.Text == f.FormName));
+                l.SelectedItem = l.Items.Cast<RadItem>().Single(i => i.Text == f.FormName);
+            });
+            Designer.Press(c);
+            Designer.Wait(r);
+            Designer.Do(() => F<RadComboBoxElement>("dataFieldComboBox_Radio").SelectedIndex = 0);   // 取数字段
+            var v2 = reopen(v);
+            Guid fun = ServerHelper.Instance.BillServer.GetFillUserFunList(v2.BillCell.FormID).Single().Id;
+            var udf = Designer.Get(() => v2.BillCell.UDF2s.Single());
+            int col = 0, row = 0, sheet = 0;
+            Assert.True(Designer.Get(() => v2.BillCell.CellControl.GetCellVar(udf.CellVar, ref col, ref row, ref sheet)));
+            Assert.Equal(new object[] { fun, 2, 1 }, new object[] { udf.Id, col, row });   // 回到它的单元格
+            save();                                                         // 再保存：函数还是那一个
+            Assert.Equal(fun, ServerHelper.Instance.BillServer.GetFillUserFunList(v2.BillCell.FormID).Single().Id);
+            Designer.Do(() => v2.Close());
+        }
+
+        [Fact]
+        public void AutoNumberRuleIsSavedAsFormCode()
+        {
+            Guid bp = Designer.Bp();
+            var rule = new CodeRuleInfo { Id = Guid.NewGuid(), Bpid = bp, RuleName = "规则" + bp.ToString("N").Remove(8), Pre = "NO", OrderNo = 4, InitNum = 1, StepLength = 1 };
+            ServerHelper.Instance.BillServer.SaveCodeRule(rule);
+            var v = newBill(bp, 2);
+            pick("primaryFormatComboBoxElement", "自动编号");
+            pick("radButtonElement26", rule.RuleName);                          // 编码规则
+            var v2 = reopen(v);
+            var code = ServerHelper.Instance.BillServer.GetCellTypeList(v2.BillCell.FormID).OfType<FormCodeInfo>().Single();
+            Assert.Equal(new object[] { rule.Id, 2, 2 }, new object[] { code.Ruleid, code.X, code.Y });
+            Designer.Do(() => v2.BillCell.CellControl.MoveToCell(2, 2));        // 选中它不改它
+            Assert.Equal(rule.Id, Designer.Get(() => ((IECellType)v2).GetAutoSNToCell()));
+            Designer.Do(() => v2.Close());
+        }
+    }
+}
