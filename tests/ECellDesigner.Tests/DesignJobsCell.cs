@@ -59,6 +59,7 @@ namespace ECellDesigner.Tests
                 F<RadTextBoxItem>("inputTitleTextBox").Text = "金额";
             });
             Designer.Wait(Designer.Click("radMenuItem80"));
+            Designer.Do(() => F<TabItem>("validityTabItem").IsSelected = true);
             Designer.Shot("cell");
             var v2 = reopen(v);
             int check = 0, cmp = 0; string min = null, max = null, title = null, content; bool m1, m2, ignore;
