@@ -72,10 +72,8 @@ namespace ECellDesigner.Tests
         public void RefFunctionOfACellIsLoadedAgain()
         {
             Guid bp = Designer.Bp();                                            // 引用的来源表
-            var f = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = "来源" + bp.ToString("N"), FormType = (short)FormBaseType.Bill, CreateTime = DateTime.Now, UpdTime = DateTime.Now };
-            var t = new TableMapInfo { Id = Guid.NewGuid(), Formid = f.Id, Name = f.FormName, OtherType = 11, TrueName = "T" + f.Id.ToString("N") };
-            var m = new FieldMapInfo { Id = Guid.NewGuid(), Tableid = t.Id, Name = "名称", TrueName = "FName", IsNull = 1 };
-            ServerHelper.Instance.BillServer.SaveBill(f, new[] { t }.ToList(), new[] { m }.ToList(), new FormCellInfo(Guid.NewGuid(), f.Id, bp, 0), new FormItemInfo[0].ToList(), new CellTypeInfo[0].ToList());
+            TableMapInfo t;
+            var f = Designer.SavedBill(bp, out t, "名称", "文本");
             var v = newBill(bp, 1);
             pick("primaryFormatComboBoxElement", "单选框");
             Designer.Wait(Designer.Click("radioFixedData_Radio2"));           // 单选：引用数据

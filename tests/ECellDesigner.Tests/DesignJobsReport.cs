@@ -25,14 +25,14 @@ namespace ECellDesigner.Tests
         {
             return Designer.Form.BeginInvoke(new Action(() => { menu.ClosePopup(); item.PerformClick(); }));
         }
-        static List<string> Texts(ReportView v)
+        internal static List<string> Texts(ReportView v)
         {
             return Designer.Get(() => { AxCell c = v.BillCell.CellControl; return Enumerable.Range(1, c.GetRows(0)).SelectMany(row => Enumerable.Range(1, c.GetCols(0)).Select(col => c.GetCellString(col, row, 0))).ToList(); });
         }
         static DragListBoxItem Item(DragListBox l, string text) { return Designer.Get(() => l.Items.Cast<DragListBoxItem>().SingleOrDefault(i => i.RealText == text)) ?? throw new Exception(Designer.Get(() => l.Items.Count + ":" + string.Join("|", l.Items.Cast<DragListBoxItem>().Select(i => i.RealText + "/" + i.Text)))); }
 
         /// <summary>新报表：报表设置（空名称、已被使用的名称被拒绝，再起一个名字）、在右侧面板选数据源（表单的主表）</summary>
-        static ReportView NewReport(string button, Guid bp, string bill, string name)
+        internal static ReportView NewReport(string button, Guid bp, string bill, string name)
         {
             Designer.Do(() => Designer.Form.Bounds = Screen.PrimaryScreen.Bounds);   // 右侧面板在屏幕内：列表项按鼠标位置响应
             Designer.Wait(Designer.Click(button));

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using AxCELL50Lib_ECELL;
 using PELRILOR.Model;
 using Xunit;
 
@@ -13,8 +12,6 @@ namespace ECellDesigner.Tests
     // 设计器的作业：统计报表（行、列、值区与统计方式）
     public class DesignJobsStatReport
     {
-        /// <summary>明细报表测试里的表单与新报表（报表设置、选数据源）</summary>
-        static T Report<T>(string method, params object[] args) { return (T)typeof(DesignJobsReport).GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args); }
         static DragListBoxItem Item(DragListBox l, string text) { return Designer.Get(() => l.Items.Cast<DragListBoxItem>().Single(i => i.RealText == text)); }
         static string[] Texts(DragListBox l) { return Designer.Get(() => l.Items.Cast<DragListBoxItem>().Select(i => i.RealText + ":" + i.Tag).ToArray()); }
         static void Mouse(DragListBox l, string handler, MouseButtons b, Point screen)
@@ -43,15 +40,15 @@ namespace ECellDesigner.Tests
         {
             Guid bp = Designer.Bp();
             string name = "统计" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Guid bill = Report<Guid>("Bill", bp, null);
-            ReportView v = Report<ReportView>("NewReport", "newComplexReportButton", bp, ServerHelper.Instance.BillServer.GetFormList(bill).FormName, name);
+            TableMapInfo table;
+            ReportView v = DesignJobsReport.NewReport("newComplexReportButton", bp, Designer.SavedBill(bp, out table, "名称", "文本", "数量", "数字").FormName, name);
             ComplexReportRightPage page = Designer.Get(() => (ComplexReportRightPage)v.RightDockPanel.Controls[0]);
             DragListBox fields = Designer.Of<DragListBox>(page, "radListBox1"), rows = Designer.Of<DragListBox>(page, "radListBox2"), cols = Designer.Of<DragListBox>(page, "_cols"), values = Designer.Of<DragListBox>(page, "_values");
             DragListBoxItem amount = Item(fields, "数量"), title = Item(fields, "名称");
             Designer.Do(() => { Cursor.Position = title.PointToScreen(new Point(4, 4)); title.PerformClick(); });   // 勾选：成为行
             Drag(fields, amount, title, values);                  // 拖到值区：数字默认求和
             Designer.Wait(Designer.Click("radButtonElement61"));                // 刷新：服务端按行、值生成表样
-            Assert.Contains("求和：数量", Report<List<string>>("Texts", v));
+            Assert.Contains("求和：数量", DesignJobsReport.Texts(v));
             Drag(fields, amount, title, cols);                    // 也拖到列区：交叉表
             Assert.Equal(new[] { "名称:{0}" }, Texts(rows));
             Assert.Equal(new[] { "数量:SUM({0})" }, Texts(cols));
