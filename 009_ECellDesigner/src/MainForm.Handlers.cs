@@ -74,7 +74,10 @@ namespace ECellDesigner
             using (LoginDlg dlg = new LoginDlg(ph))
             {
                 if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
                     _businessDesignPage.Fresh();
+                    bpView();
+                }
             }
         }
 

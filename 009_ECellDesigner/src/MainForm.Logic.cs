@@ -446,6 +446,7 @@ namespace ECellDesigner
             {
                 _businessDesignPage.Fresh();
                 _diPage.Fresh();
+                bpView();       // 业务包管理页（它的功能页只在它打开时显示）
             }
             catch (Exception ee)
             {

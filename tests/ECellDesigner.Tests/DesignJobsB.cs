@@ -14,6 +14,7 @@ namespace ECellDesigner.Tests
         [Fact]
         public void BusinessPackageIsCreatedListedAndDeleted()
         {
+            Assert.Contains("BusinessManagerSettingView", Designer.StartViews);    // 启动时打开业务包管理（它的功能页只在它打开时显示）
             string name = "包" + Guid.NewGuid().ToString("N").Substring(0, 8);
             IAsyncResult r = Designer.Click("radButtonElement110");     // 新建业务包
             BPInfoDlg dlg = Designer.Find<BPInfoDlg>();

@@ -74,10 +74,16 @@ namespace ECellDesigner.Tests
             ui.Start();
             shown.WaitOne();
             s_form = form;
+            Func<Control, IEnumerable<Control>> all = null;      // 界面线程上（不用本类的静态成员）
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            StartViews = (string[])form.Invoke(new Func<string[]>(() => all(form).OfType<IDockView>().Select(v => v.GetType().Name).ToArray()));
             SynchronizationContext.SetSynchronizationContext(sc);
         }
 
         static MelveTor.SystemPlatService s_service;
+
+        /// <summary>The views MainForm opened at its start.</summary>
+        public static readonly string[] StartViews;
 
         /// <summary>The hosted service reads its menu trees afresh (the site makes a service per call; this one holds them for the run).</summary>
         public static void FreshMenus() { typeof(MelveTor.SystemPlatService).GetField("_menuService", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(s_service, new MelveTor.MenuService()); }
