@@ -102,8 +102,8 @@ namespace PELRILOR.SysManager.DataContext
                 table.DeleteOnSubmit(item);
                 this.SubmitChanges();
             }
-            else
-                this.Execute(item, ContextHelper.Opter.Delete);
+            // 按键删除：缓存的是同键的另一份记录时（实体按键比较），上面删不掉行
+            this.Execute(item, ContextHelper.Opter.Delete);
         }
 
         public void Insert<T>(IEnumerable<T> data) { this.Insert((IEnumerable)data); }
