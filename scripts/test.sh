@@ -15,6 +15,9 @@ mkdir -p .run
 rm -f .run/*.xml
 rc=0
 xvfb-run -a mono --debug "$runner" "${dlls[@]}" -nologo -noshadow -xml .run/tests.xml || rc=$?
+# A database this run started is created afresh for the designer's tests too: the reference trees they open are read
+# node by node and grow with every form the other tests stored.
+[ -z "$started_db" ] || { scripts/db-stop.sh >/dev/null && scripts/db-start.sh --reset; }
 # The designer's tests share one main window for the run, in the runner's own application domain (their harness reads
 # its config file itself). Mono's form finalizers may still lay out after the display has gone and end the runner with
 # an error once the results are written: its failures are counted from the results.
