@@ -121,11 +121,9 @@ namespace ECellDesigner
             else
                 _settingmenu = new ComplexReportViewMenu(this);
             // 右侧数据项面板（明细报表；统计报表另有列区、值区）：RightDockPanel.Controls[0]
-            {
-                OrdinaryReportRightPage rightPage = IsGeneralReport ? new OrdinaryReportRightPage(this) : new ComplexReportRightPage(this);
-                rightPage.Dock = DockStyle.Fill;
-                this.RightDockPanel.Controls.Add(rightPage);
-            }
+            OrdinaryReportRightPage rightPage = IsGeneralReport ? new OrdinaryReportRightPage(this) : new ComplexReportRightPage(this);
+            rightPage.Dock = DockStyle.Fill;
+            this.RightDockPanel.Controls.Add(rightPage);
 
             // A fresh set id is used for unsaved reports. InitData replaces _reportSet with the
             // server copy.
