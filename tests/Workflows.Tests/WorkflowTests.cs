@@ -155,6 +155,28 @@ namespace Workflows.Tests
         }
 
         [Fact]
+        public void ReminderAtTheDeadlineOnlyForTheStepLeftUndone()
+        {
+            Configure step = WorkflowHelper.Designer.getConfiguer(form, "部门审批");
+            step.TimeLimit.Type = TimeLimit.LimitType.Absolute;
+            step.TimeLimit.AbsoluteTime = DateTime.Now.AddSeconds(4);
+            step.TimeLimit.HasRemind = true;
+            step.TimeLimit.Remind.Forward = 0; // 到期时提醒
+            WorkflowHelper.Designer.SaveConfigure(form, "部门审批", step);
+            WorkItems first = Bill(500);
+            Guid done = Submit(first), undone = Submit(Bill(500));
+            Guid doneStep = Todo(manager, done).ActivityGuid, undoneStep = Todo(manager, undone).ActivityGuid;
+            Flow.App.AuditWork(done, Todo(manager, done).AssigneID, null, manager, "签名", "同意", null, first);
+
+            Func<Guid, int> reminders = s => MessageFactory.Singleton.CreateMessagedata().GetMessageByTitle("系统通知:" + s, MessageType.WorkBox).Count;
+            for (int i = 0; i < 100 && reminders(undoneStep) == 0; i++)
+                Thread.Sleep(100);
+            Thread.Sleep(1000);
+            Assert.Equal(1, reminders(undoneStep));
+            Assert.Equal(0, reminders(doneStep));
+        }
+
+        [Fact]
         public void AssigningWithoutHandlersIsRefused()
         {
             WorkItems bill = Bill(500);

@@ -63,9 +63,10 @@ namespace PELRILOR.Workflows.Activities
             if (vote == null)
                 return;
 
-            // The check is per recipient (vote.To) and per step (Messages.ActivityId). EndSend
-            // follows it, so resending stops once that user has done the work.
-            bool isdone = WorkflowHelper.UserWorkflowApp.HasUserDoneWork(WorkflowInstanceId, Messages.ActivityId, vote.To);
+            // The check is per recipient (vote.To) and per step (Messages.ActivityId) of the approval
+            // flow (Messages.InstanceId, not this reminder's own). EndSend follows it, so resending
+            // stops once that user has done the work.
+            bool isdone = WorkflowHelper.UserWorkflowApp.HasUserDoneWork(Messages.InstanceId, Messages.ActivityId, vote.To);
 
             e.EndSend = isdone;
 

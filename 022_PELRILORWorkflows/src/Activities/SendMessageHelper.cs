@@ -49,7 +49,7 @@ namespace PELRILOR.Workflows.Activities
                 instance.Start();
 
                 instance.EnqueueItem("Initilizations",
-                    new MessageEventArgs(workflowId, ActivityGuid, envelops, waitlen, altlen),
+                    new MessageEventArgs(WorkflowInstanceId, ActivityGuid, envelops, waitlen, altlen),
                     null,
                     null);
             }
