@@ -21,7 +21,7 @@ function CreateBill(args) {
     var rows = cols ? cols.split('\n') : [];
     for (var i = 0; i < rows.length; i++) {
         var f = rows[i].split('\t');
-        html += '<tr><th>' + f[0] + '</th><td><input type="text" class="field" name="f_' + f[1] + '" data-id="' + f[1] + '" /></td></tr>';
+        html += '<tr><th>' + f[0] + '</th><td><input type="text" class="field" name="f_' + f[1] + '" data-id="' + f[1] + '" data-wf="' + f[2] + '" /></td></tr>';
     }
     box.innerHTML = '<table class="fields">' + html + '</table>';
 }
@@ -31,7 +31,8 @@ function collectBill() {
     var inputs = document.getElementsByTagName('input'), finfo = '';
     for (var i = 0; i < inputs.length; i++)
         if (inputs[i].className == 'field')
-            finfo += "<singlenode id='" + inputs[i].getAttribute('data-id') + "' value='" + inputs[i].value.replace(/[<>&']/g, '') + "' type='1' />";
+            finfo += "<singlenode id='" + inputs[i].getAttribute('data-id') + "' value='" + inputs[i].value.replace(/[<>&']/g, '') + "' type='1' />"
+                + (inputs[i].getAttribute('data-wf') ? "<workflow var='" + inputs[i].getAttribute('data-wf') + "' value='" + encodeURIComponent(inputs[i].value.replace(/[<>&']/g, '')) + "' />" : ''); // 流转条件读的工作流变量
     CellPage.updatebill(finfo);
 }
 function saveBill() { collectBill(); __doPostBack('LinkButton1', ''); }

@@ -24,13 +24,16 @@ namespace Web.Tests
             return Regex.Match(r.Body, "\"value\":\"([^\"]*)\"").Groups[1].Value;
         }
 
-        /// <summary>Opens a new bill, fills 名称 and 数量 (as the page hands the cells to CellPage.updatebill) and saves it.</summary>
+        /// <summary>Opens a new bill, fills 名称 and 数量 (as the page hands the cells to CellPage.updatebill, with the workflow
+        /// variable that CellPage.GetBillCols names for 数量) and saves it.</summary>
         Response Save(string n, string q) { string bid; return Save(n, q, out bid); }
 
         Response Save(string n, string q, out string bid)
         {
             Response page = site.Get("/Bill.aspx?id=" + form);
-            string finfo = "<singlenode id='" + name + "' value='" + n + "' type='1' /><singlenode id='" + qty + "' value='" + q + "' type='1' />";
+            string wf = Regex.Match(Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", "{\"formid\":\"" + form + "\"}")), qty + "\\\\t(Wf_\\w+)").Groups[1].Value;
+            string finfo = "<singlenode id='" + name + "' value='" + n + "' type='1' /><singlenode id='" + qty + "' value='" + q + "' type='1' />"
+                + (wf == "" ? "" : "<workflow var='" + wf + "' value='" + q + "' />");
             Value(site.Ajax("CellPage,ECellWeb.Base", "updatebill", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode(finfo) + "\"}"));
             return site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
                 "Bid", bid = Guid.NewGuid().ToString(), "IsNew", "true");
@@ -105,9 +108,9 @@ namespace Web.Tests
         }
 
         /// <summary>Saves a bill of a form with a flow, and hands its first step (审批) to the user in the options dialog.</summary>
-        string Submit()
+        string Submit(string q = "1")
         {
-            string wf = Regex.Match(Save("申请单", "1").Body, "WorkFlowOption.aspx\\?isNew=1&formId=[^&]*&wfId=([0-9a-f-]{36})").Groups[1].Value;
+            string wf = Regex.Match(Save("申请单", q).Body, "WorkFlowOption.aspx\\?isNew=1&formId=[^&]*&wfId=([0-9a-f-]{36})").Groups[1].Value;
             Assert.NotEqual("", wf);
             string url = "/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf;
             Response page = site.Get(url);
@@ -130,20 +133,33 @@ namespace Web.Tests
             Assert.Contains("审批", todo);
         }
 
+        /// <summary>The handler approves the step from the to-do list.</summary>
+        Response Approve(string wf)
+        {
+            string link = HttpUtility.HtmlDecode(Regex.Match(site.Get("/Proceeding.aspx").Body, "href=\"(ViewBill.aspx\\?[^\"]*wfID=" + wf + "[^\"]*)\"").Groups[1].Value);
+            Response page = site.Get("/" + link);
+            site.Get("/testOpenfile.aspx?id=" + form + "&wfID=" + wf + "&Bid=" + Regex.Match(link, "bID=([^&]*)").Groups[1].Value); // the page's Cell opens the record
+            return site.Post("/" + link, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "HiddenField1", "同意");
+        }
+
         [Fact]
         public void ApprovedStepIsDone()
         {
             SignIn(flow: true);
             string wf = Submit();
-            string link = HttpUtility.HtmlDecode(Regex.Match(site.Get("/Proceeding.aspx").Body, "href=\"(ViewBill.aspx\\?[^\"]*wfID=" + wf + "[^\"]*)\"").Groups[1].Value);
-            Response page = site.Get("/" + link);
-            site.Get("/testOpenfile.aspx?id=" + form + "&wfID=" + wf + "&Bid=" + Regex.Match(link, "bID=([^&]*)").Groups[1].Value); // the page's Cell opens the record
-            Response r = site.Post("/" + link, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "HiddenField1", "同意");
-            Assert.Contains("提交成功", r.Body);
+            Assert.Contains("提交成功", Approve(wf).Body);
 
             string[] lists = site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None);
             Assert.DoesNotContain("wfID=" + wf, lists[0]);
             Assert.Contains("wfID=" + wf, lists[1]);
+        }
+
+        [Fact]
+        public void LargeAmountTakesItsRoute()
+        {
+            SignIn(flow: true);
+            string wf = Submit("5000");
+            Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf).Body); // 大额 → 复核, whose handlers are chosen now
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace Web.Tests
 {
     /// <summary>
     /// Runs in the site's domain (AjaxPro calls it with the visitor's session): a new person with every right on a new
-    /// bill form (fields 名称, 数量; optionally a flow StarWorkflow → 审批 → EndWorkflow), a report on it, and the state
+    /// bill form (fields 名称, 数量; optionally a flow StarWorkflow → 审批 → (数量 > 1000) 复核 → EndWorkflow), a report on it, and the state
     /// a successful sign-in leaves in the session (Session["SystemPlat"], Session["Company"]), set up without the licence.
     /// </summary>
     public class SiteSetup
@@ -65,7 +65,8 @@ namespace Web.Tests
                 fields.Add(new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = name, TrueName = "" });
                 items.Add(new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, fields[items.Count].Id, 0, items.Count + 1, 1, 0, "文本"));
             }
-            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); });
+            string wf = "Wf_" + Guid.NewGuid().ToString("N"); // 数量's cell variable, as the designer's path dialog defines it
+            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); c.DefineCellVar(wf, 2, 1, 0); });
             new Bill().SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo>(fields), new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bp.Id, 0), items, new List<CellTypeInfo>());
 
             FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("R"), FormType = 21, WebUse = 1, UpdTime = DateTime.Now };
@@ -77,7 +78,7 @@ namespace Web.Tests
             right.AssignRight(p, new RightInfo { Code = form.Id + "FormSetting" }, true);
             right.AssignRight(p, new RightInfo { Code = report.Id + "ReportSetting" }, true);
             Right.RefreshMap();
-            if (flow) Design(form.Id);
+            if (flow) Design(form.Id, wf);
             return new[] { p.Userid.ToString(), form.Id + "|" + fields[0].Id + "|" + fields[1].Id + "|" + report.Id + "|" + p.RealName };
         }
 
@@ -104,26 +105,37 @@ namespace Web.Tests
             return (byte[])buffer;
         }
 
-        /// <summary>The flow as the designer saves it: StarWorkflow (申请, 提交 → 审批) and 审批 (同意 → EndWorkflow).</summary>
-        static void Design(Guid formId)
+        /// <summary>The flow as the designer saves it: StarWorkflow (申请, 提交 → 审批), 审批 (大额 when the workflow variable wf
+        /// is over 1000 → 复核, else 同意 → EndWorkflow) and 复核 (同意 → EndWorkflow).</summary>
+        static void Design(Guid formId, string wf)
         {
             UserStateMachineWorkflowActivity root = new UserStateMachineWorkflowActivity(Unique("流程"));
             root.InitializeStarEndSate();
             State(root, (UserStateActivity)root.Activities["StarWorkflow"], true);
-            UserStateActivity step = new UserStateActivity("审批");
-            root.Activities.Add(step);
-            State(root, step, false);
+            foreach (string name in new[] { "审批", "复核" })
+            {
+                UserStateActivity step = new UserStateActivity(name);
+                root.Activities.Add(step);
+                State(root, step, false);
+            }
             root.FormID = formId;
             WorkflowHelper.Designer.SaveDesigner(formId, SerializerUtil.WorkflowSerialize(root), "<bill/>");
-            WorkflowHelper.Designer.SaveConfigure(formId, "StarWorkflow", Config("申请", formId, Configure.ActivityType.None, "提交", "审批"));
-            WorkflowHelper.Designer.SaveConfigure(formId, "审批", Config("审批", formId, Configure.ActivityType.LeadUp, "同意", "EndWorkflow"));
+            WorkflowHelper.Designer.SaveConfigure(formId, "StarWorkflow", Config("申请", formId, Configure.ActivityType.None, Route("提交", "审批")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "审批", Config("审批", formId, Configure.ActivityType.LeadUp, Route("大额", "复核", wf), Route("同意", "EndWorkflow")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "复核", Config("复核", formId, Configure.ActivityType.LeadUp, Route("同意", "EndWorkflow")));
         }
 
-        static Configure Config(string name, Guid formId, Configure.ActivityType type, string route, string to)
+        static Conditions Route(string name, string to, string over1000 = null)
+        {
+            Conditions r = new Conditions(name, to);
+            if (over1000 != null) r.AddCondition(over1000, new Condition<string>(">", over1000) { Validator = "1000" });
+            return r;
+        }
+
+        static Configure Config(string name, Guid formId, Configure.ActivityType type, params Conditions[] routes)
         {
             Configure c = new Configure(name, formId.ToString()) { AcitvityType = type, Messager = MessageType.WorkBox };
-            Conditions r = new Conditions(route, to);
-            c.ConditionPath.Add(r.ConditionID, r);
+            foreach (Conditions r in routes) c.ConditionPath.Add(r.ConditionID, r);
             return c;
         }
 

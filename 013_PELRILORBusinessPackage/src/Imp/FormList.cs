@@ -656,6 +656,23 @@ namespace PELRILOR.BusinessPackage.Imp
             return SaveCell();
         }
         /// <summary>
+        /// 模板中名以prefix开头的单元格变量（如流转条件的Wf_），按其所在单元格的数据项：数据项Id → 变量名
+        /// </summary>
+        public Dictionary<Guid, string> GetCellVars(Guid formId, string prefix)
+        {
+            NewCell();
+            cell.ReadFromBuffer(FormCellDao.Instance.GeByFormId(formId).TempFile);
+            Dictionary<Guid, string> vars = new Dictionary<Guid, string>();
+            string name = null;
+            int type = 0, col = 0, row = 0, sheet = 0;
+            for (int i = 0; cell.EnumVar(i, ref name, ref type); i++)
+                if (name.StartsWith(prefix) && cell.GetCellVar(name, ref col, ref row, ref sheet))
+                    foreach (FormItemInfo item in GetListFormItem(formId).Where(f => f.X == col && f.Y == row))
+                        vars[item.Fieldid] = name;
+            cell.Dispose();
+            return vars;
+        }
+        /// <summary>
         /// 报表：按报表设置和过滤条件（运行时值）填写报表模板
         /// </summary>
         public byte[] GetReportCellBinary(Guid formId, IList<ReportFilterValueInfo> reportFilterValueList, ISystem sys)
