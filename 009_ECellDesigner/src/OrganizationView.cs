@@ -296,7 +296,7 @@ namespace ECellDesigner
             if (org == null || (name = ask("岗位名称", string.Empty)) == null)
                 return;
             PostInfo parent = SelectedPost;
-            Server.AddPosts(new List<PostInfo> { new PostInfo { Id = Guid.NewGuid(), Name = name, Orgid = org.Id, Parentid = (parent ?? Server.CreatePostRoot()).Id } });   // 岗位树：没有选上级岗位时挂在岗位根下
+            Server.AddPosts(new List<PostInfo> { new PostInfo { Id = Guid.NewGuid(), Name = name, Orgid = org.Id, OrgType = org is CompanyInfo ? "Company" : org is GroupInfo ? "Groups" : "Departement", Parentid = (parent ?? Server.CreatePostRoot()).Id } });   // 岗位树：没有选上级岗位时挂在岗位根下；OrgType为所属组织的区分码（网页按它取组织）
             loadMembers();
         }
 

@@ -92,6 +92,7 @@ namespace ECellDesigner.Tests
             Assert.Equal(new[] { name, login }, new[] { p.RealName, p.UserLogin });
             Assert.Equal(post, s.getUserPosts(p).Single().Name);
             Assert.Equal(d.Id, s.getUserPosts(p).Single().Orgid);
+            Assert.Equal("Departement", s.getUserPosts(p).Single().OrgType);   // 网页（Person.aspx?type=post）按它取岗位的组织
             Assert.Equal(login, s.getOrganizationPersons(s.getAllOrganization(OrganizationType.Groups).Single(o => o.Name == group)).Single().UserLogin);
             Designer.Do(() => { g.Close(); v.Close(); });
         }
