@@ -261,14 +261,7 @@ public partial class PersonForGrop : CellPage
                 {
                     pList1.Add(r.getInstance(new Guid(item.Value)));
                 }
-                List<PostInfo> postinfos = new List<PostInfo>();
-                foreach (PostInfo postinfo in person.PostCollection)
-                {
-                    if ((postinfo.OrgType == "outer") || (postinfo.OrgType == OrganizationType.Groups.ToString()))
-                    {
-                        postinfos.Add(postinfo);
-                    }
-                }
+                List<PostInfo> postinfos = person.PostCollection.ToList();   // 加入组只添岗位：人员已有的岗位（部门的也在内）都留下，ReplaceWith删去表外的岗位
                 postinfos.AddRange(pList1);
                 person.PostCollection.ReplaceWith(postinfos, false);
                 person.PostCollection.Update();

@@ -79,6 +79,18 @@ namespace Web.Tests
             return unit.Id;
         }
 
+        /// <summary>A post of the department (added as the post service adds it) given to the person (as the person service gives it); answers the person's id.</summary>
+        public Guid GivePost(string login, Guid dept, string name)
+        {
+            PostInfo post = new PostInfo { Id = Guid.NewGuid(), Name = name, Orgid = dept, OrgType = "Departement", DataState = DataState.New };
+            Post.PostMap.Add(new CmdComposite<PostInfo>(post, SystemFactory.Instance.CreatPost().Command));
+            Post.PostMap.Update();
+            IPerson person = SystemFactory.Instance.CreatPerson(SystemFactory.Instance.CreatPerson().Login(login, SecurityUtil.MD5Encrypt("pw")).Userid);
+            person.PostCollection.Add(post);
+            person.PostCollection.Update();
+            return person.CurrentInstanceInfo.Userid;
+        }
+
         private class SignInFile : VirtualPathProvider
         {
             private static bool Mine(string path) { return VirtualPathUtility.ToAbsolute(path).Equals("/signin.aspx", StringComparison.OrdinalIgnoreCase); }
@@ -177,6 +189,21 @@ namespace Web.Tests
             Back(c, add, g, "DropDownList1", "0", "btnSubmit", "确定");
             Response grop = c.Get("/Grop.aspx");
             Assert.Contains(">" + name + "</td>", Back(c, "/Grop.aspx", grop, Click(grop, gname)).Body);
+        }
+
+        [Fact]
+        public void PersonPutInAGroupKeepsTheDepartmentPost()
+        {
+            SignedInSite site = SignedInSite.Get();
+            string dname = Unique("部门"), post = Unique("会计"), login;
+            Guid dept = site.NewUnit(dname, false), group = site.NewUnit(Unique("群组"), true);
+            string member = site.NewPerson(dept);
+            Guid id = site.GivePost(member, dept, post);
+            WebHost c = site.SignIn(out login);
+            string add = "/PersonForGrop.aspx?type=add&dept=" + group;
+            Response g = c.Get(add);
+            Back(c, add, Back(c, add, g, Click(g, member)), "DropDownList1", "0", "btnSubmit", "确定");
+            Assert.Contains(">" + dname + "_" + post + "<", c.Get("/Person.aspx?type=post&id=" + id).Body);
         }
 
         [Fact]
