@@ -44,7 +44,9 @@ namespace PELRILOR.Common
 
             public IComponent<TData> CreateInstance<TData>(TData data, bool compistor)
             {
-                return (IComponent<TData>)dbfactory.CreateInstance((T)(object)data, command, compistor);
+                T item = (T)(object)data;
+                if (item != null && item.DataState == 0) item.DataState = DataState.Normal;   // 从库读出的行（状态为0）是未改动的节点：删除时才写库
+                return (IComponent<TData>)dbfactory.CreateInstance(item, command, compistor);
             }
         }
     }

@@ -235,6 +235,19 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SavedMenuGroupIsDeleted()
+        {
+            string login, page = "/SysManage/SetMenuTree.aspx";
+            WebHost c = SignedInSite.Get().SignIn(out login);
+            Response r = c.Get(page);
+            Back(c, page, Back(c, page, r, "__EVENTTARGET", "lbtnAdd", "__EVENTARGUMENT", ""), "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
+            r = c.Get(page);
+            r = Back(c, page, Back(c, page, r, Click(r, "new Item")), "__EVENTTARGET", "lbtnDelete", "__EVENTARGUMENT", "");
+            Back(c, page, r, "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
+            Assert.DoesNotContain(">new Item<", c.Get(page).Body);
+        }
+
+        [Fact]
         public void PasswordIsChangedOnlyWhenTheNewOneIsConfirmed()
         {
             string login;
