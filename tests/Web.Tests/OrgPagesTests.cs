@@ -248,6 +248,28 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void MainPageShowsThePersonsMenuAndOpensItsPagesInTheMainFrame()
+        {
+            string a, b, c, page = "/SysManage/SetMenuTree.aspx", ga = Unique("日常单据"), gb = Unique("报表");
+            WebHost ca = SignedInSite.Get().SignIn(out a), cb = SignedInSite.Get().SignIn(out b), cc = SignedInSite.Get().SignIn(out c);
+            foreach (var x in new[] { Tuple.Create(ca, ga), Tuple.Create(cb, gb) })   // 各自的菜单
+            {
+                Response r = Back(x.Item1, page, x.Item1.Get(page), "__EVENTTARGET", "lbtnAdd", "__EVENTARGUMENT", "");
+                r = Back(x.Item1, page, r, "__EVENTTARGET", "RadTreeView1", "__EVENTARGUMENT", "e:0:" + x.Item2);
+                Back(x.Item1, page, r, "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
+            }
+            string da = ca.Get("/Default.aspx").Body, db = cb.Get("/Default.aspx").Body;
+            Assert.True(da.Contains(">" + ga + "<") && !da.Contains(">" + gb + "<") && db.Contains(">" + gb + "<") && !db.Contains(">" + ga + "<"), da + db);
+            Assert.Contains("<iframe name=\"main\" src=\"Proceeding.aspx\"", da);
+            Back(cc, "/SetMenuTree.aspx", cc.Get("/SetMenuTree.aspx"), "DropDownList1", "3", "BtnSave", "保存");   // 左侧树：系统菜单列出各业务包的表单
+            string[] ids = Regex.Match(WebHost.Start().Ajax("Web.Tests.SiteSetup,Web.Tests", "SignIn", "{\"flow\":false}").Body, "\"value\":\"([^\"]*)\"").Groups[1].Value.Split('|');
+            string dc = cc.Get("/Default.aspx").Body;
+            Assert.Contains("href=\"/Bill.aspx?id=" + ids[0] + "\" target=\"main\"", dc);
+            Assert.Contains("href=\"/Report.aspx?id=" + ids[3] + "\" target=\"main\"", dc);
+            Assert.Contains("重新登陆", WebHost.Start().Get("/Default.aspx").Body);
+        }
+
+        [Fact]
         public void PasswordIsChangedOnlyWhenTheNewOneIsConfirmed()
         {
             string login;
