@@ -513,7 +513,7 @@ namespace ECellDesigner
                 return true;
             foreach (RadTextBoxItem box in new RadTextBoxItem[] { minTextBox, maxTextBox })
             {
-                if (!box.Enabled || box.Text.Length == 0 || box.Text.StartsWith("="))
+                if (!box.Enabled || box.Text.Length == 0 || box.Text.StartsWith("=") || Input2Dlg.ValueType(box.Text) != 0)   // 公式、函数（pickFunction）
                     continue;
                 long l; double d; DateTime t;
                 bool ok = _vldType == 1 || _vldType == 6 ? long.TryParse(box.Text, out l) : _vldType == 2 ? double.TryParse(box.Text, out d) : DateTime.TryParse(box.Text, out t);

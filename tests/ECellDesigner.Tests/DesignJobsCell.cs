@@ -68,6 +68,33 @@ namespace ECellDesigner.Tests
             Designer.Do(() => v2.Close());
         }
 
+        // 有效性：当前单元格按最小、最大值框写入规则（点“允许”的一项），重新打开后读回
+        static object[] vld(BillOfDocumentView v, string item, string min, string max)
+        {
+            Designer.Do(() => { F<RadTextBoxItem>("minTextBox").Text = min ?? F<RadTextBoxItem>("minTextBox").Text; F<RadTextBoxItem>("maxTextBox").Text = max; F<RadComboBoxElement>("cmpComboBox").SelectedIndex = 0; });   // 介于
+            Designer.Wait(Designer.Click(item));
+            var v2 = reopen(v);
+            Designer.Do(() => v2.BillCell.CellControl.MoveToCell(2, 1));
+            int check = 0, cmp = 0; bool m1, m2, ignore;
+            Assert.True(Designer.Get(() => v2.BillCell.GetVld(2, 1, out check, out cmp, out min, out m1, out max, out m2, out ignore)));
+            var r = new object[] { check, min, max, Designer.Get(() => F<RadDropDownButtonElement>("allowDropDownButton").Text) };
+            Designer.Do(() => v2.Close());
+            return r;
+        }
+
+        [Fact]
+        public void FunctionIsAValidityBound()
+        {
+            var v = newBill(Designer.Bp(), 1);
+            pick("primaryFormatComboBoxElement", "数字");
+            var r = Designer.Click("minFunctionButton");                         // 最小值：函数 Today
+            var d = Designer.Find<Input2Dlg>();
+            Designer.Do(() => Designer.Of<RadDropDownButton>(d, "radDropDownButton1").Items.Cast<RadItem>().Single(i => i.Text == "Today").PerformClick());
+            Designer.Press(d);
+            Designer.Wait(r);
+            Assert.Equal(new object[] { 2, "Today", "30", "小数" }, vld(v, "radMenuItem77", null, "30"));
+        }
+
         [Fact]
         public void RefFunctionOfACellIsLoadedAgain()
         {
