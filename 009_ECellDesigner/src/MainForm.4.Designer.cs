@@ -302,6 +302,7 @@ namespace ECellDesigner
             this.radMenuItem78.DescriptionText = "";
             this.radMenuItem78.HasTwoColumnDropDown = false;
             this.radMenuItem78.IsMainMenuItem = false;
+            this.radMenuItem78.Tag = "4";
             this.radMenuItem78.Text = "日期";
             this.radMenuItem78.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.radMenuItem78.ToggleState = Telerik.WinControls.Enumerations.ToggleState.Off;

@@ -96,6 +96,14 @@ namespace ECellDesigner.Tests
         }
 
         [Fact]
+        public void DateValidityRuleIsSaved()
+        {
+            var v = newBill(Designer.Bp(), 1);
+            pick("primaryFormatComboBoxElement", "短日期");
+            Assert.Equal(new object[] { 4, "2024-01-01", "2024-12-31", "日期" }, vld(v, "radMenuItem78", "2024-01-01", "2024-12-31"));
+        }
+
+        [Fact]
         public void RefFunctionOfACellIsLoadedAgain()
         {
             Guid bp = Designer.Bp();                                            // 引用的来源表
