@@ -321,8 +321,10 @@ namespace ECellDesigner
         private void cellFormatRadButtonElement2_Click(object sender, EventArgs e) { edit(x => { x.RowBestHeight(); x.ColBestWidth(); }); }
         private void clearRadButtonElement2_Click(object sender, EventArgs e) { edit(x => x.Clear(0)); }
         private void fillRadButtonElement2_Click(object sender, EventArgs e) { edit(x => x.Fill(0)); }
-        private void sortRadButtonElement2_Click(object sender, EventArgs e) { edit(x => x.Sort(true)); }
-        private void findButton_Click(object sender, EventArgs e) { edit(x => x.Find()); }
+        private void sortRadButtonElement2_Click(object sender, EventArgs e) { menu().ShowSortDropDownMenu((RadItem)sender); }   // 升序、降序
+        private void findButton_Click(object sender, EventArgs e) { menu().ShowFindDropDownMenu((RadItem)sender); }   // 查找、替换
+        private MainFormMenu _menu;
+        private MainFormMenu menu() { return _menu == null || _menu.IsDisposed ? (_menu = new MainFormMenu()) : _menu; }
         private void funRadButtonElement_Click(object sender, EventArgs e) { edit(x => x.Sum()); }
         private void funRadButtonElement2_Click(object sender, EventArgs e) { radButtonElement29_Click(sender, e); }
         private void commonFunctionDropDownMenuItem_Click(object sender, EventArgs e)

@@ -84,6 +84,35 @@ namespace ECellDesigner.Tests
             discard(v);
         }
 
+        // 排序、查找按钮的下拉菜单（MainFormMenu）中的一项
+        static void menuItem(string button, string menu, string item)
+        {
+            Designer.Wait(Designer.Click(button));
+            MainFormMenu m = Designer.Field<MainFormMenu>("_menu");
+            RadDropDownMenu dd = Designer.Of<RadDropDownMenu>(m, menu);
+            Assert.True(Designer.Get(() => dd.IsShown));
+            Designer.Wait(Designer.Form.BeginInvoke(new Action(() => { dd.ClosePopup(); Designer.Of<RadMenuItem>(m, item).PerformClick(); })));
+        }
+
+        [Fact]
+        public void DescendingSortAndReplaceFromTheRibbon()
+        {
+            BillOfDocumentView v = newBill(Designer.Bp());
+            AxCell cell = v.BillCell.CellControl;
+            Designer.Do(() => { cell.SetCellString(3, 1, 0, "2"); cell.SetCellString(3, 2, 0, "10"); cell.SetCellString(3, 3, 0, "7"); cell.MoveToCell(3, 1); cell.SelectRange(3, 1, 3, 3); });
+            menuItem("sortRadButtonElement2", "sortDropDownMenu", "radMenuItem67");           // 降序
+            Assert.Equal(new[] { "10", "7", "2" }, Designer.Get(() => new[] { 1, 2, 3 }.Select(row => cell.GetCellString(3, row, 0)).ToArray()));
+            menuItem("findButton", "findDropDownMenu", "radMenuItem69");                      // 替换
+            FindAndReplaceDlg dlg = Designer.Find<FindAndReplaceDlg>();
+            Designer.Do(() => { Designer.Of<TextBox>(dlg, "_find").Text = "："; Designer.Of<TextBox>(dlg, "_replace").Text = ":"; });
+            IAsyncResult r = Designer.Press(dlg, "全部替换");
+            Assert.Equal("共替换了2处。", Designer.Box());
+            Designer.Wait(r);
+            Designer.Do(() => dlg.Close());
+            Assert.Equal(new[] { "金额:", "日期:" }, Designer.Get(() => new[] { 1, 2 }.Select(row => cell.GetCellString(1, row, 0)).ToArray()));
+            discard(v);
+        }
+
         [Fact]
         public void DuplicateDataItemNameIsRefused()
         {
