@@ -3,12 +3,14 @@
 // holds label parts (boxes with text) and line parts linking two labels by name; each part and the
 // bill carry string extends. The control draws them, adds the part type chosen by SetPartAdding with
 // the mouse (a label by dragging a box, a line by dragging from one label to another), moves parts,
-// deletes the selected one with Del, raises the control's events, and saves the bill as XML.
+// deletes the selected one (a label with its lines) with Del, raises the control's events, and saves the bill as XML.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
 using BILLONELib;
@@ -75,6 +77,7 @@ namespace AxBILLONELib
         {
             Part p = P(id);
             if (p == null) return;
+            foreach (Part line in parts.Where(l => l.Arrow == p.Name || l.Tail == p.Name).ToList()) RemovePart(line.Id);   // the lines joined to a label go with it
             PartRemoving?.Invoke(this, new _DBillOneEvents_PartRemovingEvent(id, 0));
             parts.Remove(p);
             if (selected == id) selected = 0;
@@ -330,10 +333,24 @@ namespace AxBILLONELib
             if (p != null) PartLButtonDblClk?.Invoke(this, new _DBillOneEvents_PartLButtonDblClkEvent(p.Id));
         }
 
+        /// <summary>
+        /// Taking the focus makes its form X's input focus, as a window takes the keyboard on Windows: Mono's SendKeys sends
+        /// keys to the ActiveControl of the active form, which is the window manager's active window or else X's input focus.
+        /// </summary>
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            object display = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            XSetInputFocus((IntPtr)display, FindForm().Handle, 2, IntPtr.Zero);   // on Mono's connection, after its requests; RevertToParent, CurrentTime
+        }
+
+        [DllImport("libX11")] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (e.KeyCode == Keys.Delete && selected != 0) RemoveSelPart();
+            // Mono's SendKeys makes "{DELETE}" the period key (its X keyboard has no key symbol for VK_DELETE)
+            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.OemPeriod) && selected != 0) RemoveSelPart();
             if (e.KeyCode == Keys.Escape) { adding = 0; dragTo = null; Cursor = Cursors.Default; Invalidate(); }
         }
     }

@@ -142,6 +142,46 @@ namespace ECellDesigner.Tests
             Designer.Do(() => Designer.Form.FindView(formId).Close());
         }
 
+        [Fact]
+        public void TaskIsDeletedWithItsPath()
+        {
+            HostWorkflowDesigner();
+            BusinessPackageInfo bp;
+            Guid formId = NewBill(out bp);
+            Designer.Do(() => ServerHelper.Instance.OpenBill(formId));
+            IAsyncResult r = Designer.Click("wfDesignButton");
+            WfDesignerDlg dlg = Designer.Find<WfDesignerDlg>();
+            string[] names = { "填报销单", "主管审批", "财务复核" };
+            for (int i = 0; i < 3; i++)
+            {
+                Drag(dlg, "普通任务", 20, 20 + 100 * i, 220, 60 + 100 * i);
+                if (i == 0)
+                    Designer.Box();
+                Wizard(Designer.Find<ConfigureDlg>(), names[i]);
+                if (i > 0)
+                {
+                    Drag(dlg, "任务流向", 100, 40 + 100 * (i - 1), 100, 40 + 100 * i);
+                    Designer.Wait(Designer.Press(Designer.Find<WorkflowPathConfigDlg>(), "确定"));
+                }
+            }
+            Designer.Wait(r);
+            AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
+            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            Designer.Do(() => down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 100, 240, 0) }));   // 选中财务复核
+            Designer.Wait(Designer.Press(dlg, "删除"));
+            Designer.Do(() => Application.DoEvents());                                   // 键在消息队列中
+            Designer.Wait(Designer.Press(dlg, "关闭"));
+            Assert.Equal(new[] { "主管审批", "填报销单" }, ServerHelper.Instance.WFDesigner.getWorkflowConfigures(formId)
+                .Select(c => PELRILOR.Common.SerializerUtil.ObjectDeserialize<PELRILOR.Workflows.Configure>(c.Configure.Bytes).Name).OrderBy(n => n, StringComparer.Ordinal));
+            r = Designer.Click("wfDesignButton");                                        // 再打开：财务复核和它的流向都不在了
+            dlg = Designer.Find<WfDesignerDlg>();
+            chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
+            Assert.Equal(new[] { 0, 0 }, Designer.Get(() => new[] { chart.GetPartID("LabelEx4"), chart.GetPartID("LineEx5") }));
+            Designer.Wait(r);
+            Designer.Wait(Designer.Press(dlg, "关闭"));
+            Designer.Do(() => Designer.Form.FindView(formId).Close());
+        }
+
         /// <summary>在打开的文件对话框中填文件名，按“打开”</summary>
         static void OpenFile(string file)
         {
