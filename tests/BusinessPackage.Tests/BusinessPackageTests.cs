@@ -86,6 +86,21 @@ namespace BusinessPackage.Tests
         }
 
         [Fact]
+        public void SavedBillsDrawSuccessiveCodes()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo form = Db.NewBill(bp, new[] { "名称", "单号" }, new[] { "文本", "自动编号" }, out fields);
+            CodeRuleInfo rule = new CodeRuleInfo { Id = Guid.NewGuid(), RuleName = Db.Unique("单号"), Pre = "PO", YmdStyle = 4, OrderNo = 3, InitNum = 1, StepLength = 1, Bpid = bp };
+            new CodeRule().Save(rule);
+            new CodeRule().SaveFormCode(new FormCodeInfo(Guid.NewGuid(), form.Id, rule.Id, 2, 1));   // 单号's cell
+
+            IFormList bills = BillFactory.Instance.CreateFormList();
+            string day = DateTime.Today.ToString("yyyyMMdd");
+            Assert.Contains("value=\"PO" + day + "000\"", bills.GetFormRecordXml(form.Id, bills.SetBillXML(form.Id, Db.BillXml(fields, "螺丝", ""), "", Db.User, "")));
+            Assert.Contains("value=\"PO" + day + "001\"", bills.GetFormRecordXml(form.Id, bills.SetBillXML(form.Id, Db.BillXml(fields, "螺母"), "", Db.User, "")));
+        }
+
+        [Fact]
         public void CodeCounterKeepsItsDigitsAndWraps()
         {
             CodeRuleInfo rule = new CodeRuleInfo { Id = Guid.NewGuid(), RuleName = Db.Unique("号"), Pre = "X", YmdStyle = 1, OrderNo = 1, InitNum = 1, StepLength = 1, Bpid = Db.NewPackage() };

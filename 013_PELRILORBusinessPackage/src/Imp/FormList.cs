@@ -424,6 +424,31 @@ namespace PELRILOR.BusinessPackage.Imp
             new SaveFunctions().UserFunctionSave(before, after, formId, 0, "");
         }
 
+        /// <summary>
+        /// 自动编号：编码规则单元格上的数据项为空时按规则取号，写入单据XML；取过号时返回true
+        /// </summary>
+        private bool DrawCodes(Guid formId, XmlDocument doc)
+        {
+            bool drawn = false;
+            foreach (FormCodeInfo code in FormCodeDao.Instance.GetListByPropertyValue("Formid", formId))
+            {
+                FormItemInfo item = GetListFormItem(formId).FirstOrDefault(i => i.X == code.X && i.Y == code.Y);
+                XmlElement node = item == null ? null : (XmlElement)doc.SelectSingleNode("document/singlenode[@id='" + item.Fieldid + "']");
+                if (item == null || (node != null && node.GetAttribute("value") != ""))
+                {
+                    continue;
+                }
+                if (node == null)
+                {
+                    node = (XmlElement)doc.DocumentElement.AppendChild(doc.CreateElement("singlenode"));
+                    node.SetAttribute("id", item.Fieldid.ToString());
+                }
+                node.SetAttribute("value", new CodeRule().GenerateId(CodeRuleDao.Instance.Get(code.Ruleid).RuleName));
+                drawn = true;
+            }
+            return drawn;
+        }
+
         public Guid SetBillXML(Guid formId, string cellXML, string dataId, PersonInfo user, string sign)
         {
             return SetBillXML(formId, cellXML, dataId, user, sign, null);
@@ -442,6 +467,7 @@ namespace PELRILOR.BusinessPackage.Imp
             try
             {
                 XmlDocument doc = LoadBillXml(cellXML);
+                if (DrawCodes(formId, doc)) cellXML = doc.OuterXml;
                 DataSet before = UserFunctionsDao.Instance.GetUserFunSaveQuery(formId, frId, null, 0);
                 SaveFormData(formId, doc, frId);
                 FormRecordDao.Instance.Save(frId, user, formId, cellXML, sign);
