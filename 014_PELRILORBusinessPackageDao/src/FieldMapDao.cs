@@ -196,13 +196,13 @@ namespace PELRILOR.BusinessPackage.Dao
         }
 
         /// <summary>
-        /// 明细报表查询:rowField.OrderNo为-1时取明细,-2时只取合计,否则按rowField分组取小计
+        /// 明细报表查询:rowField.OrderNo为-1时取明细(按sortList,其列名已带ASC/DESC),-2时只取合计,否则按rowField分组取小计
         /// </summary>
         public string GetReportQuerySql(IList<ReportColumn> allList, ReportColumn rowField, IList<ReportColumn> comList, IList<ReportColumn> sortList, string fromTable, string strWhere)
         {
             if (rowField.OrderNo == -1)
             {
-                return Query(Columns(allList), fromTable, strWhere, "", Orders(sortList));
+                return Query(Columns(allList), fromTable, strWhere, "", Columns(sortList));
             }
             if (rowField.OrderNo == -2)
             {

@@ -173,6 +173,13 @@ namespace BusinessPackage.Tests
         }
 
         [Fact]
+        public void ReportRowsComeInItsOrder()
+        {
+            string[] texts = Report(new List<ReportFilterInfo>(), "螺母", "螺丝", "垫片");   // sorted ascending by Name
+            Assert.True(Array.IndexOf(texts, "垫片") < Array.IndexOf(texts, "螺丝") && Array.IndexOf(texts, "螺丝") < Array.IndexOf(texts, "螺母"), string.Join(",", texts));
+        }
+
+        [Fact]
         public void ReportFilterKeepsOnlyMatchingRows()
         {
             string[] texts = Report(new List<ReportFilterInfo> { new ReportFilterInfo { Id = Guid.NewGuid(), OperSign = (short)OpSignType.等于, Value1 = "螺丝", Value2 = "", V1Type = 0 } }, "螺丝", "螺母");
