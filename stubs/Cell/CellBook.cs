@@ -109,26 +109,28 @@ namespace AxCELL50Lib_ECELL
             if (rows)
                 s.Hidden = new HashSet<int>(s.Hidden.Where(h => !(n < 0 && h >= at && h < at + d)).Select(h => h >= at ? h + n : h));
             s.Merges.RemoveAll(m => !Adjust(m, rows ? 1 : 0, at, n));
-            Vars.RemoveAll(v => v.Type != 1 && v.Sheet == sheet && !AdjustVar(v, rows, at, n));
+            int near;   // EnableFormulaNearRangeAjust: rows or columns inserted just past an area's end extend it
+            s.Flags.TryGetValue("nearadjust", out near);
+            Vars.RemoveAll(v => v.Type != 1 && v.Sheet == sheet && !AdjustVar(v, rows, at, n, near));
             if (rows) s.Rows += n; else s.Cols += n;
         }
 
-        static bool AdjustVar(Var v, bool rows, int at, int n)
+        static bool AdjustVar(Var v, bool rows, int at, int n, int near)
         {
             int[] m = v.Type == 2 ? new[] { v.C1, v.R1, v.C1, v.R1 } : new[] { v.C1, v.R1, v.C2, v.R2 };
-            if (!Adjust(m, rows ? 1 : 0, at, n)) return false;
+            if (!Adjust(m, rows ? 1 : 0, at, n, v.Type == 3 ? near : 0)) return false;
             v.C1 = m[0]; v.R1 = m[1]; v.C2 = m[2]; v.R2 = m[3];
             return true;
         }
 
         // m[i] and m[i + 2] are the start and end of a range on the moved axis; false when deleted whole.
-        static bool Adjust(int[] m, int i, int at, int n)
+        static bool Adjust(int[] m, int i, int at, int n, int near = 0)
         {
             int a = m[i], b = m[i + 2];
             if (n > 0)
             {
                 if (at <= a) a += n;
-                if (at <= b) b += n;
+                if (at <= b + near) b += n;
             }
             else
             {

@@ -180,6 +180,26 @@ namespace BusinessPackage.Tests
         }
 
         [Fact]
+        public void StatisticsReportKeepsEveryGroup()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo bill = Db.NewBill(bp, new[] { "名称", "数量" }, new[] { "文本", "数字" }, out fields);
+            foreach (string[] b in new[] { new[] { "螺丝", "10" }, new[] { "螺母", "3" }, new[] { "垫片", "8" }, new[] { "螺丝", "7" } })
+                BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, b), "", Db.User, "");
+            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 22, WebUse = 1, UpdTime = DateTime.Now };
+            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp, 0),
+                new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[0].Id, Bpid = bp, OrderNo = 1, Total = "" } }, new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(),
+                new List<ReportValueInfo> { new ReportValueInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[1].Id, Bpid = bp, Total = "SUM({0})", OrderNo = 1 } },
+                new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp }, new List<ReportCellInfo>());
+
+            AxCell cell = new AxCell();
+            cell.CreateControl();
+            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            string[] rows = Enumerable.Range(0, cell.GetRows(0)).Select(r => cell.GetCellString(1, r, 0) + ":" + cell.GetCellString(2, r, 0)).ToArray();
+            Assert.Equal(new[] { "垫片:8", "螺丝:17", "螺母:3" }, rows.Where(r => r.Contains("螺") || r.Contains("垫")));
+        }
+
+        [Fact]
         public void ReportFilterKeepsOnlyMatchingRows()
         {
             string[] texts = Report(new List<ReportFilterInfo> { new ReportFilterInfo { Id = Guid.NewGuid(), OperSign = (short)OpSignType.等于, Value1 = "螺丝", Value2 = "", V1Type = 0 } }, "螺丝", "螺母");
