@@ -12,9 +12,9 @@ namespace Web.Tests
         readonly WebHost site = WebHost.Start();
         string form, name, qty, report, user;
 
-        void SignIn(bool flow = false)
+        void SignIn(bool flow = false, bool own = false)
         {
-            string[] ids = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "SignIn", "{\"flow\":" + (flow ? "true" : "false") + "}")).Split('|');
+            string[] ids = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "SignIn", "{\"flow\":" + (flow ? "true" : "false") + ",\"own\":" + (own ? "true" : "false") + "}")).Split('|');
             form = ids[0]; name = ids[1]; qty = ids[2]; report = ids[3]; user = ids[4];
         }
 
@@ -74,6 +74,23 @@ namespace Web.Tests
             r = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", r.Hidden("__VIEWSTATE"), "__EVENTTARGET", "RadGrid1", "__EVENTARGUMENT", "filter:名称",
                 "RadGrid1$f$名称", "", "RadGrid1$fn$名称", "NoFilter"); // the filter is kept in the user's layout until it is taken off
             Assert.Contains("螺丝", r.Body);
+        }
+
+        [Fact]
+        public void RecordsGridShowsARestrictedPersonTheirOwnBills()
+        {
+            SignIn();
+            Save("扳手甲", "1");
+            Save("扳手乙", "2");
+            SignIn(own: true);
+            Save("钳子甲", "3");
+            Save("钳子乙", "4");
+            string grid = Grid().Body;
+            Assert.Contains("钳子甲", grid);
+            Assert.Contains("钳子乙", grid);
+            Assert.DoesNotContain("扳手", grid);
+            SignIn();
+            Assert.Contains("钳子乙", Grid().Body);
         }
 
         [Fact]

@@ -29,13 +29,14 @@ namespace Web.Tests
 
         static readonly Dictionary<bool, string[]> made = new Dictionary<bool, string[]>();
 
-        /// <summary>Signs the visitor in as the person of a form with or without a flow (both made once in this domain);
-        /// answers "formId|field1|field2|reportId|user name".</summary>
+        /// <summary>Signs the visitor in as the person of a form with or without a flow (both made once in this domain),
+        /// or (own) as a new person of that form who may see only the bills they filed; answers "formId|field1|field2|reportId|user name".</summary>
         [AjaxPro.AjaxMethod]
-        public string SignIn(bool flow)
+        public string SignIn(bool flow, bool own)
         {
             string[] m;
             lock (made) if (!made.TryGetValue(flow, out m)) made[flow] = m = Make(flow);
+            if (own) m = Own(m[1].Split('|'));
             ISystemFactory factory = SystemFactory.Instance;
             SystemPlat sys = (SystemPlat)factory.CreatSystem(new Guid(m[0]));
             typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
@@ -45,7 +46,7 @@ namespace Web.Tests
             return m[1];
         }
 
-        static string[] Make(bool flow)
+        static PersonInfo Person()
         {
             ISystemFactory factory = SystemFactory.Instance;
             string login = Unique("u");
@@ -53,6 +54,24 @@ namespace Web.Tests
             PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Code = login, Password = SecurityUtil.MD5Encrypt("pw"),
                 State = (short)PersonState.Normal, MenuShowType = (short)MenuType.UserDefine, Manages = "", CreateDate = DateTime.Now, Deptid = company.Id };
             factory.CreatPerson().Add(p);
+            return p;
+        }
+
+        /// <summary>A person with the form's rights, restricted to viewing their own bills as the designer's rights save it.</summary>
+        static string[] Own(string[] ids)
+        {
+            PersonInfo p = Person();
+            new Right().AssignRight(p, new RightInfo { Code = ids[0] + "FormSetting" }, true);
+            Right.RefreshMap();
+            new DataRestrict().Save(new Guid(ids[0]), new[] { new DataRestrictInfo { Id = Guid.NewGuid(), FormId = new Guid(ids[0]), Ownerid = p.Userid,
+                OwnerType = DataRestrictType.Personal.ToString(), Code = ids[0] + "FormView", RestrictType = RestrictType.Self.ToString(), Flags = true } });
+            ids[4] = p.RealName;
+            return new[] { p.Userid.ToString(), string.Join("|", ids) };
+        }
+
+        static string[] Make(bool flow)
+        {
+            PersonInfo p = Person();
 
             BusinessPackageInfo bp = new BusinessPackageInfo { Id = Guid.NewGuid(), BusinessName = Unique("业务包"), CreateDate = DateTime.Now };
             new BusinessPackage().Save(bp, new List<BusinessArgInfo>());

@@ -231,7 +231,7 @@ namespace PELRILOR.BusinessPackage.Imp
                 fields += ",[" + main.TrueName + "].[" + field.TrueName + "] AS [" + field.Name + "]";
             }
             fields += ",FormRecord.CreateDate AS [登记日期],FormRecord.CreUserName AS [登记人],FormRecord.UpdateDate AS [修改日期],FormRecord.UpdateUserName AS [修改人],CASE FormRecord.LockState WHEN 1 THEN '作废' ELSE '正常' END AS [状态]";
-            string where = "";
+            string where = sys == null ? "" : " " + sys.Certificate.getDataQueryString(BillRight.Create(formId, null, sys));
             string order = "";
             foreach (FormParentFieldInfo item in filters ?? new List<FormParentFieldInfo>())
             {
@@ -455,7 +455,7 @@ namespace PELRILOR.BusinessPackage.Imp
         }
         public Guid SetBillXML(Guid formId, string cellXML, string dataId, ISystem system)
         {
-            return SetBillXML(formId, cellXML, dataId, system.CurrentUser.CurrentInstanceInfo, "", null);
+            return SetBillXML(formId, cellXML, dataId, system.CurrentUser.CurrentInstanceInfo, system.Certificate.getSigneString(), null);
         }
         /// <summary>
         /// 保存单据：dataId为空时新建单据；写入各表、填写记录，并执行保存函数
