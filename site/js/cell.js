@@ -2,7 +2,12 @@
 // 浏览器里没有该控件时，单据主表的字段以输入框列出，保存时按 Cell 的格式(singlenode)交给 CellPage.updatebill。
 var cell = null, formID = '', funstr = '', curHiden = '';
 function hasCell() { return cell != null && typeof cell.ReadFromURL != 'undefined'; }
-function LoginCell(c) { cell = c; }
+function LoginCell(c) { cell = c; if (hasCell()) cell.attachEvent('CalcFuncEx', lookup); }
+// 单元格第二公式里的引用函数(数据规范、业务引用)：值由 CellPage.ExcuteUserFun 给出("显示\t值"每行一项)，作为该单元格的下拉选择
+function lookup(col, row, sheet, name) {
+    var t = CellPage.ExcuteUserFun('<document><var type="0" name="' + name + '"></var></document>', formID).value;
+    if (t && t.Rows.length) cell.SetDroplistCell(col, row, sheet, t.Rows[0].results || '', 0);
+}
 function newGuid() {
     return 'xxxxxxxx-xxxx-4xxx-yxxx-xxxxxxxxxxxx'.replace(/[xy]/g, function (c) { var r = Math.random() * 16 | 0; return (c == 'x' ? r : (r & 3 | 8)).toString(16); });
 }

@@ -60,6 +60,16 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void LookupOfAFieldAnswersItsValues()
+        {
+            SignIn();
+            string fun = Regex.Match(site.Get("/Bill.aspx?id=" + form).Body, "funstr='<document><fun name=\"([^\"]*)\"").Groups[1].Value;   // the page's lookups
+            Response r = site.Ajax("CellPage,ECellWeb.Base", "ExcuteUserFun", "{\"funinfos\":\"" + HttpUtility.JavaScriptStringEncode("<document><var type=\"0\" name=\"" + fun + "\"></var></document>")
+                + "\",\"formID\":\"" + form + "\"}");   // as cell.js asks when the Cell calculates 名称's second formula
+            Assert.Contains("\"results\":\"红\\t红\\r\\n绿\\t绿", r.Body);
+        }
+
+        [Fact]
         public void RecordsGridFindsTheBillWithAFilter()
         {
             SignIn();

@@ -84,8 +84,11 @@ namespace Web.Tests
                 fields.Add(new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = name, TrueName = "" });
                 items.Add(new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, fields[items.Count].Id, 0, items.Count + 1, 1, 0, "文本"));
             }
-            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); });
+            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); c.SetSecondFormula(1, 1, 0, "颜色()"); });
             new Bill().SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo>(fields), new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bp.Id, 0), items, new List<CellTypeInfo>());
+            ReferInfo refer = new ReferInfo { Id = Guid.NewGuid(), Name = Unique("颜色"), SourceType = 0, IdType = 1, Oid = bp.Id, Formid = form.Id };   // 名称's lookup: a fixed list
+            new Refer().Save(refer, new List<ReferValueSetInfo> { new ReferValueSetInfo { ReferValue = "红", ParentReferValue = "", OrderNo = 1 }, new ReferValueSetInfo { ReferValue = "绿", ParentReferValue = "", OrderNo = 2 } });
+            new Bill().SaveFun(form.Id, new List<UserFunctionsInfo> { new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = form.Id, Name = "颜色", FillType = 1, Source = 1, SourceId = refer.Id, IsQuery = 2 } }, new List<FunParameterInfo>(), new List<FunFilterInfo>());
 
             FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("R"), FormType = 21, WebUse = 1, UpdTime = DateTime.Now };
             new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp.Id, 0),
