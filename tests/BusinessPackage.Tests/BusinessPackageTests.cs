@@ -86,6 +86,21 @@ namespace BusinessPackage.Tests
         }
 
         [Fact]
+        public void SavedBillsDrawSuccessiveCodes()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo form = Db.NewBill(bp, new[] { "名称", "单号" }, new[] { "文本", "自动编号" }, out fields);
+            CodeRuleInfo rule = new CodeRuleInfo { Id = Guid.NewGuid(), RuleName = Db.Unique("单号"), Pre = "PO", YmdStyle = 4, OrderNo = 3, InitNum = 1, StepLength = 1, Bpid = bp };
+            new CodeRule().Save(rule);
+            new CodeRule().SaveFormCode(new FormCodeInfo(Guid.NewGuid(), form.Id, rule.Id, 2, 1));   // 单号's cell
+
+            IFormList bills = BillFactory.Instance.CreateFormList();
+            string day = DateTime.Today.ToString("yyyyMMdd");
+            Assert.Contains("value=\"PO" + day + "000\"", bills.GetFormRecordXml(form.Id, bills.SetBillXML(form.Id, Db.BillXml(fields, "螺丝", ""), "", Db.User, "")));
+            Assert.Contains("value=\"PO" + day + "001\"", bills.GetFormRecordXml(form.Id, bills.SetBillXML(form.Id, Db.BillXml(fields, "螺母"), "", Db.User, "")));
+        }
+
+        [Fact]
         public void CodeCounterKeepsItsDigitsAndWraps()
         {
             CodeRuleInfo rule = new CodeRuleInfo { Id = Guid.NewGuid(), RuleName = Db.Unique("号"), Pre = "X", YmdStyle = 1, OrderNo = 1, InitNum = 1, StepLength = 1, Bpid = Db.NewPackage() };
@@ -155,6 +170,33 @@ namespace BusinessPackage.Tests
             Assert.Contains("Name", texts);
             Assert.Contains("螺丝", texts);
             Assert.Contains("螺母", texts);
+        }
+
+        [Fact]
+        public void ReportRowsComeInItsOrder()
+        {
+            string[] texts = Report(new List<ReportFilterInfo>(), "螺母", "螺丝", "垫片");   // sorted ascending by Name
+            Assert.True(Array.IndexOf(texts, "垫片") < Array.IndexOf(texts, "螺丝") && Array.IndexOf(texts, "螺丝") < Array.IndexOf(texts, "螺母"), string.Join(",", texts));
+        }
+
+        [Fact]
+        public void StatisticsReportKeepsEveryGroup()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo bill = Db.NewBill(bp, new[] { "名称", "数量" }, new[] { "文本", "数字" }, out fields);
+            foreach (string[] b in new[] { new[] { "螺丝", "10" }, new[] { "螺母", "3" }, new[] { "垫片", "8" }, new[] { "螺丝", "7" } })
+                BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, b), "", Db.User, "");
+            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 22, WebUse = 1, UpdTime = DateTime.Now };
+            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp, 0),
+                new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[0].Id, Bpid = bp, OrderNo = 1, Total = "" } }, new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(),
+                new List<ReportValueInfo> { new ReportValueInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[1].Id, Bpid = bp, Total = "SUM({0})", OrderNo = 1 } },
+                new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp }, new List<ReportCellInfo>());
+
+            AxCell cell = new AxCell();
+            cell.CreateControl();
+            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            string[] rows = Enumerable.Range(0, cell.GetRows(0)).Select(r => cell.GetCellString(1, r, 0) + ":" + cell.GetCellString(2, r, 0)).ToArray();
+            Assert.Equal(new[] { "垫片:8", "螺丝:17", "螺母:3" }, rows.Where(r => r.Contains("螺") || r.Contains("垫")));
         }
 
         [Fact]

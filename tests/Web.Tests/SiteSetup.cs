@@ -29,13 +29,14 @@ namespace Web.Tests
 
         static readonly Dictionary<bool, string[]> made = new Dictionary<bool, string[]>();
 
-        /// <summary>Signs the visitor in as the person of a form with or without a flow (both made once in this domain);
-        /// answers "formId|field1|field2|reportId|user name".</summary>
+        /// <summary>Signs the visitor in as the person of a form with or without a flow (both made once in this domain),
+        /// or (own) as a new person of that form who may see only the bills they filed; answers "formId|field1|field2|reportId|user name".</summary>
         [AjaxPro.AjaxMethod]
-        public string SignIn(bool flow)
+        public string SignIn(bool flow, bool own)
         {
             string[] m;
             lock (made) if (!made.TryGetValue(flow, out m)) made[flow] = m = Make(flow);
+            if (own) m = Own(m[1].Split('|'));
             ISystemFactory factory = SystemFactory.Instance;
             SystemPlat sys = (SystemPlat)factory.CreatSystem(new Guid(m[0]));
             typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
@@ -45,7 +46,7 @@ namespace Web.Tests
             return m[1];
         }
 
-        static string[] Make(bool flow)
+        static PersonInfo Person()
         {
             ISystemFactory factory = SystemFactory.Instance;
             string login = Unique("u");
@@ -53,6 +54,24 @@ namespace Web.Tests
             PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Code = login, Password = SecurityUtil.MD5Encrypt("pw"),
                 State = (short)PersonState.Normal, MenuShowType = (short)MenuType.UserDefine, Manages = "", CreateDate = DateTime.Now, Deptid = company.Id };
             factory.CreatPerson().Add(p);
+            return p;
+        }
+
+        /// <summary>A person with the form's rights, restricted to viewing their own bills as the designer's rights save it.</summary>
+        static string[] Own(string[] ids)
+        {
+            PersonInfo p = Person();
+            new Right().AssignRight(p, new RightInfo { Code = ids[0] + "FormSetting" }, true);
+            Right.RefreshMap();
+            new DataRestrict().Save(new Guid(ids[0]), new[] { new DataRestrictInfo { Id = Guid.NewGuid(), FormId = new Guid(ids[0]), Ownerid = p.Userid,
+                OwnerType = DataRestrictType.Personal.ToString(), Code = ids[0] + "FormView", RestrictType = RestrictType.Self.ToString(), Flags = true } });
+            ids[4] = p.RealName;
+            return new[] { p.Userid.ToString(), string.Join("|", ids) };
+        }
+
+        static string[] Make(bool flow)
+        {
+            PersonInfo p = Person();
 
             BusinessPackageInfo bp = new BusinessPackageInfo { Id = Guid.NewGuid(), BusinessName = Unique("业务包"), CreateDate = DateTime.Now };
             new BusinessPackage().Save(bp, new List<BusinessArgInfo>());
@@ -66,8 +85,11 @@ namespace Web.Tests
                 items.Add(new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, fields[items.Count].Id, 0, items.Count + 1, 1, 0, "文本"));
             }
             string wf = "Wf_" + Guid.NewGuid().ToString("N"); // 数量's cell variable, as the designer's path dialog defines it
-            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); c.DefineCellVar(wf, 2, 1, 0); });
+            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); c.DefineCellVar(wf, 2, 1, 0); c.SetSecondFormula(1, 1, 0, "颜色()"); });
             new Bill().SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo>(fields), new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bp.Id, 0), items, new List<CellTypeInfo>());
+            ReferInfo refer = new ReferInfo { Id = Guid.NewGuid(), Name = Unique("颜色"), SourceType = 0, IdType = 1, Oid = bp.Id, Formid = form.Id };   // 名称's lookup: a fixed list
+            new Refer().Save(refer, new List<ReferValueSetInfo> { new ReferValueSetInfo { ReferValue = "红", ParentReferValue = "", OrderNo = 1 }, new ReferValueSetInfo { ReferValue = "绿", ParentReferValue = "", OrderNo = 2 } });
+            new Bill().SaveFun(form.Id, new List<UserFunctionsInfo> { new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = form.Id, Name = "颜色", FillType = 1, Source = 1, SourceId = refer.Id, IsQuery = 2 } }, new List<FunParameterInfo>(), new List<FunFilterInfo>());
 
             FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("R"), FormType = 21, WebUse = 1, UpdTime = DateTime.Now };
             new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp.Id, 0),
