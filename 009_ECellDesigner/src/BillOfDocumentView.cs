@@ -95,6 +95,7 @@ namespace ECellDesigner
                 FieldMapInfo field = fields.FirstOrDefault(p => p.Id == item.Fieldid);
                 if (field != null)
                     dt.DataItems.Add(new DataItem(field, item));
+                BillCell.ReadKind(item.X, item.Y, item.CellType);
             }
             return dt;
         }

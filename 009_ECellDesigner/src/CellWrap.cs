@@ -108,6 +108,16 @@ namespace ECellDesigner
         }
 
         /// <summary>
+        /// 重新打开时，数值输入的单元格取其数据项存的类型（货币、百分比、科学计数在控件上都只记为数值输入）
+        /// </summary>
+        public void ReadKind(int col, int row, string cellType)
+        {
+            Format f;
+            if (_formats.TryGetValue(new Point(col, row), out f) && f.Kind == "数字")
+                f.Kind = cellType;
+        }
+
+        /// <summary>
         /// 单元格类型信息：有格式的单元格各一条
         /// </summary>
         public List<CellTypeInfo> CellTypeInfos

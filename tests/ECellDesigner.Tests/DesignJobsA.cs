@@ -49,6 +49,8 @@ namespace ECellDesigner.Tests
         {
             Guid bp = Designer.Bp();
             BillOfDocumentView v = newBill(bp);
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 1));
+            primaryFormat("百分比");
             Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 2));
             primaryFormat("短日期");
             Designer.Shot("bill");
@@ -58,7 +60,7 @@ namespace ECellDesigner.Tests
 
             FormListInfo saved = ServerHelper.Instance.BillServer.GetListBill(bp).Single();
             Assert.Equal(1, saved.WebUse);
-            Assert.Equal(new[] { "文本", "短日期" }, ServerHelper.Instance.BillServer.GetListFormItem(saved.Id, v.SingleDataTable.Id).OrderBy(i => i.Y).Select(i => i.CellType));
+            Assert.Equal(new[] { "百分比", "短日期" }, ServerHelper.Instance.BillServer.GetListFormItem(saved.Id, v.SingleDataTable.Id).OrderBy(i => i.Y).Select(i => i.CellType));
             Assert.False(Designer.Get(() => v.IsDirty));                    // 已保存：关闭时不再问
             Designer.Do(() => v.Close());
             Designer.Do(() => ServerHelper.Instance.OpenBill(saved.Id));
@@ -66,7 +68,7 @@ namespace ECellDesigner.Tests
             Assert.NotSame(v, v2);
             Assert.Equal("日期：", Designer.Get(() => v2.BillCell.CellControl.GetCellString(1, 2, 0)));
             Assert.Equal(new[] { "金额", "日期" }, v2.SingleDataTable.DataItems.Select(d => d.Name));
-            Assert.Equal("短日期", formatAt(v2, 2, 2));
+            Assert.Equal(new[] { "百分比", "短日期" }, new[] { formatAt(v2, 2, 1), formatAt(v2, 2, 2) });   // 百分比在控件上只记为数值输入
             Designer.Do(() => v2.Close());
         }
 
