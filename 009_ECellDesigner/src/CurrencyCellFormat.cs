@@ -61,6 +61,7 @@ namespace ECellDesigner
             IECellType celltype = _mainForm.ActivePage() as IECellType;
             if (null != celltype)
             {
+                celltype.CellCurrencySymbol = "￥";
                 celltype.CapitalType = CellWrap.CapitalType.none;
             }
 

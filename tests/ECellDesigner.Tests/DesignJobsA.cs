@@ -77,7 +77,7 @@ namespace ECellDesigner.Tests
         {
             BillOfDocumentView v = newBill(Designer.Bp());
             Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 1));
-            foreach (string name in new[] { "数字", "百分比", "科学计数", "短日期", "时间", "文本" })
+            foreach (string name in new[] { "数字", "货币", "百分比", "科学计数", "短日期", "时间", "文本" })
             {
                 primaryFormat(name);
                 Assert.Equal(name, formatAt(v, 2, 1));
