@@ -72,7 +72,7 @@ namespace ECellDesigner
             }
             _name.Text = _rule.RuleName;
             _pre.Text = _rule.Pre;
-            _ymd.SelectedIndex = Math.Max(0, Math.Min(3, (int)_rule.YmdStyle));
+            _ymd.SelectedIndex = new[] { 0, 2, 2, 3, 3, 1, 1 }[Math.Max(0, Math.Min(6, (int)_rule.YmdStyle))];   // CodeRulesEnum.YearMonthDay：1 yyMM、2 yyyyMM、3 yyMMdd、4 yyyyMMdd、5 yy、6 yyyy
             _orderNo.Value = Math.Max(1, Math.Min(20, (int)_rule.OrderNo));
             _initNum.Value = Math.Max(0, (int)_rule.InitNum);
             _step.Value = Math.Max(1, Math.Min(1000, (int)_rule.StepLength));
@@ -90,7 +90,7 @@ namespace ECellDesigner
             }
             _rule.RuleName = name;
             _rule.Pre = _pre.Text;
-            _rule.YmdStyle = (short)_ymd.SelectedIndex;
+            _rule.YmdStyle = new short[] { 0, 5, 1, 3 }[_ymd.SelectedIndex];   // 无、年 yy、年月 yyMM、年月日 yyMMdd
             _rule.OrderNo = (short)_orderNo.Value;
             _rule.InitNum = (short)_initNum.Value;
             _rule.StepLength = (short)_step.Value;

@@ -120,7 +120,7 @@ namespace ECellDesigner.Tests
             Designer.Do(() => Designer.Of<TextBox>(dlg, "_name").Text = " ");
             Designer.Press(dlg);                                                // 名称为空：提示，不保存
             Assert.Equal("规则名称为空或已经存在。", Designer.Box());
-            Designer.Do(() => { Designer.Of<TextBox>(dlg, "_name").Text = name; Designer.Of<TextBox>(dlg, "_pre").Text = "NO"; Designer.Of<ComboBox>(dlg, "_ymd").SelectedIndex = 3; });   // 年月日
+            Designer.Do(() => { Designer.Of<TextBox>(dlg, "_name").Text = name; Designer.Of<TextBox>(dlg, "_pre").Text = "NO"; Designer.Of<ComboBox>(dlg, "_ymd").SelectedIndex = 1; });   // 年
             Designer.Wait(Designer.Press(dlg));
             Guid rule = ServerHelper.Instance.BillServer.GetByBusinessPackage(bp).Rows.Cast<System.Data.DataRow>().Where(x => (string)x["ruleName"] == name).Select(x => (Guid)x["id"]).Single();
             Assert.Equal("NO", ServerHelper.Instance.BillServer.GetCodeRule(rule).Pre);
@@ -128,8 +128,11 @@ namespace ECellDesigner.Tests
             Designer.Wait(Designer.Click("radButtonElement103"));               // 再打开：规则在列
             v = Designer.Get(() => (AutoSNManagerView)Designer.Form.ActivePage());
             AxCELL50Lib_ECELL.AxCell grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
-            Assert.Equal(new[] { name, "NO" + DateTime.Now.ToString("yyMMdd") + "0001", rule.ToString() }, Designer.Get(() => new[] { grid.GetCellString(1, 1, 0), grid.GetCellString(3, 1, 0), grid.GetCellNote(1, 1, 0) }));
+            Assert.Equal(new[] { name, "NO" + DateTime.Now.ToString("yy") + "0001", rule.ToString() }, Designer.Get(() => new[] { grid.GetCellString(1, 1, 0), grid.GetCellString(3, 1, 0), grid.GetCellNote(1, 1, 0) }));
             Designer.Shot("codingrules");
+            Designer.Do(() => grid.MoveToCell(2, 1));
+            Designer.Wait(Designer.Click("SNRuleUpdate"));                       // 修改：还是“年”
+            Designer.Dialog<AutoSNRuleSettingDlg>(d => { Assert.Equal("年", Designer.Of<ComboBox>(d, "_ymd").Text); d.Close(); });
             Designer.Do(() => v.Close());
 
             Designer.Wait(Designer.Click("newBillButton"));                     // 表单的一个单元格用这条规则自动编号
