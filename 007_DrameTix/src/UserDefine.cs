@@ -431,15 +431,15 @@ namespace DrameTix
     {
         PersonInfo _person;
         /// <summary>
-        /// The person's Userid is used as the owner id.
+        /// A personal menu: the person's Userid is used as the owner id.
         /// </summary>
         public PersonMenu(IClientProxy proxy, PersonInfo person, UserDefineType type,MenuInfo root):
-            base(proxy, type, DataRestrictType.Post, person.Userid, root)
+            base(proxy, type, DataRestrictType.Personal, person.Userid, root)
         {
             _person = person;
         }
         public PersonMenu(IClientProxy proxy, PersonInfo person, UserDefineType type) :
-            base(proxy, type, DataRestrictType.Post, person.Userid,null)
+            base(proxy, type, DataRestrictType.Personal, person.Userid,null)
         {
             _person = person;
         }

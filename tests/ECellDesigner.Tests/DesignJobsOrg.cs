@@ -93,6 +93,11 @@ namespace ECellDesigner.Tests
             Assert.Equal(post, s.getUserPosts(p).Single().Name);
             Assert.Equal(d.Id, s.getUserPosts(p).Single().Orgid);
             Assert.Equal(login, s.getOrganizationPersons(s.getAllOrganization(OrganizationType.Groups).Single(o => o.Name == group)).Single().UserLogin);
+            var own = DrameTix.UserDefineMenu.Create(ServerHelper.Instance, UserDefineType.Self, p, new MenuInfo { Id = Guid.NewGuid(), Name = "菜单" });   // 人员自己的菜单（如SelfDefineGroupControl建岗位的）
+            var tree = own.BuildTree(own.Root);
+            tree.Add(new MenuInfo { Id = Guid.NewGuid(), Name = "表单", Parentid = tree.DataItem.Id }, false);
+            tree.Update();
+            Assert.Equal(new[] { "菜单", "表单" }, own.GetAll().Select(m => m.Name));
             Designer.Do(() => { g.Close(); v.Close(); });
         }
 
