@@ -239,7 +239,7 @@ namespace ECellDesigner
             args.bBarcode = kind == "条码";
             args.bCheckbox = kind == "复选";
             args.bRadio = kind == "单选" || kind == "引用单选";
-            args.dropType = kind == "下拉列表" ? DropType.list : kind == "下拉树" ? DropType.tree : DropType.none;
+            args.dropType = kind == "下拉列表" || kind == "引用下拉" ? DropType.list : kind == "下拉树" ? DropType.tree : DropType.none;
             args.nDate = cw.GetCellDateStyle(col, row);
             args.shortDate = kind == "日期";
             args.nTime = cw.GetCellTimeStyle(col, row);

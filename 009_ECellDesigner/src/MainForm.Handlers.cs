@@ -631,8 +631,11 @@ namespace ECellDesigner
 
         private void dynamicRefButton_Radio_Click(object sender, EventArgs e)
         {
-            Guid id = chooseRefTable(dynamicRefTextBox_Radio, dataFieldComboBox_Radio, dataFieldComboBox_Radio2);
-            if (id != Guid.Empty)
+            bool drop = sender == dynamicRefButton || sender == dynamicRefTextBox;   // 下拉框的引用也接在这里
+            Guid id = drop ? chooseRefTable(dynamicRefTextBox, dataFieldComboBox, dataFieldComboBox2) : chooseRefTable(dynamicRefTextBox_Radio, dataFieldComboBox_Radio, dataFieldComboBox_Radio2);
+            if (id != Guid.Empty && drop)
+                type(t => t.RefDropDownListType("下拉列表", allowManualCheckBox.IsChecked));   // 表随选定的取数字段记下（CellWrap.refFun）
+            else if (id != Guid.Empty)
                 type(t => t.SetRefRadioTemp(id, 0, "单选钮", radRadioButtonElement1.IsChecked));   // 取数函数的填写方式（UserDefineFun2.Temp2Instance）
         }
         private void dynamicRefTextBox_Radio_MouseDown(object sender, MouseEventArgs e) { dynamicRefButton_Radio_Click(sender, e); }

@@ -43,6 +43,21 @@ namespace ECellDesigner.Tests
 
         static T F<T>(string name) { return Designer.Field<T>(name); }
 
+        // 按钮打开的数据表选择中选定表单的表
+        static void refTable(string button, string form)
+        {
+            Designer.FreshMenus();
+            var r = Designer.Click(button);
+            var c = Designer.Find<RefChooseDlg>();
+            Designer.Do(() =>
+            {
+                var l = Designer.All(c).OfType<RadListBox>().Single(b => b.Items.Cast<RadItem>().Any(i => i.Text == form));
+                l.SelectedItem = l.Items.Cast<RadItem>().Single(i => i.Text == form);
+            });
+            Designer.Press(c);
+            Designer.Wait(r);
+        }
+
         [Fact]
         public void ValidityRuleIsSavedWithTheSheet()
         {
@@ -77,16 +92,7 @@ namespace ECellDesigner.Tests
             var v = newBill(bp, 1);
             pick("primaryFormatComboBoxElement", "单选框");
             Designer.Wait(Designer.Click("radioFixedData_Radio2"));           // 单选：引用数据
-            Designer.FreshMenus();
-            var r = Designer.Click("dynamicRefButton_Radio");
-            var c = Designer.Find<RefChooseDlg>();
-            Designer.Do(() =>
-            {
-                var l = Designer.All(c).OfType<RadListBox>().Single(b => b.Items.Cast<RadItem>().Any(i => i.Text == f.FormName));
-                l.SelectedItem = l.Items.Cast<RadItem>().Single(i => i.Text == f.FormName);
-            });
-            Designer.Press(c);
-            Designer.Wait(r);
+            refTable("dynamicRefButton_Radio", f.FormName);
             Designer.Do(() => F<RadComboBoxElement>("dataFieldComboBox_Radio").SelectedIndex = 0);   // 取数字段
             var v2 = reopen(v);
             Guid fun = ServerHelper.Instance.BillServer.GetFillUserFunList(v2.BillCell.FormID).Single().Id;
@@ -97,6 +103,24 @@ namespace ECellDesigner.Tests
             save();                                                         // 再保存：函数还是那一个
             Assert.Equal(fun, ServerHelper.Instance.BillServer.GetFillUserFunList(v2.BillCell.FormID).Single().Id);
             Designer.Do(() => v2.Close());
+        }
+
+        [Fact]
+        public void RefDropDownGetsItsTableAndField()
+        {
+            Guid bp = Designer.Bp();
+            TableMapInfo t;
+            var f = Designer.SavedBill(bp, out t, "名称", "文本");
+            var v = newBill(bp, 2);
+            pick("primaryFormatComboBoxElement", "下拉框");
+            Designer.Do(() => F<RadRadioButtonElement>("dropDownFixedData_Radio2").IsChecked = true);   // 引用数据
+            refTable("dynamicRefButton", f.FormName);
+            Designer.Do(() => F<RadComboBoxElement>("dataFieldComboBox").SelectedIndex = 0);   // 取数字段
+            save();
+            var fun = ServerHelper.Instance.BillServer.GetFillUserFunList(v.BillCell.FormID).Single();
+            string type = ServerHelper.Instance.BillServer.GetListFormItem(v.BillCell.FormID, v.SingleDataTable.Id).Single(i => i.Y == 2).CellType;
+            Assert.Equal(new object[] { t.Id, (short)1, "下拉框" }, new object[] { fun.SourceId, fun.FillType, type });   // 下拉列表
+            Designer.Do(() => v.Close());
         }
 
         [Fact]
