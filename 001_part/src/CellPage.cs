@@ -268,9 +268,10 @@ public class CellPage : Telerik.QuickStart.XhtmlPage
         Guid bigid = new TableMap().GetBillMain(new Guid(formid)).Id;
         IList<PELRILOR.Model.FieldMapInfo> fieldmapinfos = new FieldMap().GetDataListByTableId(bigid);
         Dictionary<Guid, string> wfvars = new FormList().GetCellVars(new Guid(formid), "Wf_");
+        Dictionary<Guid, string> funs = new FormList().GetCellFuns(new Guid(formid));
         foreach (PELRILOR.Model.FieldMapInfo item in fieldmapinfos)
         {
-            cols += item.Name + "\t" + item.Id + "\t" + (wfvars.ContainsKey(item.Id) ? wfvars[item.Id] : "") + "\n";
+            cols += item.Name + "\t" + item.Id + "\t" + (wfvars.ContainsKey(item.Id) ? wfvars[item.Id] : "") + "\t" + (funs.ContainsKey(item.Id) ? funs[item.Id] : "") + "\n";
         }
         cols = cols.TrimEnd(new char[] { '\n' });
         return cols;

@@ -66,9 +66,9 @@ namespace Web.Tests
         public void LookupOfAFieldAnswersItsValues()
         {
             SignIn();
-            string fun = Regex.Match(site.Get("/Bill.aspx?id=" + form).Body, "funstr='<document><fun name=\"([^\"]*)\"").Groups[1].Value;   // the page's lookups
+            string fun = Regex.Match(Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", "{\"formid\":\"" + form + "\"}")), name + "\\\\t\\w*\\\\t(\\w+)").Groups[1].Value;   // 名称's lookup, as the page lists the fields
             Response r = site.Ajax("CellPage,ECellWeb.Base", "ExcuteUserFun", "{\"funinfos\":\"" + HttpUtility.JavaScriptStringEncode("<document><var type=\"0\" name=\"" + fun + "\"></var></document>")
-                + "\",\"formID\":\"" + form + "\"}");   // as cell.js asks when the Cell calculates 名称's second formula
+                + "\",\"formID\":\"" + form + "\"}");   // as cell.js asks for the field's choice (or the Cell's, calculating 名称's second formula)
             Assert.Contains("\"results\":\"红\\t红\\r\\n绿\\t绿", r.Body);
         }
 

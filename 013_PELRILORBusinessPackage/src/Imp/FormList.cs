@@ -699,6 +699,21 @@ namespace PELRILOR.BusinessPackage.Imp
             return vars;
         }
         /// <summary>
+        /// 模板中公式（如第二公式）引用用户函数（数据规范、业务引用）的单元格，按其所在单元格的数据项：数据项Id → 函数名
+        /// </summary>
+        public Dictionary<Guid, string> GetCellFuns(Guid formId)
+        {
+            NewCell();
+            cell.ReadFromBuffer(FormCellDao.Instance.GeByFormId(formId).TempFile);
+            Dictionary<Guid, string> funs = new Dictionary<Guid, string>();
+            foreach (UserFunctionsInfo fun in UserFunctionsDao.Instance.GetUserFunList(formId))
+                foreach (string at in cell.GetCellsContainFun(fun.Name, 0).Split('\n'))
+                    foreach (FormItemInfo item in GetListFormItem(formId).Where(f => f.X + "," + f.Y == at))
+                        funs[item.Fieldid] = fun.Name;
+            cell.Dispose();
+            return funs;
+        }
+        /// <summary>
         /// 报表：按报表设置和过滤条件（运行时值）填写报表模板
         /// </summary>
         public byte[] GetReportCellBinary(Guid formId, IList<ReportFilterValueInfo> reportFilterValueList, ISystem sys)
