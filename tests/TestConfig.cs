@@ -17,7 +17,7 @@ namespace Tests
     /// </summary>
     class TestConfig : ConfigurationProvider
     {
-        static string Port(string s)
+        internal static string Port(string s)
         {
             string port = System.Environment.GetEnvironmentVariable("ECELL_SQL_PORT");
             return port == null ? s : s.Replace(",14330;", "," + port + ";");
@@ -34,10 +34,11 @@ namespace Tests
         public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
         public override string GetLoggerFactoryClassName() { return null; }
 
-        /// <summary>Hands the settings of the test assembly that holds t to ConfigurationManager and NHibernate; gives its config file.</summary>
-        public static string Load(Type t)
+        /// <summary>Hands the settings of the test assembly that holds t (or those of file) to ConfigurationManager and
+        /// NHibernate; gives its config file.</summary>
+        public static string Load(Type t, string file = null)
         {
-            string file = t.Assembly.Location + ".config";
+            file = file ?? t.Assembly.Location + ".config";
             XElement config = XElement.Load(file);
             ConnectionStringSettingsCollection cs = ConfigurationManager.ConnectionStrings;
             (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)

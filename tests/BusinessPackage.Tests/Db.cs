@@ -1,12 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
-using System.IO;
-using System.Reflection;
-using System.Xml;
 using AxCELL50Lib_ECELL;
-using NHibernate.Cfg;
-using NHibernate.Cfg.ConfigurationSchema;
 using PELRILOR.BusinessPackage.Imp;
 using PELRILOR.Model;
 using PELRILOR.SysManager.Model;
@@ -15,34 +9,11 @@ namespace BusinessPackage.Tests
 {
     /// <summary>
     /// The started database (scripts/db-start.sh) and what the tests build in it. The runner runs without an
-    /// application domain of its own, so the connection string and hibernate.cfg.xml are handed in here.
+    /// application domain of its own, so app.config's connection string and hibernate.cfg.xml are handed in here.
     /// </summary>
     static class Db
     {
-        const string Name = "PELRILOR.SysManager.DataContext.Properties.Settings.ECellConnectionString";
-
-        class CfgFile : ConfigurationProvider
-        {
-            public override IHibernateConfiguration GetConfiguration()
-            {
-                string dir = Path.GetDirectoryName(typeof(Db).Assembly.Location);
-                using (XmlReader r = XmlReader.Create(Path.Combine(dir, "hibernate.cfg.xml"))) return new HibernateConfiguration(r);
-            }
-            public override string GetNamedConnectionString(string name) { return ConfigurationManager.ConnectionStrings[name].ConnectionString; }
-            public override string GetLoggerFactoryClassName() { return null; }
-        }
-
-        static Db()
-        {
-            ConnectionStringSettingsCollection cs = ConfigurationManager.ConnectionStrings;
-            if (cs[Name] == null)
-            {
-                (typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)
-                    ?? typeof(ConfigurationElement).GetField("_bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(cs, false);
-                cs.Add(new ConnectionStringSettings(Name, "Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa", "System.Data.SqlClient"));
-            }
-            ConfigurationProvider.Current = new CfgFile();
-        }
+        static Db() { global::Tests.TestConfig.Load(typeof(Db)); }
 
         public static void Start() { }
 

@@ -46,6 +46,7 @@ namespace Web.Tests
         {
             HostingEnvironment.RegisterVirtualPathProvider(new SignInFile());
             _local = new WebHost();
+            _local.Configure();
         }
 
         /// <summary>A new client of the site, signed in as a new person of the department (the company when null).</summary>

@@ -29,7 +29,7 @@ namespace Web.Tests
         public void SignInIsRefusedWithoutLicence()
         {
             // A user other than admin (admin skips the licence check and goes to the online-user page).
-            using (var c = new SqlConnection("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa"))
+            using (var c = new SqlConnection(global::Tests.TestConfig.Port("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa")))
             {
                 c.Open();
                 var cmd = new SqlCommand("DELETE FROM [PersonInfo] WHERE [UserLogin] = @login; " +

@@ -44,8 +44,13 @@ namespace Web.Tests
             string self = typeof(WebHost).Assembly.Location, copy = Path.Combine(SiteDir, "bin", Path.GetFileName(self));
             if (!File.Exists(copy) || File.ReadAllBytes(copy).Length != new FileInfo(self).Length || File.GetLastWriteTimeUtc(copy) < File.GetLastWriteTimeUtc(self))
                 File.Copy(self, copy, true);
-            return (WebHost)ApplicationHost.CreateApplicationHost(typeof(WebHost), "/", SiteDir);
+            WebHost site = (WebHost)ApplicationHost.CreateApplicationHost(typeof(WebHost), "/", SiteDir);
+            site.Configure();
+            return site;
         }
+
+        // Runs in the site's domain: web.config's settings with the database port moved to ECELL_SQL_PORT.
+        public void Configure() { global::Tests.TestConfig.Load(typeof(WebHost), Path.Combine(HttpRuntime.AppDomainAppPath, "web.config")); }
 
         public override object InitializeLifetimeService() { return null; }
 
