@@ -13,6 +13,8 @@ namespace SysManager.Tests
     /// <summary>The rights tree and its templates, assigning rights, and the Certificate that evaluates them for the signed-in user.</summary>
     public class RightsTests
     {
+        public RightsTests() { Sys.Start(); }
+
         static Guid NewForm(Guid package, Guid column)
         {
             Guid form = Guid.NewGuid();

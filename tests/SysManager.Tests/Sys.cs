@@ -30,6 +30,8 @@ namespace SysManager.Tests
             log4net.Config.XmlConfigurator.Configure(new FileInfo(global::Tests.TestConfig.Load(typeof(Sys))));
         }
 
+        public static void Start() { }
+
         public static ISystemFactory Factory { get { return SystemFactory.Instance; } }
 
         public static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 8); }
