@@ -163,12 +163,15 @@ CREATE TABLE "DataRightState" (
   PRIMARY KEY ("FormId", "Code")
 );
 
-CREATE TABLE "DictionaryInfo" (
+-- SQL Server按聚集键(主键)的顺序返回未排序的查询(008按"select DictValue from DictionaryInfo"的第一行读数据库版本):
+-- 行存在"DictionaryInfoRows", 经按主键排序的(可更新)视图读写
+CREATE TABLE "DictionaryInfoRows" (
   "DictName" varchar(100) NOT NULL,
   "DictKey" varchar(100) NOT NULL,
   "DictValue" varchar(1000),
   PRIMARY KEY ("DictName", "DictKey")
 );
+CREATE VIEW "DictionaryInfo" AS SELECT * FROM "DictionaryInfoRows" ORDER BY "DictName", "DictKey";
 
 -- log4net AdoNetAppender的表结构, 也记操作日志
 CREATE TABLE "LogInfo" (

@@ -175,7 +175,8 @@ namespace EcellDataBack.Tests
         [Fact]
         public void Upgrade_RunsScriptsInVersionOrder_UpToTheServerVersion()
         {
-            Install.Exec(ins.Conn, "UPDATE DictionaryInfo SET DictValue='0.9.0.0' WHERE DictKey='Version'");
+            Install.Exec(ins.Conn, "UPDATE DictionaryInfo SET DictValue='0.9.0.0' WHERE DictKey='Version'",
+                "INSERT INTO DictionaryInfo (DictName, DictKey, DictValue) VALUES ('邮件设置', 'Server', 'smtp')"); // a second dictionary's row
             string up = ins.Dir + "EcellWeb/update/";
             System.IO.File.WriteAllText(up + "1.0.0.0.sql", "UPDATE DictionaryInfo SET DictValue='1.0.0.0' WHERE DictKey='Version'\ngo\n");
             System.IO.File.WriteAllText(up + "0.9.5.0.sql", "UPDATE DictionaryInfo SET DictValue='0.9.5.0' WHERE DictKey='Version'\n");
@@ -186,11 +187,12 @@ namespace EcellDataBack.Tests
                 Assert.StartsWith("为了确保数据安全", msgs[0]);
                 Assert.StartsWith("数据库已成功由版本 0.9.0.0 升级到版本 1.0.0.0 ！", msgs[1]);
                 Assert.Equal("1.0.0.0", Install.Exec(ins.Conn, "SELECT DictValue FROM DictionaryInfo WHERE DictKey='Version'"));
+                Assert.True(Get<Control>("radButton9").Enabled); // the version was read again after the upgrade
                 Assert.Equal(new[] { "数据库版本与服务器程序版本一致，不需要升级！" }, Run("radButton9_Click", Box()));
             }
             finally
             {
-                Install.Exec(ins.Conn, "UPDATE DictionaryInfo SET DictValue='1.0.0.0' WHERE DictKey='Version'");
+                Install.Exec(ins.Conn, "UPDATE DictionaryInfo SET DictValue='1.0.0.0' WHERE DictKey='Version'", "DELETE FROM DictionaryInfo WHERE DictName='邮件设置'");
                 foreach (string f in Directory.GetFiles(up)) System.IO.File.Delete(f);
             }
         }
