@@ -38,19 +38,25 @@ namespace Services.Tests
 
         public static readonly BasicHttpBinding Binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
 
-        /// <summary>Hosts the service object on a free port of 127.0.0.1 (the host stays open for the run).</summary>
+        /// <summary>
+        /// Hosts the service object on a free port of 127.0.0.1 (the host stays open for the run); a service type (026's)
+        /// through the site's factory for its .svc files, with one instance for the test's calls.
+        /// </summary>
         public static EndpointAddress Host<TContract>(object service)
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
-            string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/" + service.GetType().Name + ".svc";
+            string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/" + (service as Type ?? service.GetType()).Name + ".svc";
             l.Stop();
-            ServiceHost host = new ServiceHost(service, new Uri(uri));
+            ServiceHost host = service is Type ? new Factory().Create((Type)service, new Uri(uri)) : new ServiceHost(service, new Uri(uri));
             host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
             MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(TContract), Binding, ""));
             host.Open();
             return new EndpointAddress(uri);
         }
+
+        /// <summary>The site's factory for 026's .svc files, given the service type (as ASP.NET's build manager would find it).</summary>
+        class Factory : MelveTor.ContractHostFactory { public ServiceHost Create(Type type, Uri uri) { return CreateServiceHost(type, new[] { uri }); } }
 
         /// <summary>A channel of the service's own contract to the hosted service object.</summary>
         public static TContract Client<TContract>(object service)
