@@ -11,6 +11,8 @@ namespace SysPlatServiceLibrary
     {
         [OperationContract()]
         PersonInfo getCurrentUser();
+        [OperationContract()] // ILogView不是协定：日志列表在此声明为操作
+        new System.Collections.Generic.List<LogInfo> OperateLogs(System.DateTime from, System.DateTime to);
     }
     public class SystemPlatService:SystemPlat,ISystemPlatService
     {

@@ -17,7 +17,7 @@ namespace Services.Tests
     {
         public SystemPlatServiceTests() { Svc.Start(); }
 
-        static SystemPlatServiceClient Client(MelveTor.SystemPlatService service)
+        internal static SystemPlatServiceClient Client(MelveTor.SystemPlatService service)
         {
             SystemPlatServiceClient c = new SystemPlatServiceClient(Svc.Binding, Svc.Host<MelveTor.ISystemPlatService>(service));
             KnownTypesBehavior.Apply(c.Endpoint);

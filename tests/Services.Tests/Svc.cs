@@ -52,6 +52,8 @@ namespace Services.Tests
             host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
             MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(TContract), Binding, ""));
             host.Open();
+            // Mono's ServiceHost.Open leaves an ambient transaction on the thread: the test's own database work would join it and never commit
+            System.Transactions.Transaction.Current = null;
             return new EndpointAddress(uri);
         }
 
@@ -71,14 +73,14 @@ namespace Services.Tests
 
         /// <summary>
         /// The state SystemPlatService keeps after a successful sign-in (its system signed in as the person, the login
-        /// record of the designer's sign-in as admin), set up without passing the licence check.
+        /// record of the designer's sign-in as admin, or as the person given), set up without passing the licence check.
         /// </summary>
-        public static MelveTor.SystemPlatService SignedIn()
+        public static MelveTor.SystemPlatService SignedIn(PersonInfo p = null)
         {
             MelveTor.SystemPlatService service = new MelveTor.SystemPlatService();
-            SystemPlat sys = (SystemPlat)SystemFactory.Instance.CreatSystem(AdminId);
+            SystemPlat sys = (SystemPlat)SystemFactory.Instance.CreatSystem(p == null ? AdminId : p.Userid);
             typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
-                new LoginInfo { ClientType = ClientType.WindowForm, LogId = "admin", LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
+                new LoginInfo { ClientType = ClientType.WindowForm, LogId = p == null ? "admin" : p.UserLogin, LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
             typeof(MelveTor.SystemPlatService).GetField("_system", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(service, sys);
             return service;
         }

@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using SysPlatServiceLibrary;
+using PELRILOR.Factory;
 using PELRILOR.SysManager;
 using PELRILOR.SysManager.Model;
 using Xunit;
@@ -20,6 +22,20 @@ namespace Services.Tests
             Assert.Equal(OrganizationType.Company, c.getInstanceType());
             // the posts of the current organisation: none (null) when LoadInstance left no current one
             Assert.NotNull(c.getPostCollection());
+        }
+
+        [Fact]
+        public void OperationLogsOfTwoUsersAreListed()
+        {
+            DateTime from = DateTime.Now.AddMinutes(-1);
+            string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now };
+            SystemFactory.Instance.CreatPerson().Add(p);
+            // each signed-in user's action writes an operation log (010's OperateLog, through the designer's proxy)
+            foreach (MelveTor.SystemPlatService s in new[] { Svc.SignedIn(), Svc.SignedIn(p) })
+                SystemPlatServiceTests.Client(s).OperateLog("系统管理", "日志" + login);
+            ISystemPlatService c = Svc.Client<ISystemPlatService>(typeof(SystemPlatService));
+            Assert.Equal(new[] { "admin", login }, c.OperateLogs(from, DateTime.Now.AddMinutes(1)).Where(l => l.Message == "日志" + login).Select(l => l.Logger).OrderBy(l => l));
         }
     }
 }
