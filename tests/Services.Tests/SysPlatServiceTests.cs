@@ -29,7 +29,8 @@ namespace Services.Tests
         {
             DateTime from = DateTime.Now.AddMinutes(-1);
             string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now };
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now,
+                Deptid = SystemFactory.Instance.CreatOrganization(OrganizationType.Company).CompanyInfo.Id };
             SystemFactory.Instance.CreatPerson().Add(p);
             // each signed-in user's action writes an operation log (010's OperateLog, through the designer's proxy)
             foreach (MelveTor.SystemPlatService s in new[] { Svc.SignedIn(), Svc.SignedIn(p) })
