@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using System.Text.RegularExpressions;
+using System.Web;
 
 namespace MelveTor
 {
@@ -44,7 +49,69 @@ namespace MelveTor
         {
             ServiceHost host = base.CreateServiceHost(serviceType, baseAddresses);
             host.Opening += delegate { foreach (ServiceEndpoint e in host.Description.Endpoints) KnownTypesBehavior.Apply(e); };
+            ClientInstances.Apply(host);
             return host;
         }
+    }
+
+    /// <summary>
+    /// 每个客户端一个服务实例（原先 wsHttp 会话下的 PerSession）。basicHttp 没有通道会话，Mono 的 PerSession 便以空会话号让所有客户端
+    /// 共用一个实例；.svc 的操作里也没有 HttpContext（没有 ASP.NET 会话）。此提供者按客户端带回的 Cookie（allowCookies="true"）
+    /// 保存实例上下文，闲置超过 ASP.NET 会话的超时（20 分钟）即丢弃。
+    /// </summary>
+    public class ClientInstances : IServiceBehavior, IInstanceContextProvider
+    {
+        const string Cookie = "ECellClient";
+        readonly string prefix = Guid.NewGuid().ToString("N");
+
+        /// <summary>给未声明实例模式（PerSession）的服务加上。</summary>
+        public static void Apply(ServiceHostBase host)
+        {
+            if (host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode == InstanceContextMode.PerSession)
+                host.Description.Behaviors.Add(new ClientInstances());
+        }
+
+        static string Key(Message message)
+        {
+            object p;
+            message.Properties.TryGetValue(HttpRequestMessageProperty.Name, out p);
+            Match m = Regex.Match(p == null ? "" : ((HttpRequestMessageProperty)p).Headers["Cookie"] ?? "", Cookie + "=(\\w+)");
+            return m.Success ? m.Groups[1].Value : null;
+        }
+
+        public InstanceContext GetExistingInstanceContext(Message message, IContextChannel channel)
+        {
+            string key = Key(message);
+            return key == null ? null : HttpRuntime.Cache[prefix + key] as InstanceContext;
+        }
+
+        public void InitializeInstanceContext(InstanceContext instanceContext, Message message, IContextChannel channel)
+        {
+            string key = Key(message);
+            if (key == null)
+            {
+                key = Guid.NewGuid().ToString("N");
+                HttpResponseMessageProperty response = new HttpResponseMessageProperty();
+                response.Headers["Set-Cookie"] = Cookie + "=" + key + "; path=/";
+                OperationContext.Current.OutgoingMessageProperties[HttpResponseMessageProperty.Name] = response;
+            }
+            HttpRuntime.Cache.Insert(prefix + key, instanceContext, null, System.Web.Caching.Cache.NoAbsoluteExpiration, TimeSpan.FromMinutes(20));
+        }
+
+        public bool IsIdle(InstanceContext instanceContext) { return false; }
+
+        public void NotifyIdle(InstanceContextIdleCallback callback, InstanceContext instanceContext) { }
+
+        public void AddBindingParameters(ServiceDescription description, ServiceHostBase host, System.Collections.ObjectModel.Collection<ServiceEndpoint> endpoints, BindingParameterCollection parameters) { }
+
+        public void ApplyDispatchBehavior(ServiceDescription description, ServiceHostBase host)
+        {
+            foreach (ChannelDispatcher cd in host.ChannelDispatchers)
+                foreach (EndpointDispatcher ed in cd.Endpoints)
+                    if (description.Endpoints.Any(e => e.Contract.Name == ed.ContractName)) // not the metadata (?wsdl) endpoint
+                        ed.DispatchRuntime.InstanceContextProvider = this;
+        }
+
+        public void Validate(ServiceDescription description, ServiceHostBase host) { }
     }
 }

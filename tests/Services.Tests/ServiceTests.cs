@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using System.Web;
 using DrameTix.SystemPlatReference;
 using MelveTor;
 using PELRILOR.Common;
@@ -61,6 +63,19 @@ namespace Services.Tests
             Assert.Equal("admin", c.getCurrentUser().UserLogin);
             c.Logout();
             Assert.ThrowsAny<FaultException>(() => c.getCurrentUser());
+        }
+
+        [Fact]
+        public void EachClientKeepsItsOwnSignIn()
+        {
+            EndpointAddress a = Svc.Host<MelveTor.ISystemPlatService>(typeof(MelveTor.SystemPlatService));
+            SystemPlatServiceClient one = new SystemPlatServiceClient(Svc.Binding, a), two = new SystemPlatServiceClient(Svc.Binding, a);
+            Assert.True(one.testConncet());
+            // the instance of the first client's call, signed in as a successful sign-in leaves it
+            Svc.SignedIn((MelveTor.SystemPlatService)HttpRuntime.Cache.Cast<DictionaryEntry>().Select(e => e.Value).OfType<InstanceContext>().Single().GetServiceInstance());
+            Assert.Equal("admin", one.getCurrentUser().UserLogin);
+            Assert.ThrowsAny<FaultException>(() => two.getCurrentUser());
+            Assert.Equal("admin", one.getCurrentUser().UserLogin);
         }
     }
 

@@ -36,17 +36,21 @@ namespace Services.Tests
         /// <summary>Settings in place before a test builds its service objects.</summary>
         public static void Start() { }
 
-        public static readonly BasicHttpBinding Binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+        public static readonly BasicHttpBinding Binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, AllowCookies = true };
 
-        /// <summary>Hosts the service object on a free port of 127.0.0.1 (the host stays open for the run).</summary>
+        /// <summary>
+        /// Hosts the service object on a free port of 127.0.0.1 (the host stays open for the run); a service type is hosted
+        /// as the site's .svc host it, an instance per client.
+        /// </summary>
         public static EndpointAddress Host<TContract>(object service)
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/" + service.GetType().Name + ".svc";
             l.Stop();
-            ServiceHost host = new ServiceHost(service, new Uri(uri));
-            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+            ServiceHost host = service is Type ? new ServiceHost((Type)service, new Uri(uri)) : new ServiceHost(service, new Uri(uri));
+            if (service is Type) MelveTor.ClientInstances.Apply(host);
+            else host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
             MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(TContract), Binding, ""));
             host.Open();
             return new EndpointAddress(uri);
@@ -67,9 +71,9 @@ namespace Services.Tests
         /// The state SystemPlatService keeps after a successful sign-in (its system signed in as the person, the login
         /// record of the designer's sign-in as admin), set up without passing the licence check.
         /// </summary>
-        public static MelveTor.SystemPlatService SignedIn()
+        public static MelveTor.SystemPlatService SignedIn(MelveTor.SystemPlatService service = null)
         {
-            MelveTor.SystemPlatService service = new MelveTor.SystemPlatService();
+            service = service ?? new MelveTor.SystemPlatService();
             SystemPlat sys = (SystemPlat)SystemFactory.Instance.CreatSystem(AdminId);
             typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
                 new LoginInfo { ClientType = ClientType.WindowForm, LogId = "admin", LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
