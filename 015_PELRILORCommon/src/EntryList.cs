@@ -107,7 +107,7 @@ namespace PELRILOR.Common
     }
 
     /// <summary>
-    /// 以另一种实体保存的列表（如人员的岗位保存为人员岗位关系）：写库前用转换器转换
+    /// 以另一种实体保存的列表（如人员的岗位保存为人员岗位关系）：写库前用转换器转换；增加的项保存（已有的行更新，如调入部门的人员）
     /// </summary>
     [Serializable]
     public class EntryList<T, TStore> : EntryList<T> where T : class, IDbState
@@ -135,7 +135,7 @@ namespace PELRILOR.Common
         protected override void Write(IList<T> removes, IList<T> adds, IList<T> updates)
         {
             if (removes.Count > 0) _storeCommand.Remove(_convertor.Convert(removes));
-            if (adds.Count > 0) _storeCommand.Add(_convertor.Convert(adds));
+            if (adds.Count > 0) _storeCommand.Save(_convertor.Convert(adds));
             if (updates.Count > 0) _storeCommand.Update(_convertor.Convert(updates));
         }
     }

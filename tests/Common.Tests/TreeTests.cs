@@ -108,7 +108,7 @@ namespace Common.Tests
             IEntryList<Node> posts = EntryList<Node, Node>.Parse(new[] { a }, links, new LinkConvertor());
             posts.Add(b);
             posts.Update();
-            Assert.Equal(new[] { "Add:link-李四" }, links.Log);
+            Assert.Equal(new[] { "Save:link-李四" }, links.Log);
         }
     }
 }

@@ -100,6 +100,23 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void AddOrgPersonsMovesPeopleIntoADepartmentAndTheCompany()
+        {
+            IOrganizationServer c = Svc.Client<IOrganizationServer>(new OrganizationServer());
+            IPersonService people = Svc.Client<IPersonService>(new PersonService());
+            CompanyInfo company = c.getCompanyInfo();
+            DepartementInfo dept = new DepartementInfo { Id = Guid.NewGuid(), Name = "部" + Guid.NewGuid().ToString("N").Substring(0, 6), Parentid = company.Id };
+            c.Add(new[] { dept });
+            string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now };
+            people.Add(new[] { p });
+            c.AddOrgPersons(dept, new[] { p });
+            Assert.Equal(dept.Id, people.getUserById(p.Userid).Deptid);
+            c.AddOrgPersons(company, new[] { p });
+            Assert.Equal(company.Id, people.getUserById(p.Userid).Deptid);
+        }
+
+        [Fact]
         public void PostAndLevelServices()
         {
             ILevelService levels = Svc.Client<ILevelService>(new LevelService());

@@ -113,7 +113,8 @@ namespace PELRILOR.SysManager.Imp
         }
         public virtual IEntryList<PersonInfo> PersonCollection
         {
-            get { return null; }
+            // 公司的人员：部门为公司的人员（部门、组各有其人员集合）
+            get { return _orgInfo == null ? null : _personCollection ?? (_personCollection = EntryList<PersonInfo, PersonInfo>.Parse(new Person().GetDetpementPerson(_orgInfo), new Person(), new PersonConvertor(_orgInfo), false)); }
         }
 
         #endregion
