@@ -50,7 +50,17 @@ namespace MelveTor
             ServiceHost host = base.CreateServiceHost(serviceType, baseAddresses);
             host.Opening += delegate { foreach (ServiceEndpoint e in host.Description.Endpoints) KnownTypesBehavior.Apply(e); };
             ClientInstances.Apply(host);
+            NoAmbientTransaction(host);
             return host;
+        }
+
+        /// <summary>
+        /// Mono 的帮助页与元数据（?wsdl）监听器打开时建一个 TransactionScope 且从不释放：打开服务的线程（网站的请求线程）从此带着这个
+        /// 永不提交的环境事务，之后在该线程上的数据库操作都登记进去（未提交、锁不放，再开连接即要求 DTC）。服务打开后去掉它。
+        /// </summary>
+        public static void NoAmbientTransaction(ServiceHostBase host)
+        {
+            host.Opened += delegate { System.Transactions.Transaction.Current = null; };
         }
     }
 

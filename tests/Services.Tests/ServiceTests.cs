@@ -128,6 +128,16 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void WorkOnTheThreadThatOpenedAServiceIsCommitted()
+        {
+            ILevelService levels = Svc.Client<ILevelService>(new LevelService());
+            LevelInfo level = new LevelInfo { Id = Guid.NewGuid(), Name = "级" + Guid.NewGuid().ToString("N").Substring(0, 6), OrderNo = 6 };
+            new LevelService().Add(new[] { level });
+            // read by the service on its own connection
+            Assert.Equal(level.Name, levels.getLevelById(level.Id).Name);
+        }
+
+        [Fact]
         public void RightService()
         {
             IRightService c = Svc.Client<IRightService>(new RightService());

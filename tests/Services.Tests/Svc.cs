@@ -52,6 +52,7 @@ namespace Services.Tests
             if (service is Type) MelveTor.ClientInstances.Apply(host);
             else host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
             MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(TContract), Binding, ""));
+            MelveTor.KnownTypesHostFactory.NoAmbientTransaction(host);
             host.Open();
             return new EndpointAddress(uri);
         }
