@@ -128,6 +128,17 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void GetTopLevelPostGivesTheTopPostOfEachLevel()
+        {
+            ILevelService levels = Svc.Client<ILevelService>(new LevelService());
+            LevelInfo a = new LevelInfo { Id = Guid.NewGuid(), Name = "级A", OrderNo = 1 }, b = new LevelInfo { Id = Guid.NewGuid(), Name = "级B", OrderNo = 2 };
+            levels.Add(new[] { a, b });
+            PostInfo[] posts = { new PostInfo { Id = Guid.NewGuid(), Name = "岗A", Levelid = a.Id }, new PostInfo { Id = Guid.NewGuid(), Name = "岗B", Levelid = a.Id },
+                new PostInfo { Id = Guid.NewGuid(), Name = "岗C", Levelid = b.Id } };
+            Assert.Equal(new[] { "岗B", "岗C" }, Svc.Client<IPostService>(new PostService()).GetTopLevelPost(posts).Select(p => p.Name));
+        }
+
+        [Fact]
         public void WorkOnTheThreadThatOpenedAServiceIsCommitted()
         {
             ILevelService levels = Svc.Client<ILevelService>(new LevelService());

@@ -345,9 +345,9 @@ namespace PELRILOR.SysManager.Imp
                     // The cast assumes every post has a level id; a null Levelid throws here.
                     lst.Add(levels.getInstance((Guid)post.Levelid));
                 }
-                // Every post is paired with every collected level, not only its own, then grouped
+                // Each post is paired with its own level (lst follows the order of posts), then grouped
                 // by level order number and the maximum post of each group is taken.
-                var query = posts.SelectMany(post => lst,(post, lev) => new cq<PostInfo,LevelInfo>(post, lev))
+                var query = posts.Zip(lst,(post, lev) => new cq<PostInfo,LevelInfo>(post, lev))
                     .GroupBy(a => a.lev.OrderNo,a=>a.post).Select(gr=>gr.Max());
                 tops = query.ToList();
             }

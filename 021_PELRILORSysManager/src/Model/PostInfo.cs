@@ -11,7 +11,7 @@ namespace PELRILOR.SysManager.Model
     [Serializable]
     [Table(Name = "dbo.PostInfo")]
     [DataContract]
-    public class PostInfo : DbEntity
+    public class PostInfo : DbEntity, IComparable<PostInfo>
     {
         private Guid _Id;
         private string _Name;
@@ -49,6 +49,11 @@ namespace PELRILOR.SysManager.Model
         /// </summary>
         public override bool Equals(object obj) { PostInfo other = obj as PostInfo; return other != null && Equals(this._Id, other._Id); }
         public override int GetHashCode() { return this._Id.GetHashCode(); }
+
+        /// <summary>
+        /// 岗位按名称排序（GetTopLevelPost取同一级别岗位中的最大者）
+        /// </summary>
+        public int CompareTo(PostInfo other) { return other == null ? 1 : string.CompareOrdinal(this._Name, other._Name); }
     }
 
     /// <summary>
