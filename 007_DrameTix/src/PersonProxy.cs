@@ -102,9 +102,8 @@ namespace DrameTix
         /// <param name="data">要保存的人员</param>
         public void Save(IEnumerable<PersonInfo> data)
         {
-            // Save sends the data to RemovePersons, the same call Remove makes.
             if (data != null)
-                _client.SystemServer.RemovePersons(data.ToList());
+                _client.SystemServer.SavePersons(data.ToList());
         }
         /// <summary>
         /// 添加人员

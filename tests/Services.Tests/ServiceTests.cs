@@ -65,6 +65,20 @@ namespace Services.Tests
             Assert.ThrowsAny<FaultException>(() => c.getCurrentUser());
         }
 
+        class Proxy : IClientProxy { public SystemPlatServiceClient SystemServer { get; set; } }
+
+        [Fact]
+        public void PersonProxySaveSavesThePeople()
+        {
+            SystemPlatServiceClient c = Client(Svc.SignedIn());
+            string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now };
+            c.AddPersons(new List<PersonInfo> { p });
+            p.RealName = "改" + login;
+            new DrameTix.PersonProxy(new Proxy { SystemServer = c }).Save(new[] { p });
+            Assert.Equal(p.RealName, c.getUserById(p.Userid).RealName);
+        }
+
         [Fact]
         public void EachClientKeepsItsOwnSignIn()
         {
