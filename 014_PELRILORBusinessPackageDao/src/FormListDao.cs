@@ -77,14 +77,14 @@ namespace PELRILOR.BusinessPackage.Dao
         }
 
         /// <summary>
-        /// 业务包下的表单分类节点:KeyName为"业务包Id|10/20/30"
+        /// 业务包（或通用菜单的根）下的表单分类节点:KeyName为"上级节点Id|10/20/30"（业务包节点的Id即业务包Id）
         /// </summary>
         public IList<MenuInfo> FormType(MenuInfo parent)
         {
             IList<MenuInfo> list = new List<MenuInfo>();
-            list.Add(new TreeInfo(Guid.NewGuid(), parent.KeyName + "|10", "基础档案", parent.Id, 0));
-            list.Add(new TreeInfo(Guid.NewGuid(), parent.KeyName + "|20", "单据", parent.Id, 0));
-            list.Add(new TreeInfo(Guid.NewGuid(), parent.KeyName + "|30", "报表", parent.Id, 0));
+            list.Add(new TreeInfo(Guid.NewGuid(), parent.Id + "|10", "基础档案", parent.Id, 0));
+            list.Add(new TreeInfo(Guid.NewGuid(), parent.Id + "|20", "单据", parent.Id, 0));
+            list.Add(new TreeInfo(Guid.NewGuid(), parent.Id + "|30", "报表", parent.Id, 0));
             return list;
         }
 

@@ -179,6 +179,14 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void MenuServiceGeneralMenu()
+        {
+            IMenuService c = Svc.Client<IMenuService>(new MenuService());
+            // the root and its form types (their forms read by the key's id)
+            Assert.Equal(new[] { "基础档案", "单据", "报表" }, c.getAllMenu(MenuType.General).Skip(1).Select(m => m.Name));
+        }
+
+        [Fact]
         public void SystemManagerServiceVersions()
         {
             ISystemManagerService c = Svc.Client<ISystemManagerService>(new SystemManagerService());
