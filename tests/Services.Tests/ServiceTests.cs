@@ -72,7 +72,7 @@ namespace Services.Tests
         {
             SystemPlatServiceClient c = Client(Svc.SignedIn());
             string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now };
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now, Deptid = c.getCompanyInfo().Id };
             c.AddPersons(new List<PersonInfo> { p });
             p.RealName = "改" + login;
             new DrameTix.PersonProxy(new Proxy { SystemServer = c }).Save(new[] { p });
@@ -122,7 +122,7 @@ namespace Services.Tests
             DepartementInfo dept = new DepartementInfo { Id = Guid.NewGuid(), Name = "部" + Guid.NewGuid().ToString("N").Substring(0, 6), Parentid = company.Id };
             c.Add(new[] { dept });
             string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now };
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now, Deptid = company.Id };
             people.Add(new[] { p });
             c.AddOrgPersons(dept, new[] { p });
             Assert.Equal(dept.Id, people.getUserById(p.Userid).Deptid);
