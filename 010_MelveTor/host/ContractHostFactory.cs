@@ -7,15 +7,13 @@ namespace MelveTor
 {
     /// <summary>
     /// Mono 6.8 的 ServiceHost 读服务类型的全部协定时，在继承了非 [ServiceContract] 接口的协定上无尽递归（026 SysPlatServiceLibrary 的各协定继承 020 的接口）。
-    /// 此工厂（site/SysPlatServiceLibrary/*.svc 的 Factory）的宿主只描述服务类型实现的那一个协定；已知类型同 KnownTypesHostFactory。
+    /// 此工厂（site/SysPlatServiceLibrary/*.svc 的 Factory）的宿主只描述服务类型实现的那一个协定；其余（已知类型、每客户端实例、环境事务）同 KnownTypesHostFactory。
     /// </summary>
     public class ContractHostFactory : KnownTypesHostFactory
     {
         protected override ServiceHost CreateServiceHost(Type serviceType, Uri[] baseAddresses)
         {
-            ServiceHost host = new ContractHost(serviceType, baseAddresses);
-            host.Opening += delegate { foreach (ServiceEndpoint e in host.Description.Endpoints) KnownTypesBehavior.Apply(e); };
-            return host;
+            return Prepare(new ContractHost(serviceType, baseAddresses));
         }
 
         class ContractHost : ServiceHost

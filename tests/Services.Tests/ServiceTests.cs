@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using System.Web;
 using DrameTix.SystemPlatReference;
 using MelveTor;
 using PELRILOR.Common;
@@ -62,6 +64,33 @@ namespace Services.Tests
             c.Logout();
             Assert.ThrowsAny<FaultException>(() => c.getCurrentUser());
         }
+
+        class Proxy : IClientProxy { public SystemPlatServiceClient SystemServer { get; set; } }
+
+        [Fact]
+        public void PersonProxySaveSavesThePeople()
+        {
+            SystemPlatServiceClient c = Client(Svc.SignedIn());
+            string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now, Deptid = c.getCompanyInfo().Id };
+            c.AddPersons(new List<PersonInfo> { p });
+            p.RealName = "改" + login;
+            new DrameTix.PersonProxy(new Proxy { SystemServer = c }).Save(new[] { p });
+            Assert.Equal(p.RealName, c.getUserById(p.Userid).RealName);
+        }
+
+        [Fact]
+        public void EachClientKeepsItsOwnSignIn()
+        {
+            EndpointAddress a = Svc.Host<MelveTor.ISystemPlatService>(typeof(MelveTor.SystemPlatService));
+            SystemPlatServiceClient one = new SystemPlatServiceClient(Svc.Binding, a), two = new SystemPlatServiceClient(Svc.Binding, a);
+            Assert.True(one.testConncet());
+            // the instance of the first client's call, signed in as a successful sign-in leaves it
+            Svc.SignedIn(null, HttpRuntime.Cache.Cast<DictionaryEntry>().Select(e => e.Value).OfType<InstanceContext>().Select(i => i.GetServiceInstance()).OfType<MelveTor.SystemPlatService>().Single());
+            Assert.Equal("admin", one.getCurrentUser().UserLogin);
+            Assert.ThrowsAny<FaultException>(() => two.getCurrentUser());
+            Assert.Equal("admin", one.getCurrentUser().UserLogin);
+        }
     }
 
     public class NarrowServiceTests
@@ -85,6 +114,23 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void AddOrgPersonsMovesPeopleIntoADepartmentAndTheCompany()
+        {
+            IOrganizationServer c = Svc.Client<IOrganizationServer>(new OrganizationServer());
+            IPersonService people = Svc.Client<IPersonService>(new PersonService());
+            CompanyInfo company = c.getCompanyInfo();
+            DepartementInfo dept = new DepartementInfo { Id = Guid.NewGuid(), Name = "部" + Guid.NewGuid().ToString("N").Substring(0, 6), Parentid = company.Id };
+            c.Add(new[] { dept });
+            string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Manages = "", CreateDate = DateTime.Now, Deptid = company.Id };
+            people.Add(new[] { p });
+            c.AddOrgPersons(dept, new[] { p });
+            Assert.Equal(dept.Id, people.getUserById(p.Userid).Deptid);
+            c.AddOrgPersons(company, new[] { p });
+            Assert.Equal(company.Id, people.getUserById(p.Userid).Deptid);
+        }
+
+        [Fact]
         public void PostAndLevelServices()
         {
             ILevelService levels = Svc.Client<ILevelService>(new LevelService());
@@ -93,6 +139,27 @@ namespace Services.Tests
             Assert.Equal(level.Name, levels.getLevelById(level.Id).Name);
             IPostService posts = Svc.Client<IPostService>(new PostService());
             Assert.All(posts.GetSameLevelPost(level.Id), p => Assert.Equal(level.Id, p.Levelid));
+        }
+
+        [Fact]
+        public void GetTopLevelPostGivesTheTopPostOfEachLevel()
+        {
+            ILevelService levels = Svc.Client<ILevelService>(new LevelService());
+            LevelInfo a = new LevelInfo { Id = Guid.NewGuid(), Name = "级A", OrderNo = 1 }, b = new LevelInfo { Id = Guid.NewGuid(), Name = "级B", OrderNo = 2 };
+            levels.Add(new[] { a, b });
+            PostInfo[] posts = { new PostInfo { Id = Guid.NewGuid(), Name = "岗A", Levelid = a.Id }, new PostInfo { Id = Guid.NewGuid(), Name = "岗B", Levelid = a.Id },
+                new PostInfo { Id = Guid.NewGuid(), Name = "岗C", Levelid = b.Id } };
+            Assert.Equal(new[] { "岗B", "岗C" }, Svc.Client<IPostService>(new PostService()).GetTopLevelPost(posts).Select(p => p.Name));
+        }
+
+        [Fact]
+        public void WorkOnTheThreadThatOpenedAServiceIsCommitted()
+        {
+            ILevelService levels = Svc.Client<ILevelService>(new LevelService());
+            LevelInfo level = new LevelInfo { Id = Guid.NewGuid(), Name = "级" + Guid.NewGuid().ToString("N").Substring(0, 6), OrderNo = 6 };
+            new LevelService().Add(new[] { level });
+            // read by the service on its own connection
+            Assert.Equal(level.Name, levels.getLevelById(level.Id).Name);
         }
 
         [Fact]
@@ -109,6 +176,14 @@ namespace Services.Tests
             IMenuService c = Svc.Client<IMenuService>(new MenuService());
             // the business packages' menu (TreeInfo nodes, known types of the contract)
             Assert.Contains(c.getAllMenu(MenuType.ByGuoup), m => m is TreeInfo);
+        }
+
+        [Fact]
+        public void MenuServiceGeneralMenu()
+        {
+            IMenuService c = Svc.Client<IMenuService>(new MenuService());
+            // the root and its form types (their forms read by the key's id)
+            Assert.Equal(new[] { "基础档案", "单据", "报表" }, c.getAllMenu(MenuType.General).Skip(1).Select(m => m.Name));
         }
 
         [Fact]

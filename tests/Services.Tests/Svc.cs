@@ -36,11 +36,11 @@ namespace Services.Tests
         /// <summary>Settings in place before a test builds its service objects.</summary>
         public static void Start() { }
 
-        public static readonly BasicHttpBinding Binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+        public static readonly BasicHttpBinding Binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, AllowCookies = true };
 
         /// <summary>
-        /// Hosts the service object on a free port of 127.0.0.1 (the host stays open for the run); a service type (026's)
-        /// through the site's factory for its .svc files, with one instance for the test's calls.
+        /// Hosts the service object on a free port of 127.0.0.1 (the host stays open for the run); a service type through
+        /// the site's factory for its .svc files (026's: ContractHostFactory), an instance per client.
         /// </summary>
         public static EndpointAddress Host<TContract>(object service)
         {
@@ -49,16 +49,24 @@ namespace Services.Tests
             string uri = "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/" + (service as Type ?? service.GetType()).Name + ".svc";
             l.Stop();
             ServiceHost host = service is Type ? new Factory().Create((Type)service, new Uri(uri)) : new ServiceHost(service, new Uri(uri));
-            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+            if (!(service is Type))
+            {
+                host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.Single;
+                MelveTor.KnownTypesHostFactory.NoAmbientTransaction(host);
+            }
             MelveTor.KnownTypesBehavior.Apply(host.AddServiceEndpoint(typeof(TContract), Binding, ""));
             host.Open();
-            // Mono's ServiceHost.Open leaves an ambient transaction on the thread: the test's own database work would join it and never commit
-            System.Transactions.Transaction.Current = null;
             return new EndpointAddress(uri);
         }
 
-        /// <summary>The site's factory for 026's .svc files, given the service type (as ASP.NET's build manager would find it).</summary>
-        class Factory : MelveTor.ContractHostFactory { public ServiceHost Create(Type type, Uri uri) { return CreateServiceHost(type, new[] { uri }); } }
+        /// <summary>The site's factories for its .svc files (010's KnownTypesHostFactory, 026's ContractHostFactory), given the service type.</summary>
+        class Factory : MelveTor.ContractHostFactory
+        {
+            public ServiceHost Create(Type type, Uri uri)
+            {
+                return type.Assembly == typeof(MelveTor.SystemPlatService).Assembly ? Prepare(new ServiceHost(type, uri)) : CreateServiceHost(type, new[] { uri });
+            }
+        }
 
         /// <summary>A channel of the service's own contract to the hosted service object.</summary>
         public static TContract Client<TContract>(object service)
@@ -75,9 +83,9 @@ namespace Services.Tests
         /// The state SystemPlatService keeps after a successful sign-in (its system signed in as the person, the login
         /// record of the designer's sign-in as admin, or as the person given), set up without passing the licence check.
         /// </summary>
-        public static MelveTor.SystemPlatService SignedIn(PersonInfo p = null)
+        public static MelveTor.SystemPlatService SignedIn(PersonInfo p = null, MelveTor.SystemPlatService service = null)
         {
-            MelveTor.SystemPlatService service = new MelveTor.SystemPlatService();
+            service = service ?? new MelveTor.SystemPlatService();
             SystemPlat sys = (SystemPlat)SystemFactory.Instance.CreatSystem(p == null ? AdminId : p.Userid);
             typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
                 new LoginInfo { ClientType = ClientType.WindowForm, LogId = p == null ? "admin" : p.UserLogin, LogAt = DateTime.Now, IpAddress = "127.0.0.1" });
