@@ -35,6 +35,9 @@
             <rad:GridBoundColumn DataField="LastDoworkUserName" HeaderText="经办人" />
             <rad:GridHyperLinkColumn Text="查看" DataNavigateUrlFields="Worktype,WorkName,WorkflowGuid"
                 DataNavigateUrlFormatString="ViewBill.aspx?formID={0}&amp;bID={1}&amp;wfID={2}&amp;isview=1" />
+            <rad:GridTemplateColumn HeaderText="撤回"><ItemTemplate>
+                <asp:LinkButton ID="Proceed" runat="server" CommandName='<%# "cancel_" + Eval("WorkflowGuid") %>' Visible='<%# Eval("iscancel") %>' OnClick="Proceed_Click">撤回</asp:LinkButton>
+            </ItemTemplate></rad:GridTemplateColumn>
         </Columns>
     </rad:RadGrid>
     </form>

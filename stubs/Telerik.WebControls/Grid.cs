@@ -1,5 +1,6 @@
 // Stand-in for Telerik r.a.d.grid (Telerik.WebControls.RadGrid, classic ASP.NET): binds a DataTable/list (auto-generated
-// and declared bound columns), renders a table with header sort links, a filter row, selectable rows and a pager; raises
+// and declared bound, hyperlink and template columns; a template's controls are made again from view state on a post back
+// and raise their own events), renders a table with header sort links, a filter row, selectable rows and a pager; raises
 // NeedDataSource, ColumnCreated, ItemDataBound, ItemCommand (Filter, Sort, Page), SortCommand and PageIndexChanged.
 using System;
 using System.Collections;
@@ -64,6 +65,13 @@ namespace Telerik.WebControls
         }
     }
 
+    /// <summary>The ItemTemplate's controls in each row's cell, data-bound with the row.</summary>
+    public class GridTemplateColumn : GridColumn
+    {
+        [PersistenceMode(PersistenceMode.InnerProperty), TemplateContainer(typeof(GridItem))]
+        public ITemplate ItemTemplate { get; set; }
+    }
+
     public class GridColumnCollection : CollectionBase
     {
         public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
@@ -88,7 +96,7 @@ namespace Telerik.WebControls
         }
     }
 
-    public class GridItem : TableRow
+    public class GridItem : TableRow, INamingContainer
     {
         public GridItemType ItemType { get; internal set; }
         public GridTableView OwnerTableView { get; internal set; }
@@ -178,7 +186,7 @@ namespace Telerik.WebControls
     /// Postback arguments: "page:n", "sort:field", "filter:column".
     /// </summary>
     [ParseChildren(true), PersistChildren(false)]
-    public class RadGrid : RadControl, IPostBackEventHandler, IPostBackDataHandler
+    public class RadGrid : RadControl, IPostBackEventHandler, IPostBackDataHandler, INamingContainer
     {
         private readonly GridColumnCollection _columns = new GridColumnCollection();
         private readonly GridDataItemCollection _items = new GridDataItemCollection();
@@ -244,6 +252,7 @@ namespace Telerik.WebControls
             int start = AllowPaging && !AllowCustomPaging ? CurrentPageIndex * PageSize : 0;
             int end = AllowPaging ? Math.Min(rows.Count, start + PageSize) : rows.Count;
             _items.List.Clear();
+            Controls.Clear();
             var keys = new List<object>();
             var sb = new StringBuilder();
             for (int r = start; r < end; r++)
@@ -251,6 +260,8 @@ namespace Telerik.WebControls
                 var item = new GridDataItem { ItemType = (r - start) % 2 == 0 ? GridItemType.Item : GridItemType.AlternatingItem, ItemIndex = r - start, DataItem = rows[r], OwnerTableView = MasterTableView };
                 foreach (string k in MasterTableView.DataKeyNames ?? new string[0]) item.Keys[k] = DataBinder.Eval(rows[r], k);
                 foreach (var c in MasterTableView.RenderColumns) item.Cells.Add(new TableCell { Text = c.CellText(rows[r]), Visible = c.Visible });
+                AddItem(item);
+                item.DataBind();
                 if (ItemCreated != null) ItemCreated(this, new GridItemEventArgs(item));
                 if (ItemDataBound != null) ItemDataBound(this, new GridItemEventArgs(item));
                 _items.List.Add(item);
@@ -301,7 +312,18 @@ namespace Telerik.WebControls
             foreach (object[] c in (object[])s[2]) item.Cells.Add(new TableCell { Text = (string)c[0], ToolTip = (string)c[1], Visible = (bool)c[2] });
             var attrs = (string[])s[3];
             for (int k = 0; k + 1 < attrs.Length; k += 2) item.Attributes[attrs[k]] = attrs[k + 1];
+            AddItem(item);
             return item;
+        }
+
+        // A row is a child control (named by its index), its template columns' cells holding their templates' controls.
+        private void AddItem(GridDataItem item)
+        {
+            item.ID = "i" + item.ItemIndex;
+            for (int i = 0; i < _columns.Count && i < item.Cells.Count; i++)
+                if (_columns[i] is GridTemplateColumn && ((GridTemplateColumn)_columns[i]).ItemTemplate != null)
+                    ((GridTemplateColumn)_columns[i]).ItemTemplate.InstantiateIn(item.Cells[i]);
+            Controls.Add(item);
         }
 
         protected override void OnInit(EventArgs e) { base.OnInit(e); Page.RegisterRequiresPostBack(this); }

@@ -112,14 +112,18 @@ namespace Web.Tests
         {
             string wf = Regex.Match(Save("申请单", q).Body, "WorkFlowOption.aspx\\?isNew=1&formId=[^&]*&wfId=([0-9a-f-]{36})").Groups[1].Value;
             Assert.NotEqual("", wf);
-            string url = "/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf;
+            Assert.Contains("DoNext('&wfID=" + wf, Option("/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf).Body);
+            return wf;
+        }
+
+        /// <summary>Hands the flow's current step to the user in the options dialog (WorkFlowOption.aspx).</summary>
+        Response Option(string url)
+        {
             Response page = site.Get(url);
             string select = Regex.Match(page.Body, "__doPostBack\\(&#39;TreeView1&#39;,&#39;([^&]*)&#39;\\)\">" + user + "<").Groups[1].Value;
             page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "TreeView1", "__EVENTARGUMENT", select);
             page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "", "Button1", ">>");
-            Response r = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "");
-            Assert.Contains("DoNext('&wfID=" + wf, r.Body);
-            return wf;
+            return site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "");
         }
 
         [Fact]
@@ -160,6 +164,33 @@ namespace Web.Tests
             SignIn(flow: true);
             string wf = Submit("5000");
             Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf).Body); // 大额 → 复核, whose handlers are chosen now
+        }
+
+        /// <summary>The 撤回 button of the flow's row in the done list (已办事宜) of the to-do page.</summary>
+        static string Withdraw(Response proceeding, string wf)
+        {
+            return Regex.Match(proceeding.Body, "wfID=" + wf + "&amp;isview=1\">查看</a></td><td>\\s*<a id=\"[^\"]*\" href=\"javascript:__doPostBack\\(&#39;([^&]*)&#39;").Groups[1].Value;
+        }
+
+        [Fact]
+        public void SentBillIsWithdrawnUntilItIsHandled()
+        {
+            SignIn(flow: true);
+            string wf = Submit("5000");
+            Approve(wf); // 大额: sent on to 复核
+            Option("/WorkFlowOption.aspx?wfId=" + wf);
+            Approve(Submit()); // another bill handled since, its flow ended
+            Response page = site.Get("/Proceeding.aspx");
+
+            Response r = site.Post("/Proceeding.aspx", "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", Withdraw(page, wf), "__EVENTARGUMENT", "");
+            Assert.Contains("alert('撤销成功！')", r.Body);
+            Assert.Matches("<td>审批</td>(?:(?!</tr>).)*wfID=" + wf, r.Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None)[0]); // back at 审批 on the sender's list
+
+            Approve(wf);
+            Option("/WorkFlowOption.aspx?wfId=" + wf);
+            Approve(wf); // 复核 handled: the flow has ended
+            r = site.Post("/Proceeding.aspx", "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", Withdraw(page, wf), "__EVENTARGUMENT", "");
+            Assert.Contains("alert('当前流程状态出错，未能撤消退回处理。')", r.Body);
         }
 
         [Fact]
