@@ -116,14 +116,20 @@ namespace Web.Tests
             return wf;
         }
 
-        /// <summary>Hands the flow's current step to the user in the options dialog (WorkFlowOption.aspx).</summary>
-        Response Option(string url)
+        /// <summary>Hands the flow's current step to the persons named (the user when none) in the options dialog
+        /// (WorkFlowOption.aspx), with the way of handling (抢先 LeadUp, 会签 Conference) chosen on its 处理方式 tab when one is given.</summary>
+        Response Option(string url, string way = null, params string[] persons)
         {
             Response page = site.Get(url);
-            string select = Regex.Match(page.Body, "__doPostBack\\(&#39;TreeView1&#39;,&#39;([^&]*)&#39;\\)\">" + user + "<").Groups[1].Value;
-            page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "TreeView1", "__EVENTARGUMENT", select);
-            page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "", "Button1", ">>");
-            return site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "");
+            foreach (string person in persons.Length == 0 ? new[] { user } : persons)
+            {
+                string select = Regex.Match(page.Body, "__doPostBack\\(&#39;TreeView1&#39;,&#39;([^&]*)&#39;\\)\">" + person + "<").Groups[1].Value;
+                page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "TreeView1", "__EVENTARGUMENT", select);
+                page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "", "Button1", ">>");
+            }
+            if (way == null) return site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "");
+            page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "RadTabStrip1", "__EVENTARGUMENT", "1");
+            return site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "RadioButtonList1", way);
         }
 
         [Fact]
@@ -164,6 +170,20 @@ namespace Web.Tests
             SignIn(flow: true);
             string wf = Submit("5000");
             Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf).Body); // 大额 → 复核, whose handlers are chosen now
+        }
+
+        [Fact]
+        public void CountersignedStepWaitsForBothHandlers()
+        {
+            SignIn();
+            string other = user; // the second countersigner
+            SignIn(flow: true);
+            string wf = Regex.Match(Save("申请单", "5000").Body, "wfId=([0-9a-f-]{36})").Groups[1].Value;
+            Assert.Contains("DoNext('&wfID=" + wf, Option("/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf, "Conference", user, other).Body);
+            Assert.Contains("提交成功", Approve(wf).Body);
+
+            SignIn();
+            Assert.Matches("<td>审批</td>(?:(?!</tr>).)*wfID=" + wf, site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None)[0]);
         }
 
         /// <summary>The 撤回 button of the flow's row in the done list (已办事宜) of the to-do page.</summary>

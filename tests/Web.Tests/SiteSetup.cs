@@ -105,8 +105,8 @@ namespace Web.Tests
             return (byte[])buffer;
         }
 
-        /// <summary>The flow as the designer saves it: StarWorkflow (申请, 提交 → 审批), 审批 (大额 when the workflow variable wf
-        /// is over 1000 → 复核, else 同意 → EndWorkflow) and 复核 (同意 → EndWorkflow).</summary>
+        /// <summary>The flow as the designer saves it: StarWorkflow (申请, 提交 → 审批), 审批 (its way of handling chosen when it is
+        /// assigned; 大额 when the workflow variable wf is over 1000 → 复核, else 同意 → EndWorkflow) and 复核 (同意 → EndWorkflow).</summary>
         static void Design(Guid formId, string wf)
         {
             UserStateMachineWorkflowActivity root = new UserStateMachineWorkflowActivity(Unique("流程"));
@@ -121,7 +121,7 @@ namespace Web.Tests
             root.FormID = formId;
             WorkflowHelper.Designer.SaveDesigner(formId, SerializerUtil.WorkflowSerialize(root), "<bill/>");
             WorkflowHelper.Designer.SaveConfigure(formId, "StarWorkflow", Config("申请", formId, Configure.ActivityType.None, Route("提交", "审批")));
-            WorkflowHelper.Designer.SaveConfigure(formId, "审批", Config("审批", formId, Configure.ActivityType.LeadUp, Route("大额", "复核", wf), Route("同意", "EndWorkflow")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "审批", Config("审批", formId, Configure.ActivityType.None, Route("大额", "复核", wf), Route("同意", "EndWorkflow")));
             WorkflowHelper.Designer.SaveConfigure(formId, "复核", Config("复核", formId, Configure.ActivityType.LeadUp, Route("同意", "EndWorkflow")));
         }
 
