@@ -94,6 +94,11 @@ namespace ECellDesigner.Tests
             Assert.Equal(d.Id, s.getUserPosts(p).Single().Orgid);
             Assert.Equal("Departement", s.getUserPosts(p).Single().OrgType);   // 网页（Person.aspx?type=post）按它取岗位的组织
             Assert.Equal(login, s.getOrganizationPersons(s.getAllOrganization(OrganizationType.Groups).Single(o => o.Name == group)).Single().UserLogin);
+            var own = DrameTix.UserDefineMenu.Create(ServerHelper.Instance, UserDefineType.Self, p, new MenuInfo { Id = Guid.NewGuid(), Name = "菜单" });   // 人员自己的菜单（如SelfDefineGroupControl建岗位的）
+            var tree = own.BuildTree(own.Root);
+            tree.Add(new MenuInfo { Id = Guid.NewGuid(), Name = "表单", Parentid = tree.DataItem.Id }, false);
+            tree.Update();
+            Assert.Equal(new[] { "菜单", "表单" }, own.GetAll().Select(m => m.Name));
             Designer.Do(() => { g.Close(); v.Close(); });
         }
 

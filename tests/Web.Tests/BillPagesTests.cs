@@ -12,9 +12,9 @@ namespace Web.Tests
         readonly WebHost site = WebHost.Start();
         string form, name, qty, report, user;
 
-        void SignIn(bool flow = false)
+        void SignIn(bool flow = false, bool own = false)
         {
-            string[] ids = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "SignIn", "{\"flow\":" + (flow ? "true" : "false") + "}")).Split('|');
+            string[] ids = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "SignIn", "{\"flow\":" + (flow ? "true" : "false") + ",\"own\":" + (own ? "true" : "false") + "}")).Split('|');
             form = ids[0]; name = ids[1]; qty = ids[2]; report = ids[3]; user = ids[4];
         }
 
@@ -63,6 +63,16 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void LookupOfAFieldAnswersItsValues()
+        {
+            SignIn();
+            string fun = Regex.Match(Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", "{\"formid\":\"" + form + "\"}")), name + "\\\\t\\w*\\\\t(\\w+)").Groups[1].Value;   // 名称's lookup, as the page lists the fields
+            Response r = site.Ajax("CellPage,ECellWeb.Base", "ExcuteUserFun", "{\"funinfos\":\"" + HttpUtility.JavaScriptStringEncode("<document><var type=\"0\" name=\"" + fun + "\"></var></document>")
+                + "\",\"formID\":\"" + form + "\"}");   // as cell.js asks for the field's choice (or the Cell's, calculating 名称's second formula)
+            Assert.Contains("\"results\":\"红\\t红\\r\\n绿\\t绿", r.Body);
+        }
+
+        [Fact]
         public void RecordsGridFindsTheBillWithAFilter()
         {
             SignIn();
@@ -77,6 +87,23 @@ namespace Web.Tests
             r = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", r.Hidden("__VIEWSTATE"), "__EVENTTARGET", "RadGrid1", "__EVENTARGUMENT", "filter:名称",
                 "RadGrid1$f$名称", "", "RadGrid1$fn$名称", "NoFilter"); // the filter is kept in the user's layout until it is taken off
             Assert.Contains("螺丝", r.Body);
+        }
+
+        [Fact]
+        public void RecordsGridShowsARestrictedPersonTheirOwnBills()
+        {
+            SignIn();
+            Save("扳手甲", "1");
+            Save("扳手乙", "2");
+            SignIn(own: true);
+            Save("钳子甲", "3");
+            Save("钳子乙", "4");
+            string grid = Grid().Body;
+            Assert.Contains("钳子甲", grid);
+            Assert.Contains("钳子乙", grid);
+            Assert.DoesNotContain("扳手", grid);
+            SignIn();
+            Assert.Contains("钳子乙", Grid().Body);
         }
 
         [Fact]
