@@ -19,6 +19,7 @@ function CreateBill(args) {
     var isNew = document.getElementById('IsNew'), b = document.getElementById('Bid');
     if (b) { b.value = bid && bid[1] ? bid[1] : newGuid(); }
     if (isNew) isNew.value = bid && bid[1] ? 'false' : 'true';
+    if (bid && bid[1] && document.getElementById('RadMenu1')) controlrights(); // 已存单据
     if (hasCell()) { cell.ReadFromURL(url); return; }
     var box = document.getElementById('fields');
     if (!box) return;
@@ -44,14 +45,21 @@ function collectBill() {
 }
 function saveBill() { collectBill(); __doPostBack('LinkButton1', ''); }
 function saveafter() { }
-function controlrights() { }
+// 已存单据的按钮按该单据上的权限(CellPage.controlright：新增、修改、删除、作废、导入、打印、导出、反作废)
+function controlrights() {
+    var r = (CellPage.controlright(formID, document.getElementById('Bid').value).value || '').split('|'), menus = ['新增', '保存', '删除', '作废', '导入', '打印', '导出', '取消作废'];
+    for (var i = 0; i < menus.length; i++) { setMenu(menus[i], r[i + 1] == '1'); if (menus[i] == '打印') setMenu('预览', r[i + 1] == '1'); }
+}
 function openfile() { }
 function undiabledpanelbar() { }
 function refreshCell(arg) { var a = arg.split('|'); if (a[0] == 'donext') DoNext(a[1]); }
 function DoNext(arg) { location.href = arg.indexOf('ViewBill.aspx') == 0 ? arg : 'ViewBill.aspx?formID=' + formID + '&bID=' + document.getElementById('Bid').value + arg; }
 function showSeniorSearch(url, w, h, title) { window.open(url, '_blank', 'width=' + w + ',height=' + h); }
 function GetRadWindow() { return { Close: function () { window.close(); }, BrowserWindow: window.opener || window }; }
-function setMenu(text, enabled) { }
+function setMenu(text, enabled) {
+    var a = document.getElementsByTagName('a');
+    for (var i = 0; i < a.length; i++) if (/\brmLink\b/.test(a[i].className) && a[i].innerHTML == text) { a[i].className = enabled ? 'rmLink' : 'rmLink rmDisabled'; a[i].style.pointerEvents = enabled ? '' : 'none'; }
+}
 function ControlBtn() { }
 function HideOthers() { }
 function importinafter() { location.reload(); }

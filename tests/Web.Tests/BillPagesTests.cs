@@ -73,6 +73,20 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SavedBillsButtonsFollowThePersonsRights()
+        {
+            Func<string, string> rights = bid => Value(site.Ajax("CellPage,ECellWeb.Base", "controlright", "{\"formid\":\"" + form + "\",\"bid\":\"" + bid + "\"}"));
+            string mine, own;
+            SignIn();
+            Save("锤子", "1", out mine);
+            Assert.Equal(mine + "|1|1|1|1|1|1|1|1", rights(mine)); // 新增 修改 删除 作废 导入 打印 导出 反作废: every right of the form
+            SignIn(own: true);
+            Save("锯子", "2", out own);
+            Assert.Equal(own + "|1|1|1|1|1|1|1|1", rights(own));
+            Assert.Equal(mine + "|0|0|0|0|0|0|0|0", rights(mine)); // a bill the person restricted to their own may not see
+        }
+
+        [Fact]
         public void RecordsGridFindsTheBillWithAFilter()
         {
             SignIn();

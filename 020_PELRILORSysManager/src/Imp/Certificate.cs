@@ -501,6 +501,12 @@ namespace PELRILOR.SysManager.Imp
                         positive = true;
                     }
                 }
+                // A right that no restriction of the form covers is the person's own right, on a record they may see.
+                if (!dataRestricts.Any(a => IsDataRightContain(map, a, rightcode)))
+                {
+                    string view = restrict.FormId + Rights.FormView.ToString();
+                    positive = CheckHasRight(map, rightcode) && (rightcode == view || CheckDataRight(map, restrict, view));
+                }
 
                 // If the requested code is not in the map, the subtree cannot be cached and the
                 // positive flag is returned as is.
@@ -1193,6 +1199,11 @@ namespace PELRILOR.SysManager.Imp
             if (rest.RestrictType == RestrictType.All.ToString())
             {
                 return true;
+            }
+            // Self matches the signer's own pair, as the records' query takes it (MakeQuery).
+            if (rest.RestrictType == RestrictType.Self.ToString())
+            {
+                return sign.Key == DataRestrictType.Personal.ToString() && sign.Value == _person.CurrentInstanceInfo.Userid.ToString();
             }
             var handertype = (DataRestrictType)Enum.Parse(typeof(DataRestrictType), rest.OwnerType);
             bool result = false;
