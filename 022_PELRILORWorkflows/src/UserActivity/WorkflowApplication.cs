@@ -452,9 +452,9 @@ namespace PELRILOR.Workflows.UserActivity
             UserActivityWorkItemTracking db = null;
             using (var context = new WorkflowDataContext())
             {
-                // The newest completed dowork row of this flow for a different activity is used, one
-                // that has both an auditor and an assigning user, meaning the step that handed work
-                // into the current one.
+                // The newest completed dowork row of this flow for a different activity is used, one that has
+                // both an auditor and an assigning user, meaning the step that handed work into
+                // the current one.
                 db= context.UserActivityWorkItemTracking.Where(a => a.WorkflowGuid == workflowId && a.ActivityGuid != act.ActivityGuid && a.EventName == ResultType.dowork.ToString()
                     && a.Auditor != "" && a.AssigningUser != "" && a.CompleteAt.HasValue).OrderByDescending(a => a.TrackedAt).FirstOrDefault();
             }
