@@ -73,6 +73,20 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SavedBillsButtonsFollowThePersonsRights()
+        {
+            Func<string, string> rights = bid => Value(site.Ajax("CellPage,ECellWeb.Base", "controlright", "{\"formid\":\"" + form + "\",\"bid\":\"" + bid + "\"}"));
+            string mine, own;
+            SignIn();
+            Save("锤子", "1", out mine);
+            Assert.Equal(mine + "|1|1|1|1|1|1|1|1", rights(mine)); // 新增 修改 删除 作废 导入 打印 导出 反作废: every right of the form
+            SignIn(own: true);
+            Save("锯子", "2", out own);
+            Assert.Equal(own + "|1|1|1|1|1|1|1|1", rights(own));
+            Assert.Equal(mine + "|0|0|0|0|0|0|0|0", rights(mine)); // a bill the person restricted to their own may not see
+        }
+
+        [Fact]
         public void RecordsGridFindsTheBillWithAFilter()
         {
             SignIn();
@@ -139,14 +153,24 @@ namespace Web.Tests
         {
             string wf = Regex.Match(Save("申请单", q).Body, "WorkFlowOption.aspx\\?isNew=1&formId=[^&]*&wfId=([0-9a-f-]{36})").Groups[1].Value;
             Assert.NotEqual("", wf);
-            string url = "/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf;
-            Response page = site.Get(url);
-            string select = Regex.Match(page.Body, "__doPostBack\\(&#39;TreeView1&#39;,&#39;([^&]*)&#39;\\)\">" + user + "<").Groups[1].Value;
-            page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "TreeView1", "__EVENTARGUMENT", select);
-            page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "", "Button1", ">>");
-            Response r = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "");
-            Assert.Contains("DoNext('&wfID=" + wf, r.Body);
+            Assert.Contains("DoNext('&wfID=" + wf, Option("/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf).Body);
             return wf;
+        }
+
+        /// <summary>Hands the flow's current step to the persons named (the user when none) in the options dialog
+        /// (WorkFlowOption.aspx), with the way of handling (抢先 LeadUp, 会签 Conference) chosen on its 处理方式 tab when one is given.</summary>
+        Response Option(string url, string way = null, params string[] persons)
+        {
+            Response page = site.Get(url);
+            foreach (string person in persons.Length == 0 ? new[] { user } : persons)
+            {
+                string select = Regex.Match(page.Body, "__doPostBack\\(&#39;TreeView1&#39;,&#39;([^&]*)&#39;\\)\">" + person + "<").Groups[1].Value;
+                page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "TreeView1", "__EVENTARGUMENT", select);
+                page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "", "Button1", ">>");
+            }
+            if (way == null) return site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "");
+            page = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "RadTabStrip1", "__EVENTARGUMENT", "1");
+            return site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "RadioButtonList1", way);
         }
 
         [Fact]
@@ -187,6 +211,47 @@ namespace Web.Tests
             SignIn(flow: true);
             string wf = Submit("5000");
             Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf).Body); // 大额 → 复核, whose handlers are chosen now
+        }
+
+        [Fact]
+        public void CountersignedStepWaitsForBothHandlers()
+        {
+            SignIn();
+            string other = user; // the second countersigner
+            SignIn(flow: true);
+            string wf = Regex.Match(Save("申请单", "5000").Body, "wfId=([0-9a-f-]{36})").Groups[1].Value;
+            Assert.Contains("DoNext('&wfID=" + wf, Option("/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf, "Conference", user, other).Body);
+            Assert.Contains("提交成功", Approve(wf).Body);
+
+            SignIn();
+            Assert.Matches("<td>审批</td>(?:(?!</tr>).)*wfID=" + wf, site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None)[0]);
+        }
+
+        /// <summary>The 撤回 button of the flow's row in the done list (已办事宜) of the to-do page.</summary>
+        static string Withdraw(Response proceeding, string wf)
+        {
+            return Regex.Match(proceeding.Body, "wfID=" + wf + "&amp;isview=1\">查看</a></td><td>\\s*<a id=\"[^\"]*\" href=\"javascript:__doPostBack\\(&#39;([^&]*)&#39;").Groups[1].Value;
+        }
+
+        [Fact]
+        public void SentBillIsWithdrawnUntilItIsHandled()
+        {
+            SignIn(flow: true);
+            string wf = Submit("5000");
+            Approve(wf); // 大额: sent on to 复核
+            Option("/WorkFlowOption.aspx?wfId=" + wf);
+            Approve(Submit()); // another bill handled since, its flow ended
+            Response page = site.Get("/Proceeding.aspx");
+
+            Response r = site.Post("/Proceeding.aspx", "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", Withdraw(page, wf), "__EVENTARGUMENT", "");
+            Assert.Contains("alert('撤销成功！')", r.Body);
+            Assert.Matches("<td>审批</td>(?:(?!</tr>).)*wfID=" + wf, r.Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None)[0]); // back at 审批 on the sender's list
+
+            Approve(wf);
+            Option("/WorkFlowOption.aspx?wfId=" + wf);
+            Approve(wf); // 复核 handled: the flow has ended
+            r = site.Post("/Proceeding.aspx", "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", Withdraw(page, wf), "__EVENTARGUMENT", "");
+            Assert.Contains("alert('当前流程状态出错，未能撤消退回处理。')", r.Body);
         }
 
         [Fact]
