@@ -34,7 +34,7 @@ function collectBill() {
             finfo += "<singlenode id='" + inputs[i].getAttribute('data-id') + "' value='" + inputs[i].value.replace(/[<>&']/g, '') + "' type='1' />";
     CellPage.updatebill(finfo);
 }
-function saveBill() { collectBill(); __doPostBack('LinkButton1', ''); }
+function saveBill() { collectBill(); var msg = CellPage.validate(formID, document.getElementById('Bid').value).value; if (msg) { alert(msg); return; } __doPostBack('LinkButton1', ''); }
 function saveafter() { }
 function controlrights() { }
 function openfile() { }

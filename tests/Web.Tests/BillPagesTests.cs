@@ -24,7 +24,8 @@ namespace Web.Tests
             return Regex.Match(r.Body, "\"value\":\"([^\"]*)\"").Groups[1].Value;
         }
 
-        /// <summary>Opens a new bill, fills 名称 and 数量 (as the page hands the cells to CellPage.updatebill) and saves it.</summary>
+        /// <summary>Opens a new bill, fills 名称 and 数量 (as the page hands the cells to CellPage.updatebill) and saves it,
+        /// unless CellPage.validate refuses it (saveBill in js/cell.js asks it first): then its answer.</summary>
         Response Save(string n, string q) { string bid; return Save(n, q, out bid); }
 
         Response Save(string n, string q, out string bid)
@@ -32,8 +33,10 @@ namespace Web.Tests
             Response page = site.Get("/Bill.aspx?id=" + form);
             string finfo = "<singlenode id='" + name + "' value='" + n + "' type='1' /><singlenode id='" + qty + "' value='" + q + "' type='1' />";
             Value(site.Ajax("CellPage,ECellWeb.Base", "updatebill", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode(finfo) + "\"}"));
+            Response check = site.Ajax("CellPage,ECellWeb.Base", "validate", "{\"formid\":\"" + form + "\",\"dataid\":\"" + (bid = Guid.NewGuid().ToString()) + "\"}");
+            if (Value(check) != "") return check;
             return site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
-                "Bid", bid = Guid.NewGuid().ToString(), "IsNew", "true");
+                "Bid", bid, "IsNew", "true");
         }
 
         /// <summary>The records grid as its frame first loads it (the frame posts its size).</summary>
@@ -57,6 +60,15 @@ namespace Web.Tests
             Response file = site.Get("/testOpenfile.aspx?id=" + form + "&Bid=" + bid); // the bill opened again
             Assert.Contains("螺栓", file.Body);
             Assert.Contains("16", file.Body);
+        }
+
+        [Fact]
+        public void BillWithAUsedUniqueValueIsNotSaved()
+        {
+            SignIn();
+            Assert.Contains("保存成功", Save("铜垫片", "1").Body);
+            Assert.Contains("数据项[名称]的值[铜垫片]已存在，不能重复！", Save("铜垫片", "2").Body);
+            Assert.Contains("保存成功", Save("铁垫片", "2").Body);
         }
 
         [Fact]

@@ -20,8 +20,8 @@ namespace Web.Tests
 {
     /// <summary>
     /// Runs in the site's domain (AjaxPro calls it with the visitor's session): a new person with every right on a new
-    /// bill form (fields 名称, 数量; optionally a flow StarWorkflow → 审批 → EndWorkflow), a report on it, and the state
-    /// a successful sign-in leaves in the session (Session["SystemPlat"], Session["Company"]), set up without the licence.
+    /// bill form (fields 名称, 数量; 名称 unique where there is no flow; optionally a flow StarWorkflow → 审批 → EndWorkflow),
+    /// a report on it, and the state a successful sign-in leaves in the session (Session["SystemPlat"], Session["Company"]), set up without the licence.
     /// </summary>
     public class SiteSetup
     {
@@ -62,7 +62,7 @@ namespace Web.Tests
             var items = new List<FormItemInfo>();
             foreach (string name in new[] { "名称", "数量" })
             {
-                fields.Add(new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = name, TrueName = "" });
+                fields.Add(new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = name, TrueName = "", IsPk = (short)(!flow && name == "名称" ? 1 : 0) });
                 items.Add(new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, fields[items.Count].Id, 0, items.Count + 1, 1, 0, "文本"));
             }
             byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); });
