@@ -72,6 +72,23 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void BaseDataOpensWithItsRows()
+        {
+            SignIn();
+            string[] b = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "BaseData", "{}")).Split('|');
+            string rows = "";
+            foreach (string[] r in new[] { new[] { "C001", "华东五金公司" }, new[] { "C002", "华北五金公司" }, new[] { "C010", "" } })
+                rows += "<row id='" + Guid.NewGuid() + "' state='1'><cell x='" + b[1] + "' value='" + r[0] + "' /><cell x='" + b[2] + "' value='" + r[1] + "' /></row>";
+            Response page = site.Get("/BaseData.aspx?id=" + b[0]);
+            Value(site.Ajax("CellPage,ECellWeb.Base", "updateBase", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode("<multnode id='x'>" + rows + "</multnode>") + "\"}"));
+            Assert.Contains("保存成功", site.Post("/BaseData.aspx?id=" + b[0], "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "").Body);
+
+            Assert.Contains("CreateBill('')", site.Get("/BaseData.aspx?id=" + b[0]).Body);
+            string file = site.Get("/testOpenfile.aspx?id=" + b[0]).Body; // the page's Cell opens the sheet
+            foreach (string v in new[] { "C001", "华东五金公司", "C002", "华北五金公司", "C010" }) Assert.Contains(v, file);
+        }
+
+        [Fact]
         public void RecordsGridFindsTheBillWithAFilter()
         {
             SignIn();

@@ -81,6 +81,22 @@ namespace Web.Tests
             return new[] { p.Userid.ToString(), form.Id + "|" + fields[0].Id + "|" + fields[1].Id + "|" + report.Id + "|" + p.RealName };
         }
 
+        /// <summary>A list base data (items 编码, 名称, as the designer lays them out) that the signed-in person may edit;
+        /// answers "formId|编码 field|名称 field".</summary>
+        [AjaxPro.AjaxMethod]
+        public string BaseData()
+        {
+            BusinessPackageInfo bp = new BusinessPackageInfo { Id = Guid.NewGuid(), BusinessName = Unique("业务包"), CreateDate = DateTime.Now };
+            new BusinessPackage().Save(bp, new List<BusinessArgInfo>());
+            FormListInfo form = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("档案"), FormType = 1, WebUse = 1, UpdTime = DateTime.Now };
+            Guid code = Guid.NewGuid(), name = Guid.NewGuid();
+            byte[] design = Sheet(c => { c.SetRows(3, 0); c.S(1, 1, 0, "编码"); c.SetCellNote(1, 1, 0, code.ToString()); c.S(1, 2, 0, "名称"); c.SetCellNote(1, 2, 0, name.ToString()); });
+            new Bill().SaveBaseData(form, new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", design, bp.Id, 0), new List<CellTypeInfo>());
+            new Right().AssignRight(((ISystem)HttpContext.Current.Session["SystemPlat"]).CurrentUser.CurrentInstanceInfo, new RightInfo { Code = form.Id + "ArchivesSetting" }, true);
+            Right.RefreshMap();
+            return form.Id + "|" + code + "|" + name;
+        }
+
         /// <summary>A message waiting for the message page (a table of title and text).</summary>
         [AjaxPro.AjaxMethod]
         public void Message(string title, string text)

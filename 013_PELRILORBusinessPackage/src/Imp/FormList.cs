@@ -638,6 +638,19 @@ namespace PELRILOR.BusinessPackage.Imp
                     }
                 }
             }
+            else if (Dal.Get(formId).FormType < (short)FormBaseType.Bill)
+            {
+                // 基础档案：表中各行自数据项所在行起逐行填写
+                IList<FieldMapInfo> fields = FieldMapDao.Instance.GetDataListByTableId(GetMainTable(formId).Id);
+                DataTable rows = GetBaseDataTree(formId);
+                for (int r = 0; r < rows.Rows.Count; r++)
+                {
+                    foreach (FormItemInfo item in items)
+                    {
+                        cell.S(item.X, item.Y + r, 0, rows.Rows[r][fields.First(f => f.Id == item.Fieldid).TrueName].ToString());
+                    }
+                }
+            }
             foreach (CellRight right in cellRightList ?? new List<CellRight>())
             {
                 foreach (FormItemInfo item in items.Where(i => i.Fieldid.ToString() == right.Key))
