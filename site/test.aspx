@@ -13,6 +13,8 @@
             document.getElementById('op').value = 'resize';
             __doPostBack('LinkButton1', '');
         }
+        // 高级查询(SeniorSearch.aspx)关闭时按它设的条件重新载入记录
+        function refresh() { __doPostBack('LinkButton1', ''); }
     </script>
 </head>
 <body>
@@ -21,6 +23,7 @@
     <asp:HiddenField ID="height" runat="server" />
     <asp:HiddenField ID="width" runat="server" />
     <asp:LinkButton ID="LinkButton1" runat="server" OnClick="LinkButton1_Click" style="display:none">刷新</asp:LinkButton>
+    <a href="#" onclick="window.open('SeniorSearch.aspx', '_blank', 'width=420,height=200'); return false;">高级查询</a>
     <rad:RadGrid ID="RadGrid1" runat="server" AutoGenerateColumns="true" AllowPaging="true" AllowCustomPaging="true" AllowSorting="true"
         AllowFilteringByColumn="true" DataKeyNames="id" PageSize="10"
         OnNeedDataSource="RadGrid1_NeedDataSource" OnItemDataBound="RadGrid1_ItemDataBound" OnItemCommand="RadGrid1_ItemCommand"

@@ -165,13 +165,15 @@ public partial class test : CellPage
             fieldlist = Session["PageLayout"] as IList<PageLayoutInfo>;
         }
         // Copies each column's saved filter operator and values from the user's layout into the
-        // query field list, matching on column name.
+        // query field list, matching on column name; a column with no saved filter keeps what the
+        // advanced search (SeniorSearch) set.
         foreach (FormParentFieldInfo item in filters)
         {
             foreach (PageLayoutInfo i in fieldlist)
             {
                 if (item.Name == i.ColName)
                 {
+                    if (i.FilterSign == -1) { break; }
                     item.OperSign = i.FilterSign;
                     item.Value = i.FilterValue1;
                     item.Value2 = i.FilterValue2;

@@ -106,6 +106,26 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void AdvancedSearchNarrowsTheRecordsGrid()
+        {
+            SignIn();
+            Save("螺杆甲", "1");
+            Save("螺杆乙", "2");
+            Save("垫片丙", "3");
+            Response grid = Grid();
+            Assert.Contains("window.open('SeniorSearch.aspx'", grid.Body);
+            Response page = site.Get("/SeniorSearch.aspx");
+            Response r = site.Post("/SeniorSearch.aspx", "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "", "drpfield", name, "drpop", "开头是",
+                "filters", "<document><filter id=\"" + name + "\" op=\"开头是\" value1=\"螺杆\" value2=\"\"/></document>", "Button1", "确定");
+            Assert.Contains("CloseAndRebind();", r.Body);
+
+            r = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", grid.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "op", ""); // its refresh()
+            Assert.Contains("螺杆甲", r.Body);
+            Assert.Contains("螺杆乙", r.Body);
+            Assert.DoesNotContain("垫片丙", r.Body);
+        }
+
+        [Fact]
         public void ReportOpensWithTheBillsInIt()
         {
             SignIn();
