@@ -71,7 +71,7 @@ public partial class ViewProceeding : CellPage
                 mark = true;
                 label = label + "动作名称：" + t.CauseName + "\n";
                 label = label + "活动处理方式：" + GetTypeName(SerializerUtil.ObjectDeserialize<Configure>(t.Config.ToArray()).AcitvityType.ToString()) + "\n";
-                label = label + "被分配人：" + string.Concat(t.AssignedUserNames.ToArray()) + "\n";
+                label = label + "被分配人：" + string.Concat((t.AssignedUserNames ?? new List<string>()).ToArray()) + "\n"; // 开始步骤(申请)的跟踪没有被分配人
                 label = label + "申请人：" + t.ApplyUserName + "\n";
                 label = label + "分配时间：" + t.AssignedAt + "\n";
                 label = label + "最后处理时限：" + t.LimitAt + "\n";

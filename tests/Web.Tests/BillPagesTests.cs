@@ -196,6 +196,19 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void HistoryShowsTheStartStep()
+        {
+            SignIn(flow: true);
+            string wf = Submit();
+            string bid = Regex.Match(site.Get("/Proceeding.aspx").Body, "bID=([^&]*)&amp;wfID=" + wf).Groups[1].Value;
+            string url = "/ViewProceeding.aspx?formID=" + form + "&bID=" + bid;
+            Response page = site.Get(url);
+            Response r = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "partid", "StarWorkflow");
+            Assert.Contains("动作名称：申请", r.Body);
+            Assert.Contains("申请人：" + user, r.Body);
+        }
+
+        [Fact]
         public void MessageIsShownOnce()
         {
             SignIn();
