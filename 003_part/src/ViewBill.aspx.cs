@@ -221,7 +221,7 @@ public partial class ViewBill : CellPage
                 };
                 Session["workitem"] = workItem;
                 //审核
-                UserWorkflowApp.AuditWork(wfid, new Guid(Request.QueryString["assignid"]), cfg, this.SystemPlat.CurrentUser.CurrentInstanceInfo.Userid.ToString(), this.SystemPlat.Certificate.getSigneString(), "", actorIDList, workItem);
+                UserWorkflowApp.AuditWork(wfid, new Guid(Request.QueryString["assignid"]), cfg, this.SystemPlat.CurrentUser.CurrentInstanceInfo.Userid.ToString(), this.SystemPlat.Certificate.getSigneString(), HiddenField1.Value, actorIDList, workItem);
             }
             {
                 

@@ -70,5 +70,10 @@ namespace PELRILOR.Workflows
         {
             get { return _Signature; }
         }
+
+        /// <summary>
+        /// 审核意见
+        /// </summary>
+        public string Notes { get; set; }
     }
  }

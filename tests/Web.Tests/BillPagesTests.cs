@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -179,20 +180,40 @@ namespace Web.Tests
             Assert.Contains("审批", todo);
         }
 
+        /// <summary>Handles the flow's step on the user's to-do list in ViewBill.aspx with the opinion typed.</summary>
+        Response Approve(string wf, string opinion)
+        {
+            string link = HttpUtility.HtmlDecode(Regex.Match(site.Get("/Proceeding.aspx").Body, "href=\"(ViewBill.aspx\\?[^\"]*wfID=" + wf + "[^\"]*)\"").Groups[1].Value);
+            Response page = site.Get("/" + link);
+            site.Get("/testOpenfile.aspx?id=" + form + "&wfID=" + wf + "&Bid=" + Regex.Match(link, "bID=([^&]*)").Groups[1].Value); // the page's Cell opens the record
+            return site.Post("/" + link, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "HiddenField1", opinion);
+        }
+
         [Fact]
         public void ApprovedStepIsDone()
         {
             SignIn(flow: true);
             string wf = Submit();
-            string link = HttpUtility.HtmlDecode(Regex.Match(site.Get("/Proceeding.aspx").Body, "href=\"(ViewBill.aspx\\?[^\"]*wfID=" + wf + "[^\"]*)\"").Groups[1].Value);
-            Response page = site.Get("/" + link);
-            site.Get("/testOpenfile.aspx?id=" + form + "&wfID=" + wf + "&Bid=" + Regex.Match(link, "bID=([^&]*)").Groups[1].Value); // the page's Cell opens the record
-            Response r = site.Post("/" + link, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "HiddenField1", "同意");
-            Assert.Contains("提交成功", r.Body);
+            Assert.Contains("提交成功", Approve(wf, "同意").Body);
 
             string[] lists = site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None);
             Assert.DoesNotContain("wfID=" + wf, lists[0]);
             Assert.Contains("wfID=" + wf, lists[1]);
+        }
+
+        [Fact]
+        public void ApproversOpinionIsKeptInTheHistory()
+        {
+            SignIn(flow: true);
+            string wf = Submit();
+            Assert.Contains("提交成功", Approve(wf, "同意，价格合适").Body);
+            using (var c = new SqlConnection("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa"))
+            {
+                c.Open(); // the tracking rows the history page (ViewProceeding) reads
+                var cmd = new SqlCommand("SELECT [Notes] FROM [UserActivityWorkItemTracking] WHERE [WorkflowGuid] = @wf AND [EventName] = 'DoWorking'", c);
+                cmd.Parameters.AddWithValue("@wf", new Guid(wf));
+                Assert.Equal("同意，价格合适", cmd.ExecuteScalar());
+            }
         }
 
         [Fact]

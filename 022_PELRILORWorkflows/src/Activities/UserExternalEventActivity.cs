@@ -250,6 +250,7 @@ namespace PELRILOR.Workflows.Activities
                     int index = Assignes.Assignments.IndexOf(_updataAssignments);
                     _updataAssignments.OptionId = con.ConditionID;
                     _updataAssignments.AuditOption = con.Name;
+                    _updataAssignments.Notes = input.Notes;
                     _updataAssignments.Condition = SerializerUtil.ObjectSerializerTobyte(con);
                     _updataAssignments.Auditor = input.Auditor;
                     _updataAssignments.AuditAssigneds = input.Asssigneds;

@@ -179,6 +179,8 @@ namespace PELRILOR.Workflows.Tracking
                 tracking.AuditAssigneds = uaasgmt.AuditAssigneds;
                 //审批意见
                 tracking.AuditOption = uaasgmt.AuditOption;
+                //审核意见
+                tracking.Notes = uaasgmt.Notes;
             }
             // The parent row is saved before its work items. tasks may be empty.
             WorkflowHelper.UserStateActivityService.SaveWorkItemTracking(tracking);

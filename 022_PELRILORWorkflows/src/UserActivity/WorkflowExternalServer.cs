@@ -150,7 +150,7 @@ namespace PELRILOR.Workflows.UserActivity
                     WorkflowHelper.UserStateActivityService.UpdateCurrentConfigure(workflowId, config);                   
                 }
                 WorkflowHelper.UserStateActivityService.SaveWorks(workflowId, auditorId, works);
-                AuditWorkEventArgs args = new AuditWorkEventArgs(workflowId, assigneId, auditorId, signature, assignedUsers);
+                AuditWorkEventArgs args = new AuditWorkEventArgs(workflowId, assigneId, auditorId, signature, assignedUsers) { Notes = notes };
             
                 // this parameter must be set to true in Hosted environments
                 // it will ensure that workflow scheduled for execution
