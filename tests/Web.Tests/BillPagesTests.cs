@@ -232,10 +232,13 @@ namespace Web.Tests
         [Fact]
         public void MessageIsShownOnce()
         {
-            SignIn();
-            site.Ajax("Web.Tests.SiteSetup,Web.Tests", "Message", "{\"title\":\"通知\",\"text\":\"请审批申请单\"}");
-            Assert.Contains("请审批申请单", site.Get("/message.aspx").Body);
-            Assert.DoesNotContain("请审批申请单", site.Get("/message.aspx").Body);
+            SignIn(flow: true);
+            string wf = Submit(); // the flow's SendMessagerActivity tells the user of the step handed to them, through a messenger workflow of its own
+            string notice = "系统通知:" + Regex.Match(site.Get("/Proceeding.aspx").Body, "wfID=" + wf + "&amp;acID=([^&]*)").Groups[1].Value;
+            Response r = site.Get("/message.aspx");
+            for (int i = 0; i < 50 && !r.Body.Contains(notice); i++) { System.Threading.Thread.Sleep(100); r = site.Get("/message.aspx"); }
+            Assert.Contains("你有一条待办事项", r.Body);
+            Assert.DoesNotContain(notice, site.Get("/message.aspx").Body);
         }
 
         [Fact]

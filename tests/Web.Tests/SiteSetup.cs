@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Reflection;
 using System.Web;
 using System.Workflow.Activities;
@@ -95,17 +94,6 @@ namespace Web.Tests
             new Right().AssignRight(((ISystem)HttpContext.Current.Session["SystemPlat"]).CurrentUser.CurrentInstanceInfo, new RightInfo { Code = form.Id + "ArchivesSetting" }, true);
             Right.RefreshMap();
             return form.Id + "|" + code + "|" + name;
-        }
-
-        /// <summary>A message waiting for the message page (a table of title and text).</summary>
-        [AjaxPro.AjaxMethod]
-        public void Message(string title, string text)
-        {
-            DataTable msg = new DataTable();
-            msg.Columns.Add("Title");
-            msg.Columns.Add("Content");
-            msg.Rows.Add(title, text);
-            HttpContext.Current.Session["msg"] = msg;
         }
 
         static byte[] Sheet(Action<AxCell> fill)
