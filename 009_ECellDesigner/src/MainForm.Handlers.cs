@@ -321,8 +321,10 @@ namespace ECellDesigner
         private void cellFormatRadButtonElement2_Click(object sender, EventArgs e) { edit(x => { x.RowBestHeight(); x.ColBestWidth(); }); }
         private void clearRadButtonElement2_Click(object sender, EventArgs e) { edit(x => x.Clear(0)); }
         private void fillRadButtonElement2_Click(object sender, EventArgs e) { edit(x => x.Fill(0)); }
-        private void sortRadButtonElement2_Click(object sender, EventArgs e) { edit(x => x.Sort(true)); }
-        private void findButton_Click(object sender, EventArgs e) { edit(x => x.Find()); }
+        private void sortRadButtonElement2_Click(object sender, EventArgs e) { menu().ShowSortDropDownMenu((RadItem)sender); }   // 升序、降序
+        private void findButton_Click(object sender, EventArgs e) { menu().ShowFindDropDownMenu((RadItem)sender); }   // 查找、替换
+        private MainFormMenu _menu;
+        private MainFormMenu menu() { return _menu == null || _menu.IsDisposed ? (_menu = new MainFormMenu()) : _menu; }
         private void funRadButtonElement_Click(object sender, EventArgs e) { edit(x => x.Sum()); }
         private void funRadButtonElement2_Click(object sender, EventArgs e) { radButtonElement29_Click(sender, e); }
         private void commonFunctionDropDownMenuItem_Click(object sender, EventArgs e)
@@ -513,7 +515,7 @@ namespace ECellDesigner
                 return true;
             foreach (RadTextBoxItem box in new RadTextBoxItem[] { minTextBox, maxTextBox })
             {
-                if (!box.Enabled || box.Text.Length == 0 || box.Text.StartsWith("="))
+                if (!box.Enabled || box.Text.Length == 0 || box.Text.StartsWith("=") || Input2Dlg.ValueType(box.Text) != 0)   // 公式、函数（pickFunction）
                     continue;
                 long l; double d; DateTime t;
                 bool ok = _vldType == 1 || _vldType == 6 ? long.TryParse(box.Text, out l) : _vldType == 2 ? double.TryParse(box.Text, out d) : DateTime.TryParse(box.Text, out t);
@@ -631,8 +633,11 @@ namespace ECellDesigner
 
         private void dynamicRefButton_Radio_Click(object sender, EventArgs e)
         {
-            Guid id = chooseRefTable(dynamicRefTextBox_Radio, dataFieldComboBox_Radio, dataFieldComboBox_Radio2);
-            if (id != Guid.Empty)
+            bool drop = sender == dynamicRefButton || sender == dynamicRefTextBox;   // 下拉框的引用也接在这里
+            Guid id = drop ? chooseRefTable(dynamicRefTextBox, dataFieldComboBox, dataFieldComboBox2) : chooseRefTable(dynamicRefTextBox_Radio, dataFieldComboBox_Radio, dataFieldComboBox_Radio2);
+            if (id != Guid.Empty && drop)
+                type(t => t.RefDropDownListType("下拉列表", allowManualCheckBox.IsChecked));   // 表随选定的取数字段记下（CellWrap.refFun）
+            else if (id != Guid.Empty)
                 type(t => t.SetRefRadioTemp(id, 0, "单选钮", radRadioButtonElement1.IsChecked));   // 取数函数的填写方式（UserDefineFun2.Temp2Instance）
         }
         private void dynamicRefTextBox_Radio_MouseDown(object sender, MouseEventArgs e) { dynamicRefButton_Radio_Click(sender, e); }

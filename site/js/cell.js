@@ -2,7 +2,13 @@
 // 浏览器里没有该控件时，单据主表的字段以输入框列出，保存时按 Cell 的格式(singlenode)交给 CellPage.updatebill。
 var cell = null, formID = '', funstr = '', curHiden = '';
 function hasCell() { return cell != null && typeof cell.ReadFromURL != 'undefined'; }
-function LoginCell(c) { cell = c; }
+function LoginCell(c) { cell = c; if (hasCell()) cell.attachEvent('CalcFuncEx', lookup); }
+// 单元格第二公式里的引用函数(数据规范、业务引用)：值由 CellPage.ExcuteUserFun 给出("显示\t值"每行一项)，作为该单元格的下拉选择(没有控件时为输入框的可选值)
+function lookup(col, row, sheet, name) {
+    var t = CellPage.ExcuteUserFun('<document><var type="0" name="' + name + '"></var></document>', formID).value;
+    if (hasCell() && t && t.Rows.length) cell.SetDroplistCell(col, row, sheet, t.Rows[0].results || '', 0);
+    return t && t.Rows.length ? t.Rows[0].results || '' : '';
+}
 function newGuid() {
     return 'xxxxxxxx-xxxx-4xxx-yxxx-xxxxxxxxxxxx'.replace(/[xy]/g, function (c) { var r = Math.random() * 16 | 0; return (c == 'x' ? r : (r & 3 | 8)).toString(16); });
 }
@@ -21,7 +27,8 @@ function CreateBill(args) {
     var rows = cols ? cols.split('\n') : [];
     for (var i = 0; i < rows.length; i++) {
         var f = rows[i].split('\t');
-        html += '<tr><th>' + f[0] + '</th><td><input type="text" class="field" name="f_' + f[1] + '" data-id="' + f[1] + '" /></td></tr>';
+        html += '<tr><th>' + f[0] + '</th><td><input type="text" class="field" name="f_' + f[1] + '" data-id="' + f[1] + '" data-wf="' + f[2] + '" list="l_' + f[1] + '" />'
+            + (f[3] ? '<datalist id="l_' + f[1] + '">' + lookup(0, 0, 0, f[3]).replace(/([^\t\r\n]*)\t([^\r\n]*)\r?\n?/g, '<option value="$2">$1</option>') + '</datalist>' : '') + '</td></tr>'; // 引用函数的值作为可选值
     }
     box.innerHTML = '<table class="fields">' + html + '</table>';
 }
@@ -31,7 +38,8 @@ function collectBill() {
     var inputs = document.getElementsByTagName('input'), finfo = '';
     for (var i = 0; i < inputs.length; i++)
         if (inputs[i].className == 'field')
-            finfo += "<singlenode id='" + inputs[i].getAttribute('data-id') + "' value='" + inputs[i].value.replace(/[<>&']/g, '') + "' type='1' />";
+            finfo += "<singlenode id='" + inputs[i].getAttribute('data-id') + "' value='" + inputs[i].value.replace(/[<>&']/g, '') + "' type='1' />"
+                + (inputs[i].getAttribute('data-wf') ? "<workflow var='" + inputs[i].getAttribute('data-wf') + "' value='" + encodeURIComponent(inputs[i].value.replace(/[<>&']/g, '')) + "' />" : ''); // 流转条件读的工作流变量
     CellPage.updatebill(finfo);
 }
 function saveBill() { collectBill(); var msg = CellPage.validate(formID, document.getElementById('Bid').value).value; if (msg) { alert(msg); return; } __doPostBack('LinkButton1', ''); }

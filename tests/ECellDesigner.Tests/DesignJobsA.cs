@@ -49,6 +49,8 @@ namespace ECellDesigner.Tests
         {
             Guid bp = Designer.Bp();
             BillOfDocumentView v = newBill(bp);
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 1));
+            primaryFormat("百分比");
             Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 2));
             primaryFormat("短日期");
             Designer.Shot("bill");
@@ -58,7 +60,7 @@ namespace ECellDesigner.Tests
 
             FormListInfo saved = ServerHelper.Instance.BillServer.GetListBill(bp).Single();
             Assert.Equal(1, saved.WebUse);
-            Assert.Equal(new[] { "文本", "短日期" }, ServerHelper.Instance.BillServer.GetListFormItem(saved.Id, v.SingleDataTable.Id).OrderBy(i => i.Y).Select(i => i.CellType));
+            Assert.Equal(new[] { "百分比", "短日期" }, ServerHelper.Instance.BillServer.GetListFormItem(saved.Id, v.SingleDataTable.Id).OrderBy(i => i.Y).Select(i => i.CellType));
             Assert.False(Designer.Get(() => v.IsDirty));                    // 已保存：关闭时不再问
             Designer.Do(() => v.Close());
             Designer.Do(() => ServerHelper.Instance.OpenBill(saved.Id));
@@ -66,7 +68,7 @@ namespace ECellDesigner.Tests
             Assert.NotSame(v, v2);
             Assert.Equal("日期：", Designer.Get(() => v2.BillCell.CellControl.GetCellString(1, 2, 0)));
             Assert.Equal(new[] { "金额", "日期" }, v2.SingleDataTable.DataItems.Select(d => d.Name));
-            Assert.Equal("短日期", formatAt(v2, 2, 2));
+            Assert.Equal(new[] { "百分比", "短日期" }, new[] { formatAt(v2, 2, 1), formatAt(v2, 2, 2) });   // 百分比在控件上只记为数值输入
             Designer.Do(() => v2.Close());
         }
 
@@ -75,12 +77,41 @@ namespace ECellDesigner.Tests
         {
             BillOfDocumentView v = newBill(Designer.Bp());
             Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 1));
-            foreach (string name in new[] { "数字", "百分比", "科学计数", "短日期", "时间", "文本" })
+            foreach (string name in new[] { "数字", "货币", "百分比", "科学计数", "短日期", "时间", "文本" })
             {
                 primaryFormat(name);
                 Assert.Equal(name, formatAt(v, 2, 1));
             }
             Assert.Equal("文本", formatAt(v, 3, 1));                        // 没设过格式的单元格
+            discard(v);
+        }
+
+        // 排序、查找按钮的下拉菜单（MainFormMenu）中的一项
+        static void menuItem(string button, string menu, string item)
+        {
+            Designer.Wait(Designer.Click(button));
+            MainFormMenu m = Designer.Field<MainFormMenu>("_menu");
+            RadDropDownMenu dd = Designer.Of<RadDropDownMenu>(m, menu);
+            Assert.True(Designer.Get(() => dd.IsShown));
+            Designer.Wait(Designer.Form.BeginInvoke(new Action(() => { dd.ClosePopup(); Designer.Of<RadMenuItem>(m, item).PerformClick(); })));
+        }
+
+        [Fact]
+        public void DescendingSortAndReplaceFromTheRibbon()
+        {
+            BillOfDocumentView v = newBill(Designer.Bp());
+            AxCell cell = v.BillCell.CellControl;
+            Designer.Do(() => { cell.SetCellString(3, 1, 0, "2"); cell.SetCellString(3, 2, 0, "10"); cell.SetCellString(3, 3, 0, "7"); cell.MoveToCell(3, 1); cell.SelectRange(3, 1, 3, 3); });
+            menuItem("sortRadButtonElement2", "sortDropDownMenu", "radMenuItem67");           // 降序
+            Assert.Equal(new[] { "10", "7", "2" }, Designer.Get(() => new[] { 1, 2, 3 }.Select(row => cell.GetCellString(3, row, 0)).ToArray()));
+            menuItem("findButton", "findDropDownMenu", "radMenuItem69");                      // 替换
+            FindAndReplaceDlg dlg = Designer.Find<FindAndReplaceDlg>();
+            Designer.Do(() => { Designer.Of<TextBox>(dlg, "_find").Text = "："; Designer.Of<TextBox>(dlg, "_replace").Text = ":"; });
+            IAsyncResult r = Designer.Press(dlg, "全部替换");
+            Assert.Equal("共替换了2处。", Designer.Box());
+            Designer.Wait(r);
+            Designer.Do(() => dlg.Close());
+            Assert.Equal(new[] { "金额:", "日期:" }, Designer.Get(() => new[] { 1, 2 }.Select(row => cell.GetCellString(1, row, 0)).ToArray()));
             discard(v);
         }
 

@@ -43,6 +43,21 @@ namespace ECellDesigner.Tests
 
         static T F<T>(string name) { return Designer.Field<T>(name); }
 
+        // 按钮打开的数据表选择中选定表单的表
+        static void refTable(string button, string form)
+        {
+            Designer.FreshMenus();
+            var r = Designer.Click(button);
+            var c = Designer.Find<RefChooseDlg>();
+            Designer.Do(() =>
+            {
+                var l = Designer.All(c).OfType<RadListBox>().Single(b => b.Items.Cast<RadItem>().Any(i => i.Text == form));
+                l.SelectedItem = l.Items.Cast<RadItem>().Single(i => i.Text == form);
+            });
+            Designer.Press(c);
+            Designer.Wait(r);
+        }
+
         [Fact]
         public void ValidityRuleIsSavedWithTheSheet()
         {
@@ -68,6 +83,41 @@ namespace ECellDesigner.Tests
             Designer.Do(() => v2.Close());
         }
 
+        // 有效性：当前单元格按最小、最大值框写入规则（点“允许”的一项），重新打开后读回
+        static object[] vld(BillOfDocumentView v, string item, string min, string max)
+        {
+            Designer.Do(() => { F<RadTextBoxItem>("minTextBox").Text = min ?? F<RadTextBoxItem>("minTextBox").Text; F<RadTextBoxItem>("maxTextBox").Text = max; F<RadComboBoxElement>("cmpComboBox").SelectedIndex = 0; });   // 介于
+            Designer.Wait(Designer.Click(item));
+            var v2 = reopen(v);
+            Designer.Do(() => v2.BillCell.CellControl.MoveToCell(2, 1));
+            int check = 0, cmp = 0; bool m1, m2, ignore;
+            Assert.True(Designer.Get(() => v2.BillCell.GetVld(2, 1, out check, out cmp, out min, out m1, out max, out m2, out ignore)));
+            var r = new object[] { check, min, max, Designer.Get(() => F<RadDropDownButtonElement>("allowDropDownButton").Text) };
+            Designer.Do(() => v2.Close());
+            return r;
+        }
+
+        [Fact]
+        public void FunctionIsAValidityBound()
+        {
+            var v = newBill(Designer.Bp(), 1);
+            pick("primaryFormatComboBoxElement", "数字");
+            var r = Designer.Click("minFunctionButton");                         // 最小值：函数 Today
+            var d = Designer.Find<Input2Dlg>();
+            Designer.Do(() => Designer.Of<RadDropDownButton>(d, "radDropDownButton1").Items.Cast<RadItem>().Single(i => i.Text == "Today").PerformClick());
+            Designer.Press(d);
+            Designer.Wait(r);
+            Assert.Equal(new object[] { 2, "Today", "30", "小数" }, vld(v, "radMenuItem77", null, "30"));
+        }
+
+        [Fact]
+        public void DateValidityRuleIsSaved()
+        {
+            var v = newBill(Designer.Bp(), 1);
+            pick("primaryFormatComboBoxElement", "短日期");
+            Assert.Equal(new object[] { 4, "2024-01-01", "2024-12-31", "日期" }, vld(v, "radMenuItem78", "2024-01-01", "2024-12-31"));
+        }
+
         [Fact]
         public void RefFunctionOfACellIsLoadedAgain()
         {
@@ -77,16 +127,7 @@ namespace ECellDesigner.Tests
             var v = newBill(bp, 1);
             pick("primaryFormatComboBoxElement", "单选框");
             Designer.Wait(Designer.Click("radioFixedData_Radio2"));           // 单选：引用数据
-            Designer.FreshMenus();
-            var r = Designer.Click("dynamicRefButton_Radio");
-            var c = Designer.Find<RefChooseDlg>();
-            Designer.Do(() =>
-            {
-                var l = Designer.All(c).OfType<RadListBox>().Single(b => b.Items.Cast<RadItem>().Any(i => i.Text == f.FormName));
-                l.SelectedItem = l.Items.Cast<RadItem>().Single(i => i.Text == f.FormName);
-            });
-            Designer.Press(c);
-            Designer.Wait(r);
+            refTable("dynamicRefButton_Radio", f.FormName);
             Designer.Do(() => F<RadComboBoxElement>("dataFieldComboBox_Radio").SelectedIndex = 0);   // 取数字段
             var v2 = reopen(v);
             Guid fun = ServerHelper.Instance.BillServer.GetFillUserFunList(v2.BillCell.FormID).Single().Id;
@@ -97,6 +138,24 @@ namespace ECellDesigner.Tests
             save();                                                         // 再保存：函数还是那一个
             Assert.Equal(fun, ServerHelper.Instance.BillServer.GetFillUserFunList(v2.BillCell.FormID).Single().Id);
             Designer.Do(() => v2.Close());
+        }
+
+        [Fact]
+        public void RefDropDownGetsItsTableAndField()
+        {
+            Guid bp = Designer.Bp();
+            TableMapInfo t;
+            var f = Designer.SavedBill(bp, out t, "名称", "文本");
+            var v = newBill(bp, 2);
+            pick("primaryFormatComboBoxElement", "下拉框");
+            Designer.Do(() => F<RadRadioButtonElement>("dropDownFixedData_Radio2").IsChecked = true);   // 引用数据
+            refTable("dynamicRefButton", f.FormName);
+            Designer.Do(() => F<RadComboBoxElement>("dataFieldComboBox").SelectedIndex = 0);   // 取数字段
+            save();
+            var fun = ServerHelper.Instance.BillServer.GetFillUserFunList(v.BillCell.FormID).Single();
+            string type = ServerHelper.Instance.BillServer.GetListFormItem(v.BillCell.FormID, v.SingleDataTable.Id).Single(i => i.Y == 2).CellType;
+            Assert.Equal(new object[] { t.Id, (short)1, "下拉框" }, new object[] { fun.SourceId, fun.FillType, type });   // 下拉列表
+            Designer.Do(() => v.Close());
         }
 
         [Fact]

@@ -13,9 +13,9 @@ namespace Web.Tests
         readonly WebHost site = WebHost.Start();
         string form, name, qty, report, user;
 
-        void SignIn(bool flow = false)
+        void SignIn(bool flow = false, bool own = false)
         {
-            string[] ids = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "SignIn", "{\"flow\":" + (flow ? "true" : "false") + "}")).Split('|');
+            string[] ids = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "SignIn", "{\"flow\":" + (flow ? "true" : "false") + ",\"own\":" + (own ? "true" : "false") + "}")).Split('|');
             form = ids[0]; name = ids[1]; qty = ids[2]; report = ids[3]; user = ids[4];
         }
 
@@ -25,14 +25,17 @@ namespace Web.Tests
             return Regex.Match(r.Body, "\"value\":\"([^\"]*)\"").Groups[1].Value;
         }
 
-        /// <summary>Opens a new bill, fills 名称 and 数量 (as the page hands the cells to CellPage.updatebill) and saves it,
-        /// unless CellPage.validate refuses it (saveBill in js/cell.js asks it first): then its answer.</summary>
+        /// <summary>Opens a new bill, fills 名称 and 数量 (as the page hands the cells to CellPage.updatebill, with the workflow
+        /// variable that CellPage.GetBillCols names for 数量) and saves it, unless CellPage.validate refuses it (saveBill in
+        /// js/cell.js asks it first): then its answer.</summary>
         Response Save(string n, string q) { string bid; return Save(n, q, out bid); }
 
         Response Save(string n, string q, out string bid)
         {
             Response page = site.Get("/Bill.aspx?id=" + form);
-            string finfo = "<singlenode id='" + name + "' value='" + n + "' type='1' /><singlenode id='" + qty + "' value='" + q + "' type='1' />";
+            string wf = Regex.Match(Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", "{\"formid\":\"" + form + "\"}")), qty + "\\\\t(Wf_\\w+)").Groups[1].Value;
+            string finfo = "<singlenode id='" + name + "' value='" + n + "' type='1' /><singlenode id='" + qty + "' value='" + q + "' type='1' />"
+                + (wf == "" ? "" : "<workflow var='" + wf + "' value='" + q + "' />");
             Value(site.Ajax("CellPage,ECellWeb.Base", "updatebill", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode(finfo) + "\"}"));
             Response check = site.Ajax("CellPage,ECellWeb.Base", "validate", "{\"formid\":\"" + form + "\",\"dataid\":\"" + (bid = Guid.NewGuid().ToString()) + "\"}");
             if (Value(check) != "") return check;
@@ -90,6 +93,16 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void LookupOfAFieldAnswersItsValues()
+        {
+            SignIn();
+            string fun = Regex.Match(Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", "{\"formid\":\"" + form + "\"}")), name + "\\\\t\\w*\\\\t(\\w+)").Groups[1].Value;   // 名称's lookup, as the page lists the fields
+            Response r = site.Ajax("CellPage,ECellWeb.Base", "ExcuteUserFun", "{\"funinfos\":\"" + HttpUtility.JavaScriptStringEncode("<document><var type=\"0\" name=\"" + fun + "\"></var></document>")
+                + "\",\"formID\":\"" + form + "\"}");   // as cell.js asks for the field's choice (or the Cell's, calculating 名称's second formula)
+            Assert.Contains("\"results\":\"红\\t红\\r\\n绿\\t绿", r.Body);
+        }
+
+        [Fact]
         public void RecordsGridFindsTheBillWithAFilter()
         {
             SignIn();
@@ -127,6 +140,23 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void RecordsGridShowsARestrictedPersonTheirOwnBills()
+        {
+            SignIn();
+            Save("扳手甲", "1");
+            Save("扳手乙", "2");
+            SignIn(own: true);
+            Save("钳子甲", "3");
+            Save("钳子乙", "4");
+            string grid = Grid().Body;
+            Assert.Contains("钳子甲", grid);
+            Assert.Contains("钳子乙", grid);
+            Assert.DoesNotContain("扳手", grid);
+            SignIn();
+            Assert.Contains("钳子乙", Grid().Body);
+        }
+
+        [Fact]
         public void ReportOpensWithTheBillsInIt()
         {
             SignIn();
@@ -155,9 +185,9 @@ namespace Web.Tests
         }
 
         /// <summary>Saves a bill of a form with a flow, and hands its first step (审批) to the user in the options dialog.</summary>
-        string Submit()
+        string Submit(string q = "1")
         {
-            string wf = Regex.Match(Save("申请单", "1").Body, "WorkFlowOption.aspx\\?isNew=1&formId=[^&]*&wfId=([0-9a-f-]{36})").Groups[1].Value;
+            string wf = Regex.Match(Save("申请单", q).Body, "WorkFlowOption.aspx\\?isNew=1&formId=[^&]*&wfId=([0-9a-f-]{36})").Groups[1].Value;
             Assert.NotEqual("", wf);
             string url = "/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf;
             Response page = site.Get(url);
@@ -227,6 +257,14 @@ namespace Web.Tests
             Response r = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "partid", "StarWorkflow");
             Assert.Contains("动作名称：申请", r.Body);
             Assert.Contains("申请人：" + user, r.Body);
+        }
+
+        [Fact]
+        public void LargeAmountTakesItsRoute()
+        {
+            SignIn(flow: true);
+            string wf = Submit("5000");
+            Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf, "同意").Body); // 大额 → 复核, whose handlers are chosen now
         }
 
         [Fact]

@@ -79,6 +79,18 @@ namespace Web.Tests
             return unit.Id;
         }
 
+        /// <summary>A post of the department (added as the post service adds it) given to the person (as the person service gives it); answers the person's id.</summary>
+        public Guid GivePost(string login, Guid dept, string name)
+        {
+            PostInfo post = new PostInfo { Id = Guid.NewGuid(), Name = name, Orgid = dept, OrgType = "Departement", DataState = DataState.New };
+            Post.PostMap.Add(new CmdComposite<PostInfo>(post, SystemFactory.Instance.CreatPost().Command));
+            Post.PostMap.Update();
+            IPerson person = SystemFactory.Instance.CreatPerson(SystemFactory.Instance.CreatPerson().Login(login, SecurityUtil.MD5Encrypt("pw")).Userid);
+            person.PostCollection.Add(post);
+            person.PostCollection.Update();
+            return person.CurrentInstanceInfo.Userid;
+        }
+
         private class SignInFile : VirtualPathProvider
         {
             private static bool Mine(string path) { return VirtualPathUtility.ToAbsolute(path).Equals("/signin.aspx", StringComparison.OrdinalIgnoreCase); }
@@ -180,6 +192,21 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void PersonPutInAGroupKeepsTheDepartmentPost()
+        {
+            SignedInSite site = SignedInSite.Get();
+            string dname = Unique("部门"), post = Unique("会计"), login;
+            Guid dept = site.NewUnit(dname, false), group = site.NewUnit(Unique("群组"), true);
+            string member = site.NewPerson(dept);
+            Guid id = site.GivePost(member, dept, post);
+            WebHost c = site.SignIn(out login);
+            string add = "/PersonForGrop.aspx?type=add&dept=" + group;
+            Response g = c.Get(add);
+            Back(c, add, Back(c, add, g, Click(g, member)), "DropDownList1", "0", "btnSubmit", "确定");
+            Assert.Contains(">" + dname + "_" + post + "<", c.Get("/Person.aspx?type=post&id=" + id).Body);
+        }
+
+        [Fact]
         public void RightIsAddedToTheRightsTreeButNotWithoutAName()
         {
             string login, name = Unique("权限");
@@ -205,6 +232,41 @@ namespace Web.Tests
             r = Back(c, "/SysManage/SetMenuTree.aspx", renamed, "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
             Assert.Contains("alert('保存成功！')", r.Body);
             Assert.Contains(">new Item<", c.Get("/SysManage/SetMenuTree.aspx").Body);
+        }
+
+        [Fact]
+        public void SavedMenuGroupIsDeleted()
+        {
+            string login, page = "/SysManage/SetMenuTree.aspx";
+            WebHost c = SignedInSite.Get().SignIn(out login);
+            Response r = c.Get(page);
+            Back(c, page, Back(c, page, r, "__EVENTTARGET", "lbtnAdd", "__EVENTARGUMENT", ""), "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
+            r = c.Get(page);
+            r = Back(c, page, Back(c, page, r, Click(r, "new Item")), "__EVENTTARGET", "lbtnDelete", "__EVENTARGUMENT", "");
+            Back(c, page, r, "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
+            Assert.DoesNotContain(">new Item<", c.Get(page).Body);
+        }
+
+        [Fact]
+        public void MainPageShowsThePersonsMenuAndOpensItsPagesInTheMainFrame()
+        {
+            string a, b, c, page = "/SysManage/SetMenuTree.aspx", ga = Unique("日常单据"), gb = Unique("报表");
+            WebHost ca = SignedInSite.Get().SignIn(out a), cb = SignedInSite.Get().SignIn(out b), cc = SignedInSite.Get().SignIn(out c);
+            foreach (var x in new[] { Tuple.Create(ca, ga), Tuple.Create(cb, gb) })   // 各自的菜单
+            {
+                Response r = Back(x.Item1, page, x.Item1.Get(page), "__EVENTTARGET", "lbtnAdd", "__EVENTARGUMENT", "");
+                r = Back(x.Item1, page, r, "__EVENTTARGET", "RadTreeView1", "__EVENTARGUMENT", "e:0:" + x.Item2);
+                Back(x.Item1, page, r, "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
+            }
+            string da = ca.Get("/Default.aspx").Body, db = cb.Get("/Default.aspx").Body;
+            Assert.True(da.Contains(">" + ga + "<") && !da.Contains(">" + gb + "<") && db.Contains(">" + gb + "<") && !db.Contains(">" + ga + "<"), da + db);
+            Assert.Contains("<iframe name=\"main\" src=\"Proceeding.aspx\"", da);
+            Back(cc, "/SetMenuTree.aspx", cc.Get("/SetMenuTree.aspx"), "DropDownList1", "3", "BtnSave", "保存");   // 左侧树：系统菜单列出各业务包的表单
+            string[] ids = Regex.Match(WebHost.Start().Ajax("Web.Tests.SiteSetup,Web.Tests", "SignIn", "{\"flow\":false}").Body, "\"value\":\"([^\"]*)\"").Groups[1].Value.Split('|');
+            string dc = cc.Get("/Default.aspx").Body;
+            Assert.Contains("href=\"/Bill.aspx?id=" + ids[0] + "\" target=\"main\"", dc);
+            Assert.Contains("href=\"/Report.aspx?id=" + ids[3] + "\" target=\"main\"", dc);
+            Assert.Contains("重新登陆", WebHost.Start().Get("/Default.aspx").Body);
         }
 
         [Fact]

@@ -19,8 +19,9 @@ namespace Web.Tests
 {
     /// <summary>
     /// Runs in the site's domain (AjaxPro calls it with the visitor's session): a new person with every right on a new
-    /// bill form (fields 名称, 数量; 名称 unique where there is no flow; optionally a flow StarWorkflow → 审批 → EndWorkflow),
-    /// a report on it, and the state a successful sign-in leaves in the session (Session["SystemPlat"], Session["Company"]), set up without the licence.
+    /// bill form (fields 名称, 数量; 名称 unique where there is no flow; optionally a flow StarWorkflow → 审批 → (数量 > 1000) 复核
+    /// → EndWorkflow), a report on it, and the state a successful sign-in leaves in the session (Session["SystemPlat"],
+    /// Session["Company"]), set up without the licence.
     /// </summary>
     public class SiteSetup
     {
@@ -28,13 +29,14 @@ namespace Web.Tests
 
         static readonly Dictionary<bool, string[]> made = new Dictionary<bool, string[]>();
 
-        /// <summary>Signs the visitor in as the person of a form with or without a flow (both made once in this domain);
-        /// answers "formId|field1|field2|reportId|user name".</summary>
+        /// <summary>Signs the visitor in as the person of a form with or without a flow (both made once in this domain),
+        /// or (own) as a new person of that form who may see only the bills they filed; answers "formId|field1|field2|reportId|user name".</summary>
         [AjaxPro.AjaxMethod]
-        public string SignIn(bool flow)
+        public string SignIn(bool flow, bool own)
         {
             string[] m;
             lock (made) if (!made.TryGetValue(flow, out m)) made[flow] = m = Make(flow);
+            if (own) m = Own(m[1].Split('|'));
             ISystemFactory factory = SystemFactory.Instance;
             SystemPlat sys = (SystemPlat)factory.CreatSystem(new Guid(m[0]));
             typeof(SystemPlat).GetField("_LoginInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sys,
@@ -44,7 +46,7 @@ namespace Web.Tests
             return m[1];
         }
 
-        static string[] Make(bool flow)
+        static PersonInfo Person()
         {
             ISystemFactory factory = SystemFactory.Instance;
             string login = Unique("u");
@@ -52,6 +54,24 @@ namespace Web.Tests
             PersonInfo p = new PersonInfo { Userid = Guid.NewGuid(), UserLogin = login, RealName = login, Code = login, Password = SecurityUtil.MD5Encrypt("pw"),
                 State = (short)PersonState.Normal, MenuShowType = (short)MenuType.UserDefine, Manages = "", CreateDate = DateTime.Now, Deptid = company.Id };
             factory.CreatPerson().Add(p);
+            return p;
+        }
+
+        /// <summary>A person with the form's rights, restricted to viewing their own bills as the designer's rights save it.</summary>
+        static string[] Own(string[] ids)
+        {
+            PersonInfo p = Person();
+            new Right().AssignRight(p, new RightInfo { Code = ids[0] + "FormSetting" }, true);
+            Right.RefreshMap();
+            new DataRestrict().Save(new Guid(ids[0]), new[] { new DataRestrictInfo { Id = Guid.NewGuid(), FormId = new Guid(ids[0]), Ownerid = p.Userid,
+                OwnerType = DataRestrictType.Personal.ToString(), Code = ids[0] + "FormView", RestrictType = RestrictType.Self.ToString(), Flags = true } });
+            ids[4] = p.RealName;
+            return new[] { p.Userid.ToString(), string.Join("|", ids) };
+        }
+
+        static string[] Make(bool flow)
+        {
+            PersonInfo p = Person();
 
             BusinessPackageInfo bp = new BusinessPackageInfo { Id = Guid.NewGuid(), BusinessName = Unique("业务包"), CreateDate = DateTime.Now };
             new BusinessPackage().Save(bp, new List<BusinessArgInfo>());
@@ -64,8 +84,12 @@ namespace Web.Tests
                 fields.Add(new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = name, TrueName = "", IsPk = (short)(!flow && name == "名称" ? 1 : 0) });
                 items.Add(new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, fields[items.Count].Id, 0, items.Count + 1, 1, 0, "文本"));
             }
-            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); });
+            string wf = "Wf_" + Guid.NewGuid().ToString("N"); // 数量's cell variable, as the designer's path dialog defines it
+            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); c.DefineCellVar(wf, 2, 1, 0); c.SetSecondFormula(1, 1, 0, "颜色()"); });
             new Bill().SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo>(fields), new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bp.Id, 0), items, new List<CellTypeInfo>());
+            ReferInfo refer = new ReferInfo { Id = Guid.NewGuid(), Name = Unique("颜色"), SourceType = 0, IdType = 1, Oid = bp.Id, Formid = form.Id };   // 名称's lookup: a fixed list
+            new Refer().Save(refer, new List<ReferValueSetInfo> { new ReferValueSetInfo { ReferValue = "红", ParentReferValue = "", OrderNo = 1 }, new ReferValueSetInfo { ReferValue = "绿", ParentReferValue = "", OrderNo = 2 } });
+            new Bill().SaveFun(form.Id, new List<UserFunctionsInfo> { new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = form.Id, Name = "颜色", FillType = 1, Source = 1, SourceId = refer.Id, IsQuery = 2 } }, new List<FunParameterInfo>(), new List<FunFilterInfo>());
 
             FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("R"), FormType = 21, WebUse = 1, UpdTime = DateTime.Now };
             new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp.Id, 0),
@@ -76,7 +100,7 @@ namespace Web.Tests
             right.AssignRight(p, new RightInfo { Code = form.Id + "FormSetting" }, true);
             right.AssignRight(p, new RightInfo { Code = report.Id + "ReportSetting" }, true);
             Right.RefreshMap();
-            if (flow) Design(form.Id);
+            if (flow) Design(form.Id, wf);
             return new[] { p.Userid.ToString(), form.Id + "|" + fields[0].Id + "|" + fields[1].Id + "|" + report.Id + "|" + p.RealName };
         }
 
@@ -108,26 +132,37 @@ namespace Web.Tests
             return (byte[])buffer;
         }
 
-        /// <summary>The flow as the designer saves it: StarWorkflow (申请, 提交 → 审批) and 审批 (同意 → EndWorkflow).</summary>
-        static void Design(Guid formId)
+        /// <summary>The flow as the designer saves it: StarWorkflow (申请, 提交 → 审批), 审批 (大额 when the workflow variable wf
+        /// is over 1000 → 复核, else 同意 → EndWorkflow) and 复核 (同意 → EndWorkflow).</summary>
+        static void Design(Guid formId, string wf)
         {
             UserStateMachineWorkflowActivity root = new UserStateMachineWorkflowActivity(Unique("流程"));
             root.InitializeStarEndSate();
             State(root, (UserStateActivity)root.Activities["StarWorkflow"], true);
-            UserStateActivity step = new UserStateActivity("审批");
-            root.Activities.Add(step);
-            State(root, step, false);
+            foreach (string name in new[] { "审批", "复核" })
+            {
+                UserStateActivity step = new UserStateActivity(name);
+                root.Activities.Add(step);
+                State(root, step, false);
+            }
             root.FormID = formId;
             WorkflowHelper.Designer.SaveDesigner(formId, SerializerUtil.WorkflowSerialize(root), "<bill/>");
-            WorkflowHelper.Designer.SaveConfigure(formId, "StarWorkflow", Config("申请", formId, Configure.ActivityType.None, "提交", "审批"));
-            WorkflowHelper.Designer.SaveConfigure(formId, "审批", Config("审批", formId, Configure.ActivityType.LeadUp, "同意", "EndWorkflow"));
+            WorkflowHelper.Designer.SaveConfigure(formId, "StarWorkflow", Config("申请", formId, Configure.ActivityType.None, Route("提交", "审批")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "审批", Config("审批", formId, Configure.ActivityType.LeadUp, Route("大额", "复核", wf), Route("同意", "EndWorkflow")));
+            WorkflowHelper.Designer.SaveConfigure(formId, "复核", Config("复核", formId, Configure.ActivityType.LeadUp, Route("同意", "EndWorkflow")));
         }
 
-        static Configure Config(string name, Guid formId, Configure.ActivityType type, string route, string to)
+        static Conditions Route(string name, string to, string over1000 = null)
+        {
+            Conditions r = new Conditions(name, to);
+            if (over1000 != null) r.AddCondition(over1000, new Condition<string>(">", over1000) { Validator = "1000" });
+            return r;
+        }
+
+        static Configure Config(string name, Guid formId, Configure.ActivityType type, params Conditions[] routes)
         {
             Configure c = new Configure(name, formId.ToString()) { AcitvityType = type, Messager = MessageType.WorkBox };
-            Conditions r = new Conditions(route, to);
-            c.ConditionPath.Add(r.ConditionID, r);
+            foreach (Conditions r in routes) c.ConditionPath.Add(r.ConditionID, r);
             return c;
         }
 

@@ -231,7 +231,7 @@ namespace PELRILOR.BusinessPackage.Imp
                 fields += ",[" + main.TrueName + "].[" + field.TrueName + "] AS [" + field.Name + "]";
             }
             fields += ",FormRecord.CreateDate AS [登记日期],FormRecord.CreUserName AS [登记人],FormRecord.UpdateDate AS [修改日期],FormRecord.UpdateUserName AS [修改人],CASE FormRecord.LockState WHEN 1 THEN '作废' ELSE '正常' END AS [状态]";
-            string where = "";
+            string where = sys == null ? "" : " " + sys.Certificate.getDataQueryString(BillRight.Create(formId, null, sys));
             string order = "";
             foreach (FormParentFieldInfo item in filters ?? new List<FormParentFieldInfo>())
             {
@@ -424,13 +424,38 @@ namespace PELRILOR.BusinessPackage.Imp
             new SaveFunctions().UserFunctionSave(before, after, formId, 0, "");
         }
 
+        /// <summary>
+        /// 自动编号：编码规则单元格上的数据项为空时按规则取号，写入单据XML；取过号时返回true
+        /// </summary>
+        private bool DrawCodes(Guid formId, XmlDocument doc)
+        {
+            bool drawn = false;
+            foreach (FormCodeInfo code in FormCodeDao.Instance.GetListByPropertyValue("Formid", formId))
+            {
+                FormItemInfo item = GetListFormItem(formId).FirstOrDefault(i => i.X == code.X && i.Y == code.Y);
+                XmlElement node = item == null ? null : (XmlElement)doc.SelectSingleNode("document/singlenode[@id='" + item.Fieldid + "']");
+                if (item == null || (node != null && node.GetAttribute("value") != ""))
+                {
+                    continue;
+                }
+                if (node == null)
+                {
+                    node = (XmlElement)doc.DocumentElement.AppendChild(doc.CreateElement("singlenode"));
+                    node.SetAttribute("id", item.Fieldid.ToString());
+                }
+                node.SetAttribute("value", new CodeRule().GenerateId(CodeRuleDao.Instance.Get(code.Ruleid).RuleName));
+                drawn = true;
+            }
+            return drawn;
+        }
+
         public Guid SetBillXML(Guid formId, string cellXML, string dataId, PersonInfo user, string sign)
         {
             return SetBillXML(formId, cellXML, dataId, user, sign, null);
         }
         public Guid SetBillXML(Guid formId, string cellXML, string dataId, ISystem system)
         {
-            return SetBillXML(formId, cellXML, dataId, system.CurrentUser.CurrentInstanceInfo, "", null);
+            return SetBillXML(formId, cellXML, dataId, system.CurrentUser.CurrentInstanceInfo, system.Certificate.getSigneString(), null);
         }
         /// <summary>
         /// 保存单据：dataId为空时新建单据；写入各表、填写记录，并执行保存函数
@@ -442,6 +467,7 @@ namespace PELRILOR.BusinessPackage.Imp
             try
             {
                 XmlDocument doc = LoadBillXml(cellXML);
+                if (DrawCodes(formId, doc)) cellXML = doc.OuterXml;
                 DataSet before = UserFunctionsDao.Instance.GetUserFunSaveQuery(formId, frId, null, 0);
                 SaveFormData(formId, doc, frId);
                 FormRecordDao.Instance.Save(frId, user, formId, cellXML, sign);
@@ -667,6 +693,38 @@ namespace PELRILOR.BusinessPackage.Imp
                 }
             }
             return SaveCell();
+        }
+        /// <summary>
+        /// 模板中名以prefix开头的单元格变量（如流转条件的Wf_），按其所在单元格的数据项：数据项Id → 变量名
+        /// </summary>
+        public Dictionary<Guid, string> GetCellVars(Guid formId, string prefix)
+        {
+            NewCell();
+            cell.ReadFromBuffer(FormCellDao.Instance.GeByFormId(formId).TempFile);
+            Dictionary<Guid, string> vars = new Dictionary<Guid, string>();
+            string name = null;
+            int type = 0, col = 0, row = 0, sheet = 0;
+            for (int i = 0; cell.EnumVar(i, ref name, ref type); i++)
+                if (name.StartsWith(prefix) && cell.GetCellVar(name, ref col, ref row, ref sheet))
+                    foreach (FormItemInfo item in GetListFormItem(formId).Where(f => f.X == col && f.Y == row))
+                        vars[item.Fieldid] = name;
+            cell.Dispose();
+            return vars;
+        }
+        /// <summary>
+        /// 模板中公式（如第二公式）引用用户函数（数据规范、业务引用）的单元格，按其所在单元格的数据项：数据项Id → 函数名
+        /// </summary>
+        public Dictionary<Guid, string> GetCellFuns(Guid formId)
+        {
+            NewCell();
+            cell.ReadFromBuffer(FormCellDao.Instance.GeByFormId(formId).TempFile);
+            Dictionary<Guid, string> funs = new Dictionary<Guid, string>();
+            foreach (UserFunctionsInfo fun in UserFunctionsDao.Instance.GetUserFunList(formId))
+                foreach (string at in cell.GetCellsContainFun(fun.Name, 0).Split('\n'))
+                    foreach (FormItemInfo item in GetListFormItem(formId).Where(f => f.X + "," + f.Y == at))
+                        funs[item.Fieldid] = fun.Name;
+            cell.Dispose();
+            return funs;
         }
         /// <summary>
         /// 报表：按报表设置和过滤条件（运行时值）填写报表模板
