@@ -43,7 +43,7 @@ function collectBill() {
                 + (inputs[i].getAttribute('data-wf') ? "<workflow var='" + inputs[i].getAttribute('data-wf') + "' value='" + encodeURIComponent(inputs[i].value.replace(/[<>&']/g, '')) + "' />" : ''); // 流转条件读的工作流变量
     CellPage.updatebill(finfo);
 }
-function saveBill() { collectBill(); __doPostBack('LinkButton1', ''); }
+function saveBill() { collectBill(); var msg = CellPage.validate(formID, document.getElementById('Bid').value).value; if (msg) { alert(msg); return; } __doPostBack('LinkButton1', ''); }
 function saveafter() { }
 // 已存单据的按钮按该单据上的权限(CellPage.controlright：新增、修改、删除、作废、导入、打印、导出、反作废)
 function controlrights() {

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -25,7 +26,8 @@ namespace Web.Tests
         }
 
         /// <summary>Opens a new bill, fills 名称 and 数量 (as the page hands the cells to CellPage.updatebill, with the workflow
-        /// variable that CellPage.GetBillCols names for 数量) and saves it.</summary>
+        /// variable that CellPage.GetBillCols names for 数量) and saves it, unless CellPage.validate refuses it (saveBill in
+        /// js/cell.js asks it first): then its answer.</summary>
         Response Save(string n, string q) { string bid; return Save(n, q, out bid); }
 
         Response Save(string n, string q, out string bid)
@@ -35,8 +37,10 @@ namespace Web.Tests
             string finfo = "<singlenode id='" + name + "' value='" + n + "' type='1' /><singlenode id='" + qty + "' value='" + q + "' type='1' />"
                 + (wf == "" ? "" : "<workflow var='" + wf + "' value='" + q + "' />");
             Value(site.Ajax("CellPage,ECellWeb.Base", "updatebill", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode(finfo) + "\"}"));
+            Response check = site.Ajax("CellPage,ECellWeb.Base", "validate", "{\"formid\":\"" + form + "\",\"dataid\":\"" + (bid = Guid.NewGuid().ToString()) + "\"}");
+            if (Value(check) != "") return check;
             return site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
-                "Bid", bid = Guid.NewGuid().ToString(), "IsNew", "true");
+                "Bid", bid, "IsNew", "true");
         }
 
         /// <summary>The records grid as its frame first loads it (the frame posts its size).</summary>
@@ -60,6 +64,32 @@ namespace Web.Tests
             Response file = site.Get("/testOpenfile.aspx?id=" + form + "&Bid=" + bid); // the bill opened again
             Assert.Contains("螺栓", file.Body);
             Assert.Contains("16", file.Body);
+        }
+
+        [Fact]
+        public void BillWithAUsedUniqueValueIsNotSaved()
+        {
+            SignIn();
+            Assert.Contains("保存成功", Save("铜垫片", "1").Body);
+            Assert.Contains("数据项[名称]的值[铜垫片]已存在，不能重复！", Save("铜垫片", "2").Body);
+            Assert.Contains("保存成功", Save("铁垫片", "2").Body);
+        }
+
+        [Fact]
+        public void BaseDataOpensWithItsRows()
+        {
+            SignIn();
+            string[] b = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "BaseData", "{}")).Split('|');
+            string rows = "";
+            foreach (string[] r in new[] { new[] { "C001", "华东五金公司" }, new[] { "C002", "华北五金公司" }, new[] { "C010", "" } })
+                rows += "<row id='" + Guid.NewGuid() + "' state='1'><cell x='" + b[1] + "' value='" + r[0] + "' /><cell x='" + b[2] + "' value='" + r[1] + "' /></row>";
+            Response page = site.Get("/BaseData.aspx?id=" + b[0]);
+            Value(site.Ajax("CellPage,ECellWeb.Base", "updateBase", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode("<multnode id='x'>" + rows + "</multnode>") + "\"}"));
+            Assert.Contains("保存成功", site.Post("/BaseData.aspx?id=" + b[0], "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "").Body);
+
+            Assert.Contains("CreateBill('')", site.Get("/BaseData.aspx?id=" + b[0]).Body);
+            string file = site.Get("/testOpenfile.aspx?id=" + b[0]).Body; // the page's Cell opens the sheet
+            foreach (string v in new[] { "C001", "华东五金公司", "C002", "华北五金公司", "C010" }) Assert.Contains(v, file);
         }
 
         [Fact]
@@ -101,6 +131,26 @@ namespace Web.Tests
             r = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", r.Hidden("__VIEWSTATE"), "__EVENTTARGET", "RadGrid1", "__EVENTARGUMENT", "filter:名称",
                 "RadGrid1$f$名称", "", "RadGrid1$fn$名称", "NoFilter"); // the filter is kept in the user's layout until it is taken off
             Assert.Contains("螺丝", r.Body);
+        }
+
+        [Fact]
+        public void AdvancedSearchNarrowsTheRecordsGrid()
+        {
+            SignIn();
+            Save("螺杆甲", "1");
+            Save("螺杆乙", "2");
+            Save("垫片丙", "3");
+            Response grid = Grid();
+            Assert.Contains("window.open('SeniorSearch.aspx'", grid.Body);
+            Response page = site.Get("/SeniorSearch.aspx");
+            Response r = site.Post("/SeniorSearch.aspx", "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "", "drpfield", name, "drpop", "开头是",
+                "filters", "<document><filter id=\"" + name + "\" op=\"开头是\" value1=\"螺杆\" value2=\"\"/></document>", "Button1", "确定");
+            Assert.Contains("CloseAndRebind();", r.Body);
+
+            r = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", grid.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "op", ""); // its refresh()
+            Assert.Contains("螺杆甲", r.Body);
+            Assert.Contains("螺杆乙", r.Body);
+            Assert.DoesNotContain("垫片丙", r.Body);
         }
 
         [Fact]
@@ -184,13 +234,13 @@ namespace Web.Tests
             Assert.Contains("审批", todo);
         }
 
-        /// <summary>The handler approves the step from the to-do list.</summary>
-        Response Approve(string wf)
+        /// <summary>Handles the flow's step on the user's to-do list in ViewBill.aspx with the opinion typed.</summary>
+        Response Approve(string wf, string opinion)
         {
             string link = HttpUtility.HtmlDecode(Regex.Match(site.Get("/Proceeding.aspx").Body, "href=\"(ViewBill.aspx\\?[^\"]*wfID=" + wf + "[^\"]*)\"").Groups[1].Value);
             Response page = site.Get("/" + link);
             site.Get("/testOpenfile.aspx?id=" + form + "&wfID=" + wf + "&Bid=" + Regex.Match(link, "bID=([^&]*)").Groups[1].Value); // the page's Cell opens the record
-            return site.Post("/" + link, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "HiddenField1", "同意");
+            return site.Post("/" + link, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "HiddenField1", opinion);
         }
 
         [Fact]
@@ -198,7 +248,7 @@ namespace Web.Tests
         {
             SignIn(flow: true);
             string wf = Submit();
-            Assert.Contains("提交成功", Approve(wf).Body);
+            Assert.Contains("提交成功", Approve(wf, "同意").Body);
 
             string[] lists = site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None);
             Assert.DoesNotContain("wfID=" + wf, lists[0]);
@@ -206,11 +256,39 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void ApproversOpinionIsKeptInTheHistory()
+        {
+            SignIn(flow: true);
+            string wf = Submit();
+            Assert.Contains("提交成功", Approve(wf, "同意，价格合适").Body);
+            using (var c = new SqlConnection("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa"))
+            {
+                c.Open(); // the tracking rows the history page (ViewProceeding) reads
+                var cmd = new SqlCommand("SELECT [Notes] FROM [UserActivityWorkItemTracking] WHERE [WorkflowGuid] = @wf AND [EventName] = 'DoWorking'", c);
+                cmd.Parameters.AddWithValue("@wf", new Guid(wf));
+                Assert.Equal("同意，价格合适", cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void HistoryShowsTheStartStep()
+        {
+            SignIn(flow: true);
+            string wf = Submit();
+            string bid = Regex.Match(site.Get("/Proceeding.aspx").Body, "bID=([^&]*)&amp;wfID=" + wf).Groups[1].Value;
+            string url = "/ViewProceeding.aspx?formID=" + form + "&bID=" + bid;
+            Response page = site.Get(url);
+            Response r = site.Post(url, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "partid", "StarWorkflow");
+            Assert.Contains("动作名称：申请", r.Body);
+            Assert.Contains("申请人：" + user, r.Body);
+        }
+
+        [Fact]
         public void LargeAmountTakesItsRoute()
         {
             SignIn(flow: true);
             string wf = Submit("5000");
-            Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf).Body); // 大额 → 复核, whose handlers are chosen now
+            Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf, "同意").Body); // 大额 → 复核, whose handlers are chosen now
         }
 
         [Fact]
@@ -257,10 +335,13 @@ namespace Web.Tests
         [Fact]
         public void MessageIsShownOnce()
         {
-            SignIn();
-            site.Ajax("Web.Tests.SiteSetup,Web.Tests", "Message", "{\"title\":\"通知\",\"text\":\"请审批申请单\"}");
-            Assert.Contains("请审批申请单", site.Get("/message.aspx").Body);
-            Assert.DoesNotContain("请审批申请单", site.Get("/message.aspx").Body);
+            SignIn(flow: true);
+            string wf = Submit(); // the flow's SendMessagerActivity tells the user of the step handed to them, through a messenger workflow of its own
+            string notice = "系统通知:" + Regex.Match(site.Get("/Proceeding.aspx").Body, "wfID=" + wf + "&amp;acID=([^&]*)").Groups[1].Value;
+            Response r = site.Get("/message.aspx");
+            for (int i = 0; i < 50 && !r.Body.Contains(notice); i++) { System.Threading.Thread.Sleep(100); r = site.Get("/message.aspx"); }
+            Assert.Contains("你有一条待办事项", r.Body);
+            Assert.DoesNotContain(notice, site.Get("/message.aspx").Body);
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Reflection;
 using System.Web;
 using System.Workflow.Activities;
@@ -20,8 +19,9 @@ namespace Web.Tests
 {
     /// <summary>
     /// Runs in the site's domain (AjaxPro calls it with the visitor's session): a new person with every right on a new
-    /// bill form (fields 名称, 数量; optionally a flow StarWorkflow → 审批 → (数量 > 1000) 复核 → EndWorkflow), a report on it, and the state
-    /// a successful sign-in leaves in the session (Session["SystemPlat"], Session["Company"]), set up without the licence.
+    /// bill form (fields 名称, 数量; 名称 unique where there is no flow; optionally a flow StarWorkflow → 审批 → (数量 > 1000) 复核
+    /// → EndWorkflow), a report on it, and the state a successful sign-in leaves in the session (Session["SystemPlat"],
+    /// Session["Company"]), set up without the licence.
     /// </summary>
     public class SiteSetup
     {
@@ -81,7 +81,7 @@ namespace Web.Tests
             var items = new List<FormItemInfo>();
             foreach (string name in new[] { "名称", "数量" })
             {
-                fields.Add(new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = name, TrueName = "" });
+                fields.Add(new FieldMapInfo { Id = Guid.NewGuid(), Tableid = table.Id, Name = name, TrueName = "", IsPk = (short)(!flow && name == "名称" ? 1 : 0) });
                 items.Add(new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, fields[items.Count].Id, 0, items.Count + 1, 1, 0, "文本"));
             }
             string wf = "Wf_" + Guid.NewGuid().ToString("N"); // 数量's cell variable, as the designer's path dialog defines it
@@ -104,15 +104,20 @@ namespace Web.Tests
             return new[] { p.Userid.ToString(), form.Id + "|" + fields[0].Id + "|" + fields[1].Id + "|" + report.Id + "|" + p.RealName };
         }
 
-        /// <summary>A message waiting for the message page (a table of title and text).</summary>
+        /// <summary>A list base data (items 编码, 名称, as the designer lays them out) that the signed-in person may edit;
+        /// answers "formId|编码 field|名称 field".</summary>
         [AjaxPro.AjaxMethod]
-        public void Message(string title, string text)
+        public string BaseData()
         {
-            DataTable msg = new DataTable();
-            msg.Columns.Add("Title");
-            msg.Columns.Add("Content");
-            msg.Rows.Add(title, text);
-            HttpContext.Current.Session["msg"] = msg;
+            BusinessPackageInfo bp = new BusinessPackageInfo { Id = Guid.NewGuid(), BusinessName = Unique("业务包"), CreateDate = DateTime.Now };
+            new BusinessPackage().Save(bp, new List<BusinessArgInfo>());
+            FormListInfo form = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("档案"), FormType = 1, WebUse = 1, UpdTime = DateTime.Now };
+            Guid code = Guid.NewGuid(), name = Guid.NewGuid();
+            byte[] design = Sheet(c => { c.SetRows(3, 0); c.S(1, 1, 0, "编码"); c.SetCellNote(1, 1, 0, code.ToString()); c.S(1, 2, 0, "名称"); c.SetCellNote(1, 2, 0, name.ToString()); });
+            new Bill().SaveBaseData(form, new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", design, bp.Id, 0), new List<CellTypeInfo>());
+            new Right().AssignRight(((ISystem)HttpContext.Current.Session["SystemPlat"]).CurrentUser.CurrentInstanceInfo, new RightInfo { Code = form.Id + "ArchivesSetting" }, true);
+            Right.RefreshMap();
+            return form.Id + "|" + code + "|" + name;
         }
 
         static byte[] Sheet(Action<AxCell> fill)
