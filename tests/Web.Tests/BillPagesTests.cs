@@ -235,7 +235,7 @@ namespace Web.Tests
         }
 
         /// <summary>Handles the flow's step on the user's to-do list in ViewBill.aspx with the opinion typed.</summary>
-        Response Approve(string wf, string opinion)
+        Response Approve(string wf, string opinion = "同意")
         {
             string link = HttpUtility.HtmlDecode(Regex.Match(site.Get("/Proceeding.aspx").Body, "href=\"(ViewBill.aspx\\?[^\"]*wfID=" + wf + "[^\"]*)\"").Groups[1].Value);
             Response page = site.Get("/" + link);
@@ -248,7 +248,7 @@ namespace Web.Tests
         {
             SignIn(flow: true);
             string wf = Submit();
-            Assert.Contains("提交成功", Approve(wf, "同意").Body);
+            Assert.Contains("提交成功", Approve(wf).Body);
 
             string[] lists = site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None);
             Assert.DoesNotContain("wfID=" + wf, lists[0]);
@@ -261,7 +261,7 @@ namespace Web.Tests
             SignIn(flow: true);
             string wf = Submit();
             Assert.Contains("提交成功", Approve(wf, "同意，价格合适").Body);
-            using (var c = new SqlConnection("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa"))
+            using (var c = new SqlConnection(global::Tests.TestConfig.Port("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa")))
             {
                 c.Open(); // the tracking rows the history page (ViewProceeding) reads
                 var cmd = new SqlCommand("SELECT [Notes] FROM [UserActivityWorkItemTracking] WHERE [WorkflowGuid] = @wf AND [EventName] = 'DoWorking'", c);
@@ -288,7 +288,7 @@ namespace Web.Tests
         {
             SignIn(flow: true);
             string wf = Submit("5000");
-            Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf, "同意").Body); // 大额 → 复核, whose handlers are chosen now
+            Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf).Body); // 大额 → 复核, whose handlers are chosen now
         }
 
         [Fact]
