@@ -154,11 +154,9 @@ namespace ECellDesigner.Tests
             });
         }
 
-        [Fact]
-        public void BusinessPackageIsExportedAndImportedBack()
+        /// <summary>业务包管理重新打开（列出服务端的业务包），选中 bp 的一行</summary>
+        static void PackageRow(BusinessPackageInfo bp)
         {
-            BusinessPackageInfo bp;
-            Guid formId = NewBill(out bp);
             Designer.Do(() => Designer.All(Designer.Form).OfType<BusinessManagerSettingView>().ToList().ForEach(x => x.Close()));   // 打开时才列出业务包
             IAsyncResult r = Designer.Click("radButtonElement110");                      // 新建（总可用）打开业务包管理，取消新建
             Designer.Press(Designer.Find<BPInfoDlg>(), "取消");                         // 导出等按钮随上次的选中行，可能已停用
@@ -167,6 +165,42 @@ namespace ECellDesigner.Tests
             AxCELL50Lib_ECELL.AxCell grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
             int row = Designer.Get(() => Enumerable.Range(1, grid.GetRows(0) - 1).First(i => grid.GetCellString(1, i, 0) == bp.BusinessName));
             Designer.Do(() => { grid.SelectRange(1, 0, 1, 0); grid.SelectRange(1, row, 1, row); });
+        }
+
+        [Fact]
+        public void BusinessPackageArgumentsAreChangedRemovedAndAdded()
+        {
+            BusinessPackageInfo bp = ServerHelper.Instance.BillServer.InitBP();
+            bp.Id = Guid.NewGuid();
+            bp.BusinessName = "业务包" + bp.Id.ToString("N").Substring(0, 8);
+            ServerHelper.Instance.BillServer.SaveBusinessPackage(bp, new List<BusinessArgInfo> { new BusinessArgInfo(new IdBusinessArg(bp.Id, "税率"), "0.13", ""), new BusinessArgInfo(new IdBusinessArg(bp.Id, "币种"), "CNY", "") });
+            PackageRow(bp);
+            IAsyncResult r = Designer.Click("radButtonElement112");                      // 修改：税率改为0.09，删去币种，加上结算方式
+            BPInfoDlg dlg = Designer.Find<BPInfoDlg>();
+            Designer.Do(() =>
+            {
+                DataGridView g = Designer.Of<DataGridView>(dlg, "_grid");
+                g.Rows.Cast<DataGridViewRow>().Single(x => (string)x.Cells[0].Value == "税率").Cells[1].Value = "0.09";
+                g.Rows.Remove(g.Rows.Cast<DataGridViewRow>().Single(x => (string)x.Cells[0].Value == "币种"));
+                g.Rows.Add("结算方式", "月结", "");
+            });
+            Designer.Press(dlg);
+            Designer.Wait(r);
+            PackageRow(bp);                                                                // 重新打开再修改：参数如改
+            r = Designer.Click("radButtonElement112");
+            dlg = Designer.Find<BPInfoDlg>();
+            Assert.Equal(new[] { "税率=0.09", "结算方式=月结" }, Designer.Get(() => Designer.Of<DataGridView>(dlg, "_grid").Rows.Cast<DataGridViewRow>()
+                .Where(x => !x.IsNewRow).Select(x => x.Cells[0].Value + "=" + x.Cells[1].Value).OrderBy(a => a).ToList()));
+            Designer.Press(dlg, "取消");
+            Designer.Wait(r);
+        }
+
+        [Fact]
+        public void BusinessPackageIsExportedAndImportedBack()
+        {
+            BusinessPackageInfo bp;
+            Guid formId = NewBill(out bp);
+            PackageRow(bp);
             string file = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "YWB.xml";   // 服务端（本进程）导出到它的目录
             System.IO.File.Delete(file);
             Designer.Wait(Designer.Click("radButtonElement114"));                        // 导出选中的业务包
@@ -175,13 +209,13 @@ namespace ECellDesigner.Tests
 
             ServerHelper.Instance.BillServer.DeleteBusinessPackage(bp.Id);
             Assert.DoesNotContain(ServerHelper.Instance.BillServer.GetAllBusinessPackage(), p => p.Id == bp.Id);
-            r = Designer.Click("radButtonElement113");                                   // 导入：选导出的文件
+            IAsyncResult r = Designer.Click("radButtonElement113");                      // 导入：选导出的文件
             OpenFile(file);
             Designer.Wait(r);
             Assert.Contains(ServerHelper.Instance.BillServer.GetAllBusinessPackage(), p => p.Id == bp.Id && p.BusinessName == bp.BusinessName);
             Assert.Equal(new[] { formId }, ServerHelper.Instance.BillServer.GetListBill(bp.Id).Select(f => f.Id));
-            v = Designer.Get(() => (BusinessManagerSettingView)Designer.Form.ActivePage());   // 重新列出，导入的业务包在内
-            grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
+            BusinessManagerSettingView v = Designer.Get(() => (BusinessManagerSettingView)Designer.Form.ActivePage());   // 重新列出，导入的业务包在内
+            AxCELL50Lib_ECELL.AxCell grid = Designer.Of<AxCELL50Lib_ECELL.AxCell>(v, "axCell1");
             Assert.Equal(1, Designer.Get(() => Enumerable.Range(1, grid.GetRows(0) - 1).Count(i => grid.GetCellString(1, i, 0) == bp.BusinessName)));
         }
     }

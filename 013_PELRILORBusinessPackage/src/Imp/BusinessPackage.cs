@@ -165,7 +165,7 @@ namespace PELRILOR.BusinessPackage.Imp
                         bool isExist = false;
                         for (int j = 0; j < oldlist.Count; j++)
                         {
-                            if (oldlist[j].Id == businessArgList[i].Id)//update
+                            if (oldlist[j].Id.Equals(businessArgList[i].Id))//update
                             {
 
                                 oldlist[j] = BusinessArgDao.Instance.UpdateChange(oldlist[j], businessArgList[i]);
