@@ -47,9 +47,9 @@ namespace ECellDesigner
             this.CancelButton = cancel;
             this.Load += delegate
             {
+                _control.IsSelectRowEventHandler += delegate (bool hasRow) { _del.Enabled = hasRow; };   // AddRow 选中新行时就要用它
                 foreach (OrgSet org in LookOverList)
                     _control.AddRow(org, S_Relationships());
-                _control.IsSelectRowEventHandler += delegate (bool hasRow) { _del.Enabled = hasRow; };
             };
         }
 

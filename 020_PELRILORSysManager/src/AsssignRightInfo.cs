@@ -8,6 +8,7 @@ namespace PELRILOR.SysManager
     /// serialized contract.
     /// </summary>
     [DataContract]
+    [Serializable]
     public class AsssignRightInfo
     {
         public AsssignRightInfo()

@@ -41,30 +41,42 @@ namespace ECellDesigner.Tests
             Designer.Wait(c);
         }
 
-        [Fact]
-        public void FormWriteRightIsGivenToAPostSavedAndReadBack()
+        /// <summary>A new department of the company and a post of it.</summary>
+        static OrganizationInfo deptAndPost(out PostInfo post)
         {
             Assert.NotNull(Designer.Form);
             SystemPlatServiceClient sys = ServerHelper.Instance.SystemServer;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
             OrganizationInfo dept = new DepartementInfo { Id = Guid.NewGuid(), Name = "部门" + tag, Parentid = sys.getAllOrganization(OrganizationType.Company).First().Id, OrgType = "Departement" };
             sys.AddOrganizations(new List<OrganizationInfo> { dept });
-            PostInfo post = new PostInfo { Id = Guid.NewGuid(), Name = "岗位" + tag, Orgid = dept.Id, Parentid = sys.CreatePostRoot().Id };
+            post = new PostInfo { Id = Guid.NewGuid(), Name = "岗位" + tag, Orgid = dept.Id, Parentid = sys.CreatePostRoot().Id };
             sys.AddPosts(new List<PostInfo> { post });
+            return dept;
+        }
 
+        /// <summary>In an OrgRightControl (按照部门或岗位职务): checks the department, or selects it and checks its post.</summary>
+        static void choose(OrgRightControl orgRight, OrganizationInfo dept, PostInfo post)
+        {
+            DeptAndStationControl c = Designer.Of<DeptAndStationControl>(orgRight, "deptAndStationControl1");
+            RadTreeView tree = Designer.Of<RadTreeView>(c, "radTreeView1");
+            RadTreeNode node = all(tree.Nodes).Single(n => n.Text == dept.Name);
+            if (post == null) { node.Checked = true; return; }                                                  // 勾选部门
+            tree.SelectedNode = node;                                                                          // 部门的岗位列进右边
+            DataListBoxItem2 item = Designer.Of<DragListBox>(c, "radListBox1").Items.OfType<DataListBoxItem2>().Single(i => i.Id == post.Id);
+            item.Checked = true;                                                                                  // 勾选岗位（点击勾选框）
+            typeof(DragListBoxItem).GetMethod("onCheckedEvent", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(item, new object[] { item, new ListBoxDragDropEventArgs(item, item.ParentListBox, null) });
+        }
+
+        [Fact]
+        public void FormWriteRightIsGivenToAPostSavedAndReadBack()
+        {
+            PostInfo post;
+            OrganizationInfo dept = deptAndPost(out post);
             BillOfDocumentView v;
             IAsyncResult r;
             BillSettingDlg dlg = settings(out v, out r);
-            Designer.Do(() =>
-            {
-                DeptAndStationControl c = Designer.Of<DeptAndStationControl>(Designer.Of<OrgRightControl>(dlg, "orgRightControl1"), "deptAndStationControl1");
-                RadTreeView tree = Designer.Of<RadTreeView>(c, "radTreeView1");
-                tree.SelectedNode = all(tree.Nodes).Single(n => n.Text == dept.Name);                                // 部门的岗位列进右边
-                DataListBoxItem2 item = Designer.Of<DragListBox>(c, "radListBox1").Items.OfType<DataListBoxItem2>().Single(i => i.Id == post.Id);
-                item.Checked = true;                                                                                  // 勾选岗位（点击勾选框）
-                typeof(DragListBoxItem).GetMethod("onCheckedEvent", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(item, new object[] { item, new ListBoxDragDropEventArgs(item, item.ParentListBox, null) });
-            });
+            Designer.Do(() => choose(Designer.Of<OrgRightControl>(dlg, "orgRightControl1"), dept, post));
             Designer.Shot("rights");
             Designer.Press(dlg);
             Designer.Wait(r);
@@ -75,6 +87,70 @@ namespace ECellDesigner.Tests
             Guid formId = Designer.Get(() => v.BillCell.Detail.Id);
             BillRTRight rt = (BillRTRight)ServerHelper.Instance.LoadRTRight(formId);
             Assert.Equal(new[] { post.Id }, ((DeptAndStationSet)rt.WriteRight).StationList);
+            close(v);
+        }
+
+        [Fact]
+        public void FormLookOverRightsAdvancedAreSavedAndReadBack()
+        {
+            PostInfo post;
+            OrganizationInfo dept = deptAndPost(out post);
+            BillOfDocumentView v;
+            IAsyncResult r;
+            BillSettingDlg dlg = settings(out v, out r);
+            Designer.Do(() => Designer.Of<RadComboBox>(dlg, "radComboBox1").SelectedIndex = 0);                   // 填报不限制
+            Func<IAsyncResult> advanced = () => Designer.Form.BeginInvoke(new Action(() =>                           // 查看权限的高级设置
+            {
+                Designer.Of<RadTabStrip>(dlg, "radTabStrip1").SelectedTab = Designer.Of<TabItem>(dlg, "tabItem3");
+                Designer.Of<RadButton>(dlg, "radButton4").PerformClick();
+            }));
+            IAsyncResult a = advanced();
+            ProfessionalLookOverRightDlg lo = Designer.Find<ProfessionalLookOverRightDlg>();
+            AxCell grid = Designer.Of<AxCell>(Designer.Of<ProfessionalLookOverRightControl>(lo, "_control"), "axCell1");
+            Func<string, int, object, IAsyncResult> cellEvent = (name, row, arg) => Designer.Form.BeginInvoke(new Action(() => typeof(ProfessionalLookOverRightControl)
+                .GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Designer.Of<ProfessionalLookOverRightControl>(lo, "_control"), new[] { grid, arg })));
+            foreach (var row in new[] { Tuple.Create(1, post, Relationship.RelationshipType.查看本组织所有人填报数据), Tuple.Create(2, (PostInfo)null, Relationship.RelationshipType.查看本人填报数据) })
+            {
+                Designer.Wait(Designer.Press(lo, "增加"));
+                IAsyncResult c = cellEvent("axCell1_ButtonCellClicked", row.Item1, new _DCell2000Events_ButtonCellClickedEvent(1, row.Item1, 0));   // 组织：选择
+                ChooseOrgRightDlg org = Designer.Find<ChooseOrgRightDlg>();
+                Designer.Do(() => choose(Designer.Of<OrgRightControl>(org, "orgRightControl1"), dept, row.Item2));
+                for (int i = 0; i < 100 && !Designer.Get(() => Designer.Of<RadButton>(org, "radButton1").Enabled); i++)
+                    System.Threading.Thread.Sleep(100);                                                               // 对话框的计时器启用确定
+                Designer.Press(org);
+                Designer.Wait(c);
+                Designer.Do(() => grid.SetDroplistCellKey(2, row.Item1, 0, ((int)row.Item3).ToString()));            // 与填报人关系
+                Designer.Wait(cellEvent("axCell1_DropCellSelected", row.Item1, new _DCell2000Events_DropCellSelectedEvent(2, row.Item1)));
+            }
+            Designer.Wait(Designer.Press(lo, "增加"));                                                              // 没选组织的一行：不完整
+            Designer.Press(lo);
+            Assert.Equal("高级权限设置信息不完整！", Designer.Box());
+            Designer.Wait(Designer.Press(lo, "删除"));
+            Designer.Press(lo);
+            Designer.Wait(a);
+            Designer.Press(dlg);
+            Designer.Wait(r);
+            IAsyncResult save = Designer.Click("saveButtonElement");
+            Assert.Equal("保存后是否发布？", Designer.Box());
+            Designer.Wait(save);
+
+            Guid formId = Designer.Get(() => v.BillCell.Detail.Id);
+            DrameTix.RightProxy rights = new DrameTix.RightProxy(ServerHelper.Instance);
+            Assert.NotNull(rights.getRightDesignView(formId));
+            Assert.Equal(new[] { dept.Id + "Organization" + RestrictType.Self, post.Id + "Post" + RestrictType.Equal }.OrderBy(s => s),
+                rights.getDataRestricts(formId).Select(d => d.Ownerid + d.OwnerType + d.RestrictType).Distinct().OrderBy(s => s));
+            Designer.Do(() => { v.Close(); ServerHelper.Instance.OpenBill(formId); });                             // 重新打开：两行回到高级设置里
+            v = Designer.Get(() => (BillOfDocumentView)Designer.Form.ActivePage());
+            r = Designer.Click("billPropertiesBtnElmt");
+            dlg = Designer.Find<BillSettingDlg>();
+            a = advanced();
+            lo = Designer.Find<ProfessionalLookOverRightDlg>();
+            grid = Designer.Of<AxCell>(Designer.Of<ProfessionalLookOverRightControl>(lo, "_control"), "axCell1");
+            Assert.Equal(new[] { "2", "1" }, Designer.Get(() => Enumerable.Range(1, grid.GetRows(0) - 1).Select(i => grid.GetDroplistCellKey(2, i, 0)).ToList()));
+            Designer.Press(lo, "取消");
+            Designer.Wait(a);
+            Designer.Press(dlg, "取消");
+            Designer.Wait(r);
             close(v);
         }
 

@@ -37,6 +37,7 @@ namespace PELRILOR.SysManager.Model
 		private string _RestrictType;
 
 
+		[NonSerialized]
 		private EntitySet<ExternalRestrictInfo> _ExternalRestrictInfos;
 
 		private bool serializing = false;
@@ -390,6 +391,7 @@ namespace PELRILOR.SysManager.Model
 
         private string _ValidateContext;
 
+        [NonSerialized]
         private EntityRef<DataRestrictInfo> _DataRestrictInfo;
 
         #region 扩展属性
