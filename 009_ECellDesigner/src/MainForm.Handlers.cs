@@ -168,8 +168,8 @@ namespace ECellDesigner
             v.DataInterfaceMgrSetting = dockView_Activate;
             v.UIEnabledEvent += view_UIEnabled;
             v.OnDIAdded = v.OnDIDeleted = v.OnDIChangedName = (s, a) => _diPage.Fresh();
-            v.Init();
             showTool(v, "数据接口管理");
+            v.Init();       // 显示（Load 把表格设成只有表头）之后再列出数据接口
         }
         private void radImageButtonElement9_Click(object sender, EventArgs e) { radButtonElement105_Click(sender, e); }
         #endregion

@@ -124,7 +124,10 @@ namespace ECellDesigner.Tests
             Assert.Contains("DsName", Designer.Get(() => Enumerable.Range(1, fields.GetRows(0) - 1).Select(i => fields.GetCellString(1, i, 0)).ToList()));
             Designer.Wait(Designer.Click("radImageButtonElement1"));    // 启用
             Designer.Shot("datasources");
-            Designer.Do(() => v.Close());
+            Designer.Do(() => { v.Close(); Designer.All(Designer.Form).OfType<DataInterfaceMgrView>().ToList().ForEach(x => x.Close()); });
+            Designer.Wait(Designer.Click("radButtonElement105"));      // 再次打开数据接口管理：列出服务端的全部接口
+            AxCell list = Designer.Of<AxCell>(Designer.Get(() => (DataInterfaceMgrView)Designer.Form.ActivePage()), "axCell1");
+            Assert.Equal(Server.GetAllDataSource().Select(d => d.DsName).OrderBy(n => n), Designer.Get(() => Enumerable.Range(1, list.GetRows(0) - 1).Select(i => list.GetCellString(1, i, 0)).OrderBy(n => n).ToList()));
 
             ExternalTableInfo et = Server.GetDataBaseTable(ds).Single(t => t.TableName == "DataSource");
             Assert.Equal(1, et.IsUse);
