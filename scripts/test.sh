@@ -14,7 +14,8 @@ mapfile -t dlls < <(ls tests/*/bin/Debug/net48/*.Tests.dll | grep -v /ECellDesig
 mkdir -p .run
 rm -f .run/*.xml
 rc=0
-xvfb-run -a mono --debug "$runner" "${dlls[@]}" -nologo -noshadow -xml .run/tests.xml || rc=$?
+# Mono may end the runner with an error after the results are written (as below): failures are counted from them.
+xvfb-run -a mono --debug "$runner" "${dlls[@]}" -nologo -noshadow -xml .run/tests.xml || [ -s .run/tests.xml ] || rc=1
 # A database this run started is created afresh for the designer's tests too: the reference trees they open are read
 # node by node and grow with every form the other tests stored.
 [ -z "$started_db" ] || { scripts/db-stop.sh >/dev/null && scripts/db-start.sh --reset; }
