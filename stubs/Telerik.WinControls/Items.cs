@@ -411,7 +411,7 @@ namespace Telerik.WinControls.UI
             Box.TextChanged += delegate { if (Box.Text != base.Text) base.Text = Box.Text; };
             Box.MouseDown += delegate (object s, MouseEventArgs e) { CallMouseDown(e); };
         }
-        public override string Text { get { return Box.Text; } set { base.Text = value; if (Box.Text != base.Text) Box.Text = base.Text; } }
+        public override string Text { get { return Box.Text; } set { Box.Text = value; base.Text = value; } }   // TextChanged comes with the box holding the text
         public override bool Enabled { get { return base.Enabled; } set { base.Enabled = value; Box.Enabled = value; } }
         public override Color BackColor { get { return Box.BackColor; } set { Box.BackColor = value; } }
         public bool ReadOnly { get { return Box.ReadOnly; } set { Box.ReadOnly = value; } }
