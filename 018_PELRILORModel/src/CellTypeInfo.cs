@@ -10,7 +10,7 @@ namespace PELRILOR.Model
     /// </summary>
     [Serializable]
  	[DataContract]
-    [KnownType(typeof(PELRILOR.Model.FormCodeInfo)),KnownType(typeof(PELRILOR.Model.FormImageInfo))]
+    [KnownType(typeof(PELRILOR.Model.FormCodeInfo)),KnownType(typeof(PELRILOR.Model.FormImageInfo)),KnownType(typeof(PELRILOR.Model.FormDropInfo)),KnownType(typeof(PELRILOR.Model.FormRadioInfo))]
 	public abstract class CellTypeInfo 
 	{
         #region Member Variables
