@@ -76,6 +76,8 @@ namespace ECellDesigner
         {
             Guid formId = BillCell.Detail.Id;
             BillCell.CellData = ServerHelper.Instance.BillServer.GetByFormId(formId);
+            foreach (CellTypeInfo info in ServerHelper.Instance.BillServer.GetCellTypeList(formId))
+                BillCell.ReadList(info);
             TableMapInfo main = ServerHelper.Instance.BillServer.GetBillMain(formId);
             if (main != null)
                 _singleDataTable = loadTable(main);

@@ -118,6 +118,19 @@ namespace ECellDesigner
         }
 
         /// <summary>
+        /// 重新打开时，存为单选、下拉列表的单元格（GetCellTypeList）取回表样里的固定数据
+        /// </summary>
+        public void ReadList(CellTypeInfo info)
+        {
+            string list = info is FormRadioInfo ? _cell.GetRadioCellString(info.X, info.Y, 0) : info is FormDropInfo ? _cell.GetDroplistCellItemString(info.X, info.Y, 0) : "";
+            if (list == "")
+                return;
+            Format f = fmt(info.X, info.Y);
+            f.Kind = info is FormRadioInfo ? "单选" : "下拉列表";
+            f.List = list;
+        }
+
+        /// <summary>
         /// 单元格类型信息：有格式的单元格各一条
         /// </summary>
         public List<CellTypeInfo> CellTypeInfos

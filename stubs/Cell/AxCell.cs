@@ -166,6 +166,7 @@ namespace AxCELL50Lib_ECELL
         public void SetButtonCell(int col, int row, int sheet, string btntext, int action, string strpara, int option) { SetA(col, row, sheet, "button", btntext); }
         public void SetCheckCell(int col, int row, int sheet, string text, int option) { SetA(col, row, sheet, "check", text); }
         public void SetRadioCell2(int col, int row, int sheet, string items, int value) { SetA(col, row, sheet, "radio", items); D(col, row, sheet, value); }
+        public string GetRadioCellString(int col, int row, int sheet) { return A(col, row, sheet, "radio") ?? ""; }
 
         /// <summary>A drop-down cell: items split by CR LF, each "text" or "text TAB key".</summary>
         public void SetDroplistCell(int col, int row, int sheet, string list, int option) { SetA(col, row, sheet, "droplist", list); }

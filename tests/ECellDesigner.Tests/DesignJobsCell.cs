@@ -159,6 +159,25 @@ namespace ECellDesigner.Tests
         }
 
         [Fact]
+        public void FixedDropDownAndRadioAreSaved()
+        {
+            var v = newBill(Designer.Bp(), 1);
+            pick("primaryFormatComboBoxElement", "下拉框");
+            Designer.Do(() => F<RadTextBoxItem>("dropDownFixedDateTextBox").Text = "甲,乙");   // 固定数据
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 2));
+            pick("primaryFormatComboBoxElement", "单选框");
+            Designer.Do(() => F<RadTextBoxItem>("radioFixedDateTextBox").Text = "是,否");
+            var v2 = reopen(v);
+            var types = ServerHelper.Instance.BillServer.GetCellTypeList(v2.BillCell.FormID).OrderBy(i => i.Y).Select(i => i.GetType().Name + i.X + i.Y);
+            Assert.Equal(new[] { "FormDropInfo21", "FormRadioInfo22" }, types);
+            Designer.Do(() => v2.BillCell.CellControl.MoveToCell(2, 1));
+            Assert.Equal("下拉框 甲,乙", Designer.Get(() => F<RadComboBoxElement>("primaryFormatComboBoxElement").Text + " " + string.Join(",", ((IECellType)v2).GetDropList())));
+            Designer.Do(() => v2.BillCell.CellControl.MoveToCell(2, 2));
+            Assert.Equal("单选框 是,否", Designer.Get(() => F<RadComboBoxElement>("primaryFormatComboBoxElement").Text + " " + string.Join(",", ((IECellType)v2).GetRadio())));
+            Designer.Do(() => v2.Close());
+        }
+
+        [Fact]
         public void AutoNumberRuleIsSavedAsFormCode()
         {
             Guid bp = Designer.Bp();
