@@ -91,9 +91,9 @@ namespace ECellDesigner.Tests
         {
             Designer.Wait(Designer.Click(button));
             MainFormMenu m = Designer.Field<MainFormMenu>("_menu");
-            RadDropDownMenu dd = Designer.Of<RadDropDownMenu>(m, menu);
-            Assert.True(Designer.Get(() => dd.IsShown));
-            Designer.Wait(Designer.Form.BeginInvoke(new Action(() => { dd.ClosePopup(); Designer.Of<RadMenuItem>(m, item).PerformClick(); })));
+            Assert.True(Designer.Get(() => Designer.Of<RadDropDownMenu>(m, menu).IsShown));
+            ToolStripItem shown = Designer.Of<ToolStripItem>(Designer.Of<RadMenuItem>(m, item), "Strip");
+            Designer.Wait(Designer.Form.BeginInvoke(new Action(() => shown.PerformClick())));   // 点击菜单中的项：菜单关闭（也交回键盘），项执行
         }
 
         [Fact]
