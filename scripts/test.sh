@@ -14,8 +14,14 @@ mapfile -t dlls < <(ls tests/*/bin/Debug/net48/*.Tests.dll | grep -v /ECellDesig
 mkdir -p .run
 rm -f .run/*.xml
 rc=0
-# Mono may end the runner with an error after the results are written (as below): failures are counted from them.
-xvfb-run -a mono --debug "$runner" "${dlls[@]}" -nologo -noshadow -xml .run/tests.xml || [ -s .run/tests.xml ] || rc=1
+# Each assembly has its own runner. Mono may end a runner with an error after the results are written (as below):
+# failures are counted from them. Mono 6.8 may also crash a runner before any result is written (a SIGSEGV in the
+# runtime's own interface-call setup, build_imt_slots, at random): such a runner is run once more.
+for dll in "${dlls[@]}"; do
+  xml=.run/$(basename "$dll" .dll).xml
+  xvfb-run -a mono --debug "$runner" "$dll" -nologo -noshadow -xml "$xml" || [ -s "$xml" ] ||
+    xvfb-run -a mono --debug "$runner" "$dll" -nologo -noshadow -xml "$xml" || [ -s "$xml" ] || rc=1
+done
 # A database this run started is created afresh for the designer's tests too: the reference trees they open are read
 # node by node and grow with every form the other tests stored.
 [ -z "$started_db" ] || { scripts/db-stop.sh >/dev/null && scripts/db-start.sh --reset; }
