@@ -27,8 +27,10 @@ done
 [ -z "$started_db" ] || { scripts/db-stop.sh >/dev/null && scripts/db-start.sh --reset; }
 # The designer's tests share one main window for the run, in the runner's own application domain (their harness reads
 # its config file itself). Mono's form finalizers may still lay out after the display has gone and end the runner with
-# an error once the results are written: its failures are counted from the results.
-xvfb-run -a mono --debug "$runner" tests/ECellDesigner.Tests/bin/Debug/net48/ECellDesigner.Tests.dll -nologo -noshadow -appdomains denied -xml .run/designer.xml || [ -s .run/designer.xml ] || rc=1
+# an error once the results are written: its failures are counted from the results. A runner that Mono crashed before
+# any result is written is run once more, on a database created afresh if this run started it.
+designer() { xvfb-run -a mono --debug "$runner" tests/ECellDesigner.Tests/bin/Debug/net48/ECellDesigner.Tests.dll -nologo -noshadow -appdomains denied -xml .run/designer.xml || [ -s .run/designer.xml ]; }
+designer || { [ -z "$started_db" ] || { scripts/db-stop.sh >/dev/null && scripts/db-start.sh --reset; }; designer; } || rc=1
 count() { cat .run/*.xml | grep -o '<assembly [^>]*' | grep -oE " ($1)=\"[0-9]+\"" | grep -oE '[0-9]+' | awk '{s+=$1} END {print s+0}'; }
 passed=$(count passed); failed=$(count 'failed|errors')
 echo "${passed:-0} passed, ${failed:-0} failed"
