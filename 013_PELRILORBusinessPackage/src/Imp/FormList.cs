@@ -430,9 +430,10 @@ namespace PELRILOR.BusinessPackage.Imp
         private bool DrawCodes(Guid formId, XmlDocument doc)
         {
             bool drawn = false;
+            IList<FormItemInfo> items = GetListFormItem(formId);
             foreach (FormCodeInfo code in FormCodeDao.Instance.GetListByPropertyValue("Formid", formId))
             {
-                FormItemInfo item = GetListFormItem(formId).FirstOrDefault(i => i.X == code.X && i.Y == code.Y);
+                FormItemInfo item = items.FirstOrDefault(i => i.X == code.X && i.Y == code.Y);
                 XmlElement node = item == null ? null : (XmlElement)doc.SelectSingleNode("document/singlenode[@id='" + item.Fieldid + "']");
                 if (item == null || (node != null && node.GetAttribute("value") != ""))
                 {
@@ -702,11 +703,12 @@ namespace PELRILOR.BusinessPackage.Imp
             NewCell();
             cell.ReadFromBuffer(FormCellDao.Instance.GeByFormId(formId).TempFile);
             Dictionary<Guid, string> vars = new Dictionary<Guid, string>();
+            IList<FormItemInfo> items = GetListFormItem(formId);
             string name = null;
             int type = 0, col = 0, row = 0, sheet = 0;
             for (int i = 0; cell.EnumVar(i, ref name, ref type); i++)
                 if (name.StartsWith(prefix) && cell.GetCellVar(name, ref col, ref row, ref sheet))
-                    foreach (FormItemInfo item in GetListFormItem(formId).Where(f => f.X == col && f.Y == row))
+                    foreach (FormItemInfo item in items.Where(f => f.X == col && f.Y == row))
                         vars[item.Fieldid] = name;
             cell.Dispose();
             return vars;
@@ -719,9 +721,10 @@ namespace PELRILOR.BusinessPackage.Imp
             NewCell();
             cell.ReadFromBuffer(FormCellDao.Instance.GeByFormId(formId).TempFile);
             Dictionary<Guid, string> funs = new Dictionary<Guid, string>();
+            IList<FormItemInfo> items = GetListFormItem(formId);
             foreach (UserFunctionsInfo fun in UserFunctionsDao.Instance.GetUserFunList(formId))
                 foreach (string at in cell.GetCellsContainFun(fun.Name, 0).Split('\n'))
-                    foreach (FormItemInfo item in GetListFormItem(formId).Where(f => f.X + "," + f.Y == at))
+                    foreach (FormItemInfo item in items.Where(f => f.X + "," + f.Y == at))
                         funs[item.Fieldid] = fun.Name;
             cell.Dispose();
             return funs;
