@@ -1,6 +1,7 @@
 // Stand-in for Telerik r.a.d.combobox and r.a.d.menu (Telerik.WebControls.RadComboBox/RadMenu, classic ASP.NET):
 // items kept in view state; the combo posts its value and text, exposes window['{ClientID}'].GetText()/GetValue()
-// and calls OnClientSelectedIndexChanged(combo, item); menu items call OnClientItemClicked(menu, {Item}) or post back ItemClick.
+// and calls OnClientSelectedIndexChanged(combo, item); menu items call OnClientItemClicked(menu, {Item}) or post back ItemClick;
+// a disabled item ignores clicks while its link has class rmDisabled (the page's script may enable it, as the menu's client enable()).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -245,10 +246,10 @@ namespace Telerik.WebControls
                 else
                 {
                     sb.Append("<a class=\"rmLink").Append(m.Enabled ? "" : " rmDisabled").Append("\"");
-                    if (!m.Enabled) sb.Append(" href=\"#\" onclick=\"return false;\"");
-                    else if (!string.IsNullOrEmpty(m.NavigateUrl)) sb.Append(" href=\"").Append(Esc(ResolveUrl(m.NavigateUrl))).Append("\"").Append(string.IsNullOrEmpty(m.Target) ? "" : " target=\"" + Esc(m.Target) + "\"");
+                    if (!m.Enabled && string.IsNullOrEmpty(OnClientItemClicked)) sb.Append(" href=\"#\" onclick=\"return false;\"");
+                    else if (m.Enabled && !string.IsNullOrEmpty(m.NavigateUrl)) sb.Append(" href=\"").Append(Esc(ResolveUrl(m.NavigateUrl))).Append("\"").Append(string.IsNullOrEmpty(m.Target) ? "" : " target=\"" + Esc(m.Target) + "\"");
                     else if (!string.IsNullOrEmpty(OnClientItemClicked))
-                        sb.Append(" href=\"#\" onclick=\"").Append(Esc(OnClientItemClicked + "(window['" + ClientID + "'],{Item:{Text:'" + Js(m.Text) + "',Value:'" + Js(m.Value) + "'}});return false;")).Append("\"");
+                        sb.Append(" href=\"#\" onclick=\"").Append(Esc("if(/rmDisabled/.test(this.className))return false;" + OnClientItemClicked + "(window['" + ClientID + "'],{Item:{Text:'" + Js(m.Text) + "',Value:'" + Js(m.Value) + "'}});return false;")).Append("\"");
                     else sb.Append(" href=\"javascript:").Append(Esc(Page.ClientScript.GetPostBackEventReference(this, path))).Append("\"");
                     sb.Append(">");
                     if (!string.IsNullOrEmpty(m.ImageUrl)) sb.Append("<img src=\"").Append(Esc(ResolveUrl(m.ImageUrl))).Append("\" alt=\"\" /> ");
