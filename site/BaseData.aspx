@@ -7,9 +7,47 @@
     <link href="style/page.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript" src="js/cell.js"></script>
     <script type="text/javascript">
-        var Extend = 0, startcol = 0, startrow = 0;
+        var Extend = 0, startcol = 0, startrow = 0, cols = [];
         var buttons = { '添加根': 'btnNew', '新增根': 'btnNew', '添加子': 'btnAddChild', '删除': 'btnDelete', '保存': 'LinkButton1' };
-        function MenuClick(menu, args) { var b = buttons[args.Item.Text]; if (b) __doPostBack(b, ''); }
+        function MenuClick(menu, args) {
+            var b = buttons[args.Item.Text]; if (b) __doPostBack(b, '');
+            if (args.Item.Text == '新增行') addRow([newGuid()], '1');
+            if (args.Item.Text == '删除行') deleteRows();
+        }
+        // 本页的 CreateBill(代替 cell.js 的)：没有 Cell 控件时，档案的各行(CellPage.GetBaseRows)以输入框列出；改动的单元格按 Cell 的格式(multnode)
+        // 交给 CellPage.updateBase，删除的行交给 CellPage.DeleteBaseDataRows，保存时 LinkButton1_Click 把它们写入档案表
+        function CreateBill(args) {
+            formID = formID || (/[?&]id=([^&]*)/.exec(location.search) || ['', ''])[1]; // 保存后回发的页面没有设置 formID
+            if (hasCell()) { cell.ReadFromURL('testOpenfile.aspx?id=' + formID); return; }
+            var rows = CellPage.GetBaseRows(formID).value, html = '<tr><th></th>';
+            cols = CellPage.GetBillCols(formID).value.split('\n');
+            for (var i = 0; i < cols.length; i++) html += '<th>' + cols[i].split('\t')[0] + '</th>';
+            document.getElementById('fields').innerHTML = '<table class="list" id="rows">' + html + '</tr></table>';
+            rows = rows ? rows.split('\n') : [];
+            for (var i = 0; i < rows.length; i++) addRow(rows[i].split('\t'), '2');
+        }
+        // 一行：行ID、各数据项的值；state 1 新增，2 已存
+        function addRow(values, state) {
+            var tr = document.getElementById('rows').insertRow(-1);
+            tr.id = values[0]; tr.setAttribute('data-state', state);
+            tr.insertCell(-1).innerHTML = '<input type="checkbox" onclick="setMenu(\'删除行\', true)" />';
+            for (var i = 0; i < cols.length; i++) {
+                var input = tr.insertCell(-1).appendChild(document.createElement('input'));
+                input.value = values[i + 1] || ''; input.setAttribute('data-x', cols[i].split('\t')[1]); input.onchange = changeCell;
+            }
+        }
+        function changeCell() {
+            var tr = this.parentNode.parentNode;
+            CellPage.updateBase("<multnode id='" + formID + "'><row id='" + tr.id + "' state='" + tr.getAttribute('data-state') + "'><cell x='"
+                + this.getAttribute('data-x') + "' value='" + this.value.replace(/[<>&']/g, '') + "' /></row></multnode>");
+        }
+        // 选中的行："行ID|" + 5个字符 + multnode 的 id，以"||"分隔
+        function deleteRows() {
+            var rows = document.getElementById('rows').rows, del = [];
+            for (var i = rows.length - 1; i > 0; i--)
+                if (rows[i].cells[0].firstChild.checked) { del.push(rows[i].id + '|mult_' + formID); rows[i].parentNode.removeChild(rows[i]); }
+            if (del.length) CellPage.DeleteBaseDataRows(del.join('||'));
+        }
     </script>
 </head>
 <body>

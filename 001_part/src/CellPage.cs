@@ -265,7 +265,7 @@ public class CellPage : Telerik.QuickStart.XhtmlPage
     {
         string cols = string.Empty;
 
-        Guid bigid = new TableMap().GetBillMain(new Guid(formid)).Id;
+        Guid bigid = (new TableMap().GetBillMain(new Guid(formid)) ?? new TableMap().GetFormTable(new Guid(formid))[0]).Id; // 基础档案没有单据主表，取其档案表
         IList<PELRILOR.Model.FieldMapInfo> fieldmapinfos = new FieldMap().GetDataListByTableId(bigid);
         Dictionary<Guid, string> wfvars = new FormList().GetCellVars(new Guid(formid), "Wf_");
         Dictionary<Guid, string> funs = new FormList().GetCellFuns(new Guid(formid));
@@ -275,6 +275,29 @@ public class CellPage : Telerik.QuickStart.XhtmlPage
         }
         cols = cols.TrimEnd(new char[] { '\n' });
         return cols;
+    }
+
+    /// <summary>
+    /// 返回基础档案所有行的串数据(Cell 控件的档案表格所列的行)
+    /// "行ID" + "\t" + 各数据项的值(按 GetBillCols 的顺序，以"\t"分隔) + "\n"
+    /// </summary>
+    /// <param name="formid"></param>
+    /// <returns></returns>
+    [AjaxMethod()]
+    public string GetBaseRows(string formid)
+    {
+        string rows = string.Empty;
+        IList<PELRILOR.Model.FieldMapInfo> fieldmapinfos = new FieldMap().GetDataListByTableId(new TableMap().GetFormTable(new Guid(formid))[0].Id);
+        foreach (DataRow row in new FormList().GetBaseDataTree(new Guid(formid)).Rows)
+        {
+            rows += row["Id"];
+            foreach (PELRILOR.Model.FieldMapInfo item in fieldmapinfos)
+            {
+                rows += "\t" + row[item.TrueName];
+            }
+            rows += "\n";
+        }
+        return rows.TrimEnd(new char[] { '\n' });
     }
 
     #region 注销事件

@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -90,6 +91,38 @@ namespace Web.Tests
             Assert.Contains("CreateBill('')", site.Get("/BaseData.aspx?id=" + b[0]).Body);
             string file = site.Get("/testOpenfile.aspx?id=" + b[0]).Body; // the page's Cell opens the sheet
             foreach (string v in new[] { "C001", "华东五金公司", "C002", "华北五金公司", "C010" }) Assert.Contains(v, file);
+        }
+
+        /// <summary>The base-data page without the Cell control: its fields (CellPage.GetBillCols) and stored rows (CellPage.GetBaseRows)
+        /// listed; rows added, changed (a cell at a time, as the page's script hands them to CellPage.updateBase) and deleted
+        /// (CellPage.DeleteBaseDataRows), saved by the page's 保存 postback.</summary>
+        [Fact]
+        public void BaseDataRowsAreListedAddedChangedAndDeleted()
+        {
+            SignIn();
+            string[] b = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "BaseData", "{}")).Split('|');
+            string formid = "{\"formid\":\"" + b[0] + "\"}", first = Guid.NewGuid().ToString(), second = Guid.NewGuid().ToString(), third = Guid.NewGuid().ToString();
+            Response page = site.Get("/BaseData.aspx?id=" + b[0]);
+            Assert.Equal("编码\t" + b[1] + "\t\t\n名称\t" + b[2] + "\t\t", Regex.Unescape(Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", formid))));
+            Action<string, string, string, string> change = (row, state, x, v) => Value(site.Ajax("CellPage,ECellWeb.Base", "updateBase", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode(
+                "<multnode id='" + b[0] + "'><row id='" + row + "' state='" + state + "'><cell x='" + x + "' value='" + v + "' /></row></multnode>") + "\"}"));
+            Func<string> save = () =>
+            {
+                page = site.Post("/BaseData.aspx?id=" + b[0], "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "");
+                Assert.Contains("保存成功", page.Body);
+                return Regex.Unescape(Value(site.Ajax("CellPage,ECellWeb.Base", "GetBaseRows", formid)));
+            };
+
+            change(first, "1", b[1], "C001"); change(first, "1", b[2], "华东五金公司"); change(second, "1", b[1], "C002"); change(second, "1", b[2], "华北五金公司");
+            string rows = save();
+            Assert.Contains(first + "\tC001\t华东五金公司", rows);
+            Assert.Contains(second + "\tC002\t华北五金公司", rows);
+
+            change(first, "2", b[2], "华东标准件公司");
+            Value(site.Ajax("CellPage,ECellWeb.Base", "DeleteBaseDataRows", "{\"deletestr\":\"" + second + "|mult_" + b[0] + "\"}"));
+            change(third, "1", b[1], "C003"); change(third, "1", b[2], "华南五金公司");
+            rows = save();
+            Assert.Equal(new[] { first + "\tC001\t华东标准件公司", third + "\tC003\t华南五金公司" }, rows.Split('\n').OrderBy(r => r.Substring(37)));
         }
 
         [Fact]
