@@ -84,8 +84,8 @@ namespace ECellDesigner
             foreach (TableMapInfo detail in ServerHelper.Instance.BillServer.GetBillDetail(formId))
                 _mulitDataTable.Add(loadTable(detail));
             LoadUserFun();
-            foreach (UserFunctionsInfo fun in ServerHelper.Instance.BillServer.GetFillUserFunList(formId))   // 单元格的引用函数（SaveFun2存的），以单元格变量找回所在单元格
-                BillCell.UDF2s.Add(new UserDefineFun2(fun));
+            foreach (UserFunctionsInfo fun in ServerHelper.Instance.BillServer.GetFillUserFunList(formId))   // 单元格的引用函数（SaveFun2存的），以单元格变量找回所在单元格并标为引用单选、引用下拉
+                BillCell.ReadRef(new UserDefineFun2(fun));
         }
 
         private BillDataTable loadTable(TableMapInfo table)

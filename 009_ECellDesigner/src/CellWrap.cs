@@ -131,6 +131,20 @@ namespace ECellDesigner
         }
 
         /// <summary>
+        /// 重新打开时，引用函数（GetFillUserFunList）以单元格变量找回所在单元格，单元格按函数的填写方式成为引用单选或引用下拉
+        /// </summary>
+        public void ReadRef(UserDefineFun2 fun)
+        {
+            int c = 0, r = 0, s = 0;
+            _udf2s.Add(fun);
+            if (!_cell.GetCellVar(fun.CellVar, ref c, ref r, ref s))
+                return;
+            Format f = fmt(c, r);
+            f.Kind = fun.IsRadio ? "引用单选" : "引用下拉";
+            f.DropType = fun.IsRadio ? string.Empty : fun.FillType;
+        }
+
+        /// <summary>
         /// 单元格类型信息：有格式的单元格各一条
         /// </summary>
         public List<CellTypeInfo> CellTypeInfos

@@ -159,6 +159,31 @@ namespace ECellDesigner.Tests
         }
 
         [Fact]
+        public void RefDropDownAndRadioKeepTheirKindsWhenSavedAgain()
+        {
+            Guid bp = Designer.Bp();
+            TableMapInfo t;
+            var f = Designer.SavedBill(bp, out t, "名称", "文本");
+            var v = newBill(bp, 1);
+            pick("primaryFormatComboBoxElement", "下拉框");
+            Designer.Do(() => F<RadRadioButtonElement>("dropDownFixedData_Radio2").IsChecked = true);   // 引用数据
+            refTable("dynamicRefButton", f.FormName);
+            Designer.Do(() => { F<RadComboBoxElement>("dataFieldComboBox").SelectedIndex = 0; v.BillCell.CellControl.MoveToCell(2, 2); });
+            pick("primaryFormatComboBoxElement", "单选框");
+            Designer.Wait(Designer.Click("radioFixedData_Radio2"));
+            refTable("dynamicRefButton_Radio", f.FormName);
+            Designer.Do(() => F<RadComboBoxElement>("dataFieldComboBox_Radio").SelectedIndex = 0);
+            var v2 = reopen(v);
+            Func<int, string> shown = row => Designer.Get(() => { v2.BillCell.CellControl.MoveToCell(2, row); return F<RadComboBoxElement>("primaryFormatComboBoxElement").Text + " " + (((IECellType)v2).GetRefDropDownList() ?? ((IECellType)v2).GetRefRadio())?.FillType; });
+            Assert.Equal(new[] { "下拉框 下拉列表", "单选框 单选钮" }, new[] { shown(1), shown(2) });   // 重新打开：格式栏显示引用下拉、引用单选
+            save();                                                         // 再保存：两个函数、两个单元格的格式都还在
+            var funs = ServerHelper.Instance.BillServer.GetFillUserFunList(v2.BillCell.FormID).OrderBy(i => i.FillType).Select(i => i.FillType);
+            var types = ServerHelper.Instance.BillServer.GetListFormItem(v2.BillCell.FormID, v2.SingleDataTable.Id).OrderBy(i => i.Y).Select(i => i.CellType);
+            Assert.Equal(new object[] { (short)1, (short)3, "下拉框", "单选框" }, funs.Cast<object>().Concat(types));
+            Designer.Do(() => v2.Close());
+        }
+
+        [Fact]
         public void FixedDropDownAndRadioAreSaved()
         {
             var v = newBill(Designer.Bp(), 1);
