@@ -269,9 +269,12 @@ public class CellPage : Telerik.QuickStart.XhtmlPage
         IList<PELRILOR.Model.FieldMapInfo> fieldmapinfos = new FieldMap().GetDataListByTableId(bigid);
         Dictionary<Guid, string> wfvars = new FormList().GetCellVars(new Guid(formid), "Wf_");
         Dictionary<Guid, string> funs = new FormList().GetCellFuns(new Guid(formid));
+        XmlDocument bill = new XmlDocument(); // 打开的单据(testOpenfile.aspx 放进 Session["bill"] 的记录)里数据项的值
+        bill.LoadXml(string.IsNullOrEmpty(Session["bill"] as string) ? "<document/>" : (string)Session["bill"]);
         foreach (PELRILOR.Model.FieldMapInfo item in fieldmapinfos)
         {
-            cols += item.Name + "\t" + item.Id + "\t" + (wfvars.ContainsKey(item.Id) ? wfvars[item.Id] : "") + "\t" + (funs.ContainsKey(item.Id) ? funs[item.Id] : "") + "\n";
+            XmlNode value = bill.SelectSingleNode("document/singlenode[@id='" + item.Id + "']/@value");
+            cols += item.Name + "\t" + item.Id + "\t" + (wfvars.ContainsKey(item.Id) ? wfvars[item.Id] : "") + "\t" + (funs.ContainsKey(item.Id) ? funs[item.Id] : "") + "\t" + (value == null ? "" : value.Value) + "\n";
         }
         cols = cols.TrimEnd(new char[] { '\n' });
         return cols;

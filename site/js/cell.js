@@ -24,11 +24,12 @@ function CreateBill(args) {
     var box = document.getElementById('fields');
     if (!box) return;
     if (/type=1/.test(args || '')) { box.innerHTML = '<a href="' + url + '">报表文件(.cll)</a>'; return; }
+    var x = new XMLHttpRequest(); x.open('GET', url, false); x.send(); // 如控件一样读模板：已存单据的记录由服务器端放进 Session["bill"]，GetBillCols 给出其值
     var cols = CellPage.GetBillCols(formID).value || '', html = '';
     var rows = cols ? cols.split('\n') : [];
     for (var i = 0; i < rows.length; i++) {
         var f = rows[i].split('\t');
-        html += '<tr><th>' + f[0] + '</th><td><input type="text" class="field" name="f_' + f[1] + '" data-id="' + f[1] + '" data-wf="' + f[2] + '" list="l_' + f[1] + '" />'
+        html += '<tr><th>' + f[0] + '</th><td><input type="text" class="field" name="f_' + f[1] + '" data-id="' + f[1] + '" data-wf="' + f[2] + '" list="l_' + f[1] + '" value="' + (f[4] || '').replace(/&/g, '&amp;').replace(/"/g, '&quot;') + '" />'
             + (f[3] ? '<datalist id="l_' + f[1] + '">' + lookup(0, 0, 0, f[3]).replace(/([^\t\r\n]*)\t([^\r\n]*)\r?\n?/g, '<option value="$2">$1</option>') + '</datalist>' : '') + '</td></tr>'; // 引用函数的值作为可选值
     }
     box.innerHTML = '<table class="fields">' + html + '</table>';

@@ -43,12 +43,30 @@ namespace Web.Tests
                 "Bid", bid, "IsNew", "true");
         }
 
-        /// <summary>The records grid as its frame first loads it (the frame posts its size).</summary>
+        /// <summary>The records grid as its frame first loads it (the frame posts its size: one tall enough for a page of the
+        /// bills the tests save on the form).</summary>
         Response Grid()
         {
             Response page = site.Get("/test.aspx?id=" + form);
             return site.Post("/test.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
-                "op", "resize", "width", "800", "height", "400");
+                "op", "resize", "width", "800", "height", "1000");
+        }
+
+        /// <summary>Opens a saved bill as js/cell.js does without the Cell control (CreateBill: testOpenfile.aspx reads the record,
+        /// CellPage.GetBillCols lists the fields with its values) and hands the fields back unchanged, with their workflow
+        /// variables (collectBill: CellPage.updatebill); answers the fields listed.</summary>
+        string Reopen(string query)
+        {
+            site.Get("/testOpenfile.aspx?id=" + form + query);
+            string cols = Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", "{\"formid\":\"" + form + "\"}")), finfo = "";
+            foreach (string col in cols.Split(new[] { "\\n" }, StringSplitOptions.None))
+            {
+                string[] f = col.Split(new[] { "\\t" }, StringSplitOptions.None);
+                string value = f.Length > 4 ? f[4] : "";
+                finfo += "<singlenode id='" + f[1] + "' value='" + value + "' type='1' />" + (f[2] == "" ? "" : "<workflow var='" + f[2] + "' value='" + value + "' />");
+            }
+            Value(site.Ajax("CellPage,ECellWeb.Base", "updatebill", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode(finfo) + "\"}"));
+            return cols;
         }
 
         [Fact]
@@ -100,6 +118,23 @@ namespace Web.Tests
             Response r = site.Ajax("CellPage,ECellWeb.Base", "ExcuteUserFun", "{\"funinfos\":\"" + HttpUtility.JavaScriptStringEncode("<document><var type=\"0\" name=\"" + fun + "\"></var></document>")
                 + "\",\"formID\":\"" + form + "\"}");   // as cell.js asks for the field's choice (or the Cell's, calculating 名称's second formula)
             Assert.Contains("\"results\":\"红\\t红\\r\\n绿\\t绿", r.Body);
+        }
+
+        [Fact]
+        public void SavedBillOpensWithItsValuesAndKeepsThem()
+        {
+            SignIn();
+            string bid;
+            Save("扁钢", "88", out bid);
+            Response page = site.Get("/Bill.aspx?id=" + form);
+            string cols = Reopen("&Bid=" + bid);   // opened from the records grid (CreateBill('&Bid=…'))
+            Assert.Matches("\\\\t扁钢(\\\\n|$)", cols);
+            Assert.Matches("\\\\t88(\\\\n|$)", cols);
+            Assert.Contains("修改成功", site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
+                "Bid", bid, "IsNew", "false").Body);   // 保存 without a change
+            cols = Reopen("&Bid=" + bid);
+            Assert.Matches("\\\\t扁钢(\\\\n|$)", cols);
+            Assert.Matches("\\\\t88(\\\\n|$)", cols);
         }
 
         [Fact]
@@ -234,12 +269,13 @@ namespace Web.Tests
             Assert.Contains("审批", todo);
         }
 
-        /// <summary>Handles the flow's step on the user's to-do list in ViewBill.aspx with the opinion typed.</summary>
+        /// <summary>Handles the flow's step on the user's to-do list in ViewBill.aspx with the opinion typed, the bill's fields
+        /// handed back unchanged.</summary>
         Response Approve(string wf, string opinion = "同意")
         {
             string link = HttpUtility.HtmlDecode(Regex.Match(site.Get("/Proceeding.aspx").Body, "href=\"(ViewBill.aspx\\?[^\"]*wfID=" + wf + "[^\"]*)\"").Groups[1].Value);
             Response page = site.Get("/" + link);
-            site.Get("/testOpenfile.aspx?id=" + form + "&wfID=" + wf + "&Bid=" + Regex.Match(link, "bID=([^&]*)").Groups[1].Value); // the page's Cell opens the record
+            Reopen("&wfID=" + wf + "&Bid=" + Regex.Match(link, "bID=([^&]*)").Groups[1].Value);
             return site.Post("/" + link, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "HiddenField1", opinion);
         }
 
