@@ -3,7 +3,7 @@
 var cell = null, formID = '', funstr = '', curHiden = '';
 function hasCell() { return cell != null && typeof cell.ReadFromURL != 'undefined'; }
 function LoginCell(c) { cell = c; if (hasCell()) cell.attachEvent('CalcFuncEx', lookup); }
-// 单元格第二公式里的引用函数(数据规范、业务引用)：值由 CellPage.ExcuteUserFun 给出("显示\t值"每行一项)，作为该单元格的下拉选择(没有控件时为输入框的可选值)
+// 单元格第二公式里的引用函数(数据规范、业务引用)：值由 CellPage.ExcuteUserFun 给出(每行一项："显示\t值"，没有 \t 的一行即是值)，作为该单元格的下拉选择(没有控件时为输入框的可选值)
 function lookup(col, row, sheet, name) {
     var t = CellPage.ExcuteUserFun('<document><var type="0" name="' + name + '"></var></document>', formID).value;
     if (hasCell() && t && t.Rows.length) cell.SetDroplistCell(col, row, sheet, t.Rows[0].results || '', 0);
@@ -30,7 +30,7 @@ function CreateBill(args) {
     for (var i = 0; i < rows.length; i++) {
         var f = rows[i].split('\t');
         html += '<tr><th>' + f[0] + '</th><td><input type="text" class="field" name="f_' + f[1] + '" data-id="' + f[1] + '" data-wf="' + f[2] + '" list="l_' + f[1] + '" value="' + (f[4] || '').replace(/&/g, '&amp;').replace(/"/g, '&quot;') + '" />'
-            + (f[3] ? '<datalist id="l_' + f[1] + '">' + lookup(0, 0, 0, f[3]).replace(/([^\t\r\n]*)\t([^\r\n]*)\r?\n?/g, '<option value="$2">$1</option>') + '</datalist>' : '') + '</td></tr>'; // 引用函数的值作为可选值
+            + (f[3] ? '<datalist id="l_' + f[1] + '">' + lookup(0, 0, 0, f[3]).replace(/([^\t\r\n]+)\t?([^\r\n]*)[\r\n]*/g, function (m, t, v) { return '<option value="' + (v || t) + '">' + t + '</option>'; }) + '</datalist>' : '') + '</td></tr>'; // 引用函数的值作为可选值
     }
     box.innerHTML = '<table class="fields">' + html + '</table>';
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -69,6 +71,21 @@ namespace Web.Tests
             return cols;
         }
 
+        /// <summary>Runs js/cell.js and then the script in node, as a browser without the Cell control runs the page (its
+        /// fields box div#fields, hidden Bid and IsNew); answers what the fields box then holds.</summary>
+        static string Fields(string script)
+        {
+            string js = Path.GetTempFileName();
+            File.WriteAllText(js, "var els = { fields: {}, Bid: {}, IsNew: {} }, document = { getElementById: function (id) { return els[id] || null; } };\n"
+                + "function XMLHttpRequest() { this.open = this.send = function () { }; }\n" + File.ReadAllText(Path.Combine(WebHost.SiteDir, "js", "cell.js")) + "\n" + script
+                + "\nconsole.log(els.fields.innerHTML);");
+            Process node = Process.Start(new ProcessStartInfo("node", js) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 });
+            string html = node.StandardOutput.ReadToEnd();
+            node.WaitForExit();
+            File.Delete(js);
+            return html;
+        }
+
         [Fact]
         public void BillOfADesignedFormIsFilledAndSaved()
         {
@@ -118,6 +135,22 @@ namespace Web.Tests
             Response r = site.Ajax("CellPage,ECellWeb.Base", "ExcuteUserFun", "{\"funinfos\":\"" + HttpUtility.JavaScriptStringEncode("<document><var type=\"0\" name=\"" + fun + "\"></var></document>")
                 + "\",\"formID\":\"" + form + "\"}");   // as cell.js asks for the field's choice (or the Cell's, calculating 名称's second formula)
             Assert.Contains("\"results\":\"红\\t红\\r\\n绿\\t绿", r.Body);
+        }
+
+        [Fact]
+        public void BusinessLookupOffersItsValues()
+        {
+            SignIn();
+            Save("角钢", "12");
+            Save("槽钢", "30");
+            string cols = site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", "{\"formid\":\"" + form + "\"}").Body;
+            string fun = Regex.Match(cols, qty + "\\\\t[^\\\\]*\\\\t(\\w+)").Groups[1].Value;   // 数量's lookup
+            string answer = site.Ajax("CellPage,ECellWeb.Base", "ExcuteUserFun", "{\"funinfos\":\"" + HttpUtility.JavaScriptStringEncode("<document><var type=\"0\" name=\"" + fun + "\"></var></document>")
+                + "\",\"formID\":\"" + form + "\"}").Body;   // the 数量 of the bills, a line each without a tab
+            string html = Fields("CellPage = { GetBillCols: function () { return " + cols + "; }, ExcuteUserFun: function (f) { return f.indexOf('\"" + fun + "\"') > 0 ? " + answer
+                + " : { value: null }; } };\nformID = '" + form + "'; CreateBill('');");   // a new bill, its fields listed
+            Assert.Contains("<option value=\"12\">12</option>", html);
+            Assert.Contains("<option value=\"30\">30</option>", html);
         }
 
         [Fact]

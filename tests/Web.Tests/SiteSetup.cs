@@ -19,9 +19,9 @@ namespace Web.Tests
 {
     /// <summary>
     /// Runs in the site's domain (AjaxPro calls it with the visitor's session): a new person with every right on a new
-    /// bill form (fields 名称, 数量; 名称 unique where there is no flow; optionally a flow StarWorkflow → 审批 → (数量 > 1000) 复核
-    /// → EndWorkflow), a report on it, and the state a successful sign-in leaves in the session (Session["SystemPlat"],
-    /// Session["Company"]), set up without the licence.
+    /// bill form (fields 名称, 数量; 名称 unique where there is no flow; lookups: 名称 a fixed list, 数量 the 数量 of the bills;
+    /// optionally a flow StarWorkflow → 审批 → (数量 > 1000) 复核 → EndWorkflow), a report on it, and the state a successful
+    /// sign-in leaves in the session (Session["SystemPlat"], Session["Company"]), set up without the licence.
     /// </summary>
     public class SiteSetup
     {
@@ -85,11 +85,13 @@ namespace Web.Tests
                 items.Add(new FormItemInfo(Guid.NewGuid(), form.Id, table.Id, fields[items.Count].Id, 0, items.Count + 1, 1, 0, "文本"));
             }
             string wf = "Wf_" + Guid.NewGuid().ToString("N"); // 数量's cell variable, as the designer's path dialog defines it
-            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); c.DefineCellVar(wf, 2, 1, 0); c.SetSecondFormula(1, 1, 0, "颜色()"); });
+            byte[] sheet = Sheet(c => { for (int i = 0; i < fields.Count; i++) c.SetCellNote(i + 1, 1, 0, fields[i].Id.ToString()); c.DefineCellVar(wf, 2, 1, 0); c.SetSecondFormula(1, 1, 0, "颜色()"); c.SetSecondFormula(2, 1, 0, "用过的数量()"); });
             new Bill().SaveBill(form, new List<TableMapInfo> { table }, new List<FieldMapInfo>(fields), new FormCellInfo(Guid.NewGuid(), form.Id, null, "", "", sheet, bp.Id, 0), items, new List<CellTypeInfo>());
             ReferInfo refer = new ReferInfo { Id = Guid.NewGuid(), Name = Unique("颜色"), SourceType = 0, IdType = 1, Oid = bp.Id, Formid = form.Id };   // 名称's lookup: a fixed list
             new Refer().Save(refer, new List<ReferValueSetInfo> { new ReferValueSetInfo { ReferValue = "红", ParentReferValue = "", OrderNo = 1 }, new ReferValueSetInfo { ReferValue = "绿", ParentReferValue = "", OrderNo = 2 } });
-            new Bill().SaveFun(form.Id, new List<UserFunctionsInfo> { new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = form.Id, Name = "颜色", FillType = 1, Source = 1, SourceId = refer.Id, IsQuery = 2 } }, new List<FunParameterInfo>(), new List<FunFilterInfo>());
+            UserFunctionsInfo used = new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = form.Id, Name = "用过的数量", FillType = 1, Source = 0, SourceId = table.Id, IsQuery = 2 };   // 数量's lookup: a business lookup, 数量 of the form's bills
+            new Bill().SaveFun(form.Id, new List<UserFunctionsInfo> { new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = form.Id, Name = "颜色", FillType = 1, Source = 1, SourceId = refer.Id, IsQuery = 2 }, used },
+                new List<FunParameterInfo> { new FunParameterInfo(Guid.NewGuid(), used.Id, "数量", 1, 1, fields[1].Id.ToString(), "", 1, "") }, new List<FunFilterInfo>());
 
             FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("R"), FormType = 21, WebUse = 1, UpdTime = DateTime.Now };
             new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp.Id, 0),
