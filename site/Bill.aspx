@@ -7,6 +7,7 @@
     <link href="style/page.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript" src="js/cell.js"></script>
     <script type="text/javascript">
+        formID = '<%= HttpUtility.JavaScriptStringEncode(Request.QueryString["id"]) %>'; // 回发后的页面(如记录表格点中一行，服务器端答 openfile())也有它的表单
         function MenuClick(menu, args) {
             switch (args.Item.Text) {
                 case '新增': CreateBill(''); break;

@@ -51,7 +51,8 @@ function controlrights() {
     var r = (CellPage.controlright(formID, document.getElementById('Bid').value).value || '').split('|'), menus = ['新增', '保存', '删除', '作废', '导入', '打印', '导出', '取消作废'];
     for (var i = 0; i < menus.length; i++) { setMenu(menus[i], r[i + 1] == '1'); if (menus[i] == '打印') setMenu('预览', r[i + 1] == '1'); }
 }
-function openfile() { }
+// 记录表格点中一行：服务器端回发后打开 Bid 里的单据
+function openfile() { CreateBill('&Bid=' + document.getElementById('Bid').value); }
 function undiabledpanelbar() { }
 function refreshCell(arg) { var a = arg.split('|'); if (a[0] == 'donext') DoNext(a[1]); }
 function DoNext(arg) { location.href = arg.indexOf('ViewBill.aspx') == 0 ? arg : 'ViewBill.aspx?formID=' + formID + '&bID=' + document.getElementById('Bid').value + arg; }

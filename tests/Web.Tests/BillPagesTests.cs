@@ -185,6 +185,20 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void BillOpenedFromTheRecordsGridHasItsButtonsByRight()
+        {
+            SignIn();
+            string bid;
+            Save("锉刀", "1", out bid);
+            Response page = site.Get("/Bill.aspx?id=" + form);
+            Response r = site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton2", "__EVENTARGUMENT", "",
+                "Bid", bid, "IsNew", "false");   // its row clicked in the records grid (test.aspx)
+            Assert.Contains("openfile();", r.Body);   // opens the bill in Bid (CreateBill), whose controlrights asks for its rights
+            string formID = Regex.Match(r.Body, "formID = '([^']*)'").Groups[1].Value;
+            Assert.Equal(bid + "|1|1|1|1|1|1|1|1", Value(site.Ajax("CellPage,ECellWeb.Base", "controlright", "{\"formid\":\"" + formID + "\",\"bid\":\"" + r.Hidden("Bid") + "\"}")));
+        }
+
+        [Fact]
         public void RecordsGridFindsTheBillWithAFilter()
         {
             SignIn();
