@@ -1,5 +1,7 @@
 using System;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -44,12 +46,45 @@ namespace Web.Tests
                 "Bid", bid, "IsNew", "true");
         }
 
-        /// <summary>The records grid as its frame first loads it (the frame posts its size).</summary>
+        /// <summary>The records grid as its frame first loads it (the frame posts its size: one tall enough for a page of the
+        /// bills the tests save on the form).</summary>
         Response Grid()
         {
             Response page = site.Get("/test.aspx?id=" + form);
             return site.Post("/test.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
-                "op", "resize", "width", "800", "height", "400");
+                "op", "resize", "width", "800", "height", "1000");
+        }
+
+        /// <summary>Opens a saved bill as js/cell.js does without the Cell control (CreateBill: testOpenfile.aspx reads the record,
+        /// CellPage.GetBillCols lists the fields with its values) and hands the fields back unchanged, with their workflow
+        /// variables (collectBill: CellPage.updatebill); answers the fields listed.</summary>
+        string Reopen(string query)
+        {
+            site.Get("/testOpenfile.aspx?id=" + form + query);
+            string cols = Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", "{\"formid\":\"" + form + "\"}")), finfo = "";
+            foreach (string col in cols.Split(new[] { "\\n" }, StringSplitOptions.None))
+            {
+                string[] f = col.Split(new[] { "\\t" }, StringSplitOptions.None);
+                string value = f.Length > 4 ? f[4] : "";
+                finfo += "<singlenode id='" + f[1] + "' value='" + value + "' type='1' />" + (f[2] == "" ? "" : "<workflow var='" + f[2] + "' value='" + value + "' />");
+            }
+            Value(site.Ajax("CellPage,ECellWeb.Base", "updatebill", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode(finfo) + "\"}"));
+            return cols;
+        }
+
+        /// <summary>Runs js/cell.js and then the script in node, as a browser without the Cell control runs the page (its
+        /// fields box div#fields, hidden Bid and IsNew); answers what the fields box then holds.</summary>
+        static string Fields(string script)
+        {
+            string js = Path.GetTempFileName();
+            File.WriteAllText(js, "var els = { fields: {}, Bid: {}, IsNew: {} }, document = { getElementById: function (id) { return els[id] || null; } };\n"
+                + "function XMLHttpRequest() { this.open = this.send = function () { }; }\n" + File.ReadAllText(Path.Combine(WebHost.SiteDir, "js", "cell.js")) + "\n" + script
+                + "\nconsole.log(els.fields.innerHTML);");
+            Process node = Process.Start(new ProcessStartInfo("node", js) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 });
+            string html = node.StandardOutput.ReadToEnd();
+            node.WaitForExit();
+            File.Delete(js);
+            return html;
         }
 
         [Fact]
@@ -136,6 +171,39 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void BusinessLookupOffersItsValues()
+        {
+            SignIn();
+            Save("角钢", "12");
+            Save("槽钢", "30");
+            string cols = site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", "{\"formid\":\"" + form + "\"}").Body;
+            string fun = Regex.Match(cols, qty + "\\\\t[^\\\\]*\\\\t(\\w+)").Groups[1].Value;   // 数量's lookup
+            string answer = site.Ajax("CellPage,ECellWeb.Base", "ExcuteUserFun", "{\"funinfos\":\"" + HttpUtility.JavaScriptStringEncode("<document><var type=\"0\" name=\"" + fun + "\"></var></document>")
+                + "\",\"formID\":\"" + form + "\"}").Body;   // the 数量 of the bills, a line each without a tab
+            string html = Fields("CellPage = { GetBillCols: function () { return " + cols + "; }, ExcuteUserFun: function (f) { return f.indexOf('\"" + fun + "\"') > 0 ? " + answer
+                + " : { value: null }; } };\nformID = '" + form + "'; CreateBill('');");   // a new bill, its fields listed
+            Assert.Contains("<option value=\"12\">12</option>", html);
+            Assert.Contains("<option value=\"30\">30</option>", html);
+        }
+
+        [Fact]
+        public void SavedBillOpensWithItsValuesAndKeepsThem()
+        {
+            SignIn();
+            string bid;
+            Save("扁钢", "88", out bid);
+            Response page = site.Get("/Bill.aspx?id=" + form);
+            string cols = Reopen("&Bid=" + bid);   // opened from the records grid (CreateBill('&Bid=…'))
+            Assert.Matches("\\\\t扁钢(\\\\n|$)", cols);
+            Assert.Matches("\\\\t88(\\\\n|$)", cols);
+            Assert.Contains("修改成功", site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
+                "Bid", bid, "IsNew", "false").Body);   // 保存 without a change
+            cols = Reopen("&Bid=" + bid);
+            Assert.Matches("\\\\t扁钢(\\\\n|$)", cols);
+            Assert.Matches("\\\\t88(\\\\n|$)", cols);
+        }
+
+        [Fact]
         public void SavedBillsButtonsFollowThePersonsRights()
         {
             Func<string, string> rights = bid => Value(site.Ajax("CellPage,ECellWeb.Base", "controlright", "{\"formid\":\"" + form + "\",\"bid\":\"" + bid + "\"}"));
@@ -147,6 +215,20 @@ namespace Web.Tests
             Save("锯子", "2", out own);
             Assert.Equal(own + "|1|1|1|1|1|1|1|1", rights(own));
             Assert.Equal(mine + "|0|0|0|0|0|0|0|0", rights(mine)); // a bill the person restricted to their own may not see
+        }
+
+        [Fact]
+        public void BillOpenedFromTheRecordsGridHasItsButtonsByRight()
+        {
+            SignIn();
+            string bid;
+            Save("锉刀", "1", out bid);
+            Response page = site.Get("/Bill.aspx?id=" + form);
+            Response r = site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton2", "__EVENTARGUMENT", "",
+                "Bid", bid, "IsNew", "false");   // its row clicked in the records grid (test.aspx)
+            Assert.Contains("openfile();", r.Body);   // opens the bill in Bid (CreateBill), whose controlrights asks for its rights
+            string formID = Regex.Match(r.Body, "formID = '([^']*)'").Groups[1].Value;
+            Assert.Equal(bid + "|1|1|1|1|1|1|1|1", Value(site.Ajax("CellPage,ECellWeb.Base", "controlright", "{\"formid\":\"" + formID + "\",\"bid\":\"" + r.Hidden("Bid") + "\"}")));
         }
 
         [Fact]
@@ -267,12 +349,13 @@ namespace Web.Tests
             Assert.Contains("审批", todo);
         }
 
-        /// <summary>Handles the flow's step on the user's to-do list in ViewBill.aspx with the opinion typed.</summary>
+        /// <summary>Handles the flow's step on the user's to-do list in ViewBill.aspx with the opinion typed, the bill's fields
+        /// handed back unchanged.</summary>
         Response Approve(string wf, string opinion = "同意")
         {
             string link = HttpUtility.HtmlDecode(Regex.Match(site.Get("/Proceeding.aspx").Body, "href=\"(ViewBill.aspx\\?[^\"]*wfID=" + wf + "[^\"]*)\"").Groups[1].Value);
             Response page = site.Get("/" + link);
-            site.Get("/testOpenfile.aspx?id=" + form + "&wfID=" + wf + "&Bid=" + Regex.Match(link, "bID=([^&]*)").Groups[1].Value); // the page's Cell opens the record
+            Reopen("&wfID=" + wf + "&Bid=" + Regex.Match(link, "bID=([^&]*)").Groups[1].Value);
             return site.Post("/" + link, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "HiddenField1", opinion);
         }
 
