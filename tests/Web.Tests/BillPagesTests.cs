@@ -138,7 +138,7 @@ namespace Web.Tests
             string[] b = Value(site.Ajax("Web.Tests.SiteSetup,Web.Tests", "BaseData", "{}")).Split('|');
             string formid = "{\"formid\":\"" + b[0] + "\"}", first = Guid.NewGuid().ToString(), second = Guid.NewGuid().ToString(), third = Guid.NewGuid().ToString();
             Response page = site.Get("/BaseData.aspx?id=" + b[0]);
-            Assert.Equal("编码\t" + b[1] + "\t\t\n名称\t" + b[2] + "\t\t", Regex.Unescape(Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", formid))));
+            Assert.Equal("编码\t" + b[1] + "\t\t\t\n名称\t" + b[2] + "\t\t\t", Regex.Unescape(Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", formid))));
             Action<string, string, string, string> change = (row, state, x, v) => Value(site.Ajax("CellPage,ECellWeb.Base", "updateBase", "{\"finfo\":\"" + HttpUtility.JavaScriptStringEncode(
                 "<multnode id='" + b[0] + "'><row id='" + row + "' state='" + state + "'><cell x='" + x + "' value='" + v + "' /></row></multnode>") + "\"}"));
             Func<string> save = () =>
