@@ -20,10 +20,11 @@ namespace ECellDesigner.Tests
         {
             return Designer.Form.BeginInvoke(new Action(() => { Cursor.Position = item.PointToScreen(at(item)); item.PerformClick(); }));
         }
-        /// <summary>点弹出菜单的一项：菜单先收起，再执行该项（可能打开对话框，不等待）</summary>
-        static IAsyncResult Menu(RadDropDownMenu menu, RadMenuItem item)
+        /// <summary>点弹出菜单的一项（在菜单自己的条上点）：菜单收起并交回键盘，再执行该项（可能打开对话框，不等待）</summary>
+        static IAsyncResult Menu(RadMenuItem item)
         {
-            return Designer.Form.BeginInvoke(new Action(() => { menu.ClosePopup(); item.PerformClick(); }));
+            ToolStripItem shown = Designer.Of<ToolStripItem>(item, "Strip");
+            return Designer.Form.BeginInvoke(new Action(() => shown.PerformClick()));
         }
         internal static List<string> Texts(ReportView v)
         {
@@ -82,7 +83,7 @@ namespace ECellDesigner.Tests
             Assert.Equal(new[] { "名称", "数量" }, Designer.Get(() => cols.Items.Cast<DragListBoxItem>().Select(i => i.RealText).ToArray()));
             Designer.Wait(ClickItem(Item(fields, "数量"), i => new Point(i.Bounds.Width - 8, 4)));   // 数量的下拉：数字过滤菜单
             DataFilterMenu filters = Designer.Of<DataFilterMenu>(page, "_dataFilterMenu");
-            IAsyncResult r = Menu(Designer.Of<RadDropDownMenu>(filters, "numericalKindDropDownMenu"), Designer.Of<RadMenuItem>(filters, "radMenuItem58"));   // 大于
+            IAsyncResult r = Menu(Designer.Of<RadMenuItem>(filters, "radMenuItem58"));   // 大于
             Input2Dlg input = Designer.Find<Input2Dlg>();
             Designer.Do(() => Designer.Of<RadTextBox>(input, "radTextBox1").Text = "5");
             Designer.Press(input);
@@ -92,7 +93,7 @@ namespace ECellDesigner.Tests
             Assert.Contains("名称", Texts(v));
             Designer.Wait(Designer.Click("radButtonElement55"));                // 分类小计菜单：在组的底部显示
             RadDropDownMenu gather = Designer.Of<RadDropDownMenu>(Designer.Of<ReportViewSameMenu>(v.SettingDropDownMenu, "_sameMenu"), "_gatherMenu");
-            Designer.Wait(Menu(gather, Designer.Get(() => gather.Items.Cast<RadMenuItem>().Single(i => i.Text == "在组的底部显示分类小计"))));
+            Designer.Wait(Menu(Designer.Get(() => gather.Items.Cast<RadMenuItem>().Single(i => i.Text == "在组的底部显示分类小计"))));
             Designer.Shot("report");
 
             r = Designer.Click("saveButtonElement");
