@@ -171,8 +171,10 @@ namespace ECellDesigner.Tests
             Designer.Wait(Designer.Press(dlg, "删除"));
             Designer.Do(() => Application.DoEvents());                                   // 键在消息队列中
             Designer.Wait(Designer.Press(dlg, "关闭"));
-            Assert.Equal(new[] { "主管审批", "填报销单" }, ServerHelper.Instance.WFDesigner.getWorkflowConfigures(formId)
-                .Select(c => PELRILOR.Common.SerializerUtil.ObjectDeserialize<PELRILOR.Workflows.Configure>(c.Configure.Bytes).Name).OrderBy(n => n, StringComparer.Ordinal));
+            Dictionary<string, PELRILOR.Workflows.Configure> configs = ServerHelper.Instance.WFDesigner.getWorkflowConfigures(formId)
+                .Select(c => PELRILOR.Common.SerializerUtil.ObjectDeserialize<PELRILOR.Workflows.Configure>(c.Configure.Bytes)).ToDictionary(c => c.Name);
+            Assert.Equal(new[] { "主管审批", "填报销单" }, configs.Keys.OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal(new[] { "EndWorkflow" }, configs["主管审批"].ConditionPath.Values.Select(c => c.CommandName));   // 主管审批不再流向财务复核
             r = Designer.Click("wfDesignButton");                                        // 再打开：财务复核和它的流向都不在了
             dlg = Designer.Find<WfDesignerDlg>();
             chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");

@@ -85,8 +85,16 @@ namespace ECellDesigner.Workflow
                 string cName = this.axBillOne1.GetPartName(e.lPartID);
 
                 // Only removal mode 0 of a LabelEx drops its configuration; flows carry no entry
-                // of their own.
+                // of their own, only a condition in the configuration of the task they start at.
                 _dictConfigs.Remove(cName);
+            }
+            //流向删除：起点任务的配置中去掉这条流向的条件
+            Configure tail;
+            string id = this.axBillOne1.GetPartExtend(e.lPartID, "ConditionID");
+            if (e.lRemoveMode == 0 && this.axBillOne1.GetPartType(e.lPartID) == 12 && !string.IsNullOrEmpty(id)
+                && _dictConfigs.TryGetValue(this.axBillOne1.GetPartLineExTailLabelExName(e.lPartID), out tail))
+            {
+                tail.ConditionPath.Remove(new Guid(id));
             }
         }
         /// <summary>
