@@ -97,7 +97,8 @@ namespace Telerik.WinControls
             c.PerformLayout();
             return new UI.FixedSizeHost(c, c.Size);
         }
-        /// <summary>A click on a button inside a drop-down closes the drop-down, as a menu item does.</summary>
+        /// <summary>A click on a button inside a drop-down closes the drop-down, as a menu item does (Mono's internal Dismiss,
+        /// which hands the keyboard back: its Close left the hidden drop-down holding it, eating every later key).</summary>
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
@@ -105,7 +106,9 @@ namespace Telerik.WinControls
                 return;     // 点击关掉了所在的窗体
             RadElement hit = RootElement.HitTest(PointToClient(MousePosition));
             ToolStripDropDown dropDown = Parent as ToolStripDropDown;
-            if (hit is UI.RadButtonElement && dropDown != null) dropDown.Close(ToolStripDropDownCloseReason.ItemClicked);
+            if (hit is UI.RadButtonElement && dropDown != null)
+                typeof(ToolStripDropDown).GetMethod("Dismiss", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null,
+                    new[] { typeof(ToolStripDropDownCloseReason) }, null).Invoke(dropDown, new object[] { ToolStripDropDownCloseReason.ItemClicked });
         }
         protected override void OnLayout(LayoutEventArgs levent)
         {
