@@ -8,6 +8,7 @@
     <script type="text/javascript" src="js/cell.js"></script>
     <script type="text/javascript">
         var Extend = 0, startcol = 0, startrow = 0, cols = [];
+        formID = '<%= HttpUtility.JavaScriptStringEncode(Request.QueryString["id"]) %>'; // 回发后的页面(如保存的回答)也有它的表单
         var buttons = { '添加根': 'btnNew', '新增根': 'btnNew', '添加子': 'btnAddChild', '删除': 'btnDelete', '保存': 'LinkButton1' };
         function MenuClick(menu, args) {
             var b = buttons[args.Item.Text]; if (b) __doPostBack(b, '');
@@ -17,7 +18,6 @@
         // 本页的 CreateBill(代替 cell.js 的)：没有 Cell 控件时，档案的各行(CellPage.GetBaseRows)以输入框列出；改动的单元格按 Cell 的格式(multnode)
         // 交给 CellPage.updateBase，删除的行交给 CellPage.DeleteBaseDataRows，保存时 LinkButton1_Click 把它们写入档案表
         function CreateBill(args) {
-            formID = formID || (/[?&]id=([^&]*)/.exec(location.search) || ['', ''])[1]; // 保存后回发的页面没有设置 formID
             if (hasCell()) { cell.ReadFromURL('testOpenfile.aspx?id=' + formID); return; }
             var rows = CellPage.GetBaseRows(formID).value, html = '<tr><th></th>';
             cols = CellPage.GetBillCols(formID).value.split('\n');
