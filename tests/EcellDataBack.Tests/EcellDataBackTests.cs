@@ -16,7 +16,9 @@ namespace EcellDataBack.Tests
     /// <summary>
     /// A copy of the database ECell (ECell008t, taken through the SQL Server stand-in) and an install folder with
     /// EcellWeb\Web.config pointing at it, named by the registry's InstallPath as the installer would; the tool's
-    /// EcellDataBack.exe.config beside the running program (Application.StartupPath). All put back afterwards.
+    /// EcellDataBack.exe.config beside the running program (Application.StartupPath). All put back afterwards, but for
+    /// the user's desktop, made where the machine has none: the tool's file dialogs open there, Mono's refuses a file
+    /// name while its folder is missing, and it opens the next dialog of any program in the folder the last one was in.
     /// </summary>
     public class Install : IDisposable
     {
@@ -32,6 +34,7 @@ namespace EcellDataBack.Tests
         public Install()
         {
             Directory.CreateDirectory(Dir + "EcellWeb/update");
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             Exec(Master, "DROP DATABASE IF EXISTS [ECell008t]", "CREATE DATABASE [ECell008t]",
                 "BACKUP DATABASE [ECell] TO DISK='" + Dir + "ecell.bak'", "RESTORE DATABASE [ECell008t] FROM DISK='" + Dir + "ecell.bak' WITH REPLACE");
             RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\pelvarixECELL");
