@@ -78,6 +78,8 @@ namespace ECellDesigner.Tests
             BillSettingDlg dlg = settings(out v, out r);
             Designer.Do(() => choose(Designer.Of<OrgRightControl>(dlg, "orgRightControl1"), dept, post));
             Designer.Shot("rights");
+            for (int i = 0; i < 100 && !Designer.Get(() => Designer.Of<RadButton>(dlg, "radButton1").Enabled); i++)
+                System.Threading.Thread.Sleep(100);                                                               // 对话框的计时器启用确定
             Designer.Press(dlg);
             Designer.Wait(r);
             IAsyncResult save = Designer.Click("saveButtonElement");
