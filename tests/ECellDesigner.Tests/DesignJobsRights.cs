@@ -68,6 +68,13 @@ namespace ECellDesigner.Tests
                 .Invoke(item, new object[] { item, new ListBoxDragDropEventArgs(item, item.ParentListBox, null) });
         }
 
+        /// <summary>Waits for the dialog's timer to enable its 确定 (radButton1): a click on it while disabled is dropped.</summary>
+        static void okEnabled(System.Windows.Forms.Form dlg)
+        {
+            for (int i = 0; i < 100 && !Designer.Get(() => Designer.Of<RadButton>(dlg, "radButton1").Enabled); i++)
+                System.Threading.Thread.Sleep(100);
+        }
+
         [Fact]
         public void FormWriteRightIsGivenToAPostSavedAndReadBack()
         {
@@ -78,8 +85,7 @@ namespace ECellDesigner.Tests
             BillSettingDlg dlg = settings(out v, out r);
             Designer.Do(() => choose(Designer.Of<OrgRightControl>(dlg, "orgRightControl1"), dept, post));
             Designer.Shot("rights");
-            for (int i = 0; i < 100 && !Designer.Get(() => Designer.Of<RadButton>(dlg, "radButton1").Enabled); i++)
-                System.Threading.Thread.Sleep(100);                                                               // 对话框的计时器启用确定
+            okEnabled(dlg);
             Designer.Press(dlg);
             Designer.Wait(r);
             IAsyncResult save = Designer.Click("saveButtonElement");
@@ -117,8 +123,7 @@ namespace ECellDesigner.Tests
                 IAsyncResult c = cellEvent("axCell1_ButtonCellClicked", row.Item1, new _DCell2000Events_ButtonCellClickedEvent(1, row.Item1, 0));   // 组织：选择
                 ChooseOrgRightDlg org = Designer.Find<ChooseOrgRightDlg>();
                 Designer.Do(() => choose(Designer.Of<OrgRightControl>(org, "orgRightControl1"), dept, row.Item2));
-                for (int i = 0; i < 100 && !Designer.Get(() => Designer.Of<RadButton>(org, "radButton1").Enabled); i++)
-                    System.Threading.Thread.Sleep(100);                                                               // 对话框的计时器启用确定
+                okEnabled(org);
                 Designer.Press(org);
                 Designer.Wait(c);
                 Designer.Do(() => grid.SetDroplistCellKey(2, row.Item1, 0, ((int)row.Item3).ToString()));            // 与填报人关系
