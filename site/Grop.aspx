@@ -6,8 +6,8 @@
     <title>群组</title>
     <link href="style/page.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript">
-        // 当前选中的人员及其所在部门是否可管理（GridView1 行的 onclick 传入）
-        var uid = '', manages = '0';
+        // 当前选中的人员及其所在部门是否可管理（GridView1 行的 onclick 传入；行的选中回发后取自选中行）
+        var uid = '<%= GridView1.SelectedDataKey == null ? "" : GridView1.SelectedDataKey[0] %>', manages = '<%= GridView1.SelectedDataKey == null ? "0" : GridView1.SelectedDataKey[1] %>';
         function MouseClick(id, m) { uid = id; manages = m; }
         function dialog(url) { window.open(url, 'UserListDialog', 'width=560,height=480,resizable=yes,scrollbars=yes'); return false; }
         // 人员窗口保存后回调（CloseAndRebind），刷新人员列表

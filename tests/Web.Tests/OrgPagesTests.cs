@@ -193,6 +193,27 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void ClickedPersonStaysSelectedAfterThePostback()
+        {
+            SignedInSite site = SignedInSite.Get();
+            string dname = Unique("部门"), gname = Unique("群组"), login, add;
+            Guid dept = site.NewUnit(dname, false), group = site.NewUnit(gname, true);
+            string member = site.NewPerson(dept);
+            WebHost c = site.SignIn(out login);
+            Response g = c.Get(add = "/PersonForGrop.aspx?type=add&dept=" + group);
+            Back(c, add, Back(c, add, g, Click(g, member)), "DropDownList1", "0", "btnSubmit", "确定");
+            foreach (string page in new[] { "/Org.aspx", "/Grop.aspx" })
+            {
+                Response r = c.Get(page);
+                r = Back(c, page, r, Click(r, page == "/Org.aspx" ? dname : gname));
+                Match row = Regex.Match(HttpUtility.HtmlDecode(r.Body), @"'Select\$0'\);MouseClick\('([^']+)','([^']*)'\)");
+                Assert.True(row.Success, r.Body);
+                r = Back(c, page, r, "__EVENTTARGET", "GridView1", "__EVENTARGUMENT", "Select$0");   // 行的 onclick 先回发选中
+                Assert.Contains("var uid = '" + row.Groups[1].Value + "', manages = '" + row.Groups[2].Value + "'", r.Body);
+            }
+        }
+
+        [Fact]
         public void PersonPutInAGroupKeepsTheDepartmentPost()
         {
             SignedInSite site = SignedInSite.Get();
