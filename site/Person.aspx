@@ -33,7 +33,7 @@
                     <Items><rad:RadComboBoxItem ID="Radcomboboxitem2" runat="server" Text="" Value="" Selected="true" /></Items>
                 </rad:RadComboBox>
                 </ContentTemplate></asp:UpdatePanel></td></tr>
-            <tr id="postnew" runat="server"><th>岗位：</th><td>
+            <tr id="postnew"><th>岗位：</th><td>
                 <table><tr>
                     <td><rad:RadTreeView ID="RadTreeView2" runat="server" CheckBoxes="true" /></td>
                     <td><asp:Button ID="Button1" runat="server" Text="添加 &gt;&gt;" OnClick="postAdd_Click" CausesValidation="false" /><br />

@@ -214,6 +214,24 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void ContinuedAddingStartsWithoutPosts()
+        {
+            SignedInSite site = SignedInSite.Get();
+            string dname = Unique("部门"), post = Unique("会计"), name = Unique("张"), login;
+            Guid dept = site.NewUnit(dname, false);
+            site.GivePost(site.NewPerson(dept), dept, post);
+            WebHost c = site.SignIn(out login);
+            string page = "/Person.aspx?dept=" + dept;
+            Response p = c.Get(page);
+            string box = Regex.Match(p.Body, @"name=""RadTreeView2\$c"" value=""([^""]*)"" /> <a[^>]*>" + post + "<").Groups[1].Value;
+            p = Back(c, page, p, "RadTreeView2$s", "1", "RadTreeView2$c", box, "Button1", "添加 >>");
+            Assert.Contains(">" + dname + "_" + post + "<", p.Body);
+            p = Back(c, page, p, "txtName", name, "txtLogId", name, "txtPwd", "pw", "DropDownList1", "0", "btnSubmitperson", "确定");
+            Assert.Contains("新增人员成功", p.Body);
+            Assert.DoesNotContain(">" + dname + "_" + post + "<", Back(c, page, p, "btnAdd", "继续新增").Body);
+        }
+
+        [Fact]
         public void PersonPutInAGroupKeepsTheDepartmentPost()
         {
             SignedInSite site = SignedInSite.Get();
