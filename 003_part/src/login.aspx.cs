@@ -122,6 +122,10 @@ public partial class Login : System.Web.UI.Page
                 }
             }
         }
+        catch (System.Threading.ThreadAbortException)
+        {
+            throw;
+        }
         catch (Exception ex)
         {
             this.Page.RegisterStartupScript("",

@@ -46,5 +46,16 @@ namespace Web.Tests
                 "txtName", "webtest", "txtPassword", "pw1");
             Assert.Contains("alert('登录失败！找不到试用授权信息！')", r.Body);
         }
+
+        [Fact]
+        public void AdminSignInAnswersTheOnlineUsersPageAlone()
+        {
+            WebHost site = WebHost.Start();
+            Response page = site.Get("/login.aspx");
+            Response r = site.Post("/login.aspx", "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "btnLogin", "__EVENTARGUMENT", "",
+                "txtName", "admin", "txtPassword", "admin");
+            Assert.Contains("在线用户管理", r.Body);
+            Assert.DoesNotContain("E-Cell 用户登录", r.Body);
+        }
     }
 }
