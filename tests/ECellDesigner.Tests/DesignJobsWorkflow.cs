@@ -164,6 +164,10 @@ namespace ECellDesigner.Tests
                     Designer.Wait(Designer.Press(Designer.Find<WorkflowPathConfigDlg>(), "确定"));
                 }
             }
+            Drag(dlg, "普通任务", 320, 220, 520, 260);                                  // 主管审批的第二条流向：出纳付款（在财务复核右边）
+            Wizard(Designer.Find<ConfigureDlg>(), "出纳付款");
+            Drag(dlg, "任务流向", 100, 140, 420, 240);
+            Designer.Wait(Designer.Press(Designer.Find<WorkflowPathConfigDlg>(), "确定"));
             Designer.Wait(r);
             AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
             MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -173,8 +177,8 @@ namespace ECellDesigner.Tests
             Designer.Wait(Designer.Press(dlg, "关闭"));
             Dictionary<string, PELRILOR.Workflows.Configure> configs = ServerHelper.Instance.WFDesigner.getWorkflowConfigures(formId)
                 .Select(c => PELRILOR.Common.SerializerUtil.ObjectDeserialize<PELRILOR.Workflows.Configure>(c.Configure.Bytes)).ToDictionary(c => c.Name);
-            Assert.Equal(new[] { "主管审批", "填报销单" }, configs.Keys.OrderBy(n => n, StringComparer.Ordinal));
-            Assert.Equal(new[] { "EndWorkflow" }, configs["主管审批"].ConditionPath.Values.Select(c => c.CommandName));   // 主管审批不再流向财务复核
+            Assert.Equal(new[] { "主管审批", "出纳付款", "填报销单" }, configs.Keys.OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal(new[] { "LabelEx6", "EndWorkflow" }, configs["主管审批"].ConditionPath.Values.Select(c => c.CommandName));   // 主管审批不再流向财务复核，仍先流向出纳付款
             r = Designer.Click("wfDesignButton");                                        // 再打开：财务复核和它的流向都不在了
             dlg = Designer.Find<WfDesignerDlg>();
             chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");

@@ -95,6 +95,7 @@ namespace ECellDesigner.Workflow
                 && _dictConfigs.TryGetValue(this.axBillOne1.GetPartLineExTailLabelExName(e.lPartID), out tail))
             {
                 tail.ConditionPath.Remove(new Guid(id));
+                tail.ConditionPath = new Dictionary<Guid, Conditions>(tail.ConditionPath);   // 空出的位置不留给下一个条件：余下的保持顺序，结束条件加在最后
             }
         }
         /// <summary>
