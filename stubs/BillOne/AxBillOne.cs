@@ -215,7 +215,7 @@ namespace AxBILLONELib
             {
                 Part p = parts[i];
                 if (p.Type == (int)PartFlags.Labelex && p.R.Contains(pt)) return p;
-                if (!labelsOnly && p.Type == (int)PartFlags.Lineex && P(p.Arrow) != null && P(p.Tail) != null && Dist(pt, Center(p.Tail), Center(p.Arrow)) < 5) return p;
+                if (!labelsOnly && p.Type == (int)PartFlags.Lineex && P(p.Arrow) != null && P(p.Tail) != null && Hit(pt, true) == null && Dist(pt, Center(p.Tail), Center(p.Arrow)) < 5) return p;
             }
             return null;
         }

@@ -134,8 +134,8 @@ namespace ECellDesigner.Tests
             Assert.Equal(new[] { "申请", "审批" }, Designer.Get(() => new[] { chart.GetPartValueString(chart.GetPartID("LabelEx1")), chart.GetPartValueString(chart.GetPartID("LabelEx2")) }));
             Designer.Wait(r);
             MethodInfo dbl = typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            Designer.Form.BeginInvoke(new Action(() => dbl.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 100, 40, 0) })));
-            w = Designer.Find<ConfigureDlg>();                                           // 双击起始任务：向导显示它读回的配置
+            Designer.Form.BeginInvoke(new Action(() => dbl.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 120, 40, 0) })));
+            w = Designer.Find<ConfigureDlg>();                                           // 双击起始任务的名称（流向从它的中心出发）：向导显示它读回的配置
             Assert.Equal("申请", Designer.Get(() => Designer.Of<Control>(w, "rtxtName").Text));
             Designer.Wait(Designer.Press(w, "取  消"));
             Designer.Wait(Designer.Press(dlg, "关闭"));
