@@ -9,7 +9,7 @@
         // 首次打开时把框架的大小交给服务器端，由它按大小分页载入记录。
         function resize() {
             document.getElementById('width').value = document.body.clientWidth;
-            document.getElementById('height').value = document.body.clientHeight;
+            document.getElementById('height').value = document.documentElement.clientHeight; // 框架的高(本页按标准模式排版，body 只有内容的高)
             document.getElementById('op').value = 'resize';
             __doPostBack('LinkButton1', '');
         }

@@ -76,15 +76,28 @@ namespace Web.Tests
         /// fields box div#fields, hidden Bid and IsNew); answers what the fields box then holds.</summary>
         static string Fields(string script)
         {
-            string js = Path.GetTempFileName();
-            File.WriteAllText(js, "var els = { fields: {}, Bid: {}, IsNew: {} }, document = { getElementById: function (id) { return els[id] || null; } };\n"
+            return Node("var els = { fields: {}, Bid: {}, IsNew: {} }, document = { getElementById: function (id) { return els[id] || null; } };\n"
                 + "function XMLHttpRequest() { this.open = this.send = function () { }; }\n" + File.ReadAllText(Path.Combine(WebHost.SiteDir, "js", "cell.js")) + "\n" + script
                 + "\nconsole.log(els.fields.innerHTML);");
+        }
+
+        /// <summary>Runs the script in node; answers what it prints.</summary>
+        static string Node(string script)
+        {
+            string js = Path.GetTempFileName();
+            File.WriteAllText(js, script);
             Process node = Process.Start(new ProcessStartInfo("node", js) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 });
             string html = node.StandardOutput.ReadToEnd();
             node.WaitForExit();
             File.Delete(js);
             return html;
+        }
+
+        /// <summary>The scripts the page writes itself, each run on its own as a browser runs them (one that fails stops only itself).</summary>
+        static string PageScripts(string body)
+        {
+            return string.Concat(Regex.Matches(body, "<script(?![^>]*src=)[^>]*>(.*?)</script>", RegexOptions.Singleline).Cast<Match>()
+                .Select(m => "try { eval(" + HttpUtility.JavaScriptStringEncode(m.Groups[1].Value, true) + "); } catch (e) { }\n"));
         }
 
         [Fact]
@@ -266,6 +279,19 @@ namespace Web.Tests
             Assert.Contains("螺杆甲", r.Body);
             Assert.Contains("螺杆乙", r.Body);
             Assert.DoesNotContain("垫片丙", r.Body);
+        }
+
+        [Fact]
+        public void RecordsGridIsAsTallAsItsFrame()
+        {
+            SignIn();
+            Response page = site.Get("/test.aspx?id=" + form);
+            string[] size = Node("var v = {}, window = {}, document = { body: { clientWidth: 784, clientHeight: 18 }, documentElement: { clientWidth: 800, clientHeight: 260 }, "
+                + "getElementById: function (id) { return v[id] = v[id] || { value: '' }; } };\nfunction __doPostBack() { console.log(v.width.value + ' ' + v.height.value); }\n"
+                + PageScripts(page.Body) + "window.onload();").Trim().Split(' ');   // Bill.aspx's frame (260 px) as a browser lays out this standards-mode page: the body as tall as what it holds
+            Response r = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
+                "op", "resize", "width", size[0], "height", size[1]);
+            Assert.Contains("height:257px", r.Body);
         }
 
         [Fact]
