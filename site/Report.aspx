@@ -6,6 +6,7 @@
     <title>报表</title>
     <link href="style/page.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript" src="js/cell.js"></script>
+    <script type="text/javascript">formID = '<%= HttpUtility.JavaScriptStringEncode(Request.QueryString["id"]) %>'; // 打开及查询时 CreateBill('&type=1') 打开本报表的文件</script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -326,6 +326,18 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void ReportOpensItsOwnFileAfterOpeningAndAfterSearch()
+        {
+            SignIn();
+            Response page = site.Get("/Report.aspx?id=" + report);
+            string file = "testOpenfile.aspx?id=" + report + "&type=1";
+            Assert.Contains(file, Fields("var window = {};\n" + PageScripts(page.Body) + "try { window.onload(); } catch (e) { }"));
+            Response r = site.Post("/Report.aspx?id=" + report, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "",
+                "ScriptManager1", "UpdatePanel1|btnSearch", "__ASYNCPOST", "true", "btnSearch", "查询");   // as its UpdatePanel posts 查询: the answer's script runs in the page as it stands
+            Assert.Contains(file, Fields("var window = {};\n" + PageScripts(page.Body) + Regex.Match(r.Body, "\\|scriptStartupBlock\\|ScriptContentNoTags\\|([^|]*)").Groups[1].Value));
+        }
+
+        [Fact]
         public void ImportedRowsBecomeBills()
         {
             SignIn();

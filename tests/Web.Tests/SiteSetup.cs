@@ -20,7 +20,7 @@ namespace Web.Tests
     /// <summary>
     /// Runs in the site's domain (AjaxPro calls it with the visitor's session): a new person with every right on a new
     /// bill form (fields 名称, 数量; 名称 unique where there is no flow; lookups: 名称 a fixed list, 数量 the 数量 of the bills;
-    /// optionally a flow StarWorkflow → 审批 → (数量 > 1000) 复核 → EndWorkflow), a report on it, and the state a successful
+    /// optionally a flow StarWorkflow → 审批 → (数量 > 1000) 复核 → EndWorkflow), a report on it (查询 by 名称), and the state a successful
     /// sign-in leaves in the session (Session["SystemPlat"], Session["Company"]), set up without the licence.
     /// </summary>
     public class SiteSetup
@@ -96,7 +96,7 @@ namespace Web.Tests
             FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp.Id, FormName = Unique("R"), FormType = 21, WebUse = 1, UpdTime = DateTime.Now };
             new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp.Id, 0),
                 new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[0].Id, Bpid = bp.Id, SortType = 0, OrderNo = 1, Total = "" } },
-                new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(), new List<ReportValueInfo>(), new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp.Id }, new List<ReportCellInfo>());
+                new List<ReportFilterInfo>(), new List<ReportFilterrtInfo> { new ReportFilterrtInfo(Guid.NewGuid(), report.Id, fields[0].Id, bp.Id, 1, "", Guid.Empty) }, new List<ReportValueInfo>(), new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp.Id }, new List<ReportCellInfo>());
 
             Right right = new Right();
             right.AssignRight(p, new RightInfo { Code = form.Id + "FormSetting" }, true);
