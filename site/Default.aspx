@@ -5,6 +5,10 @@
     <meta http-equiv="Content-Type" content="text/html; charset=utf-8" />
     <title>E-Cell</title>
     <link href="style/page.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript">
+        // 框架 main 里的单据页保存后的答复先放开这里的菜单(parent.undiabledpanelbar)；这里的菜单树从不锁住
+        function undiabledpanelbar() { }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -30,7 +30,8 @@ namespace Telerik.WebControls
         public string Argument { get; private set; }
     }
 
-    /// <summary>Runs the scripts queued in ResponseScripts when the page comes back; AjaxRequest(arg) posts back.</summary>
+    /// <summary>Runs the scripts queued in ResponseScripts once the page that comes back has loaded (with its frames), as
+    /// Telerik's answer ran in the page as it stood; AjaxRequest(arg) posts back.</summary>
     public class RadAjaxManager : Control, IPostBackEventHandler
     {
         private readonly List<string> _scripts = new List<string>();
@@ -47,7 +48,7 @@ namespace Telerik.WebControls
             Page.ClientScript.RegisterClientScriptBlock(GetType(), ClientID,
                 "window['" + ClientID + "']={AjaxRequest:function(arg){" + post + ";}};", true);
             if (_scripts.Count > 0)
-                Page.ClientScript.RegisterStartupScript(GetType(), ClientID + "_rs", string.Join(";\n", _scripts.ToArray()), true);
+                Page.ClientScript.RegisterStartupScript(GetType(), ClientID + "_rs", "window.addEventListener('load', function () {\n" + string.Join(";\n", _scripts.ToArray()) + "\n});", true);
         }
     }
 

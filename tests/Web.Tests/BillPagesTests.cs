@@ -72,14 +72,23 @@ namespace Web.Tests
             return cols;
         }
 
-        /// <summary>Runs js/cell.js and then the script in node, as a browser without the Cell control runs the page (its
-        /// fields box div#fields, hidden Bid and IsNew); answers what the fields box then holds.</summary>
-        static string Fields(string script)
+        /// <summary>Runs in node, as a browser without the Cell control runs the page in Default.aspx's frame main: js/cell.js,
+        /// the script, the scripts in the page's form (its answer among them) and, once its records grid frame has loaded, its
+        /// load; answers what the page showed (alerts, confirms answered 否, windows opened, the grid frame's posts) and then
+        /// what its fields box (div#fields; with its hidden Bid and IsNew and the Cell1 object) holds.</summary>
+        string Fields(string script, Response page = null)
         {
-            string js = Path.GetTempFileName();
-            File.WriteAllText(js, "var els = { fields: {}, Bid: {}, IsNew: {} }, document = { getElementById: function (id) { return els[id] || null; } };\n"
-                + "function XMLHttpRequest() { this.open = this.send = function () { }; }\n" + File.ReadAllText(Path.Combine(WebHost.SiteDir, "js", "cell.js")) + "\n" + script
-                + "\nconsole.log(els.fields.innerHTML);");
+            string js = Path.GetTempFileName(), body = page == null ? "" : page.Body.Substring(page.Body.IndexOf("<form")), main = site.Get("/Default.aspx").Body;
+            Func<string, string> scripts = html => string.Concat(Regex.Matches(html, "<script(?![^>]*src=)[^>]*>(.*?)</script>", RegexOptions.Singleline).Cast<Match>().Select(m => m.Groups[1].Value + "\n"));
+            File.WriteAllText(js, "var shown = [], els = { fields: {}, Bid: { value: '" + (page == null ? "" : page.Hidden("Bid")) + "' }, IsNew: {}, Cell1: {} }, loads = [], grid = { op: {} };\n"
+                + "var CellPage = { GetBillCols: function () { return { value: '' }; }, ExcuteUserFun: function () { return { value: null }; } };\n"
+                + "var document = { forms: {}, getElementById: function (id) { return els[id] || null; }, getElementsByTagName: function () { return []; }, querySelector: function (s) { for (var id in els) if (s.toLowerCase() == '[id=\"' + id.toLowerCase() + '\" i]') return els[id]; return null; } };\n"
+                + "var window = { frames: {}, open: function (url) { shown.push(url); }, addEventListener: function (e, f) { loads.push(f); } }, location = {}, parent = {};\n"
+                + "require('vm').runInNewContext(" + HttpUtility.JavaScriptStringEncode(scripts(main.Substring(0, main.IndexOf("</head>"))), true) + ", parent);\n"
+                + "function alert(m) { shown.push(m); } function confirm(m) { shown.push(m); return false; }\nfunction XMLHttpRequest() { this.open = this.send = function () { }; }\n"
+                + File.ReadAllText(Path.Combine(WebHost.SiteDir, "js", "cell.js")) + "\n" + script + "\n" + scripts(body)
+                + "\ngrid.LinkButton1 = { click: function () { shown.push('grid ' + grid.op.value); } }; window.frames.frame = { document: { getElementById: function (id) { return grid[id]; } } };\n"
+                + "loads.forEach(function (f) { f(); });\nconsole.log(shown.join('\\n') + '\\n' + els.fields.innerHTML);");
             Process node = Process.Start(new ProcessStartInfo("node", js) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 });
             string html = node.StandardOutput.ReadToEnd();
             node.WaitForExit();
@@ -100,6 +109,15 @@ namespace Web.Tests
             Response file = site.Get("/testOpenfile.aspx?id=" + form + "&Bid=" + bid); // the bill opened again
             Assert.Contains("螺栓", file.Body);
             Assert.Contains("16", file.Body);
+        }
+
+        /// <summary>保存's answer runs whole in the page that comes back: it has the records grid post with op save, to list the
+        /// new bill, and 保存成功 asks whether to add another.</summary>
+        [Fact]
+        public void SavesAnswerRunsWhole()
+        {
+            SignIn();
+            Assert.Contains("grid save\n保存成功！是否继续添加新的表单？", Fields("", Save("方钢", "3")));
         }
 
         [Fact]
