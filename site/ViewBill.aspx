@@ -20,6 +20,8 @@
     <div class="toolbar"><a href="#" onclick="doWork();return false;">处理</a> <a href="Proceeding.aspx">返回</a>
         意见：<input type="text" id="opinion" value="同意" /></div>
     <object id="Cell1" classid="clsid:3F166327-8030-4881-8BD2-EA25350E574A" width="100%" height="300"></object>
+    <script type="text/javascript">// 没有 Cell 控件时，处理后的答复把它设为只读并选中 A1：输入框里无可选中
+        if (typeof document.getElementById('Cell1').MoveToCell == 'undefined') document.getElementById('Cell1').MoveToCell = function () { };</script>
     <div id="fields"></div>
     <asp:ImageButton ID="ImageButton1" runat="server" OnClick="ImageButton1_Click" Visible="false" />
     </form>

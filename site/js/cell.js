@@ -1,8 +1,10 @@
 // 运行端页面的客户端函数(单据、档案、报表、流程)。页面上的 Cell 控件(ActiveX)装好时由它打开模板；
 // 浏览器里没有该控件时，单据主表的字段以输入框列出，保存时按 Cell 的格式(singlenode)交给 CellPage.updatebill。
 var cell = null, formID = '', funstr = '', curHiden = '';
-// Internet Explorer 的 document.frames：页面答复里的 document.frames["frame"](记录表格)
+// Internet Explorer 的 document.frames 与不分大小写的 id：页面答复里的 document.frames["frame"](记录表格)与 'cell1'(页面上是 Cell1)
 if (!document.frames) document.frames = window.frames;
+var byId = document.getElementById;
+document.getElementById = function (id) { return byId.call(document, id) || document.querySelector('[id="' + id + '" i]'); };
 function hasCell() { return cell != null && typeof cell.ReadFromURL != 'undefined'; }
 function LoginCell(c) { cell = c; if (hasCell()) cell.attachEvent('CalcFuncEx', lookup); }
 // 单元格第二公式里的引用函数(数据规范、业务引用)：值由 CellPage.ExcuteUserFun 给出(每行一项："显示\t值"，没有 \t 的一行即是值)，作为该单元格的下拉选择(没有控件时为输入框的可选值)

@@ -425,6 +425,18 @@ namespace Web.Tests
             Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf).Body); // 大额 → 复核, whose handlers are chosen now
         }
 
+        /// <summary>A bill handled into 复核, whose handlers are chosen at run time: ViewBill's answer opens WorkFlowOption.aspx,
+        /// where the handler chosen gets the step on their to-do list.</summary>
+        [Fact]
+        public void HandledBillOpensTheOptionsDialog()
+        {
+            SignIn(flow: true);
+            string wf = Submit("5000");
+            Assert.Contains("WorkFlowOption.aspx?wfId=" + wf, Fields("", Approve(wf)));
+            Option("/WorkFlowOption.aspx?wfId=" + wf);
+            Assert.Matches("<td>复核</td>(?:(?!</tr>).)*wfID=" + wf, site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None)[0]);
+        }
+
         [Fact]
         public void CountersignedStepWaitsForBothHandlers()
         {
