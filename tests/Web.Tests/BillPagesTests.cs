@@ -120,6 +120,21 @@ namespace Web.Tests
             Assert.Contains("grid save\n保存成功！是否继续添加新的表单？", Fields("", Save("方钢", "3")));
         }
 
+        /// <summary>The page that comes back with 保存's answer (修改成功) still shows the bill with its values, as the control kept it.</summary>
+        [Fact]
+        public void SavedBillStaysShown()
+        {
+            SignIn();
+            string bid;
+            Save("圆钢", "45", out bid);
+            Response page = site.Get("/Bill.aspx?id=" + form);
+            Reopen("&Bid=" + bid);
+            page = site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "Bid", bid, "IsNew", "false");
+            string shown = Fields("CellPage.GetBillCols = function () { return { value: \"" + Reopen("&Bid=" + bid) + "\" }; };", page);
+            Assert.Contains("修改成功", shown);
+            Assert.Contains("value=\"圆钢\"", shown);
+        }
+
         [Fact]
         public void BillWithAUsedUniqueValueIsNotSaved()
         {
