@@ -136,6 +136,13 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void BillsLoadingPictureIsThere()
+        {
+            SignIn();
+            Assert.True(File.Exists(Path.Combine(WebHost.SiteDir, Regex.Match(site.Get("/Bill.aspx?id=" + form).Body, "<img id=\"Image1\" src=\"([^\"]*)\"").Groups[1].Value)));   // its loading panel's picture
+        }
+
+        [Fact]
         public void BillWithAUsedUniqueValueIsNotSaved()
         {
             SignIn();
