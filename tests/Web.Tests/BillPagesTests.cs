@@ -72,13 +72,22 @@ namespace Web.Tests
             return cols;
         }
 
-        /// <summary>Runs js/cell.js and then the script in node, as a browser without the Cell control runs the page (its
-        /// fields box div#fields, hidden Bid and IsNew); answers what the fields box then holds.</summary>
-        static string Fields(string script)
+        /// <summary>Runs in node, as a browser without the Cell control runs the page in Default.aspx's frame main: js/cell.js,
+        /// the script, the scripts in the page's form (its answer among them) and, once its records grid frame has loaded, its
+        /// load; answers what the page showed (alerts, confirms answered 否, windows opened, the grid frame's posts) and then
+        /// what its fields box (div#fields; with its hidden Bid and IsNew and the Cell1 object) holds.</summary>
+        string Fields(string script, Response page = null)
         {
-            return Node("var els = { fields: {}, Bid: {}, IsNew: {} }, document = { getElementById: function (id) { return els[id] || null; } };\n"
-                + "function XMLHttpRequest() { this.open = this.send = function () { }; }\n" + File.ReadAllText(Path.Combine(WebHost.SiteDir, "js", "cell.js")) + "\n" + script
-                + "\nconsole.log(els.fields.innerHTML);");
+            string body = page == null ? "" : page.Body.Substring(page.Body.IndexOf("<form")), main = site.Get("/Default.aspx").Body;
+            return Node("var shown = [], els = { fields: {}, Bid: { value: '" + (page == null ? "" : page.Hidden("Bid")) + "' }, IsNew: {}, Cell1: {} }, loads = [], grid = { op: {} };\n"
+                + "var CellPage = { GetBillCols: function () { return { value: '' }; }, ExcuteUserFun: function () { return { value: null }; } };\n"
+                + "var document = { forms: {}, getElementById: function (id) { return els[id] || null; }, getElementsByTagName: function () { return []; }, querySelector: function (s) { for (var id in els) if (s.toLowerCase() == '[id=\"' + id.toLowerCase() + '\" i]') return els[id]; return null; } };\n"
+                + "var window = { frames: {}, open: function (url) { shown.push(url); }, addEventListener: function (e, f) { loads.push(f); } }, location = {}, parent = {};\n"
+                + "require('vm').runInNewContext(" + HttpUtility.JavaScriptStringEncode(PageScripts(main.Substring(0, main.IndexOf("</head>"))), true) + ", parent);\n"
+                + "function alert(m) { shown.push(m); } function confirm(m) { shown.push(m); return false; }\nfunction XMLHttpRequest() { this.open = this.send = function () { }; }\n"
+                + File.ReadAllText(Path.Combine(WebHost.SiteDir, "js", "cell.js")) + "\n" + script + "\n" + PageScripts(body)
+                + "\ngrid.LinkButton1 = { click: function () { shown.push('grid ' + grid.op.value); } }; window.frames.frame = { document: { getElementById: function (id) { return grid[id]; } } };\n"
+                + "loads.forEach(function (f) { f(); });\nconsole.log(shown.join('\\n') + '\\n' + els.fields.innerHTML);");
         }
 
         /// <summary>Runs the script in node; answers what it prints.</summary>
@@ -113,6 +122,37 @@ namespace Web.Tests
             Response file = site.Get("/testOpenfile.aspx?id=" + form + "&Bid=" + bid); // the bill opened again
             Assert.Contains("螺栓", file.Body);
             Assert.Contains("16", file.Body);
+        }
+
+        /// <summary>保存's answer runs whole in the page that comes back: it has the records grid post with op save, to list the
+        /// new bill, and 保存成功 asks whether to add another.</summary>
+        [Fact]
+        public void SavesAnswerRunsWhole()
+        {
+            SignIn();
+            Assert.Contains("grid save\n保存成功！是否继续添加新的表单？", Fields("", Save("方钢", "3")));
+        }
+
+        /// <summary>The page that comes back with 保存's answer (修改成功) still shows the bill with its values, as the control kept it.</summary>
+        [Fact]
+        public void SavedBillStaysShown()
+        {
+            SignIn();
+            string bid;
+            Save("圆钢", "45", out bid);
+            Response page = site.Get("/Bill.aspx?id=" + form);
+            Reopen("&Bid=" + bid);
+            page = site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "Bid", bid, "IsNew", "false");
+            string shown = Fields("CellPage.GetBillCols = function () { return { value: \"" + Reopen("&Bid=" + bid) + "\" }; };", page);
+            Assert.Contains("修改成功", shown);
+            Assert.Contains("value=\"圆钢\"", shown);
+        }
+
+        [Fact]
+        public void BillsLoadingPictureIsThere()
+        {
+            SignIn();
+            Assert.True(File.Exists(Path.Combine(WebHost.SiteDir, Regex.Match(site.Get("/Bill.aspx?id=" + form).Body, "<img id=\"Image1\" src=\"([^\"]*)\"").Groups[1].Value)));   // its loading panel's picture
         }
 
         [Fact]
@@ -331,10 +371,10 @@ namespace Web.Tests
             SignIn();
             Response page = site.Get("/Report.aspx?id=" + report);
             string file = "testOpenfile.aspx?id=" + report + "&type=1";
-            Assert.Contains(file, Fields("var window = {};\n" + PageScripts(page.Body) + "try { window.onload(); } catch (e) { }"));
+            Assert.Contains(file, Fields(PageScripts(page.Body) + "try { window.onload(); } catch (e) { }"));
             Response r = site.Post("/Report.aspx?id=" + report, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "",
                 "ScriptManager1", "UpdatePanel1|btnSearch", "__ASYNCPOST", "true", "btnSearch", "查询");   // as its UpdatePanel posts 查询: the answer's script runs in the page as it stands
-            Assert.Contains(file, Fields("var window = {};\n" + PageScripts(page.Body) + Regex.Match(r.Body, "\\|scriptStartupBlock\\|ScriptContentNoTags\\|([^|]*)").Groups[1].Value));
+            Assert.Contains(file, Fields(PageScripts(page.Body) + Regex.Match(r.Body, "\\|scriptStartupBlock\\|ScriptContentNoTags\\|([^|]*)").Groups[1].Value));
         }
 
         [Fact]
@@ -443,6 +483,18 @@ namespace Web.Tests
             SignIn(flow: true);
             string wf = Submit("5000");
             Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf).Body); // 大额 → 复核, whose handlers are chosen now
+        }
+
+        /// <summary>A bill handled into 复核, whose handlers are chosen at run time: ViewBill's answer opens WorkFlowOption.aspx,
+        /// where the handler chosen gets the step on their to-do list.</summary>
+        [Fact]
+        public void HandledBillOpensTheOptionsDialog()
+        {
+            SignIn(flow: true);
+            string wf = Submit("5000");
+            Assert.Contains("WorkFlowOption.aspx?wfId=" + wf, Fields("", Approve(wf)));
+            Option("/WorkFlowOption.aspx?wfId=" + wf);
+            Assert.Matches("<td>复核</td>(?:(?!</tr>).)*wfID=" + wf, site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None)[0]);
         }
 
         [Fact]
