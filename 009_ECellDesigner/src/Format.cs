@@ -54,6 +54,7 @@ namespace ECellDesigner
 		}
 
                 public void FillSubsidiaryFormatComboBoxElement() { doFillSubsidiaryFormatComboBoxElement(); }
+                public void UpdateUI() { doUpdateUI(); _mainForm.ShowContextualTabGroups(_contextualTabGgroupsName); }   // 选中单元格：显示它的功能页和设置，不改它
 
                 public virtual void BeforeFormatChanged() { }
 

@@ -587,6 +587,7 @@ namespace ECellDesigner
             UserDefineFun2 refRadio = t.GetRefRadio();
             radioFixedData_Radio1.IsChecked = refRadio == null;
             radioFixedData_Radio2.IsChecked = refRadio != null;
+            showRef(refRadio, dynamicRefTextBox_Radio, dataFieldComboBox_Radio, dataFieldComboBox_Radio2);
             radioFixedDateTextBox.Text = string.Join(",", t.GetRadio() ?? new List<string>());
             radRadioButtonElement1.IsChecked = t.EnableRadioHorizon;
             radRadioButtonElement2.IsChecked = !t.EnableRadioHorizon;
@@ -618,17 +619,27 @@ namespace ECellDesigner
             {
                 if (dlg.ShowDialog(this) != DialogResult.OK)
                     return Guid.Empty;
-                box.Text = dlg.PrimaryRefName;
-                List<FieldMapInfo> fields = ServerHelper.Instance.BillServer.GetListByTableId(dlg.PrimaryRefId);
-                foreach (RadComboBoxElement c in fieldCombos)
-                {
-                    c.Items.Clear();
-                    foreach (FieldMapInfo f in fields)
-                        c.Items.Add(new RadComboBoxItem(f.Name, f));
-                }
+                showRefTable(dlg.PrimaryRefName, dlg.PrimaryRefId, Guid.Empty, box, fieldCombos);
                 return dlg.PrimaryRefId;
             }
         }
+
+        /// <summary>
+        /// 表名框显示引用的数据表，它的字段填入数据项、条件项下拉框，数据项选中取数的字段
+        /// </summary>
+        private void showRefTable(string name, Guid table, Guid field, RadTextBoxItem box, params RadComboBoxElement[] fieldCombos)
+        {
+            box.Text = name;
+            List<FieldMapInfo> fields = ServerHelper.Instance.BillServer.GetListByTableId(table);
+            foreach (RadComboBoxElement c in fieldCombos)
+            {
+                c.Items.Clear();
+                foreach (FieldMapInfo f in fields)
+                    c.Items.Add(new RadComboBoxItem(f.Name, f));
+            }
+            fieldCombos[0].SelectedIndex = fields.FindIndex(f => f.Id == field);
+        }
+        private void showRef(UserDefineFun2 f, RadTextBoxItem box, params RadComboBoxElement[] fieldCombos) { showRefTable(f == null ? string.Empty : f.GetReferSourceName(), f == null ? Guid.Empty : f.SourceId, f == null ? Guid.Empty : f.ReturnBy, box, fieldCombos); }
         private static FieldMapInfo s_Field(object combo) { RadComboBoxItem i = ((RadComboBoxElement)combo).SelectedItem as RadComboBoxItem; return i == null ? null : i.Value as FieldMapInfo; }
 
         private void dynamicRefButton_Radio_Click(object sender, EventArgs e)
@@ -668,6 +679,7 @@ namespace ECellDesigner
             UserDefineFun2 refList = t.GetRefDropDownList();
             dropDownFixedData_Radio.IsChecked = refList == null;
             dropDownFixedData_Radio2.IsChecked = refList != null;
+            showRef(refList, dynamicRefTextBox, dataFieldComboBox, dataFieldComboBox2);
             dropDownFixedDateTextBox.Text = string.Join(",", t.GetDropList() ?? new List<string>());
             allowManualCheckBox.IsChecked = t.GetDroplistCellType();
             _ignoreOperation = false;

@@ -265,6 +265,8 @@ namespace ECellDesigner
                 CellFormat f = cellFormats().FirstOrDefault(c => c.CellFormatName == name);
                 if (f != null && f != _cellFormat)
                     (_cellFormat = f).FillSubsidiaryFormatComboBoxElement();   // 子格式表换成该格式的，再选中单元格的子格式
+                if (f != null)
+                    f.UpdateUI();
                 IExcelEdit x = xl();
                 if (x != null)
                 {

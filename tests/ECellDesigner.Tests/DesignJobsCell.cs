@@ -183,6 +183,41 @@ namespace ECellDesigner.Tests
             Designer.Do(() => v2.Close());
         }
 
+        // 第row行引用表单form的字段field：引用下拉或引用单选
+        static void refCell(BillOfDocumentView v, int row, bool drop, string form, string field)
+        {
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, row));
+            pick("primaryFormatComboBoxElement", drop ? "下拉框" : "单选框");
+            Designer.Do(() => F<RadRadioButtonElement>(drop ? "dropDownFixedData_Radio2" : "radioFixedData_Radio2").IsChecked = true);   // 引用数据
+            refTable(drop ? "dynamicRefButton" : "dynamicRefButton_Radio", form);
+            pick(drop ? "dataFieldComboBox" : "dataFieldComboBox_Radio", field);
+        }
+
+        [Fact]
+        public void SelectedRefCellShowsItsOwnTableAndField()
+        {
+            Guid bp = Designer.Bp();
+            TableMapInfo t1, t2;
+            var f1 = Designer.SavedBill(bp, out t1, "名称", "文本", "规格", "文本");
+            var f2 = Designer.SavedBill(bp, out t2, "部门", "文本");
+            var v = newBill(bp, 1);
+            refCell(v, 1, true, f1.FormName, "名称");
+            refCell(v, 2, true, f2.FormName, "部门");
+            refCell(v, 3, false, f1.FormName, "规格");
+            var v2 = reopen(v);
+            Func<BillOfDocumentView, int, string> shown = (w, row) => Designer.Get(() =>
+            {
+                w.BillCell.CellControl.MoveToCell(2, row);   // 选中它：它的功能页显示它的表和字段
+                string s = row < 3 ? "" : "_Radio";
+                return F<RadTextBoxItem>("dynamicRefTextBox" + s).Text + " " + F<RadComboBoxElement>("dataFieldComboBox" + s).Text;
+            });
+            Assert.Equal(new[] { t1.Name + " 名称", t2.Name + " 部门", t1.Name + " 规格" }, new[] { shown(v2, 1), shown(v2, 2), shown(v2, 3) });
+            shown(v2, 1);
+            pick("dataFieldComboBox", "规格");                                 // 改取另一个字段，保存后重新打开
+            Assert.Equal(t1.Name + " 规格", shown(reopen(v2), 1));
+            Designer.Do(() => ((BillOfDocumentView)Designer.Form.ActivePage()).Close());
+        }
+
         [Fact]
         public void FixedDropDownAndRadioAreSaved()
         {
