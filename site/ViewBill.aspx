@@ -7,6 +7,7 @@
     <link href="style/page.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript" src="js/cell.js"></script>
     <script type="text/javascript">
+        formID = '<%= HttpUtility.JavaScriptStringEncode(Request.QueryString["formID"]) %>'; // 回发后的页面(处理的答复)也有它的表单
         // 处理：意见写入 HiddenField1，单据(连同输入框里的改动)交给服务器端审核
         function doWork() { collectBill(); document.getElementById('HiddenField1').value = document.getElementById('opinion').value || '同意'; __doPostBack('LinkButton1', ''); }
     </script>

@@ -6,6 +6,10 @@
     <title>工作流设置</title>
     <link href="style/page.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript" src="js/cell.js"></script>
+    <script type="text/javascript">
+        // 确定的答复(DoNext)：处理人的下一步在打开本窗口的单据页里打开，本窗口关闭
+        function DoNext(arg) { window.opener.DoNext(arg); window.close(); }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -477,24 +477,22 @@ namespace Web.Tests
             Assert.Contains("申请人：" + user, r.Body);
         }
 
-        [Fact]
-        public void LargeAmountTakesItsRoute()
-        {
-            SignIn(flow: true);
-            string wf = Submit("5000");
-            Assert.Contains("showSeniorSearch('WorkFlowOption.aspx?wfId=" + wf, Approve(wf).Body); // 大额 → 复核, whose handlers are chosen now
-        }
-
-        /// <summary>A bill handled into 复核, whose handlers are chosen at run time: ViewBill's answer opens WorkFlowOption.aspx,
-        /// where the handler chosen gets the step on their to-do list.</summary>
+        /// <summary>A bill of 5000 handled into 复核 (大额), whose handlers are chosen at run time: ViewBill's answer opens
+        /// WorkFlowOption.aspx, where the handler chosen gets the step on their to-do list; 确定's answer, run in the dialog,
+        /// opens that step in the ViewBill page that opened it and closes the dialog.</summary>
         [Fact]
         public void HandledBillOpensTheOptionsDialog()
         {
             SignIn(flow: true);
             string wf = Submit("5000");
-            Assert.Contains("WorkFlowOption.aspx?wfId=" + wf, Fields("", Approve(wf)));
-            Option("/WorkFlowOption.aspx?wfId=" + wf);
+            Response handled = Approve(wf);
+            Assert.Contains("WorkFlowOption.aspx?wfId=" + wf, Fields("", handled));
+            Response chosen = Option("/WorkFlowOption.aspx?wfId=" + wf);
             Assert.Matches("<td>复核</td>(?:(?!</tr>).)*wfID=" + wf, site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None)[0]);
+            string dialog = File.ReadAllText(Path.Combine(WebHost.SiteDir, "js", "cell.js")) + PageScripts(chosen.Body);
+            string shown = Fields(PageScripts(handled.Body.Substring(0, handled.Body.IndexOf("<form"))) + "var dialog = { document: {}, opener: { DoNext: DoNext }, close: function () { shown.push('closed'); } };\n"
+                + "dialog.window = dialog; require('vm').runInNewContext(" + HttpUtility.JavaScriptStringEncode(dialog, true) + ", dialog); shown.push(location.href);");
+            Assert.Contains("closed\nViewBill.aspx?formID=" + form + "&bID=&wfID=" + wf, shown);
         }
 
         [Fact]
