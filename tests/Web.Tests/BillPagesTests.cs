@@ -133,21 +133,6 @@ namespace Web.Tests
             Assert.Contains("grid save\n保存成功！是否继续添加新的表单？", Fields("", Save("方钢", "3")));
         }
 
-        /// <summary>The page that comes back with 保存's answer (修改成功) still shows the bill with its values, as the control kept it.</summary>
-        [Fact]
-        public void SavedBillStaysShown()
-        {
-            SignIn();
-            string bid;
-            Save("圆钢", "45", out bid);
-            Response page = site.Get("/Bill.aspx?id=" + form);
-            Reopen("&Bid=" + bid);
-            page = site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "", "Bid", bid, "IsNew", "false");
-            string shown = Fields("CellPage.GetBillCols = function () { return { value: \"" + Reopen("&Bid=" + bid) + "\" }; };", page);
-            Assert.Contains("修改成功", shown);
-            Assert.Contains("value=\"圆钢\"", shown);
-        }
-
         [Fact]
         public void BillsLoadingPictureIsThere()
         {
@@ -249,11 +234,14 @@ namespace Web.Tests
             string cols = Reopen("&Bid=" + bid);   // opened from the records grid (CreateBill('&Bid=…'))
             Assert.Matches("\\\\t扁钢(\\\\n|$)", cols);
             Assert.Matches("\\\\t88(\\\\n|$)", cols);
-            Assert.Contains("修改成功", site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
-                "Bid", bid, "IsNew", "false").Body);   // 保存 without a change
+            page = site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
+                "Bid", bid, "IsNew", "false");   // 保存 without a change
             cols = Reopen("&Bid=" + bid);
             Assert.Matches("\\\\t扁钢(\\\\n|$)", cols);
             Assert.Matches("\\\\t88(\\\\n|$)", cols);
+            string shown = Fields("CellPage.GetBillCols = function () { return { value: \"" + cols + "\" }; };", page);
+            Assert.Contains("修改成功", shown);
+            Assert.Contains("value=\"扁钢\"", shown);   // the page that comes back still shows the bill, as the control kept it
         }
 
         [Fact]
