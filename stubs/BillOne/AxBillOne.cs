@@ -211,11 +211,12 @@ namespace AxBILLONELib
 
         Part Hit(Point pt, bool labelsOnly)
         {
-            for (int i = parts.Count - 1; i >= 0; i--)
+            for (int i = parts.Count - 1; i >= 0; i--)   // a box first: a flow is hit only outside every box
+                if (parts[i].Type == (int)PartFlags.Labelex && parts[i].R.Contains(pt)) return parts[i];
+            for (int i = parts.Count - 1; !labelsOnly && i >= 0; i--)
             {
                 Part p = parts[i];
-                if (p.Type == (int)PartFlags.Labelex && p.R.Contains(pt)) return p;
-                if (!labelsOnly && p.Type == (int)PartFlags.Lineex && P(p.Arrow) != null && P(p.Tail) != null && Hit(pt, true) == null && Dist(pt, Center(p.Tail), Center(p.Arrow)) < 5) return p;
+                if (p.Type == (int)PartFlags.Lineex && P(p.Arrow) != null && P(p.Tail) != null && Dist(pt, Center(p.Tail), Center(p.Arrow)) < 5) return p;
             }
             return null;
         }
