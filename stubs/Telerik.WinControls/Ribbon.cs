@@ -12,7 +12,7 @@ namespace Telerik.WinControls.UI
     public class TabItem : RadButtonItem
     {
         readonly Panel _content = new Panel();
-        internal Action<TabItem> Owner;
+        internal Action<TabItem> Owner, Hidden;
         bool _selected;
         public TabItem() { }
         public TabItem(string text) { Text = text; }
@@ -31,6 +31,7 @@ namespace Telerik.WinControls.UI
             base.SyncStrip();
             if (Strip is ToolStripButton) ((ToolStripButton)Strip).Checked = _selected;
         }
+        internal override void OnStateChanged() { base.OnStateChanged(); if (_selected && Visibility != ElementVisibility.Visible && Hidden != null) Hidden(this); }
     }
 
     public delegate void TabEventHandler(object sender, TabEventArgs args);
@@ -208,15 +209,20 @@ namespace Telerik.WinControls.UI
                 if (tab.Tab == null) tab.Tab = new TabItem(tab.Text);
                 RadRibbonBarCommandTab t = tab;
                 tab.Tab.Owner = x => Select(t);
+                tab.Tab.Hidden = x => SelectFirstVisible();
                 ToolStripItem head = tab.Tab.GetStripItem();
                 foreach (ContextualTabGroup g in _contextual)
                     if (g.TabItems.Contains(tab.Tab) && !g.BaseColor.IsEmpty) head.BackColor = Color.FromArgb(255, g.BaseColor);
                 head.Click += delegate { Select(t); };
                 _header.Items.Add(head);
             }
-            if (_selected == null || !_commandTabs.Contains(_selected))
-                foreach (RadRibbonBarCommandTab tab in _commandTabs)
-                    if (tab.Tab.Visibility == ElementVisibility.Visible) { Select(tab); break; }
+            if (_selected == null || !_commandTabs.Contains(_selected)) SelectFirstVisible();
+        }
+        /// <summary>A selected tab that is hidden (a cell type's or a closed view's) gives way to the first visible one, so its page goes too.</summary>
+        void SelectFirstVisible()
+        {
+            foreach (RadRibbonBarCommandTab tab in _commandTabs)
+                if (tab.Tab.Visibility == ElementVisibility.Visible) { Select(tab); break; }
         }
 
         void Select(RadRibbonBarCommandTab tab)
