@@ -137,9 +137,12 @@ public class Org : CellPage
             }
         }
 
+        DataKey selected = GridView1.SelectedIndex < 0 ? null : GridView1.SelectedDataKey; // 选中的是人员，不是行号：重新绑定后仍选中他，列表里没有他则不选
         GridView1.DataSource = list;
         GridView1.DataKeyNames = new string[] { "Userid", "Manages" };
         GridView1.DataBind();
+        GridView1.SelectedIndex = -1;
+        for (int i = 0; selected != null && i < list.Count; i++) if (list[i].Userid.Equals(selected[0])) GridView1.SelectedIndex = i;
         if (node == null || node.Parent == null)
             btnNew.Enabled = false;
     }

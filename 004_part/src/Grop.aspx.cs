@@ -135,11 +135,14 @@ public partial class Grop : CellPage
                 list.Add(info);
             }
         }
+        DataKey selected = GridView1.SelectedIndex < 0 ? null : GridView1.SelectedDataKey; // 选中的是人员，不是行号：重新绑定后仍选中他，列表里没有他则不选
         GridView1.DataSource = list;
         // RowDataBound and the delete handler read these keys by position: 0 is the user id, 1 is
         // Manages.
         GridView1.DataKeyNames = new string[] { "Userid", "Manages" };
         GridView1.DataBind();
+        GridView1.SelectedIndex = -1;
+        for (int i = 0; selected != null && i < list.Count; i++) if (list[i].Userid.Equals(selected[0])) GridView1.SelectedIndex = i;
 
         // The root node and a missing node both keep the new button disabled even if "canadd" was
         // "1".

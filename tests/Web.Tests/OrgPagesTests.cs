@@ -196,20 +196,28 @@ namespace Web.Tests
         public void ClickedPersonStaysSelectedAfterThePostback()
         {
             SignedInSite site = SignedInSite.Get();
-            string dname = Unique("部门"), gname = Unique("群组"), login, add;
-            Guid dept = site.NewUnit(dname, false), group = site.NewUnit(gname, true);
-            string member = site.NewPerson(dept);
+            string da = Unique("部门"), db = Unique("部门"), ga = Unique("群组"), gb = Unique("群组"), login;
+            Guid[] units = { site.NewUnit(da, false), site.NewUnit(db, false), site.NewUnit(ga, true), site.NewUnit(gb, true) };
+            string[] members = { site.NewPerson(units[0]), site.NewPerson(units[1]) };
             WebHost c = site.SignIn(out login);
-            Response g = c.Get(add = "/PersonForGrop.aspx?type=add&dept=" + group);
-            Back(c, add, Back(c, add, g, Click(g, member)), "DropDownList1", "0", "btnSubmit", "确定");
+            for (int i = 0; i < 2; i++)   // 群组 A 有 A 部门的人，群组 B 有 B 部门的人
+            {
+                string add = "/PersonForGrop.aspx?type=add&dept=" + units[2 + i];
+                Response g = c.Get(add);
+                Back(c, add, Back(c, add, g, Click(g, members[i])), "DropDownList1", "0", "btnSubmit", "确定");
+            }
             foreach (string page in new[] { "/Org.aspx", "/Grop.aspx" })
             {
                 Response r = c.Get(page);
-                r = Back(c, page, r, Click(r, page == "/Org.aspx" ? dname : gname));
+                r = Back(c, page, r, Click(r, page == "/Org.aspx" ? da : ga));
                 Match row = Regex.Match(HttpUtility.HtmlDecode(r.Body), @"'Select\$0'\);MouseClick\('([^']+)','([^']*)'\)");
                 Assert.True(row.Success, r.Body);
                 r = Back(c, page, r, "__EVENTTARGET", "GridView1", "__EVENTARGUMENT", "Select$0");   // 行的 onclick 先回发选中
                 Assert.Contains("var uid = '" + row.Groups[1].Value + "', manages = '" + row.Groups[2].Value + "'", r.Body);
+                r = Back(c, page, r, "__EVENTTARGET", "RadTreeView1", "__EVENTARGUMENT", "c:0");   // 公司：列出所有人，他仍选中
+                Assert.Contains("var uid = '" + row.Groups[1].Value + "'", r.Body);
+                r = Back(c, page, r, Click(r, page == "/Org.aspx" ? db : gb));   // 另一部门（群组）没有他：不选中别人
+                Assert.Contains("var uid = ''", r.Body);
             }
         }
 
