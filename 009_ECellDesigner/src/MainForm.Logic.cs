@@ -283,6 +283,9 @@ namespace ECellDesigner
             finally { _ignoreOperation = false; }
             if (_cellFormat != null)
                 _cellFormat.SelSubsidaryFormatComboBoxItem(e);
+            CellBasePage page = obj as CellBasePage;
+            if (ed != null && page != null)   // 选取单元格的对话框开着：选中的单元格交给它
+                ed(this, new CellPickerEventArgs(page.BillCell.NewCoordinate.Y, page.BillCell.NewCoordinate.X, page.BillCell.NewCoordinate.Y, page.BillCell.NewCoordinate.X));
         }
 
         /// <summary>

@@ -142,6 +142,19 @@ namespace ECellDesigner.Tests
             Designer.Do(() => Designer.Form.FindView(formId).Close());
         }
 
+        /// <summary>流转条件：有运算符时在表单上点选金额的单元格（B1），填运算符和值；确定</summary>
+        static void Route(BillOfDocumentView v, string op, string value)
+        {
+            WorkflowPathConfigDlg path = Designer.Find<WorkflowPathConfigDlg>();
+            if (op != null)
+            {
+                Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 1));
+                Designer.Do(() => { DataGridViewRow row = Designer.Of<DataGridView>(path, "_grid").Rows[0]; row.Cells[1].Value = op; row.Cells[2].Value = value; });
+            }
+            Designer.Wait(Designer.Press(path, "确定"));
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(1, 1));                 // 下一次点选时选中的单元格有变
+        }
+
         [Fact]
         public void TaskIsDeletedWithItsPath()
         {
@@ -149,6 +162,7 @@ namespace ECellDesigner.Tests
             BusinessPackageInfo bp;
             Guid formId = NewBill(out bp);
             Designer.Do(() => ServerHelper.Instance.OpenBill(formId));
+            BillOfDocumentView v = Designer.Get(() => (BillOfDocumentView)Designer.Form.ActivePage());
             IAsyncResult r = Designer.Click("wfDesignButton");
             WfDesignerDlg dlg = Designer.Find<WfDesignerDlg>();
             string[] names = { "填报销单", "主管审批", "财务复核" };
@@ -161,13 +175,13 @@ namespace ECellDesigner.Tests
                 if (i > 0)
                 {
                     Drag(dlg, "任务流向", 100, 40 + 100 * (i - 1), 100, 40 + 100 * i);
-                    Designer.Wait(Designer.Press(Designer.Find<WorkflowPathConfigDlg>(), "确定"));
+                    Route(v, i == 2 ? ">" : null, "1000");
                 }
             }
             Drag(dlg, "普通任务", 320, 220, 520, 260);                                  // 主管审批的第二条流向：出纳付款（在财务复核右边）
             Wizard(Designer.Find<ConfigureDlg>(), "出纳付款");
             Drag(dlg, "任务流向", 100, 140, 420, 240);
-            Designer.Wait(Designer.Press(Designer.Find<WorkflowPathConfigDlg>(), "确定"));
+            Route(v, "<=", "1000");
             Designer.Wait(r);
             AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
             MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -179,6 +193,7 @@ namespace ECellDesigner.Tests
                 .Select(c => PELRILOR.Common.SerializerUtil.ObjectDeserialize<PELRILOR.Workflows.Configure>(c.Configure.Bytes)).ToDictionary(c => c.Name);
             Assert.Equal(new[] { "主管审批", "出纳付款", "填报销单" }, configs.Keys.OrderBy(n => n, StringComparer.Ordinal));
             Assert.Equal(new[] { "LabelEx6", "EndWorkflow" }, configs["主管审批"].ConditionPath.Values.Select(c => c.CommandName));   // 主管审批不再流向财务复核，仍先流向出纳付款
+            Assert.Equal(new[] { "<= 1000" }, configs["主管审批"].ConditionPath.Values.First().Condition.Values.Select(c => c.Express + " " + c.Validator));   // 点选的金额单元格上的条件
             r = Designer.Click("wfDesignButton");                                        // 再打开：财务复核和它的流向都不在了
             dlg = Designer.Find<WfDesignerDlg>();
             chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
