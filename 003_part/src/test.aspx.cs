@@ -431,7 +431,7 @@ public partial class test : CellPage
             }
             // Clears the op field in the browser so a refresh or later postback does not repeat
             // the operation.
-            Page.ClientScript.RegisterClientScriptBlock(base.GetType(), "clearop", "document.getElementById('op').value='';", true);
+            Page.ClientScript.RegisterStartupScript(base.GetType(), "clearop", "document.getElementById('op').value='';", true);
         }
         catch (Exception ex)
         {

@@ -298,6 +298,7 @@ namespace Web.Tests
             Save("垫片丙", "3");
             Response grid = Grid();
             Assert.Contains("window.open('SeniorSearch.aspx'", grid.Body);
+            Assert.True(grid.Body.IndexOf("document.getElementById('op').value='';") > grid.Body.IndexOf("id=\"op\""));   // the answer clears op once its field is on the page, so refresh() posts none
             Response page = site.Get("/SeniorSearch.aspx");
             Response r = site.Post("/SeniorSearch.aspx", "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "", "drpfield", name, "drpop", "开头是",
                 "filters", "<document><filter id=\"" + name + "\" op=\"开头是\" value1=\"螺杆\" value2=\"\"/></document>", "Button1", "确定");
