@@ -62,7 +62,14 @@ public partial class Login : System.Web.UI.Page
                 }
                 else
                 {
-                    sys.OperateLog.Info("运行端-登录-登录", "登陆失败！失败原因：用户名或者密码错误！");
+                    OperateLog.Add(new PELRILOR.SysManager.Model.LogInfo
+                                       {
+                                           Date = DateTime.Now,
+                                           Message = "登陆失败！失败原因：用户名或者密码错误！",
+                                           Thread = "运行端-登录-登录",
+                                           Level = "",
+                                           Logger = this.txtName.Text
+                                       });
                     this.Page.RegisterClientScriptBlock("",
                                                 string.Format(
                                                     "<script>undiabledpanelbar();alert('登录失败！{0}');</script>",

@@ -56,6 +56,10 @@ namespace Web.Tests
                 "txtName", "admin", "txtPassword", "admin");
             Assert.Contains("在线用户管理", r.Body);
             Assert.DoesNotContain("E-Cell 用户登录", r.Body);
+            page = site.Get("/login.aspx");
+            r = site.Post("/login.aspx", "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "btnLogin", "__EVENTARGUMENT", "",
+                "txtName", "admin", "txtPassword", "wrong");
+            Assert.Contains("alert('登录失败！用户名或者密码错误！')", r.Body);
         }
     }
 }
