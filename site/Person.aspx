@@ -40,7 +40,6 @@
                         <asp:Button ID="Button2" runat="server" Text="&lt;&lt; 移除" OnClick="postRemove_Click" CausesValidation="false" /></td>
                     <td><asp:ListBox ID="chkpost1" runat="server" SelectionMode="Multiple" Rows="8" Width="180px" /></td>
                 </tr></table></td></tr>
-            <tr id="trclose"><td colspan="2"></td></tr>
         </table>
         <asp:Button ID="btnSubmitperson" runat="server" Text="确定" OnClick="btnSubmit_Click" ValidationGroup="person" />
         <button id="btnCancelperson" runat="server" type="button" onclick="window.close();">取消</button>
@@ -76,6 +75,7 @@
         <asp:Button ID="btnAdd" runat="server" Text="继续新增" OnClick="btnAdd_Click" CausesValidation="false" />
         <button type="button" onclick="CloseAndRebind(0);">关闭</button>
     </div>
+    <div id="trclose"></div>
     </form>
 </body>
 </html>

@@ -251,7 +251,9 @@ namespace Web.Tests
             string add = "/PersonForGrop.aspx?type=add&dept=" + group;
             Response g = c.Get(add);
             Back(c, add, Back(c, add, g, Click(g, member)), "DropDownList1", "0", "btnSubmit", "确定");
-            Assert.Contains(">" + dname + "_" + post + "<", c.Get("/Person.aspx?type=post&id=" + id).Body);
+            Response posts = c.Get("/Person.aspx?type=post&id=" + id);
+            Assert.Contains(">" + dname + "_" + post + "<", posts.Body);
+            Assert.Contains("id=\"trclose\"", posts.Body);   // the page's startup script shows or hides it in every view
         }
 
         [Fact]
