@@ -185,7 +185,7 @@ namespace ECellDesigner.Tests
             Designer.Wait(r);
             AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
             MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
-            Designer.Do(() => down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 100, 240, 0) }));   // 选中财务复核
+            Designer.Do(() => down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 120, 240, 0) }));   // 点财务复核的名字（也在流向上）选中它
             Designer.Wait(Designer.Press(dlg, "删除"));
             Designer.Do(() => Application.DoEvents());                                   // 键在消息队列中
             Designer.Wait(Designer.Press(dlg, "关闭"));
