@@ -324,6 +324,18 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void RecordsGridsFirstPageHasTheNewestBill()
+        {
+            SignIn();
+            for (int i = 1; i <= 6; i++)
+                Save("卡尺" + i, "1");
+            Response page = site.Get("/test.aspx?id=" + form);
+            Response r = site.Post("/test.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "",
+                "op", "resize", "width", "800", "height", "220");   // a frame for a page of five
+            Assert.Contains("卡尺6", r.Body);
+        }
+
+        [Fact]
         public void RecordsGridShowsARestrictedPersonTheirOwnBills()
         {
             SignIn();

@@ -248,6 +248,7 @@ namespace PELRILOR.BusinessPackage.Imp
                     order += (order == "" ? " ORDER BY " : ",") + sort;
                 }
             }
+            order = order == "" ? " ORDER BY FormRecord.CreateDate DESC" : order;   // 没有排序时按登记日期新的在前分页（记录表格在一页内也这样排）
             DataTable dt = TableMapDao.Instance.GetSqlQueryData("SELECT " + fields + " FROM [" + main.TrueName + "] INNER JOIN FormRecord ON FormRecord.Id = [" + main.TrueName + "].FrId WHERE FormRecord.Formid = '" + formId + "'" + where + order);
             if (count == 1)
             {
