@@ -212,6 +212,8 @@ namespace ECellDesigner.Tests
                 return F<RadTextBoxItem>("dynamicRefTextBox" + s).Text + " " + F<RadComboBoxElement>("dataFieldComboBox" + s).Text;
             });
             Assert.Equal(new[] { t1.Name + " 名称", t2.Name + " 部门", t1.Name + " 规格" }, new[] { shown(v2, 1), shown(v2, 2), shown(v2, 3) });
+            Designer.Do(() => { shown(v2, 1); F<TabItem>("dropDownTabItem").IsSelected = true; shown(v2, 3); });
+            Assert.False(Designer.Get(() => F<TabItem>("dropDownTabItem").IsSelected));   // 选中单选框单元格：下拉框的页随它的标签隐去
             shown(v2, 1);
             pick("dataFieldComboBox", "规格");                                 // 改取另一个字段，保存后重新打开
             Assert.Equal(t1.Name + " 规格", shown(reopen(v2), 1));
