@@ -58,7 +58,7 @@
             <iframe name="frame" id="frame" src="test.aspx?id=<%= Server.UrlEncode(Request.QueryString["id"]) %>" style="width:100%;height:260px;border:0"></iframe>
         </rad:RadPane>
     </rad:RadSplitter>
-    <% if (IsPostBack) { %><script type="text/javascript">openfile(); // 回发(保存、记录表格点中一行)后的页面如控件一样仍显示 Bid 里的单据</script><% } %>
+    <% if (IsPostBack && Request.Form["__EVENTTARGET"] != LinkButton2.UniqueID) { %><script type="text/javascript">openfile(); // 回发(如保存)后的页面如控件一样仍显示 Bid 里的单据；记录表格点中一行(LinkButton2)的答复自己 openfile()</script><% } %>
     </form>
 </body>
 </html>

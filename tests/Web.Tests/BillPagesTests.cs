@@ -268,6 +268,8 @@ namespace Web.Tests
             Response r = site.Post("/Bill.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton2", "__EVENTARGUMENT", "",
                 "Bid", bid, "IsNew", "false");   // its row clicked in the records grid (test.aspx)
             Assert.Contains("openfile();", r.Body);   // opens the bill in Bid (CreateBill), whose controlrights asks for its rights
+            string opened = Fields("XMLHttpRequest = function () { this.open = function (m, url) { shown.push(url); }; this.send = function () { }; };", r);
+            Assert.Single(Regex.Matches(opened, "testOpenfile\\.aspx\\?id=&Bid=" + bid).Cast<Match>());   // once, as the page runs in a browser
             string formID = Regex.Match(r.Body, "formID = '([^']*)'").Groups[1].Value;
             Assert.Equal(bid + "|1|1|1|1|1|1|1|1", Value(site.Ajax("CellPage,ECellWeb.Base", "controlright", "{\"formid\":\"" + formID + "\",\"bid\":\"" + r.Hidden("Bid") + "\"}")));
         }
