@@ -169,7 +169,9 @@ public class Org : CellPage
         string personname = person.CurrentInstanceInfo.RealName;
         help.DeleteById(this.GridView1.DataKeys[this.GridView1.SelectedIndex].Values[0].ToString(), SystemPlat);
         SystemPlat.OperateLog.Info("运行端-组织结构-删除人员", "删除人员" + personname + "成功");
+        int row = this.GridView1.SelectedIndex;
         BindToCell(this.RadTreeView1.SelectedNode);
+        if (this.GridView1.SelectedIndex < 0) this.GridView1.SelectedIndex = row; // 删除的人员已不在列表里：选中原行号上的人员（下一个人员）
         string uid = string.Empty;
         if (this.GridView1.SelectedIndex < 0)
         {

@@ -187,7 +187,9 @@ public partial class Grop : CellPage
         log.Info("........" + this.SystemPlat.CurrentUser.CurrentInstanceInfo.RealName + "删除用户" + tempPerson.CurrentInstanceInfo.RealName + "执行成功！......................");
 
         // After rebinding, the old selected index may point past the shorter list.
+        int row = GridView1.SelectedIndex;
         BindToCell(RadTreeView1.SelectedNode);
+        if (GridView1.SelectedIndex < 0) GridView1.SelectedIndex = row; // 移出的人员已不在列表里：选中原行号上的人员（下一个人员）
 
         string id = string.Empty;
         if (GridView1.SelectedIndex < 0)

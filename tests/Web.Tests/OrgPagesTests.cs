@@ -222,6 +222,31 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void NextPersonIsSelectedAfterTheClickedOneIsDeleted()
+        {
+            SignedInSite site = SignedInSite.Get();
+            string dname = Unique("部门"), gname = Unique("群组"), login;
+            Guid dept = site.NewUnit(dname, false), group = site.NewUnit(gname, true);
+            WebHost c = site.SignIn(out login);
+            foreach (string member in new[] { site.NewPerson(dept), site.NewPerson(dept) })   // 部门和群组里都是这两人
+            {
+                string add = "/PersonForGrop.aspx?type=add&dept=" + group;
+                Response g = c.Get(add);
+                Back(c, add, Back(c, add, g, Click(g, member)), "DropDownList1", "0", "btnSubmit", "确定");
+            }
+            foreach (string page in new[] { "/Grop.aspx", "/Org.aspx" })
+            {
+                Response r = c.Get(page);
+                r = Back(c, page, r, Click(r, page == "/Org.aspx" ? dname : gname));
+                Match next = Regex.Match(HttpUtility.HtmlDecode(r.Body), @"'Select\$1'\);MouseClick\('([^']+)'");
+                Assert.True(next.Success, r.Body);
+                r = Back(c, page, r, "__EVENTTARGET", "GridView1", "__EVENTARGUMENT", "Select$0");
+                r = Back(c, page, r, "__EVENTTARGET", "LinkButton2", "__EVENTARGUMENT", "");   // 删除人员（移出群组）后选中下一个人员
+                Assert.Contains("uid='" + next.Groups[1].Value + "';alert('删除成功！')", r.Body);
+            }
+        }
+
+        [Fact]
         public void ContinuedAddingStartsWithoutPosts()
         {
             SignedInSite site = SignedInSite.Get();
