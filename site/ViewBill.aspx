@@ -24,6 +24,7 @@
     <script type="text/javascript">// 没有 Cell 控件时，处理后的答复把它设为只读并选中 A1：输入框里无可选中
         if (typeof document.getElementById('Cell1').MoveToCell == 'undefined') document.getElementById('Cell1').MoveToCell = function () { };</script>
     <div id="fields"></div>
+    <% if (IsPostBack) { %><script type="text/javascript">CreateBill('&wfid=<%= HttpUtility.JavaScriptStringEncode(Request.QueryString["wfID"]) %>&Bid=<%= HttpUtility.JavaScriptStringEncode(Request.QueryString["bID"]) %>'); // 处理后的页面如控件一样仍显示该单据</script><% } %>
     <asp:ImageButton ID="ImageButton1" runat="server" OnClick="ImageButton1_Click" Visible="false" />
     </form>
 </body>

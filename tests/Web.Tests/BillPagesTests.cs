@@ -489,7 +489,10 @@ namespace Web.Tests
             SignIn(flow: true);
             string wf = Submit("5000");
             Response handled = Approve(wf);
-            Assert.Contains("WorkFlowOption.aspx?wfId=" + wf, Fields("", handled));
+            string cols = Value(site.Ajax("CellPage,ECellWeb.Base", "GetBillCols", "{\"formid\":\"" + form + "\"}"));
+            string behind = Fields("CellPage.GetBillCols = function () { return { value: \"" + cols + "\" }; };", handled);
+            Assert.Contains("WorkFlowOption.aspx?wfId=" + wf, behind);
+            Assert.Contains("value=\"5000\"", behind);   // the page behind the dialog still shows the bill, as the control kept it
             Response chosen = Option("/WorkFlowOption.aspx?wfId=" + wf);
             Assert.Matches("<td>复核</td>(?:(?!</tr>).)*wfID=" + wf, site.Get("/Proceeding.aspx").Body.Split(new[] { "已办事宜</h2>" }, StringSplitOptions.None)[0]);
             string dialog = File.ReadAllText(Path.Combine(WebHost.SiteDir, "js", "cell.js")) + PageScripts(chosen.Body);
