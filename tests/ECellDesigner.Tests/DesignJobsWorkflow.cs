@@ -134,8 +134,8 @@ namespace ECellDesigner.Tests
             Assert.Equal(new[] { "申请", "审批" }, Designer.Get(() => new[] { chart.GetPartValueString(chart.GetPartID("LabelEx1")), chart.GetPartValueString(chart.GetPartID("LabelEx2")) }));
             Designer.Wait(r);
             MethodInfo dbl = typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            Designer.Form.BeginInvoke(new Action(() => dbl.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 120, 40, 0) })));
-            w = Designer.Find<ConfigureDlg>();                                           // 双击起始任务的名称（流向从它的中心出发）：向导显示它读回的配置
+            Designer.Form.BeginInvoke(new Action(() => dbl.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 40, 40, 0) })));
+            w = Designer.Find<ConfigureDlg>();                                           // 双击起始任务（框内，不在流向上）：向导显示它读回的配置
             Assert.Equal("申请", Designer.Get(() => Designer.Of<Control>(w, "rtxtName").Text));
             Designer.Wait(Designer.Press(w, "取  消"));
             Designer.Wait(Designer.Press(dlg, "关闭"));
@@ -185,7 +185,7 @@ namespace ECellDesigner.Tests
             Designer.Wait(r);
             AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
             MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
-            Designer.Do(() => down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 120, 240, 0) }));   // 点财务复核的名字（也在流向上）选中它
+            Designer.Do(() => down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 40, 240, 0) }));   // 点财务复核的框内（不在流向上）选中它
             Designer.Wait(Designer.Press(dlg, "删除"));
             Designer.Do(() => Application.DoEvents());                                   // 键在消息队列中
             Designer.Wait(Designer.Press(dlg, "关闭"));
@@ -199,6 +199,38 @@ namespace ECellDesigner.Tests
             chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
             Assert.Equal(new[] { 0, 0 }, Designer.Get(() => new[] { chart.GetPartID("LabelEx4"), chart.GetPartID("LineEx5") }));
             Designer.Wait(r);
+            Designer.Wait(Designer.Press(dlg, "关闭"));
+            Designer.Do(() => Designer.Form.FindView(formId).Close());
+        }
+
+        [Fact]
+        public void ClickOnATasksNameSelectsTheTask()
+        {
+            HostWorkflowDesigner();
+            BusinessPackageInfo bp;
+            Guid formId = NewBill(out bp);
+            Designer.Do(() => ServerHelper.Instance.OpenBill(formId));
+            IAsyncResult r = Designer.Click("wfDesignButton");
+            WfDesignerDlg dlg = Designer.Find<WfDesignerDlg>();
+            Drag(dlg, "普通任务", 20, 20, 220, 60);
+            Designer.Box();
+            Wizard(Designer.Find<ConfigureDlg>(), "申请");
+            Drag(dlg, "普通任务", 20, 120, 220, 160);
+            Wizard(Designer.Find<ConfigureDlg>(), "审批");
+            Drag(dlg, "任务流向", 100, 40, 100, 140);                                   // 流向从申请的中心到审批的中心，经过两个名称
+            Designer.Wait(Designer.Press(Designer.Find<WorkflowPathConfigDlg>(), "确定"));
+            Designer.Wait(r);
+            AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
+            MethodInfo dbl = typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            Designer.Form.BeginInvoke(new Action(() => dbl.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 120, 40, 0) })));
+            ConfigureDlg w = Designer.Find<ConfigureDlg>();                              // 双击申请的名称：打开申请的配置，不是流转条件
+            Assert.Equal("申请", Designer.Get(() => Designer.Of<Control>(w, "rtxtName").Text));
+            Designer.Wait(Designer.Press(w, "取  消"));
+            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            Designer.Do(() => down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 120, 140, 0) }));   // 点审批的名称选中它
+            Designer.Wait(Designer.Press(dlg, "删除"));
+            Designer.Do(() => Application.DoEvents());                                   // 键在消息队列中
+            Assert.Equal(new[] { 0, 0 }, Designer.Get(() => new[] { chart.GetPartID("LabelEx2"), chart.GetPartID("LineEx3") }));   // 删去的是审批（和它的流向），不只是流向
             Designer.Wait(Designer.Press(dlg, "关闭"));
             Designer.Do(() => Designer.Form.FindView(formId).Close());
         }
