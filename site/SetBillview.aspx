@@ -11,12 +11,12 @@
         var rows = [];
         var sheet = { GetCurSheet: function () { return 0; }, SetRows: function () { },
             SetCellString: function (c, r, s, v) { (rows[r] = rows[r] || {})[c] = v; }, SetCellNote: function (c, r, s, v) { (rows[r] = rows[r] || {}).id = v; },
-            SetCellDouble: function (c, r, s, v) { (rows[r] = rows[r] || {}).show = v; }, SetCellInput: function () { }, SetCheckCell: function () { }, SetRowHidden: function () { } };
+            SetCellDouble: function (c, r, s, v) { (rows[r] = rows[r] || {}).show = v; }, SetCellInput: function () { }, SetCheckCell: function () { }, SetRowHidden: function (r) { (rows[r] = rows[r] || {}).hidden = true; } };
         function loadcell() { var o = document.getElementById('objCell'); if (typeof o.SetCellString == 'undefined') for (var k in sheet) o[k] = sheet[k]; setTimeout(render, 0); }
         function render() {
             var html = '';
             for (var i = 1; i < rows.length; i++) if (rows[i])
-                html += '<tr data-id="' + rows[i].id + '"><td><input type="checkbox"' + (rows[i].show ? ' checked="checked"' : '') + ' /></td><td>' + rows[i][2] + '</td><td><input type="text" size="5" value="' + rows[i][3] + '" /></td></tr>';
+                html += '<tr data-id="' + rows[i].id + '"' + (rows[i].hidden ? ' style="display:none"' : '') + '><td><input type="checkbox"' + (rows[i].show ? ' checked="checked"' : '') + ' /></td><td>' + rows[i][2] + '</td><td><input type="text" size="5" value="' + rows[i][3] + '" /></td></tr>';
             document.getElementById('cols').innerHTML = html;
         }
         function save() {

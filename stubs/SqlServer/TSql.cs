@@ -285,7 +285,7 @@ namespace SqlServerStandIn
                 {
                     int p = Prev(t, i);
                     if (ddl && Types.ContainsKey(t[i].T) && p >= 0 && (t[p].K == K.Id || t[p].K == K.Word && !Keywords.Contains(t[p].T.ToLower()))) MapType(t, i);
-                    else if (!ddl) t[i] = Name(i, true);
+                    else if (!ddl && (p < 0 || !t[p].Is("as") || named.Contains(t[i]))) t[i] = Name(i, true);   // a column's [alias] after AS keeps the case written, as SQL Server names the column
                 }
             string s = Text(t);
             foreach (var f in Forms) if (ddl || !f.ddl) s = f.re.Replace(s, f.to);

@@ -312,6 +312,26 @@ namespace Web.Tests
             Assert.DoesNotContain("垫片丙", r.Body);
         }
 
+        /// <summary>列表设置 (SetBillview.aspx, opened over the records grid): its columns as its script lists them without the Cell
+        /// control, the ID row hidden as the page hides it; 名称 switched off and saved, the grid shows the bills without it.</summary>
+        [Fact]
+        public void ListSettingsHideAColumnButNotTheId()
+        {
+            SignIn(own: true);   // a person of their own: the layout saved is theirs
+            Save("卷尺", "7");
+            Grid();
+            Response page = site.Get("/SetBillview.aspx?id=" + form);
+            string cols = Node("var els = {}, window = {}, document = { getElementById: function (id) { return els[id] = els[id] || {}; } };\n" + PageScripts(page.Body)
+                + "window.onload(); setTimeout(function () { console.log(els.cols.innerHTML); }, 0);");
+            MatchCollection rows = Regex.Matches(cols, "<tr data-id=\"([^\"]*)\"( style=\"display:none\")?><td><input type=\"checkbox\"[^>]*></td><td>([^<]*)</td>");
+            Assert.Equal(new[] { "ID" }, rows.Cast<Match>().Where(m => m.Groups[2].Success).Select(m => m.Groups[3].Value));
+            string xml = string.Concat(rows.Cast<Match>().Select(m => "<col id=\"" + m.Groups[1].Value + "\" width=\"100\" isshow=\"" + (m.Groups[3].Value == "名称" ? 0 : 1) + "\" />"));
+            site.Post("/SetBillview.aspx?id=" + form, "__VIEWSTATE", page.Hidden("__VIEWSTATE"), "__EVENTTARGET", "", "__EVENTARGUMENT", "", "HiddenField1", "<cols>" + xml + "</cols>", "Button1", "确定");
+            Response grid = Grid();
+            Assert.DoesNotContain("卷尺", grid.Body);
+            Assert.Contains("登记人", grid.Body);
+        }
+
         [Fact]
         public void RecordsGridIsAsTallAsItsFrame()
         {
