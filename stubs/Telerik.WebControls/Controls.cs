@@ -197,7 +197,8 @@ namespace Telerik.WebControls
         }
     }
 
-    /// <summary>Text input; the &lt;input&gt; has the id "{ClientID}_text".</summary>
+    /// <summary>Text input; the &lt;input&gt; has the id "{ClientID}_text". A password keeps its value across the postback's
+    /// reload, as the browser kept it where Telerik's answer ran in the page.</summary>
     [ValidationProperty("Text")]
     public class RadTextBox : RadControl, IPostBackDataHandler
     {
@@ -208,7 +209,7 @@ namespace Telerik.WebControls
         protected override void Render(HtmlTextWriter writer)
         {
             writer.Write("<span id=\"" + ClientID + "\" class=\"RadInput\"><input type=\"" + (TextMode == TextBoxMode.Password ? "password" : "text") +
-                "\" id=\"" + ClientID + "_text\" name=\"" + UniqueID + "\" value=\"" + (TextMode == TextBoxMode.Password ? "" : Esc(Text)) + "\"" +
+                "\" id=\"" + ClientID + "_text\" name=\"" + UniqueID + "\" value=\"" + Esc(Text) + "\"" +
                 (Width.IsEmpty ? "" : " style=\"width:" + Width + "\"") + (Enabled ? "" : " disabled=\"disabled\"") + " /></span>");
         }
         public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)

@@ -257,10 +257,17 @@ namespace Web.Tests
             string page = "/Person.aspx?dept=" + dept;
             Response p = c.Get(page);
             string box = Regex.Match(p.Body, @"name=""RadTreeView2\$c"" value=""([^""]*)"" /> <a[^>]*>" + post + "<").Groups[1].Value;
-            p = Back(c, page, p, "RadTreeView2$s", "1", "RadTreeView2$c", box, "Button1", "添加 >>");
+            p = Back(c, page, p, "txtPwd", "pw", "RadTreeView2$s", "1", "RadTreeView2$c", box, "Button1", "添加 >>");   // 先填密码，再添加岗位
             Assert.Contains(">" + dname + "_" + post + "<", p.Body);
-            p = Back(c, page, p, "txtName", name, "txtLogId", name, "txtPwd", "pw", "DropDownList1", "0", "btnSubmitperson", "确定");
+            p = Back(c, page, p, "txtName", name, "txtLogId", name, "txtPwd", p.Hidden("txtPwd"), "DropDownList1", "0", "btnSubmitperson", "确定");
             Assert.Contains("新增人员成功", p.Body);
+            using (var db = new System.Data.SqlClient.SqlConnection(global::Tests.TestConfig.Port("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa")))
+            {
+                db.Open();
+                var cmd = new System.Data.SqlClient.SqlCommand("SELECT [Password] FROM [PersonInfo] WHERE [UserLogin] = @login", db);
+                cmd.Parameters.AddWithValue("@login", name);
+                Assert.Equal(SecurityUtil.MD5Encrypt("pw"), cmd.ExecuteScalar());
+            }
             Assert.DoesNotContain(">" + dname + "_" + post + "<", Back(c, page, p, "btnAdd", "继续新增").Body);
         }
 
