@@ -135,6 +135,13 @@ namespace Telerik.WinControls.UI
     internal class StripHost : ToolStripControlHost
     {
         public StripHost(Control c) : base(c) { }
+        /// <summary>A check box or radio button takes its strip's font before the strip lays it out: Mono gave it the font
+        /// after, keeping the size measured in the smaller default one, so its text wrapped and was not drawn.</summary>
+        protected override void OnOwnerChanged(EventArgs e)
+        {
+            base.OnOwnerChanged(e);
+            if (Owner != null && Control is ButtonBase) Control.Font = Owner.Font;
+        }
         protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
     }
 
