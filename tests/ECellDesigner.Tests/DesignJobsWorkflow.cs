@@ -56,13 +56,15 @@ namespace ECellDesigner.Tests
         {
             Designer.Wait(Designer.Press(dlg, tool));
             AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
-            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
-            MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
-            Designer.Form.BeginInvoke(new Action(() =>
-            {
-                down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x0, y0, 0) });
-                up.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0) });
-            }));
+            Action down = Mouse(chart, "OnMouseDown", 1, x0, y0), up = Mouse(chart, "OnMouseUp", 1, x1, y1);
+            Designer.Form.BeginInvoke(new Action(() => { down(); up(); }));
+        }
+
+        /// <summary>流程图在 (x, y) 收到的鼠标事件（OnMouseDown、OnMouseUp、OnMouseDoubleClick），在主窗体的线程上调用</summary>
+        static Action Mouse(AxBillOne chart, string handler, int clicks, int x, int y)
+        {
+            MethodInfo m = typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            return () => m.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, x, y, 0) });
         }
 
         /// <summary>工作流向导：填名称，逐页“下一步”到最后一页（经过处理人一页时指定部门 dept），完成</summary>
@@ -133,8 +135,7 @@ namespace ECellDesigner.Tests
             AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
             Assert.Equal(new[] { "申请", "审批" }, Designer.Get(() => new[] { chart.GetPartValueString(chart.GetPartID("LabelEx1")), chart.GetPartValueString(chart.GetPartID("LabelEx2")) }));
             Designer.Wait(r);
-            MethodInfo dbl = typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            Designer.Form.BeginInvoke(new Action(() => dbl.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 40, 40, 0) })));
+            Designer.Form.BeginInvoke(Mouse(chart, "OnMouseDoubleClick", 2, 40, 40));
             w = Designer.Find<ConfigureDlg>();                                           // 双击起始任务（框内，不在流向上）：向导显示它读回的配置
             Assert.Equal("申请", Designer.Get(() => Designer.Of<Control>(w, "rtxtName").Text));
             Designer.Wait(Designer.Press(w, "取  消"));
@@ -184,8 +185,7 @@ namespace ECellDesigner.Tests
             Route(v, "<=", "1000");
             Designer.Wait(r);
             AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
-            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
-            Designer.Do(() => down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 40, 240, 0) }));   // 点财务复核的框内（不在流向上）选中它
+            Designer.Do(Mouse(chart, "OnMouseDown", 1, 40, 240));   // 点财务复核的框内（不在流向上）选中它
             Designer.Wait(Designer.Press(dlg, "删除"));
             Designer.Do(() => Application.DoEvents());                                   // 键在消息队列中
             Designer.Wait(Designer.Press(dlg, "关闭"));
@@ -221,13 +221,11 @@ namespace ECellDesigner.Tests
             Designer.Wait(Designer.Press(Designer.Find<WorkflowPathConfigDlg>(), "确定"));
             Designer.Wait(r);
             AxBillOne chart = Designer.Of<AxBillOne>(dlg, "axBillOne1");
-            MethodInfo dbl = typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            Designer.Form.BeginInvoke(new Action(() => dbl.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 120, 40, 0) })));
+            Designer.Form.BeginInvoke(Mouse(chart, "OnMouseDoubleClick", 2, 120, 40));
             ConfigureDlg w = Designer.Find<ConfigureDlg>();                              // 双击申请的名称：打开申请的配置，不是流转条件
             Assert.Equal("申请", Designer.Get(() => Designer.Of<Control>(w, "rtxtName").Text));
             Designer.Wait(Designer.Press(w, "取  消"));
-            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
-            Designer.Do(() => down.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 120, 140, 0) }));   // 点审批的名称选中它
+            Designer.Do(Mouse(chart, "OnMouseDown", 1, 120, 140));   // 点审批的名称选中它
             Designer.Wait(Designer.Press(dlg, "删除"));
             Designer.Do(() => Application.DoEvents());                                   // 键在消息队列中
             Assert.Equal(new[] { 0, 0 }, Designer.Get(() => new[] { chart.GetPartID("LabelEx2"), chart.GetPartID("LineEx3") }));   // 删去的是审批（和它的流向），不只是流向

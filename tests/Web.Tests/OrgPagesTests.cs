@@ -146,6 +146,14 @@ namespace Web.Tests
             return new[] { "__EVENTTARGET", m.Groups[1].Value, "__EVENTARGUMENT", m.Groups[2].Value };
         }
 
+        /// <summary>添加人员 (PersonForGrop.aspx) of the group: the person clicked in the list and 确定.</summary>
+        static void PutInGroup(WebHost c, Guid group, string person)
+        {
+            string add = "/PersonForGrop.aspx?type=add&dept=" + group;
+            Response g = c.Get(add);
+            Back(c, add, Back(c, add, g, Click(g, person)), "DropDownList1", "0", "btnSubmit", "确定");
+        }
+
         [Fact]
         public void PagesRenderForASignedInUser()
         {
@@ -184,10 +192,7 @@ namespace Web.Tests
             Response r = Back(c, "/Person.aspx?dept=" + dept, p, "txtName", name, "txtLogId", name, "txtPwd", "pw", "DropDownList1", "0", "btnSubmitperson", "确定");
             Assert.Contains("新增人员成功", r.Body);
 
-            string add = "/PersonForGrop.aspx?type=add&dept=" + group;
-            Response g = c.Get(add);
-            g = Back(c, add, g, Click(g, name));
-            Back(c, add, g, "DropDownList1", "0", "btnSubmit", "确定");
+            PutInGroup(c, group, name);
             Response grop = c.Get("/Grop.aspx");
             Assert.Contains(">" + name + "</td>", Back(c, "/Grop.aspx", grop, Click(grop, gname)).Body);
         }
@@ -201,11 +206,7 @@ namespace Web.Tests
             string[] members = { site.NewPerson(units[0]), site.NewPerson(units[1]) };
             WebHost c = site.SignIn(out login);
             for (int i = 0; i < 2; i++)   // 群组 A 有 A 部门的人，群组 B 有 B 部门的人
-            {
-                string add = "/PersonForGrop.aspx?type=add&dept=" + units[2 + i];
-                Response g = c.Get(add);
-                Back(c, add, Back(c, add, g, Click(g, members[i])), "DropDownList1", "0", "btnSubmit", "确定");
-            }
+                PutInGroup(c, units[2 + i], members[i]);
             foreach (string page in new[] { "/Org.aspx", "/Grop.aspx" })
             {
                 Response r = c.Get(page);
@@ -229,11 +230,7 @@ namespace Web.Tests
             Guid dept = site.NewUnit(dname, false), group = site.NewUnit(gname, true);
             WebHost c = site.SignIn(out login);
             foreach (string member in new[] { site.NewPerson(dept), site.NewPerson(dept) })   // 部门和群组里都是这两人
-            {
-                string add = "/PersonForGrop.aspx?type=add&dept=" + group;
-                Response g = c.Get(add);
-                Back(c, add, Back(c, add, g, Click(g, member)), "DropDownList1", "0", "btnSubmit", "确定");
-            }
+                PutInGroup(c, group, member);
             foreach (string page in new[] { "/Grop.aspx", "/Org.aspx" })
             {
                 Response r = c.Get(page);
@@ -280,9 +277,7 @@ namespace Web.Tests
             string member = site.NewPerson(dept);
             Guid id = site.GivePost(member, dept, post);
             WebHost c = site.SignIn(out login);
-            string add = "/PersonForGrop.aspx?type=add&dept=" + group;
-            Response g = c.Get(add);
-            Back(c, add, Back(c, add, g, Click(g, member)), "DropDownList1", "0", "btnSubmit", "确定");
+            PutInGroup(c, group, member);
             Response posts = c.Get("/Person.aspx?type=post&id=" + id);
             Assert.Contains(">" + dname + "_" + post + "<", posts.Body);
             Assert.Contains("id=\"trclose\"", posts.Body);   // the page's startup script shows or hides it in every view
