@@ -142,6 +142,8 @@ namespace Telerik.WinControls.UI
             base.OnOwnerChanged(e);
             if (Owner != null && Control is ButtonBase) Control.Font = Owner.Font;
         }
+        /// <summary>A check box or radio button fills its place on the strip: Mono only moved it there, keeping its default width.</summary>
+        protected override void OnBoundsChanged() { base.OnBoundsChanged(); if (Control is ButtonBase) Control.Bounds = Bounds; }
         protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
     }
 
