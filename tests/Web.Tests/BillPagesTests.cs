@@ -478,9 +478,9 @@ namespace Web.Tests
             SignIn(flow: true);
             string wf = Submit();
             Assert.Contains("提交成功", Approve(wf, "同意，价格合适").Body);
-            using (var c = new SqlConnection(global::Tests.TestConfig.Port("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa")))
+            using (var c = WebHost.Db())
             {
-                c.Open(); // the tracking rows the history page (ViewProceeding) reads
+                // the tracking rows the history page (ViewProceeding) reads
                 var cmd = new SqlCommand("SELECT [Notes] FROM [UserActivityWorkItemTracking] WHERE [WorkflowGuid] = @wf AND [EventName] = 'DoWorking'", c);
                 cmd.Parameters.AddWithValue("@wf", new Guid(wf));
                 Assert.Equal("同意，价格合适", cmd.ExecuteScalar());

@@ -258,9 +258,8 @@ namespace Web.Tests
             Assert.Contains(">" + dname + "_" + post + "<", p.Body);
             p = Back(c, page, p, "txtName", name, "txtLogId", name, "txtPwd", p.Hidden("txtPwd"), "DropDownList1", "0", "btnSubmitperson", "确定");
             Assert.Contains("新增人员成功", p.Body);
-            using (var db = new System.Data.SqlClient.SqlConnection(global::Tests.TestConfig.Port("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa")))
+            using (var db = WebHost.Db())
             {
-                db.Open();
                 var cmd = new System.Data.SqlClient.SqlCommand("SELECT [Password] FROM [PersonInfo] WHERE [UserLogin] = @login", db);
                 cmd.Parameters.AddWithValue("@login", name);
                 Assert.Equal(SecurityUtil.MD5Encrypt("pw"), cmd.ExecuteScalar());

@@ -29,9 +29,8 @@ namespace Web.Tests
         public void SignInIsRefusedWithoutLicence()
         {
             // A user other than admin (admin skips the licence check and goes to the online-user page).
-            using (var c = new SqlConnection(global::Tests.TestConfig.Port("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa")))
+            using (var c = WebHost.Db())
             {
-                c.Open();
                 var cmd = new SqlCommand("DELETE FROM [PersonInfo] WHERE [UserLogin] = @login; " +
                     "INSERT INTO [PersonInfo] ([Userid], [Code], [RealName], [UserLogin], [Password], [CreateDate], [State], [Manages], [Deptid]) " +
                     "VALUES (@id, @login, @login, @login, @pwd, GETDATE(), 0, '', (SELECT [Id] FROM [OrganizationInfo] WHERE [OrgType] = 'Company'))", c);

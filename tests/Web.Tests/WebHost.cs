@@ -54,6 +54,14 @@ namespace Web.Tests
 
         public override object InitializeLifetimeService() { return null; }
 
+        /// <summary>The site's database (at ECELL_SQL_PORT), opened.</summary>
+        public static System.Data.SqlClient.SqlConnection Db()
+        {
+            var db = new System.Data.SqlClient.SqlConnection(global::Tests.TestConfig.Port("Data Source=127.0.0.1,14330;Initial Catalog=ECell;User ID=sa;Password=sa"));
+            db.Open();
+            return db;
+        }
+
         public Response Get(string path) { return Send("GET", path, null); }
 
         /// <summary>Posts the form fields (name, value, name, value ...) to the page.</summary>
