@@ -64,6 +64,7 @@ public partial class WorkFlowOption : CellPage
         if (config.ActivityScheme.AssignType == AssigneScheme.AssigneType.Runtime)
         {
             RadTabStrip1.Tabs[0].Visible = true;
+            RadTabStrip1.Tabs[0].Selected = true;
             RadMultiPage1.SelectedIndex = 0;
         }
         else

@@ -528,7 +528,9 @@ namespace Web.Tests
             string other = user; // the second countersigner
             SignIn(flow: true);
             string wf = Regex.Match(Save("申请单", "5000").Body, "wfId=([0-9a-f-]{36})").Groups[1].Value;
-            Assert.Contains("DoNext('&wfID=" + wf, Option("/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf, "Conference", user, other).Body);
+            string url = "/WorkFlowOption.aspx?isNew=1&formId=" + form + "&wfId=" + wf;
+            Assert.Contains("alert('请选择处理人！')", site.Post(url, "__VIEWSTATE", site.Get(url).Hidden("__VIEWSTATE"), "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "").Body); // 确定 with nobody chosen
+            Assert.Contains("DoNext('&wfID=" + wf, Option(url, "Conference", user, other).Body);
             Assert.Contains("提交成功", Approve(wf).Body);
 
             SignIn();
