@@ -87,7 +87,7 @@ namespace ECellDesigner
         }
 
         /// <summary>
-        /// 读入表样后，按Cell控件上记着的格式（日期、时间样式，数值输入）重建格式记录
+        /// 读入表样后，按Cell控件上记着的格式（日期、时间样式，数值输入，大写）重建格式记录
         /// </summary>
         private void readFormats()
         {
@@ -103,6 +103,7 @@ namespace ECellDesigner
                         continue;
                     f.Digital = _cell.GetCellDigital(c, r, 0);
                     f.Minus = (Minus)_cell.GetCellMinus(c, r, 0);
+                    f.Capital = (CapitalType)_cell.GetCellNumType(c, r, 0);
                     _formats[new Point(c, r)] = f;
                 }
         }
@@ -377,7 +378,7 @@ namespace ECellDesigner
         public string GetCellCurrencySymbol(int col, int row) { return isKind(col, row, "货币") ? fmt(col, row).Currency : string.Empty; }
         public void SetCellCurrencySymbol(int col, int row, string value) { setKind(col, row, "货币", true).Currency = value; }
         public CapitalType GetCellCapitalType(int col, int row) { return fmt(col, row).Capital; }
-        public void SetCellCapitalType(int col, int row, CapitalType value) { fmt(col, row).Capital = value; }
+        public void SetCellCapitalType(int col, int row, CapitalType value) { fmt(col, row).Capital = value; _cell.SetCellNumType(col, row, 0, (int)value); }
         #endregion
 
         #region 日期、时间、条码、复选

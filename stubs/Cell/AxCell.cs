@@ -118,6 +118,7 @@ namespace AxCELL50Lib_ECELL
         public void SetCellInput(int col, int row, int sheet, int para) { SetA(col, row, sheet, "input", para); }
         public int GetCellInput(int col, int row, int sheet) { return AI(col, row, sheet, "input"); }
         public void SetCellNumType(int col, int row, int sheet, int para) { SetA(col, row, sheet, "numtype", para); }
+        public int GetCellNumType(int col, int row, int sheet) { return AI(col, row, sheet, "numtype"); }
         public void SetCellDigital(int col, int row, int sheet, int para) { SetA(col, row, sheet, "digital", para); }
         public int GetCellDigital(int col, int row, int sheet) { return AI(col, row, sheet, "digital"); }
         public void SetCellTextStyle(int col, int row, int sheet, int para) { SetA(col, row, sheet, "textstyle", para); }

@@ -240,6 +240,21 @@ namespace ECellDesigner.Tests
         }
 
         [Fact]
+        public void CapitalSubFormatIsSavedWithTheSheet()
+        {
+            var v = newBill(Designer.Bp(), 1);
+            pick("primaryFormatComboBoxElement", "数字");
+            pick("subsidiaryFormatComboBoxElement", "中文大写");
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 2));
+            pick("primaryFormatComboBoxElement", "货币");
+            pick("subsidiaryFormatComboBoxElement", "英文大写(样式2)");
+            var v2 = reopen(v);
+            Func<int, string> shown = row => Designer.Get(() => { v2.BillCell.CellControl.MoveToCell(2, row); return F<RadComboBoxElement>("primaryFormatComboBoxElement").Text + " " + F<RadComboBoxElement>("subsidiaryFormatComboBoxElement").Text; });
+            Assert.Equal(new[] { "数字 中文大写", "货币 英文大写(样式2)" }, new[] { shown(1), shown(2) });   // 重新打开：格式栏显示存的子格式
+            Designer.Do(() => v2.Close());
+        }
+
+        [Fact]
         public void AutoNumberRuleIsSavedAsFormCode()
         {
             Guid bp = Designer.Bp();
