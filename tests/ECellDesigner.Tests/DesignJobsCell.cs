@@ -248,10 +248,19 @@ namespace ECellDesigner.Tests
             Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 2));
             pick("primaryFormatComboBoxElement", "货币");
             pick("subsidiaryFormatComboBoxElement", "英文大写(样式2)");
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 3));
+            pick("primaryFormatComboBoxElement", "短日期");
+            pick("subsidiaryFormatComboBoxElement", "6-8-08");
             var v2 = reopen(v);
-            Func<int, string> shown = row => Designer.Get(() => { v2.BillCell.CellControl.MoveToCell(2, row); return F<RadComboBoxElement>("primaryFormatComboBoxElement").Text + " " + F<RadComboBoxElement>("subsidiaryFormatComboBoxElement").Text; });
-            Assert.Equal(new[] { "数字 中文大写", "货币 英文大写(样式2)" }, new[] { shown(1), shown(2) });   // 重新打开：格式栏显示存的子格式
-            Designer.Do(() => v2.Close());
+            Func<BillOfDocumentView, int, string> shown = (w, row) => Designer.Get(() => { w.BillCell.CellControl.MoveToCell(2, row); return F<RadComboBoxElement>("primaryFormatComboBoxElement").Text + " " + F<RadComboBoxElement>("subsidiaryFormatComboBoxElement").Text; });
+            Assert.Equal(new[] { "数字 中文大写", "货币 英文大写(样式2)", "短日期 6-8-08" }, new[] { shown(v2, 1), shown(v2, 2), shown(v2, 3) });   // 重新打开：格式栏显示存的子格式
+            shown(v2, 1);
+            pick("subsidiaryFormatComboBoxElement", "数字");
+            shown(v2, 3);
+            pick("primaryFormatComboBoxElement", "文本");
+            var v3 = reopen(v2);                                                 // 改过的格式不带回旧的大写、日期样式
+            Assert.Equal(new[] { "数字 数字", "货币 英文大写(样式2)", "文本 普通" }, new[] { shown(v3, 1), shown(v3, 2), shown(v3, 3) });
+            Designer.Do(() => v3.Close());
         }
 
         [Fact]
