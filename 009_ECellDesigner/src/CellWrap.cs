@@ -335,7 +335,7 @@ namespace ECellDesigner
         }
 
         /// <summary>
-        /// 换格式：旧格式的取数函数和它在控件上记的日期、时间样式、大写去掉，数字类与文本类互斥
+        /// 换格式：旧格式的取数函数和它在控件上记的日期、时间样式、大写、单元格类型（复选、单选、下拉）去掉，数字类与文本类互斥
         /// </summary>
         private Format setKind(int col, int row, string kind, bool enable)
         {
@@ -348,7 +348,7 @@ namespace ECellDesigner
                 old.PreRemove(_cell, col, row);
                 _udf2s.Remove(old);
             }
-            _cell.SetCellDateStyle(col, row, 0, 0); _cell.SetCellTimeStyle(col, row, 0, 0); _cell.SetCellNumType(col, row, 0, 0);
+            _cell.SetCellDateStyle(col, row, 0, 0); _cell.SetCellTimeStyle(col, row, 0, 0); _cell.SetCellNumType(col, row, 0, 0); _cell.SetNormalCell(col, row, 0);
             _cell.SetCellInput(col, row, 0, f.Kind == "数字" || f.Kind == "货币" || f.Kind == "百分比" || f.Kind == "科学计数" ? 2 : 1);
             return f;
         }

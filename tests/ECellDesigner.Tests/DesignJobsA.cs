@@ -37,7 +37,7 @@ namespace ECellDesigner.Tests
         }
 
         // 关闭不保存（“已修改，是否保存？”答否）
-        static void discard(BillOfDocumentView v)
+        internal static void discard(BillOfDocumentView v)
         {
             IAsyncResult r = Designer.Form.BeginInvoke(new Action(() => v.Close()));
             Designer.Dialog<Form>(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.No);

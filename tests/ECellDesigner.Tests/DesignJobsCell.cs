@@ -1,5 +1,8 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxCELL50Lib_ECELL;
 using PELRILOR.Model;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
@@ -224,19 +227,35 @@ namespace ECellDesigner.Tests
         public void FixedDropDownAndRadioAreSaved()
         {
             var v = newBill(Designer.Bp(), 1);
+            pick("primaryFormatComboBoxElement", "检查框");   // 用方向键选下拉框、单选框时途经检查框
             pick("primaryFormatComboBoxElement", "下拉框");
             Designer.Do(() => F<RadTextBoxItem>("dropDownFixedDateTextBox").Text = "甲,乙");   // 固定数据
             Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 2));
+            pick("primaryFormatComboBoxElement", "检查框");
             pick("primaryFormatComboBoxElement", "单选框");
             Designer.Do(() => F<RadTextBoxItem>("radioFixedDateTextBox").Text = "是,否");
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 3));
+            pick("primaryFormatComboBoxElement", "检查框");
+            pick("primaryFormatComboBoxElement", "文本");
+            Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, 4));
+            pick("primaryFormatComboBoxElement", "检查框");
             var v2 = reopen(v);
+            Func<int, double> click = row => Designer.Get(() =>   // 鼠标点B列第row行：检查框打勾，值变1
+            {
+                AxCell c = v2.BillCell.CellControl;
+                double before = c.GetCellDouble(2, row, 0);
+                Func<string, int, int> at = (edge, i) => (int)typeof(AxCell).GetMethod(edge, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { i }) + 5;
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at("ColLeft", 2), at("RowTop", row), 0) });
+                return c.GetCellDouble(2, row, 0) - before;
+            });
+            Assert.Equal(new double[] { 0, 0, 0, 1 }, new[] { click(1), click(2), click(3), click(4) });   // 只有一直是检查框的B4
             var types = ServerHelper.Instance.BillServer.GetCellTypeList(v2.BillCell.FormID).OrderBy(i => i.Y).Select(i => i.GetType().Name + i.X + i.Y);
             Assert.Equal(new[] { "FormDropInfo21", "FormRadioInfo22" }, types);
             Designer.Do(() => v2.BillCell.CellControl.MoveToCell(2, 1));
             Assert.Equal("下拉框 甲,乙", Designer.Get(() => F<RadComboBoxElement>("primaryFormatComboBoxElement").Text + " " + string.Join(",", ((IECellType)v2).GetDropList())));
             Designer.Do(() => v2.BillCell.CellControl.MoveToCell(2, 2));
             Assert.Equal("单选框 是,否", Designer.Get(() => F<RadComboBoxElement>("primaryFormatComboBoxElement").Text + " " + string.Join(",", ((IECellType)v2).GetRadio())));
-            Designer.Do(() => v2.Close());
+            DesignJobsA.discard(v2);   // 点过的格改了表单：关闭不保存
         }
 
         [Fact]
