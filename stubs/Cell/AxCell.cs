@@ -167,7 +167,7 @@ namespace AxCELL50Lib_ECELL
         public void SetButtonCell(int col, int row, int sheet, string btntext, int action, string strpara, int option) { SetA(col, row, sheet, "button", btntext); }
         public void SetCheckCell(int col, int row, int sheet, string text, int option) { SetA(col, row, sheet, "check", text); }
         /// <summary>Makes the cell a normal cell again: no button, check box, radio or drop-down.</summary>
-        public void SetNormalCell(int col, int row, int sheet) { foreach (string k in new[] { "button", "check", "radio", "droplist", "dropkey" }) W(col, row, sheet).Attr.Remove(k); }
+        public void SetNormalCell(int col, int row, int sheet) { CellBook.Item c = W(col, row, sheet); foreach (string k in new[] { "button", "check", "radio", "droplist", "dropkey" }) c.Attr.Remove(k); }
         public void SetRadioCell2(int col, int row, int sheet, string items, int value) { SetA(col, row, sheet, "radio", items); D(col, row, sheet, value); }
         public string GetRadioCellString(int col, int row, int sheet) { return A(col, row, sheet, "radio") ?? ""; }
 
