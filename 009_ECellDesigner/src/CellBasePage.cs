@@ -241,7 +241,11 @@ namespace ECellDesigner
             args.bRadio = kind == "单选" || kind == "引用单选";
             args.dropType = kind == "下拉列表" || kind == "引用下拉" ? DropType.list : kind == "下拉树" ? DropType.tree : DropType.none;
             args.nDate = cw.GetCellDateStyle(col, row);
-            args.shortDate = kind == "日期";
+            args.longDate = LongDateCellFormat.S_GetComboBoxList().ContainsValue(args.nDate);
+            args.shortDate = kind == "日期" && !args.longDate;
+            args.bLongText = kind == "长文本";
+            args.bPicture = kind == "图片";
+            args.bFile = kind == "附件";
             args.nTime = cw.GetCellTimeStyle(col, row);
             args.capitalType = cw.GetCellCapitalType(col, row);
             args.bNumberChinese = args.capitalType != CellWrap.CapitalType.none;
@@ -270,6 +274,9 @@ namespace ECellDesigner
             if (args.dropType == DropType.list || args.dropType == DropType.tree) return "下拉框";
             if (args.bPassword) return "密码";
             if (args.bHyperLink) return "超链接";
+            if (args.bLongText) return "长文本";
+            if (args.bPicture) return "图片";
+            if (args.bFile) return "附件";
             return "文本";
         }
     }

@@ -87,7 +87,7 @@ namespace ECellDesigner
         }
 
         /// <summary>
-        /// 读入表样后，按Cell控件上记着的格式（日期、时间样式，数值输入，大写）重建格式记录
+        /// 读入表样后，按Cell控件上记着的格式（日期、时间样式，数值输入，大写，检查框，条形码的码制）重建格式记录
         /// </summary>
         private void readFormats()
         {
@@ -98,7 +98,8 @@ namespace ECellDesigner
                     Format f = new Format();
                     f.DateStyle = _cell.GetCellDateStyle(c, r, 0);
                     f.TimeStyle = _cell.GetCellTimeStyle(c, r, 0);
-                    f.Kind = f.DateStyle != 0 ? "日期" : f.TimeStyle != 0 ? "时间" : _cell.GetCellInput(c, r, 0) == 2 ? "数字" : null;
+                    f.BarCode = _cell.GetBarCodeType(c, r, 0);
+                    f.Kind = f.DateStyle != 0 ? "日期" : f.TimeStyle != 0 ? "时间" : _cell.GetCellInput(c, r, 0) == 2 ? "数字" : f.BarCode != 0 ? "条码" : _cell.GetCellType(c, r, 0) == 2 ? "复选" : null;
                     if (f.Kind == null)
                         continue;
                     f.Digital = _cell.GetCellDigital(c, r, 0);
@@ -109,20 +110,29 @@ namespace ECellDesigner
         }
 
         /// <summary>
-        /// 重新打开时，数值输入的单元格取其数据项存的类型（货币、百分比、科学计数在控件上都只记为数值输入）
+        /// 重新打开时，数值输入的单元格取其数据项存的类型（货币、百分比、科学计数在控件上都只记为数值输入）；长文本只记在数据项上
         /// </summary>
         public void ReadKind(int col, int row, string cellType)
         {
             Format f;
             if (_formats.TryGetValue(new Point(col, row), out f) && f.Kind == "数字")
                 f.Kind = cellType;
+            else if (f == null && cellType == "长文本")
+                fmt(col, row).Kind = cellType;
         }
 
         /// <summary>
-        /// 重新打开时，存为单选、下拉列表的单元格（GetCellTypeList）取回表样里的固定数据
+        /// 重新打开时，存为单选、下拉列表的单元格（GetCellTypeList）取回表样里的固定数据，图片、附件取回它们的限制
         /// </summary>
         public void ReadList(CellTypeInfo info)
         {
+            FormImageInfo img = info as FormImageInfo;
+            if (img != null)
+            {
+                Format i = fmt(img.X, img.Y);
+                i.Kind = img.IsPicture != 0 ? "图片" : "附件";
+                i.TypeRestrict = img.ImageType; i.SizeRestrict = img.Size;
+            }
             string list = info is FormRadioInfo ? _cell.GetRadioCellString(info.X, info.Y, 0) : info is FormDropInfo ? _cell.GetDroplistCellItemString(info.X, info.Y, 0) : "";
             if (list == "")
                 return;
@@ -158,9 +168,7 @@ namespace ECellDesigner
                     Format f = kv.Value;
                     if (f.Kind == "图片" || f.Kind == "附件")
                     {
-                        FormImageInfo img = new FormImageInfo();
-                        img.Id = Guid.NewGuid(); img.Formid = FormID; img.X = kv.Key.X; img.Y = kv.Key.Y;
-                        list.Add(img);
+                        list.Add(new FormImageInfo(Guid.NewGuid(), FormID, kv.Key.X, kv.Key.Y, f.SizeRestrict, f.TypeRestrict, (short)(f.Kind == "图片" ? 1 : 0)));
                     }
                     else if (f.Kind == "单选" || f.Kind == "下拉列表" || f.Kind == "下拉树")
                     {
@@ -335,7 +343,7 @@ namespace ECellDesigner
         }
 
         /// <summary>
-        /// 换格式：旧格式的取数函数和它在控件上记的日期、时间样式、大写、单元格类型（复选、单选、下拉）去掉，数字类与文本类互斥
+        /// 换格式：旧格式的取数函数和它在控件上记的日期、时间样式、大写、单元格类型（复选、单选、下拉、条码）去掉，数字类与文本类互斥
         /// </summary>
         private Format setKind(int col, int row, string kind, bool enable)
         {
@@ -388,7 +396,7 @@ namespace ECellDesigner
         public int GetCellTimeStyle(int col, int row) { return isKind(col, row, "时间") ? fmt(col, row).TimeStyle : 0; }
         public void SetCellTimeStyle(int col, int row, int value) { setKind(col, row, "时间", true).TimeStyle = value; _cell.SetCellTimeStyle(col, row, 0, value); }
         public int GetBarCodeCell(int col, int row) { return isKind(col, row, "条码") ? fmt(col, row).BarCode : 0; }
-        public void SetBarCodeCell(int col, int row, int value) { setKind(col, row, "条码", value != 0).BarCode = value; }
+        public void SetBarCodeCell(int col, int row, int value) { setKind(col, row, "条码", value != 0).BarCode = value; if (value != 0) _cell.SetBarCodeCell(col, row, 0, value, string.Empty, 0, 0, 0, 0); }
         public int GetCheckbox(int col, int row) { return isKind(col, row, "复选") ? fmt(col, row).Checkbox : 0; }
         public void SetCheckbox(int col, int row, int value) { setKind(col, row, "复选", value != 0).Checkbox = value; if (value != 0) _cell.SetCheckCell(col, row, 0, string.Empty, value); }
         #endregion

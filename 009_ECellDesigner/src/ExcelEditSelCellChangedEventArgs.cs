@@ -40,6 +40,9 @@ namespace ECellDesigner
         public bool bText;
         public bool bPassword;
         public bool bSignleLine;
+        public bool bLongText;
+        public bool bPicture;
+        public bool bFile;
 
         public bool bHyperLink;
         public bool bBarcode;

@@ -283,6 +283,44 @@ namespace ECellDesigner.Tests
         }
 
         [Fact]
+        public void EveryPrimaryFormatIsShownAndKeptAfterTwoSaves()
+        {
+            var v = newBill(Designer.Bp(), 1);
+            Designer.Do(() => v.BillCell.CellControl.SelectRange(2, 1, 2, 7));
+            Designer.Wait(Designer.Click("singleDataItemButton"));               // B1:B7 数据项
+            string[][] picks = { new[] { "长日期", "2008年6月" }, new[] { "条形码框", "EAN8" }, new[] { "检查框" }, new[] { "图片" }, new[] { "附件" }, new[] { "长文本" }, new[] { "单选框", "下拉框" } };
+            for (int row = 1; row <= 7; row++)
+            {
+                Designer.Do(() => v.BillCell.CellControl.MoveToCell(2, row));
+                pick("primaryFormatComboBoxElement", picks[row - 1][0]);
+                if (picks[row - 1].Length > 1)
+                    pick(row == 7 ? "primaryFormatComboBoxElement" : "subsidiaryFormatComboBoxElement", picks[row - 1][1]);   // B7：方向键选下拉框途经单选框
+            }
+            Func<BillOfDocumentView, string[]> shown = w => Enumerable.Range(1, 7).Select(row => Designer.Get(() =>
+            {
+                w.BillCell.CellControl.MoveToCell(2, row);
+                return F<RadComboBoxElement>("primaryFormatComboBoxElement").Text + (row <= 3 ? " " + F<RadComboBoxElement>("subsidiaryFormatComboBoxElement").Text : "");
+            })).ToArray();
+            Func<BillOfDocumentView, string[]> stored = w => ServerHelper.Instance.BillServer.GetListFormItem(w.BillCell.FormID, w.SingleDataTable.Id).OrderBy(i => i.Y)
+                .Select(i => i.CellType + " " + ServerHelper.Instance.BillServer.GetListByTableId(w.SingleDataTable.Id).Single(f => f.Id == i.Fieldid).DataType)
+                .Concat(ServerHelper.Instance.BillServer.GetCellTypeList(w.BillCell.FormID).OrderBy(i => i.Y).Select(i => i.GetType().Name + i.Y + ((i as FormImageInfo) == null ? "" : " " + ((FormImageInfo)i).IsPicture))).ToArray();
+            string[] formats = { "长日期 2008年6月", "条形码框 EAN8", "检查框 3D形状", "图片", "附件", "长文本", "下拉框" };
+            Assert.Equal(formats, shown(v));                                     // 保存前点回各格
+            Assert.Equal("", Designer.Get(() => v.BillCell.CellControl.GetCellString(2, 7, 0)));
+            var v2 = reopen(v);
+            Assert.Equal(formats, shown(v2));
+            string[] first = stored(v2);
+            Assert.Equal(new[] { "长日期", "条形码框", "检查框", "图片", "附件", "长文本", "下拉框", "FormImageInfo4 1", "FormImageInfo5 0", "FormDropInfo7" }, first.Select(t => t.StartsWith("Form") ? t : t.Split(' ')[0]));
+            var v3 = reopen(v2);                                                 // 不改再存一次
+            Assert.Equal(formats, shown(v3));
+            Assert.Equal(first, stored(v3));
+            Designer.Do(() => v3.BillCell.CellControl.MoveToCell(2, 3));
+            pick("primaryFormatComboBoxElement", "文本");                        // 重新打开的检查框改为文本
+            Assert.Equal(0, Designer.Get(() => v3.BillCell.CellControl.GetCellType(2, 3, 0)));
+            DesignJobsA.discard(v3);
+        }
+
+        [Fact]
         public void AutoNumberRuleIsSavedAsFormCode()
         {
             Guid bp = Designer.Bp();
