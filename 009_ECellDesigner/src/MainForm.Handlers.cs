@@ -792,7 +792,7 @@ namespace ECellDesigner
         public void UpdateBarCodeContextualTabGroupUI()
         {
             IECellType t = cellType();
-            if (t != null && t.BarCode > 0 && t.BarCode <= subsidiaryFormatComboBoxElement.Items.Count)
+            if (t != null && t.BarCode <= subsidiaryFormatComboBoxElement.Items.Count)
                 subsidiaryFormatComboBoxElement.SelectedIndex = t.BarCode - 1;   // 码制从1数起
         }
 
