@@ -167,13 +167,11 @@ namespace AxCELL50Lib_ECELL
         public void SetButtonCell(int col, int row, int sheet, string btntext, int action, string strpara, int option) { SetA(col, row, sheet, "button", btntext); }
         public void SetCheckCell(int col, int row, int sheet, string text, int option) { SetA(col, row, sheet, "check", text); }
         /// <summary>Makes the cell a normal cell again: no button, check box, radio or drop-down.</summary>
-        public void SetNormalCell(int col, int row, int sheet) { CellBook.Item c = W(col, row, sheet); foreach (string k in new[] { "button", "check", "radio", "droplist", "dropkey", "barcode" }) c.Attr.Remove(k); }
+        public void SetNormalCell(int col, int row, int sheet) { CellBook.Item c = W(col, row, sheet); foreach (string k in cellTypes) c.Attr.Remove(k); c.Attr.Remove("dropkey"); }
+        /// <summary>The marks of the cell types after normal (GetCellType 1..5).</summary>
+        static readonly string[] cellTypes = { "button", "check", "radio", "droplist", "barcode" };
         /// <summary>The cell's type: 0 normal, 1 button, 2 check box, 3 radio, 4 drop-down, 5 bar code.</summary>
-        public int GetCellType(int col, int row, int sheet)
-        {
-            int i = Array.FindIndex(new[] { "button", "check", "radio", "droplist", "barcode" }, k => A(col, row, sheet, k) != null);
-            return i + 1;
-        }
+        public int GetCellType(int col, int row, int sheet) { return Array.FindIndex(cellTypes, k => A(col, row, sheet, k) != null) + 1; }
         /// <summary>A bar code cell keeps its code type (the designer's 1 UPCA .. 11 MSI); the code is not drawn.</summary>
         public void SetBarCodeCell(int col, int row, int sheet, int codetype, string codetext, int top, int left, int bottom, int right) { SetA(col, row, sheet, "barcode", codetype); }
         public int GetBarCodeType(int col, int row, int sheet) { return AI(col, row, sheet, "barcode"); }

@@ -302,7 +302,7 @@ namespace ECellDesigner.Tests
                 return F<RadComboBoxElement>("primaryFormatComboBoxElement").Text + (row <= 3 ? " " + F<RadComboBoxElement>("subsidiaryFormatComboBoxElement").Text : "");
             })).ToArray();
             Func<BillOfDocumentView, string[]> stored = w => ServerHelper.Instance.BillServer.GetListFormItem(w.BillCell.FormID, w.SingleDataTable.Id).OrderBy(i => i.Y)
-                .Select(i => i.CellType + " " + ServerHelper.Instance.BillServer.GetListByTableId(w.SingleDataTable.Id).Single(f => f.Id == i.Fieldid).DataType)
+                .Join(ServerHelper.Instance.BillServer.GetListByTableId(w.SingleDataTable.Id), i => i.Fieldid, f => f.Id, (i, f) => i.CellType + " " + f.DataType)
                 .Concat(ServerHelper.Instance.BillServer.GetCellTypeList(w.BillCell.FormID).OrderBy(i => i.Y).Select(i => i.GetType().Name + i.Y + ((i as FormImageInfo) == null ? "" : " " + ((FormImageInfo)i).IsPicture))).ToArray();
             string[] formats = { "长日期 2008年6月", "条形码框 EAN8", "检查框 3D形状", "图片", "附件", "长文本", "下拉框" };
             Assert.Equal(formats, shown(v));                                     // 保存前点回各格
