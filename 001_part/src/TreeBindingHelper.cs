@@ -57,9 +57,9 @@ public class TreeBindingHelper
             }
         }
         IList<IComponent<OrganizationInfo>> child = treedata.Child;
-        // A unit with no child list returns before its node is attached, so a leaf unit is never
-        // added to the tree or to its parent.
-        if (child == null) return;
+        // A unit with no child list is treated as having no children, so its node is still
+        // attached to the tree or to its parent.
+        if (child == null) child = new List<IComponent<OrganizationInfo>>();
         foreach (IComponent<OrganizationInfo> loi in child)
         {
             if (type == 0)
@@ -69,9 +69,8 @@ public class TreeBindingHelper
                 // GroupInfo.
                 if (loi.DataItem as GroupInfo==null)
                 {
-                    // Every descendant is passed the same node argument, so all of them land flat
-                    // under that node rather than nested under this unit.
-                    Createchild(sys, loi, rtv, node, type);
+                    // Every descendant is passed this unit's node, so it nests under this unit.
+                    Createchild(sys, loi, rtv, rootnode, type);
                 }
             }
             else
@@ -80,7 +79,7 @@ public class TreeBindingHelper
                 // is a GroupInfo.
                 if (loi.DataItem as GroupInfo!= null)
                 {
-                    Createchild(sys, loi, rtv, node, type);
+                    Createchild(sys, loi, rtv, rootnode, type);
                 }
             }
         }
