@@ -277,9 +277,13 @@ public class WorkflowHelperForUI
         if (events == "Applying")
         {
             cancel = userid==curuser;
+            if (!cancel)
+            {
+                return cancel;
+            }
         }
-        // This assignment replaces the result of the "Applying" comparison above, so the returned
-        // value depends only on whether the workflow is enabled.
+        // Reached only when the event is not "Applying" or the users match; the returned value
+        // then depends on whether the workflow is enabled.
         cancel = WorkflowHelper.IsEnable(workflowid);
         return cancel;
     }
