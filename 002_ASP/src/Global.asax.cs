@@ -75,13 +75,10 @@ namespace ASP
         void Session_End(object sender, EventArgs e)
         {
             // Session_End is raised only for in-process session state, often with no HttpContext,
-            // so these checks skip the sign-out rather than throw.
-            if (HttpContext.Current != null)
+            // so the ending session is read from the application instance instead.
+            if (Session != null)
             {
-                if (HttpContext.Current.Session != null)
-                {
-                    Onlines.Logout(HttpContext.Current.Session.SessionID);
-                }
+                Onlines.Logout(Session.SessionID);
             }
         }
     }
