@@ -42,7 +42,7 @@ public partial class ViewProceeding : CellPage
         }
         s = s + workItemTrack.StateName + "|";
         //换行替换掉
-        xml = xml.Replace('"', '"');
+        xml = xml.Replace("\\", "\\\\").Replace("'", "\\'");
         xml = xml.Replace("\r\n", "");
         Page.RegisterStartupScript("", "<script>window.onload= function(){xml='" + xml + "'; openfile();partname='" + s + "';setpartcolor();}</script>");
     }
