@@ -319,7 +319,10 @@ public class Person : CellPage, System.Web.SessionState.IRequiresSessionState
                 ip.CurrentInstanceInfo.State = (short)PersonState.Normal;
 
                 ip.Update(ip.CurrentInstanceInfo);
-                UpdatePost(chkpost1, ip);
+                if (chkpost1.Items.Count > 0)
+                {
+                    UpdatePost(chkpost1, ip);
+                }
                 this.RadAjaxManager1.ResponseScripts.Add("alert('修改成功！');");
             }
             else
