@@ -126,6 +126,11 @@ public partial class SetMenuTree : CellPage
                 arr.Add(node.Value);
                 this.ViewState["deleteids"] = arr;
             }
+            else
+            {
+                node.Attributes[EDIT_STATE] = DELED_STATE;
+                node.Visible = false;
+            }
         }
 
 
@@ -174,6 +179,11 @@ public partial class SetMenuTree : CellPage
                     arr = this.ViewState["deleteids"] as ArrayList;
                 arr.Add(node.Value);
                 this.ViewState["deleteids"] = arr;
+            }
+            else
+            {
+                node.Attributes[EDIT_STATE] = DELED_STATE;
+                node.Visible = false;
             }
         }
     }
