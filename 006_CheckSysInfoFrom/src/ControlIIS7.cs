@@ -199,7 +199,7 @@ namespace CheckSysInfoFrom
                     {
                         Microsoft.Web.Administration.ApplicationPool appPool = serverMgr.ApplicationPools.Add("ECELL");
                         appPool.AutoStart = true;
-                        appPool.ManagedRuntimeVersion = ".NET Framework v2.0.50727";
+                        appPool.ManagedRuntimeVersion = "v2.0";
                         serverMgr.CommitChanges();
                     }
                 }
