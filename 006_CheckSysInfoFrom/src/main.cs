@@ -94,9 +94,9 @@ namespace CheckSysInfoFrom
                     return GetSysInfo.WebSitePort + ",-1,-1";
                 }
             }
-            // Reached only when the dialog is not confirmed; the port value is passed as the site
-            // id to remove, and removal is only attempted on IIS 6.
-            deletewebseit(GetSysInfo.WebSitePort.ToString());
+            // Reached only when the dialog is not confirmed; the site id is passed for removal,
+            // and removal is only attempted on IIS 6.
+            deletewebseit(Convert.ToString(GetSysInfo.WebID));
             return GetSysInfo.WebSitePort + ",-1,-1";
         }
 
