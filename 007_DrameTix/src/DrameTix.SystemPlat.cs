@@ -265,7 +265,7 @@ namespace DrameTix
             }
 
             PostProxy post = (PostProxy)obj;
-            return !(post == null);
+            return object.Equals(_client, post._client) && object.Equals(_postinfo, post._postinfo);
         }
 
         public override int GetHashCode()
