@@ -82,10 +82,10 @@ namespace DrameTix
         /// <returns>返回获取的人员</returns>
         public PersonInfo getInstance(Guid Id)
         {
-            // Assigned before Initialize, so the reference check there always sees the same object
-            // and the cached data of the previous person is not cleared.
-            _person = _client.SystemServer.getUserById(Id);
-            this.Initialize(_person);
+            // Initialize compares the fetched person with the current one and clears the cached
+            // data when they differ.
+            PersonInfo person = _client.SystemServer.getUserById(Id);
+            this.Initialize(person);
             return _person;
         }
         /// <summary>
