@@ -93,6 +93,9 @@ namespace ECellDesigner
             radComboBox1.Enabled = true;
             radComboBox2.Enabled = true;
             radComboBox3.Enabled = true;
+            orgRightControl3.EasyMode = true;
+            orgRightControl2.EasyMode = true;
+            orgRightControl1.EasyMode = true;
         }
         /// <summary>
         /// 设置为修改已有表单对象的属性的属性设置对话框
