@@ -319,6 +319,8 @@ namespace ECellDesigner
             foreach (ReferSortInfo rs in ReferSorts.OrderBy(p => p.OrderNo))
             {
                 var data = radListBox1.GetSameItem(rs.Field);
+                if (data == null)
+                    continue;
 
                 var item = _addListBox2(data);
 
