@@ -212,52 +212,64 @@ namespace ECellDesigner
 
 
         /// <summary>
-        /// The detail lists are replaced on every pass, not appended, so after the loop they hold
-        /// only the last function's data. With no functions, the previous detail lists remain.
+        /// The detail lists are reset and then filled with the data of every function, so after
+        /// the loop they hold all functions' data. With no functions, the detail lists are empty.
         /// </summary>
         internal void LoadRightFun(Guid formid)
         {
             List<UserFunctionsInfo> rfvfunlist = ServerHelper.Instance.BillServer.GetRightUserFunList(formid);
             this.UserFunInfo.UserFunList = rfvfunlist;
+            this.UserFunInfo.FunFilterList = new List<FunFilterInfo>();
+            this.UserFunInfo.FunParamList = new List<FunParameterInfo>();
+            this.UserFunInfo.FunParaRangeList = new List<ParamRangeInfo>();
+            this.UserFunInfo.FunSortList = new List<FunSortInfo>();
             foreach (UserFunctionsInfo rfvfun in this.UserFunInfo.UserFunList)
             {                
-                this.UserFunInfo.FunFilterList = ServerHelper.Instance.BillServer.GetFunFilterList(rfvfun.Id);
-                this.UserFunInfo.FunParamList = ServerHelper.Instance.BillServer.GetFunParamList(rfvfun.Id);
-                this.UserFunInfo.FunParaRangeList = ServerHelper.Instance.BillServer.GetParamRangeList(rfvfun.Id);
-                this.UserFunInfo.FunSortList = ServerHelper.Instance.BillServer.GetFunSortList(rfvfun.Id);
+                this.UserFunInfo.FunFilterList.AddRange(ServerHelper.Instance.BillServer.GetFunFilterList(rfvfun.Id));
+                this.UserFunInfo.FunParamList.AddRange(ServerHelper.Instance.BillServer.GetFunParamList(rfvfun.Id));
+                this.UserFunInfo.FunParaRangeList.AddRange(ServerHelper.Instance.BillServer.GetParamRangeList(rfvfun.Id));
+                this.UserFunInfo.FunSortList.AddRange(ServerHelper.Instance.BillServer.GetFunSortList(rfvfun.Id));
             }
 
         }
 
         /// <summary>
-        /// Same replacement pattern as LoadRightFun, using the reference's function list.
+        /// Same loading pattern as LoadRightFun, using the reference's function list.
         /// </summary>
         internal void LoadRef(Guid refid)
         {
             List<UserFunctionsInfo> rfvfunlist = ServerHelper.Instance.BillServer.GetReferUserFunList(refid);
             this.UserFunInfo.UserFunList = rfvfunlist;
+            this.UserFunInfo.FunFilterList = new List<FunFilterInfo>();
+            this.UserFunInfo.FunParamList = new List<FunParameterInfo>();
+            this.UserFunInfo.FunParaRangeList = new List<ParamRangeInfo>();
+            this.UserFunInfo.FunSortList = new List<FunSortInfo>();
             foreach (UserFunctionsInfo rfvfun in this.UserFunInfo.UserFunList)
             {
-                this.UserFunInfo.FunFilterList = ServerHelper.Instance.BillServer.GetFunFilterList(rfvfun.Id);
-                this.UserFunInfo.FunParamList = ServerHelper.Instance.BillServer.GetFunParamList(rfvfun.Id);
-                this.UserFunInfo.FunParaRangeList = ServerHelper.Instance.BillServer.GetParamRangeList(rfvfun.Id);
-                this.UserFunInfo.FunSortList = ServerHelper.Instance.BillServer.GetFunSortList(rfvfun.Id);
+                this.UserFunInfo.FunFilterList.AddRange(ServerHelper.Instance.BillServer.GetFunFilterList(rfvfun.Id));
+                this.UserFunInfo.FunParamList.AddRange(ServerHelper.Instance.BillServer.GetFunParamList(rfvfun.Id));
+                this.UserFunInfo.FunParaRangeList.AddRange(ServerHelper.Instance.BillServer.GetParamRangeList(rfvfun.Id));
+                this.UserFunInfo.FunSortList.AddRange(ServerHelper.Instance.BillServer.GetFunSortList(rfvfun.Id));
             }
         }
 
         /// <summary>
-        /// Same replacement pattern as LoadRightFun, using the report's function list.
+        /// Same loading pattern as LoadRightFun, using the report's function list.
         /// </summary>
         public  void LoadReport(Guid formid)
         {
             List<UserFunctionsInfo> rfvfunlist = ServerHelper.Instance.BillServer.GetRFVUserFunList(formid);
             this.UserFunInfo.UserFunList = rfvfunlist;
+            this.UserFunInfo.FunFilterList = new List<FunFilterInfo>();
+            this.UserFunInfo.FunParamList = new List<FunParameterInfo>();
+            this.UserFunInfo.FunParaRangeList = new List<ParamRangeInfo>();
+            this.UserFunInfo.FunSortList = new List<FunSortInfo>();
             foreach (UserFunctionsInfo rfvfun in this.UserFunInfo.UserFunList)
             {
-                this.UserFunInfo.FunFilterList = ServerHelper.Instance.BillServer.GetFunFilterList(rfvfun.Id);
-                this.UserFunInfo.FunParamList = ServerHelper.Instance.BillServer.GetFunParamList(rfvfun.Id);
-                this.UserFunInfo.FunParaRangeList = ServerHelper.Instance.BillServer.GetParamRangeList(rfvfun.Id);
-                this.UserFunInfo.FunSortList = ServerHelper.Instance.BillServer.GetFunSortList(rfvfun.Id);
+                this.UserFunInfo.FunFilterList.AddRange(ServerHelper.Instance.BillServer.GetFunFilterList(rfvfun.Id));
+                this.UserFunInfo.FunParamList.AddRange(ServerHelper.Instance.BillServer.GetFunParamList(rfvfun.Id));
+                this.UserFunInfo.FunParaRangeList.AddRange(ServerHelper.Instance.BillServer.GetParamRangeList(rfvfun.Id));
+                this.UserFunInfo.FunSortList.AddRange(ServerHelper.Instance.BillServer.GetFunSortList(rfvfun.Id));
             }
         }
         
