@@ -152,11 +152,12 @@ namespace ECellDesigner
         }
 
         private DeptAndLevelSet _dals;
+        private bool _syncing;
         private void tn_CheckedChanged(object sender, EventArgs e)
         {
-            // Nodes exist and can change state before UpdateUI supplies a set; those changes are
-            // ignored.
-            if (_dals == null)
+            // Nodes exist and can change state before UpdateUI supplies a set, or while UpdateUI
+            // syncs the tree; those changes are ignored.
+            if (_dals == null || _syncing)
             {
                 return;
             }
@@ -227,8 +228,8 @@ namespace ECellDesigner
 
         public void UpdateUI(OrgSet orgset)
         {
-            // Assigned before the boxes are set, so check events raised during the sync act on
-            // this set.
+            // Assigned before the boxes are set, so level check events raised during the sync act
+            // on this set; tree check events during the sync are ignored.
             _dals = orgset as DeptAndLevelSet;
             if (_dals == null)
             {
@@ -237,11 +238,19 @@ namespace ECellDesigner
 
             // Every node is set from the set itself rather than left to tri-state propagation from
             // its parent.
-            foreach (RadTreeNode element in this.radTreeView1.Nodes)
+            _syncing = true;
+            try
             {
-                Guid id = getDeptId(element);
-                element.Checked = existInTree(id);
-                updateSubTree(element.Nodes);
+                foreach (RadTreeNode element in this.radTreeView1.Nodes)
+                {
+                    Guid id = getDeptId(element);
+                    element.Checked = existInTree(id);
+                    updateSubTree(element.Nodes);
+                }
+            }
+            finally
+            {
+                _syncing = false;
             }
 
             foreach (RadItem element in this.radListBox1.Items)
