@@ -30,6 +30,9 @@ namespace ECellDesigner
         /// </summary>
         DeptAndStationSet _dass; //本次编辑的内容
 
+        // True while UpdateUI writes the set's check states into the tree.
+        bool _bUpdatingUI = false;
+
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox groupBox1;
         private Telerik.WinControls.UI.RadTreeView radTreeView1;
@@ -259,7 +262,7 @@ namespace ECellDesigner
         //树，决定部门集
         void tn_CheckedChanged(object sender, EventArgs e)
         {
-            if (_dass==null)
+            if (_dass==null || _bUpdatingUI)
             {
                 return;
             }
@@ -381,11 +384,19 @@ namespace ECellDesigner
                 return;
             }
             
-            foreach (RadTreeNode tn in radTreeView1.Nodes)
+            _bUpdatingUI = true;
+            try
             {
-                Guid deptid = getDeptId(tn);
-                tn.Checked = existInTree(deptid);
-                updateSubTree(tn.Nodes);
+                foreach (RadTreeNode tn in radTreeView1.Nodes)
+                {
+                    Guid deptid = getDeptId(tn);
+                    tn.Checked = existInTree(deptid);
+                    updateSubTree(tn.Nodes);
+                }
+            }
+            finally
+            {
+                _bUpdatingUI = false;
             }
 
             // Selects the department owning the first station, which costs one server call;
