@@ -75,7 +75,7 @@ namespace ECellDesigner
             foreach (RightInfo ri in comprights)
             {
                 // When all organisations are granted, the toggle handler ticks the tree and list
-                // instead. The early return skips updateUI and leaves _dals empty.
+                // instead and fills _dals. The early return skips updateUI.
                 if (Rights.OrganziationSetting.ToString() == ri.Code)
                 {
                     //部门id全部
@@ -464,6 +464,19 @@ namespace ECellDesigner
             _bNodeChecked = false;
         }
 
+        private void _addAllOrgIds(Telerik.WinControls.UI.RadTreeNodeCollection nodes)
+        {
+            foreach (Telerik.WinControls.UI.RadTreeNode tn in nodes)
+            {
+                Guid id = __getDeptId(tn);
+                if (!_existInTree(id))
+                {
+                    _dals.Add(id);
+                }
+                _addAllOrgIds(tn.Nodes);
+            }
+        }
+
         bool _existInTree(Guid id)
         {
             var r = from p in _dals where p == id select p;
@@ -624,6 +637,8 @@ namespace ECellDesigner
             _bSelectingAll = true;
             if (args.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
             {
+                _dals.Clear();
+                _addAllOrgIds(this.radTreeView1.Nodes);
                 // Only root nodes are set. The tree's TriStateMode, set in the designer, carries
                 // the check down to child nodes.
                 foreach (Telerik.WinControls.UI.RadTreeNode tn in this.radTreeView1.Nodes)
@@ -634,12 +649,17 @@ namespace ECellDesigner
                 foreach (Telerik.WinControls.RadItem ri in this.radListBox1.Items)
                 {
                     (ri as DragListBoxItem).Checked = true;
+                    if (!_existGroup((ri as DataListBoxItem2).Id))
+                    {
+                        _dals.Add((ri as DataListBoxItem2).Id);
+                    }
                 }
 
                 this.radCheckBox2.IsChecked = true;
             }
             else if (args.ToggleState == Telerik.WinControls.Enumerations.ToggleState.Off)
             {
+                _dals.Clear();
                 foreach (Telerik.WinControls.UI.RadTreeNode tn in this.radTreeView1.Nodes)
                 {
                     tn.Checked = false;
