@@ -210,6 +210,9 @@ namespace ECellDesigner
         /// <param name="item"></param>
         private void bindItemEvent(DragListBoxItem item)
         {
+            item.CheckedEvent -= new ListBoxDragDropEventHandler(itemChecked);
+            item.ExpandedEvent -= new ListBoxDragDropEventHandler(itemExpanded);
+            item.AscendEvent -= new ListBoxDragDropEventHandler(itemAscend);
             item.CheckedEvent += new ListBoxDragDropEventHandler(itemChecked);
             item.ExpandedEvent += new ListBoxDragDropEventHandler(itemExpanded);
             item.AscendEvent += new ListBoxDragDropEventHandler(itemAscend);
