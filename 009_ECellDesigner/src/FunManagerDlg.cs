@@ -254,9 +254,8 @@ namespace ECellDesigner
                         {
                             filterstr.Append(parm.ParamValue);
                         }
-                        // The return parameter is only found inside this parameter-linked branch.
-                        // If a function has no filters, or only literal ones, its dropdown key
-                        // stays empty.
+                        // The return parameter is also found inside this parameter-linked branch.
+                        // Functions with no filters, or only literal ones, get it after the loop.
                         if (parm.IsReturn == 1)
                         {
                             dropdown = parm.ParamValue;
@@ -265,6 +264,13 @@ namespace ECellDesigner
 
                 }
                 filterstr.Append(",");
+            }
+            foreach (FunParameterInfo parm in _billOfDocumentView.GetUserFunByFunID(info.Id).FunParamList)
+            {
+                if (parm.IsReturn == 1)
+                {
+                    dropdown = parm.ParamValue;
+                }
             }
             axCell1.SetCellString(5, count, 0, filterstr.ToString().TrimEnd(new char[] { ',' }));
             axCell1.SetCellInput(5, count, 0, 5);
