@@ -296,7 +296,17 @@ namespace ECellDesigner
 
         private bool checkValidity()
         {
-            if (_isSingleMode)
+            bool hasPkChange = _cmd.Any(p => p is DataItemPKChanged);
+            if (!_isSingleMode && hasPkChange)
+            {
+                _pk.Reset();
+                _pk.UpdateSingle(_bodv.SingleDataTable);
+                foreach (DataItemPKChanged pkChanged in _cmd.OfType<DataItemPKChanged>())
+                {
+                    _pk.UpdateSingle(pkChanged.Id, pkChanged.PK);
+                }
+            }
+            if (_isSingleMode || hasPkChange)
             {//唯一性界定
                 if(!_pk.SingleValidity())
                 {
@@ -402,14 +412,15 @@ namespace ECellDesigner
                     RadUIUtility.S_ShowMessageBox(this, "数据表必须命名！");
                     return;
                 }
-                // Names are compared with the model, not with pending renames, so renaming a table
-                // to its own current name is rejected too.
+                // Names are compared with the model and with the names the list shows, so renaming
+                // a table to its own current name is rejected too.
                 if (_bodv.SingleDataTable != BillDataTable.Empty && _bodv.SingleDataTable.Name == input)
                 {
                     RadUIUtility.S_ShowMessageBox(this, "数据表名有重复！");
                     return;
                 }
-                if (_bodv.MulitDataTable.Where(p => p.Name == input).Count() > 0)
+                if (_bodv.MulitDataTable.Where(p => p.Name == input).Count() > 0
+                    || radListBox1.Items.Cast<RadListBoxItem>().Any(p => p.Text == input))
                 {
                     RadUIUtility.S_ShowMessageBox(this, "数据表名有重复！");
                     return;
@@ -597,6 +608,7 @@ namespace ECellDesigner
                 // off.
                 this.radButton5.Enabled = false;
                 this.radButton6.Enabled = false;
+                this.radButton7.Enabled = false;
             }
         }
 
