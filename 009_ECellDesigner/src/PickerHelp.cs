@@ -52,8 +52,8 @@ namespace ECellDesigner
                 s.Append("$");
             }
 
-            // Columns come in 1-based and are worked on 0-based. The lowest letter is base 26 and
-            // higher ones base 27. Examples: 1→"A", 26→"Z", 27→"AA", 52→"AZ", 53→"BA", 702→"ZZ",
+            // Columns come in 1-based and are worked on 0-based. Each letter is a base-26 digit, and
+            // each higher one is offset by one. Examples: 1→"A", 26→"Z", 27→"AA", 52→"AZ", 53→"BA", 702→"ZZ",
             // 703→"AAA".
             ACol--;
 
@@ -66,7 +66,6 @@ namespace ECellDesigner
 
             while (ACol != 0)
             {
-                int divResult = ACol / maxValue;
                 if (bFirst)
                 {
                     l.Add(ACol % 26);
@@ -75,14 +74,15 @@ namespace ECellDesigner
                 }
                 else
                 {
-                    l.Add(ACol % 27);
+                    ACol--;
+                    l.Add(ACol % 26);
                 }
-                ACol = divResult;
+                ACol = ACol / 26;
             }
 
-            // A lone digit is still 0-based, so add 1 to make 0 print as 'A' rather than '@'.
-            if (l.Count == 1)
-                l[0] = l[0] + 1;
+            // The top digit is still 0-based, so add 1 to make 0 print as 'A' rather than '@'.
+            if (l.Count >= 1)
+                l[l.Count - 1] = l[l.Count - 1] + 1;
 
             bFirst = true;
             l.Reverse();
