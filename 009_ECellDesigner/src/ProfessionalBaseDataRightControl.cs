@@ -96,7 +96,7 @@ namespace ECellDesigner
 		{
             if (e.col == -1) return;
 
-			if(e.updn == 1 && e.col != 1)
+			if(e.updn == 1 && e.col != 1 && e.row > 0)
 			{
 				// The set is created here, before the dialog opens, so that
 				// functionTreeDlg_FormClosing can read its FunctionTree for this row.
