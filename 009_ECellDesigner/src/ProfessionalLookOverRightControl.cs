@@ -157,7 +157,7 @@ namespace ECellDesigner
             }
 
             // Column 1 is a button cell and is handled by ButtonCellClicked instead.
-            if (e.updn == 1 && (e.col != 1))
+            if (e.updn == 1 && (e.col != 1) && e.row > 0)
             {
                 //选择了一个表单后，和这一个表单对应，并不是针对一个组织的
                 LookOverAndModifyRightSet rs = this._orglist[e.row - 1].RightSet as LookOverAndModifyRightSet;
@@ -356,6 +356,21 @@ namespace ECellDesigner
                 // numeric makes int.Parse throw.
                 int intValue = int.Parse(keyValueString);
                 LookOverAndModifyRightSet rs = this._orglist[e.row - 1].RightSet as LookOverAndModifyRightSet;
+                if (rs == null)
+                {
+                    //当前行没有记录权限的LookOverAndModifyRightSet对象，升级到真实的对象
+                    if (_modifyMode)
+                    {
+                        //如果是修改模式，则升级为修改权限
+                        rs = new ModifyRightSet();
+                    }
+                    else
+                    {
+                        //查看模式，则升级为查看权限
+                        rs = new LookOverRightSet();
+                    }
+                    this._orglist[e.row - 1].RightSet = rs;
+                }
                 rs.Relationship.Type = (Relationship.RelationshipType)intValue;
                 if (rs.Relationship.Type == Relationship.RelationshipType.查看指定组织填报的数据)
                 {
