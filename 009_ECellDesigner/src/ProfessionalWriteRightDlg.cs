@@ -175,7 +175,7 @@ namespace ECellDesigner
             axCell1.SetCellString(1, 0, 0, "组织");
             axCell1.SetCellString(2, 0, 0, "可填报数据");
             axCell1.SetCellString(3, 0, 0, "隐藏");
-            axCell1.SetCols(3, 0);
+            axCell1.SetCols(4, 0);
             // Only the header row exists until Load adds one row per list entry.
             axCell1.SetRows(1, 0);
             axCell1.SetColWidth(1, 150, 1, 0);
@@ -325,7 +325,7 @@ namespace ECellDesigner
 
         private void axCell1_MouseLClick(object sender, AxCELL50Lib_ECELL._DCell2000Events_MouseLClickEvent e)
         {
-            if (e.col == -1)
+            if (e.col == -1 || e.row < 1)
             {
                 return;
             }
@@ -442,7 +442,7 @@ namespace ECellDesigner
                         }
                     }
                 }
-                if (sb.Length > 1)
+                if (sb.Length > 1 && sb[sb.Length - 1] == ';')
                 {
                     sb.Remove(sb.Length - 1, 1);
                 }
