@@ -552,7 +552,7 @@ namespace ECellDesigner
                     string ds = axBillOne1.GetPartExtend(e.lLabelExPartID, "dataSourceId");
                     List<FieldMapInfo> list = getFieldMapInfoList(ds);
                     string pn = axBillOne1.GetPartName(e.lLabelExPartID);
-                    FieldMapInfo info2 = getFieldMapInfo(list, S_PartName2Guid(pn));
+                    FieldMapInfo info2 = list == null ? null : getFieldMapInfo(list, S_PartName2Guid(pn));
                     // A link is refused only when both fields are known and their type categories
                     // differ. If either field is not found in _tables, the link is allowed.
                     if (info1 != null && info2 != null && S_GetType(info1) != S_GetType(info2))
@@ -574,7 +574,7 @@ namespace ECellDesigner
                     string ds = axBillOne1.GetPartExtend(e.lLabelExPartID, "dataSourceId");
                     List<FieldMapInfo> list = getFieldMapInfoList(ds);
                     string pn = axBillOne1.GetPartName(e.lLabelExPartID);
-                    FieldMapInfo info2 = getFieldMapInfo(list, S_PartName2Guid(pn));
+                    FieldMapInfo info2 = list == null ? null : getFieldMapInfo(list, S_PartName2Guid(pn));
                     if (info1 != null && info2 != null && S_GetType(info1) != S_GetType(info2))
                     {
                         e.pbConfirm = false;
