@@ -162,13 +162,13 @@ namespace ECellDesigner
                 {
                     sb.Append("<tree ");
                     sb.Append("dsp=\"");
-                    sb.Append(node.Text);
+                    sb.Append(System.Security.SecurityElement.Escape(node.Text));
                     sb.Append("\" ");
                     sb.Append("rtn=\"");
-                    sb.Append(node.Text);
+                    sb.Append(System.Security.SecurityElement.Escape(node.Text));
                     sb.Append("\" ");
                     sb.Append("chg=\"");
-                    sb.Append(node.Text);
+                    sb.Append(System.Security.SecurityElement.Escape(node.Text));
                     sb.Append("\" ");
                     sb.Append("> \r\n");
 
@@ -214,13 +214,13 @@ namespace ECellDesigner
             {
                 sb.Append("<tree ");
                 sb.Append("dsp=\"");
-                sb.Append(node.Text);
+                sb.Append(System.Security.SecurityElement.Escape(node.Text));
                 sb.Append("\" ");
                 sb.Append("rtn=\"");
-                sb.Append(node.Text);
+                sb.Append(System.Security.SecurityElement.Escape(node.Text));
                 sb.Append("\" ");
                 sb.Append("chg=\"");
-                sb.Append(node.Text);
+                sb.Append(System.Security.SecurityElement.Escape(node.Text));
                 sb.Append("\" ");
                 sb.Append("> \r\n");
                 gettreenode(node, sb);
@@ -265,8 +265,8 @@ namespace ECellDesigner
             }
             set
             {
-                var ps = value;
-                var ps1 = ps.Where(p => p.ParentReferValue == "");
+                var ps = value.ToList();
+                var ps1 = ps.Where(p => p.ParentReferValue == "").ToList();
                 RadTreeNode rtn;
                 foreach (ReferValueSetInfo rvs in ps1)
                 {
@@ -281,10 +281,11 @@ namespace ECellDesigner
         {
             // Children are linked to parents by text alone, so the tree rebuilds as it was saved
             // only when each value text is unique.
-            var ps1 = list.Where(p => p.ParentReferValue == parentnode.Text);
+            var ps1 = list.Where(p => p.ParentReferValue == parentnode.Text).ToList();
             RadTreeNode rtn;
                foreach (ReferValueSetInfo rvs in ps1)
                 {
+                    list.Remove(rvs);
                     rtn = new RadTreeNode();
                     rtn.Text = rvs.ReferValue;
                     parentnode.Nodes.Add(rtn);
