@@ -71,6 +71,7 @@ namespace ECellDesigner
 			this.radButton3.Enabled = false;
 			this.radComboBox1.Enabled = true;
 			this.bindData();
+			this.orgRightControl1.EasyMode = true;
 		}
 
 		public void IniModifyReport(ECellDesigner.ReportView rv)
