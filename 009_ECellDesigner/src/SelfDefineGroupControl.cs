@@ -122,7 +122,7 @@ namespace ECellDesigner
                 this._selfDefineGroups.Remove(item);
 
                 this.radListBox1.Items.Remove(item);
-                del((Guid)item.Tag, _currentOrgSet);
+                del((Guid)item.Tag, getVirtualGroupOrg((Guid)item.Tag));
                 
 
                 // The next item moves into the removed slot, so the same index is kept. If the
@@ -209,15 +209,19 @@ namespace ECellDesigner
         #endregion
 
         /// <summary>
-        /// Writes the selected group to the server. It requires a selected list item whose Tag
-        /// holds the group Guid. It does nothing while no group has been chosen.
+        /// Writes the current group to the server. It uses the list item mapped to _currentOrgSet,
+        /// whose Tag holds the group Guid. It does nothing while no group has been chosen.
         /// </summary>
         public void Save()
         {
             if (_currentOrgSet != null)
             {
                 //保存到服务器
-                RadListBoxItem item = this.radListBox1.Items[this.radListBox1.SelectedIndex] as RadListBoxItem;
+                RadListBoxItem item = this._selfDefineGroups.FirstOrDefault(p => object.ReferenceEquals(p.Value, _currentOrgSet)).Key;
+                if (item == null)
+                {
+                    return;
+                }
                 Guid vgid = (Guid)item.Tag;
                 // The owners to clear are read back from the server, not taken from
                 // _currentOrgSet. This way owners dropped in the dialog since the last save lose
@@ -391,7 +395,7 @@ namespace ECellDesigner
 
             if (st1 != null)
             {
-                if (st1.DeptList.Count > 0)
+                if (st1.DeptList.Count > 0 && (id == Guid.Empty || st1.DeptList.Contains(id)))
                 {
                     if (id == Guid.Empty)
                     {
