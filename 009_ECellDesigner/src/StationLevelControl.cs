@@ -109,6 +109,10 @@ namespace ECellDesigner
         {
             // Only a new tick is checked against the viewer's rights. The id is added only when
             // absent, so a repeated event adds no duplicate.
+            if (_sls == null)
+            {
+                return;
+            }
             if (e.src.Checked && !exist(e.src.Id))
             {
                 if (!canSelect(e.src.Id))
