@@ -32,8 +32,6 @@ namespace ECellDesigner
                 {
 
                     FunctionDetail f = new FunctionDetail(fun.Name, Functions.S_Singleton);
-                    // Overwrites Remark on the stored item, not on a copy.
-                    fun.Remark = "xx";
                     IEnumerable<FunFilterInfo> ffs = from p in FunFilterList where p.FunId == fun.Id select p;
                     foreach (FunFilterInfo ff in ffs)
                     {
