@@ -214,10 +214,10 @@ namespace ECellDesigner.Workflow
                             string s = ServerHelper.Instance.SystemServer.ToDeptementName(d);
                             oas.Level = l;
                             s += ("|" + ServerHelper.Instance.SystemServer.ToLevelName(l));
-                            // The key is the readable "department|level" text. Dictionary.Add
-                            // throws on a duplicate key, so two ids whose names join to the same
-                            // text fail the whole conversion.
-                            dic.Add(s, oas);
+                            // The key is the readable "department|level" text. When two ids' names
+                            // join to the same text, a number is appended so each pair keeps its
+                            // own entry.
+                            AddUnique(dic, s, oas);
                         }
                     }
                 }
@@ -228,7 +228,7 @@ namespace ECellDesigner.Workflow
                         Assembled oas = new Assembled();
                         oas.Organization = d;
                         string s = ServerHelper.Instance.SystemServer.ToDeptementName(d);
-                        dic.Add(s, oas);
+                        AddUnique(dic, s, oas);
                     }
                 }
                 else//岗位级别
@@ -238,7 +238,7 @@ namespace ECellDesigner.Workflow
                         Assembled oas = new Assembled();
                         oas.Level = l;
                         string s = ServerHelper.Instance.SystemServer.ToLevelName(l);
-                        dic.Add(s, oas);
+                        AddUnique(dic, s, oas);
                     }
                 }
             }
@@ -256,7 +256,7 @@ namespace ECellDesigner.Workflow
                             string s = ServerHelper.Instance.SystemServer.ToDeptementName(d);
                             oas.Post = l;
                             s += ("|" + ServerHelper.Instance.SystemServer.ToPostName(l));
-                            dic.Add(s, oas);
+                            AddUnique(dic, s, oas);
                         }
                     }
                 }
@@ -267,7 +267,7 @@ namespace ECellDesigner.Workflow
                         Assembled oas = new Assembled();
                         oas.Organization = d;
                         string s = ServerHelper.Instance.SystemServer.ToDeptementName(d);
-                        dic.Add(s, oas);
+                        AddUnique(dic, s, oas);
                     }
                 }
                 else//岗位职务
@@ -277,7 +277,7 @@ namespace ECellDesigner.Workflow
                         Assembled oas = new Assembled();
                         oas.Post = l;
                         string s = ServerHelper.Instance.SystemServer.ToPostName(l);
-                        dic.Add(s, oas);
+                        AddUnique(dic, s, oas);
                     }
                 }
             }
@@ -296,7 +296,7 @@ namespace ECellDesigner.Workflow
                             string s = ServerHelper.Instance.SystemServer.ToGroupName(d);
                             oas.Post = l;
                             s += ("|" + ServerHelper.Instance.SystemServer.ToPostName(l));
-                            dic.Add(s, oas);
+                            AddUnique(dic, s, oas);
                         }
                     }
                 }
@@ -307,7 +307,7 @@ namespace ECellDesigner.Workflow
                         Assembled oas = new Assembled();
                         oas.Organization = d;
                         string s = ServerHelper.Instance.SystemServer.ToGroupName(d);
-                        dic.Add(s, oas);
+                        AddUnique(dic, s, oas);
                     }
                 }
                 else//职务
@@ -317,7 +317,7 @@ namespace ECellDesigner.Workflow
                         Assembled oas = new Assembled();
                         oas.Post = l;
                         string s = ServerHelper.Instance.SystemServer.ToPostName(l);
-                        dic.Add(s, oas);
+                        AddUnique(dic, s, oas);
                     }
                 }
             }
@@ -330,10 +330,21 @@ namespace ECellDesigner.Workflow
                     Assembled oas = new Assembled();
                     oas.Level = l;
                     string s = ServerHelper.Instance.SystemServer.ToLevelName(l);
-                    dic.Add(s, oas);
+                    AddUnique(dic, s, oas);
                 }
             }
             return dic;
+        }
+
+        private static void AddUnique(Dictionary<string, Assembled> dic, string key, Assembled value)
+        {
+            string k = key;
+            int n = 2;
+            while (dic.ContainsKey(k))
+            {
+                k = key + " (" + n++ + ")";
+            }
+            dic.Add(k, value);
         }
 
         private void rbtnCancel_Click(object sender, EventArgs e)
