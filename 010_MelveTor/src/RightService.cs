@@ -65,11 +65,11 @@ namespace MelveTor
                     item = this.RightMap.FindByDataId(info.Parentid);
                     if (item == null)
                     {
-                        // A missing parent ends the whole call. Items before it stay changed in
-                        // the in-memory tree, but Update never runs, so nothing from this batch is
-                        // written. Parents must therefore come before their children in the input
-                        // order.
-                        return;
+                        // A missing parent ends the whole call with an error. Items before it are
+                        // written first, so the stored tree matches the in-memory one. Parents
+                        // must therefore come before their children in the input order.
+                        this.RightMap.Update();
+                        throw new ArgumentException("The parent of an item was not found in the right tree.", "data");
                     }
                     item.Add(info, false);
                 }
@@ -78,15 +78,15 @@ namespace MelveTor
                     item.DataItem = info;
                 }
             }
-            // The tree is written out once, after the whole batch, and only if no item hit a
-            // missing parent.
+            // The tree is written out once, after the whole batch; a missing parent writes it
+            // early and ends the call.
             this.RightMap.Update();
         }
 
         public void Add(IEnumerable<RightInfo> data)
         {
             // This works like Save but never overwrites an item that already exists. A missing
-            // parent again ends the call before Update, and there is no root handling, so an item
+            // parent again writes the tree and ends the call with an error, and there is no root handling, so an item
             // with an empty Parentid is added only if FindByDataId finds a parent for it.
             IComponent<RightInfo> item;
             foreach (RightInfo info in data)
@@ -97,7 +97,8 @@ namespace MelveTor
                     item = this.RightMap.FindByDataId(info.Parentid);
                     if (item == null)
                     {
-                        return;
+                        this.RightMap.Update();
+                        throw new ArgumentException("The parent of an item was not found in the right tree.", "data");
                     }
                     item.Add(info, false);
                 }
