@@ -3220,7 +3220,7 @@ namespace MelveTor
         {
             try
             {
-                _baseRefer.Save(refer, referTableList, referDataSchemaList, referFilterList, referSortList);
+                _baseRefer.Save(refer, referTableList, referDataSchemaList, referFilterList, referSortList, referTreeList);
             }
             catch (PELRILOR.Common.Exceptions.WarningException exception)
             {
@@ -3698,7 +3698,7 @@ namespace MelveTor
             {
                 throw new PELRILOR.Common.Exceptions.WarningException("未登录系统，请先登录服务");
             }
-            return _menuService.getMenuBelongChilds(ownerType, ownerId, type, root);
+            return _menuService.getMenuBelongChilds(ownerType, ownerId, type, root, parent);
         }
 
         public void RemoveOwner(Guid OwnerID)
