@@ -1602,7 +1602,14 @@ namespace PELRILOR.BusinessPackage.Dao
                     {
                         newWhere = newWhere + " AND ";
                     }
-                    newWhere = newWhere + rowList[0].ColumnName + "='" + Convert.ToString(rowItemValue).Replace("'", "''") + "'";
+                    if (rowItemValue != null)
+                    {
+                        newWhere = newWhere + rowList[0].ColumnName + "='" + Convert.ToString(rowItemValue).Replace("'", "''") + "'";
+                    }
+                    else
+                    {
+                        newWhere = newWhere + "(" + rowList[0].ColumnName + "='' OR " + rowList[0].ColumnName + " IS NULL) ";
+                    }
                     if (_reportSet.SubTotal == 1)
                     {
                         initRow = initRow + 1;
