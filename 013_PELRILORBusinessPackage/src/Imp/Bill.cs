@@ -3032,7 +3032,10 @@ namespace PELRILOR.BusinessPackage.Imp
                     ReportFilterDao.Instance.Update(modifyFilter);
                     ReportFilterRTDao.Instance.Update(modifyFilterrt);
                     ReportValueDao.Instance.Update(modifyValue);
-                    ReportSetDao.Instance.Update(reportSetInfo);
+                    if (reportSetInfo != null)
+                    {
+                        ReportSetDao.Instance.Update(reportSetInfo);
+                    }
                     ReportCellDao.Instance.Update(modifyCell);
 
                     ReportRCDao.Instance.Delete(deleteRow);
