@@ -588,7 +588,7 @@ namespace PELRILOR.BusinessPackage.Imp
             {
                 str = str.Replace("\"", "");
                 char ch = str[0];
-                return false;
+                return true;
             }
             catch { return false; }
         }
@@ -913,7 +913,7 @@ namespace PELRILOR.BusinessPackage.Imp
                 while (true)
                 {
                     iindex = str.IndexOf(sin, iindex);
-                    if (iindex > 0)
+                    if (iindex >= 0 && sin.Length > 0)
                     {
                         iindex = iindex + sin.Length;
                         ilen++;
@@ -1030,7 +1030,7 @@ namespace PELRILOR.BusinessPackage.Imp
                                               ,")","("
                                             };
                 bool b = false;
-                for (int i = 0; i < soo.Length - 1; i++)
+                for (int i = 0; i < soo.Length; i++)
                 {
                     if (soo[i] == scheck)
                     {
