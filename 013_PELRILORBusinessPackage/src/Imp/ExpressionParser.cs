@@ -5,7 +5,7 @@ namespace PELRILOR.BusinessPackage.Imp
 {
     public class ExpressionParser
     {
-        ExpressionParser parser = new ExpressionParser();
+        static ExpressionParser parser = new ExpressionParser();
         private ExpressionParser() { }
 
         public ExpressionParser getInstance()
@@ -102,7 +102,7 @@ namespace PELRILOR.BusinessPackage.Imp
         {
             // Pops the single operator and the left operand, so only one comparison "a op b" is
             // supported.
-            string operat = operatorsStack.Pop();
+            string operat = operatorsStack.Pop().Trim();
             double prev_operand = coverOperandToDouble(operandsStack.Pop(), fact);
             double cur_operand = coverOperandToDouble(currentOperand, fact);
             bool result = true;
@@ -111,6 +111,10 @@ namespace PELRILOR.BusinessPackage.Imp
             if ("==".Equals(operat))
             {
                 return prev_operand == cur_operand;
+            }
+            else if ("!=".Equals(operat))
+            {
+                return prev_operand != cur_operand;
             }
             else
             {
@@ -134,8 +138,8 @@ namespace PELRILOR.BusinessPackage.Imp
                             break;
                     }
                 }
-                // When the operator checks fail, equality of the two operands still yields true.
-                if (!result)
+                // When the checks of an operator containing '=' fail, equality of the two operands still yields true.
+                if (!result && operat.IndexOf('=') >= 0)
                 {
                     //有可能是等于的情况
                     result = prev_operand == cur_operand;
