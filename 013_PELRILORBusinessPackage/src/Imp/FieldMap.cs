@@ -69,7 +69,7 @@ namespace PELRILOR.BusinessPackage.Imp
         public bool ExpressionValid(string expr)
         {
             StringBuilder ErrInfo = new StringBuilder();
-            expr = expr.Replace("=","==");
+            expr = expr.Replace("=","==").Replace("<==","<=").Replace(">==",">=").Replace("!==","!=").Replace("====","==");
             string exp = "using System;\r\n" +
                          "class MyClass{\r\n" +
                          "   public string GetResult(){\r\n" +
