@@ -22,11 +22,13 @@ namespace PELRILOR.BusinessPackage.Imp
             if (!File.Exists(cellFile))
     			throw new WarningException("未找到要保存的文件！");
             FileInfo fi = new FileInfo(cellFile);
-    		FileStream fs = fi.OpenRead();
+    		using (FileStream fs = fi.OpenRead())
+            {
             Byte[] fileBytes = new Byte[fs.Length];
             fs.Read(fileBytes, 0, Convert.ToInt32(fs.Length));
 
             Dal.AddItem(new FormCellInfo(Guid.NewGuid(), formid, fileBytes, null, null, fileBytes, bpid,0));
+            }
 
     	}
 
