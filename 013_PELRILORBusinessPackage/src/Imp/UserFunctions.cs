@@ -537,7 +537,12 @@ namespace PELRILOR.BusinessPackage.Imp
             //计算过滤条件
             strWhere.Append(GetFunctionParam(userFun.Id, sys, dr, tableMap, ref queryParamList));
             //计算排序
-            strOrder.Append(GetFunctionSort(userFun.Id));
+            string strFunSort = GetFunctionSort(userFun.Id);
+            if (strOrder.Length > 0 && strFunSort.Length > 0)
+            {
+                strOrder.Append(",");
+            }
+            strOrder.Append(strFunSort);
 
             //组织类型数据
             StringBuilder strTempQuerySql = new StringBuilder();
@@ -627,11 +632,12 @@ namespace PELRILOR.BusinessPackage.Imp
                     }
                     else
                     {
+                        string strTop = "";
                         if (userFun.TopNum != 0)
                         {
-                            fieldStr = " TOP " + userFun.TopNum.ToString() + " " + fieldStr;
+                            strTop = " TOP " + userFun.TopNum.ToString() + " ";
                         }
-                        strTempQuerySql.Append("SELECT DISTINCT " + fieldStr + " FROM " + strTableName);
+                        strTempQuerySql.Append("SELECT DISTINCT " + strTop + fieldStr + " FROM " + strTableName);
                     }
                     if (strWhere.Length > 0)
                     {
@@ -691,10 +697,10 @@ namespace PELRILOR.BusinessPackage.Imp
                         {
                             // For a custom-query source the table text is "(inner query) AS name",
                             // so the filter is put inside the parentheses, ahead of ") AS ". The
-                            // ORDER BY still goes after the alias. Only the first ") AS " is
-                            // replaced.
-                            strTempQuerySql = strTempQuerySql.Replace(") AS "
-                                , " WHERE " + strWhere.ToString().Substring(0, strWhere.Length - 5) + ") AS ");//去掉最后的“AND ”
+                            // ORDER BY still goes after the alias. Only the last ") AS ", the one
+                            // before the alias, is used.
+                            strTempQuerySql.Insert(strTempQuerySql.ToString().LastIndexOf(") AS ")
+                                , " WHERE " + strWhere.ToString().Substring(0, strWhere.Length - 5));//去掉最后的“AND ”
                         }
                         else
                         {
