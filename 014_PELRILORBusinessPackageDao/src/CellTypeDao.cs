@@ -102,7 +102,8 @@ namespace PELRILOR.BusinessPackage.Dao
                 if (referValueSetList[i].ParentReferValue == parentValue)
                 {
                     // dsp, rtn and chg all take ReferValue, as mapped in the CONFIG block.
-                    strXml += "<subtree" + intChildIndex.ToString() + " dsp=\"" + referValueSetList[i].ReferValue + "\" rtn=\"" + referValueSetList[i].ReferValue + "\" chg=\"" + referValueSetList[i].ReferValue + "\">" + "\r\n";
+                    string strChildValue = System.Security.SecurityElement.Escape(referValueSetList[i].ReferValue);
+                    strXml += "<subtree" + intChildIndex.ToString() + " dsp=\"" + strChildValue + "\" rtn=\"" + strChildValue + "\" chg=\"" + strChildValue + "\">" + "\r\n";
                     strXml += GetTreeChild(referValueSetList, referValueSetList[i].ReferValue);
                     strXml += "</subtree" + intChildIndex.ToString() + ">" + "\r\n";
                     intChildIndex++;
@@ -152,7 +153,8 @@ namespace PELRILOR.BusinessPackage.Dao
                             // A null or empty parent marks a top-level node.
                             if (string.IsNullOrEmpty(referValueSetList[i].ParentReferValue))//顶级节点
                             {
-                                strXml += "<tree" + intIndex.ToString() + " dsp=\"" + referValueSetList[i].ReferValue + "\" rtn=\"" + referValueSetList[i].ReferValue + "\" chg=\"" + referValueSetList[i].ReferValue + "\">" + "\r\n";
+                                string strTreeValue = System.Security.SecurityElement.Escape(referValueSetList[i].ReferValue);
+                                strXml += "<tree" + intIndex.ToString() + " dsp=\"" + strTreeValue + "\" rtn=\"" + strTreeValue + "\" chg=\"" + strTreeValue + "\">" + "\r\n";
                                 strXml += GetTreeChild(referValueSetList, referValueSetList[i].ReferValue);
                                 strXml+="</tree"+intIndex.ToString()+">"+"\r\n";
                                 intIndex++;
