@@ -282,7 +282,7 @@ namespace PELRILOR.BusinessPackage.Dao
                     {
                         case (short)CodeRulesEnum.UseRule.Reuse_Day_Max:
                             //当天最大流水码,释放的流水号
-                            unUseCodes = CodeUnUseDao.Instance.GetList("Ruleid = '" + ruleId + "' AND Personid is Null AND Yy=" + System.DateTime.Today.Year + " AND Mm=" + System.DateTime.Today.Month + " AND Dd=" + (System.DateTime.Today.Day - 1));
+                            unUseCodes = CodeUnUseDao.Instance.GetList("Ruleid = '" + ruleId + "' AND Personid is Null AND Yy=" + System.DateTime.Today.Year + " AND Mm=" + System.DateTime.Today.Month + " AND Dd=" + System.DateTime.Today.Day);
                             break;
                         case (short)CodeRulesEnum.UseRule.No_Use:
                         case (short)CodeRulesEnum.UseRule.Reuse_Day:
