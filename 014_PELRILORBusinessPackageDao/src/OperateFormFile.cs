@@ -30,7 +30,7 @@ namespace PELRILOR.BusinessPackage.Dao
             // A missing file yields an empty string rather than an exception.
             if (!File.Exists(sRealPath)) return "";
 
-            return File.ReadAllText(sRealPath, Encoding.Default); 
+            return File.ReadAllText(sRealPath, Encoding.GetEncoding("gb2312")); 
         }
 
         /// <summary>
