@@ -1006,7 +1006,7 @@ namespace PELRILOR.BusinessPackage.Dao
                     }
                     else
                     {
-                        rowFilter2 += "[" + dataReport.Columns[rowCount + colField].ColumnName + "]='" + c.col1.ToString() + "'";
+                        rowFilter2 += "[" + dataReport.Columns[rowCount + colField].ColumnName + "]='" + c.col1.ToString().Replace("'", "''") + "'";
                     }
 
                     colStartCell = SetReportColTitle(ref cell, dataReport, colField + 1, rowCount, reportValueList, rowColCol, startRow, insertRow, rowFilter + rowFilter2, ref endCol, colList, reportSet);
@@ -1912,6 +1912,15 @@ namespace PELRILOR.BusinessPackage.Dao
         public ValueHolder(T v1)
         {
             col1 = v1;
+        }
+        public override bool Equals(object obj)
+        {
+            ValueHolder<T> other = obj as ValueHolder<T>;
+            return other != null && object.Equals(col1, other.col1);
+        }
+        public override int GetHashCode()
+        {
+            return col1 == null ? 0 : col1.GetHashCode();
         }
     }
 }
