@@ -201,22 +201,25 @@ namespace PELRILOR.BusinessPackage.Dao
             string sql = "BACKUP DATABASE "
                 + PELRILOR.DataAccess.SessionManager.CurrentSession.Connection.Database
                    + " TO DISK='"+ SpecialCharReplace(strPath, "'") + "';";
-            return DataAccess.DataAccess.ExecuteSql(sql)>0;
+            DataAccess.DataAccess.ExecuteSql(sql);
+            return true;
         }
 
         /// <summary>
         /// Open connections to the target database would block RESTORE with REPLACE, so every
-        /// session listed by sp_who for that name (case-insensitive) is killed first, after
+        /// other session listed by sp_who for that name (case-insensitive) is killed first, after
         /// switching to master.
         /// </summary>
         public bool RestoreDataBase(string database, string strPath)
         {
             string sql = "USE MASTER \r\n";
+            string ownSpid = Convert.ToString(DataAccess.DataAccess.GetSingle("SELECT @@SPID"));
             DataTable dt = DataAccess.DataAccess.ExecuteQuery("sp_who");
             StringBuilder sbKill = new StringBuilder();
             foreach(DataRow dr in dt.Rows)
             {
-                if(dr["dbname"].ToString().ToUpper() == database.ToUpper())
+                if(dr["dbname"].ToString().ToUpper() == database.ToUpper()
+                    && dr["spid"].ToString().Trim() != ownSpid)
                 {
                     sbKill.Append("KILL " + dr["spid"].ToString() + "\r\n");
                 }
@@ -225,9 +228,10 @@ namespace PELRILOR.BusinessPackage.Dao
             sql +=  "RESTORE DATABASE "
                 + "[" + SpecialCharReplace(database, "]") + "]"
                 +" FROM DISK='"+ SpecialCharReplace(strPath, "'") + "' WITH RECOVERY,REPLACE;";
-            // The whole batch runs as one command; the result is true only when the call reports
-            // more than zero affected rows.
-            return DataAccess.DataAccess.ExecuteSql(sql)>0;
+            // The whole batch runs as one command; the result is true when the call completes
+            // without an error.
+            DataAccess.DataAccess.ExecuteSql(sql);
+            return true;
         }
 
         #endregion
