@@ -278,13 +278,13 @@ namespace PELRILOR.BusinessPackage.Dao
                         strlogic.Append("DATEPART(wk," + sFieldName + ") = DATEPART(wk,GETDATE()) - 1");
                         break;
                     case OpSignType.下月:
-                        strlogic.Append("MONTH(" + sFieldName + ") = MONTH(GETDATE()) + 1");
+                        strlogic.Append("DATEDIFF(mm, " + sFieldName + ", GETDATE()) = -1");
                         break;
                     case OpSignType.本月:
                         strlogic.Append("MONTH(" + sFieldName + ") = MONTH(GETDATE())");
                         break;
                     case OpSignType.上月:
-                        strlogic.Append("MONTH(" + sFieldName + ") = MONTH(GETDATE()) - 1");
+                        strlogic.Append("DATEDIFF(mm, " + sFieldName + ", GETDATE()) = 1");
                         break;
                     case OpSignType.下季度:
                         strlogic.Append("DATEPART(q," + sFieldName + ") = DATEPART(q,GETDATE()) + 1");
@@ -356,11 +356,11 @@ namespace PELRILOR.BusinessPackage.Dao
                 string sValue = "";
                 if (field_info.IsCalculate == 0 || field_info.IsCalculate == 2)
                 {
-                    sValue = "@" + field_info.TrueName;
+                    sValue = "@" + field_info.TrueName + "_" + queryParam.Count + "_";
                 }
                 else
                 {
-                    sValue = "@" + SignReplace(field_info.Name);
+                    sValue = "@" + SignReplace(field_info.Name) + "_" + queryParam.Count + "_";
                 }
                 FieldDataType field_type = FieldMapDao.Instance.GetDataType(field_info.DataType);
 
@@ -670,6 +670,10 @@ namespace PELRILOR.BusinessPackage.Dao
                 foreach (FunFilterInfo funfilter_info in funfilter_list)
                 {
                     field_info2 = FieldMapDao.Instance.Get(funfilter_info.Fieldid);
+                    if (field_info2 == null)
+                    {
+                        continue;
+                    }
                     if (strField.ToString().IndexOf(field_info2.TrueName) == -1)
                     {
                         if (strWhere.Length > 0)
@@ -773,7 +777,7 @@ namespace PELRILOR.BusinessPackage.Dao
                 {
                     strSqlAll += sField;
                 }
-                if (strSqlAll.IndexOf("Row") > 0)
+                if (strSql.ToString().IndexOf("[Row]") >= 0)
                 {
                     strSqlAll += " Order By Row";
                 }
