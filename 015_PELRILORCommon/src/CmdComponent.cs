@@ -114,6 +114,7 @@ namespace PELRILOR.Common
                 // the node stays detached from the tree.
                 if (componenet.Parent != null)
                     componenet.Parent.Child.Remove(componenet);
+                componenet.DataItem = item;
                 CmdComponent<T> parent = root.Find(parentitem) as CmdComponent<T>;
                 if (parent != null)
                 {
