@@ -287,7 +287,7 @@ namespace PELRILOR.Common
                 return;
             }
             if (this.Child == null) return ;
-            for (int i = 0; i < this.Child.Count; i++)
+            for (int i = this.Child.Count - 1; i >= 0; i--)
             {
                 if (this.Child[i] != null)
                 {
@@ -481,7 +481,9 @@ namespace PELRILOR.Common
                     IList<IComponent<T>> comps = Parent.Child;
 
                     comps[comps.IndexOf(this)] = newcomp;//得到新的一套组件
+                    (newcomp as CmdComponent<T>).Parent = Parent;
                     Parent.UpdateDepth();
+                    newcomp.Initialize(DataState.Normal);
                 }
                 
             }
