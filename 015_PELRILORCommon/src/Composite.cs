@@ -219,7 +219,7 @@ namespace PELRILOR.Common
             if (_readonly) return;
 
             if (Child == null) return;
-            for (int i = 0; i < Child.Count; i++)
+            for (int i = Child.Count - 1; i >= 0; i--)
             {
                 if (Child[i] != null)
                 {
