@@ -76,6 +76,7 @@ namespace PELRILOR.Common
             {
                 T tem = new T();
                 Component<T>.Idpucker.SetValue(tem, Component<T>.ParentIdpucker.GetValue(item));
+                orgitem.DataItem = item;
                 if (orgitem.Parent != null)
                 {
                     orgitem.Parent.Child.Remove(orgitem);
