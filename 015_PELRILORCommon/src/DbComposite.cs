@@ -509,6 +509,8 @@ namespace PELRILOR.Common
                 {
                     //一级一个命令，一个命令多个数据项
                     DbExecuteHelper.DoUpdate(this.GetRoot(), tmpUpdates);
+                    this.ClearPendingDeletes();
+                    this.Initialize(DataState.Normal);
                 }
 
             }
@@ -703,7 +705,9 @@ namespace PELRILOR.Common
                     System.Collections.Generic.IList<IComponent<T>> slist = this.Parent.Child;
                     int i = slist.IndexOf(this);
                     slist[i] = tmpComponent;
+                    (tmpComponent as DbComponent<T>).Parent = this.Parent;
                     this.Parent.UpdateDepth();
+                    tmpComponent.UpdateDepth();
                 }
             }
 
