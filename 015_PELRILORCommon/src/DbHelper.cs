@@ -74,7 +74,7 @@ namespace PELRILOR.Common
                         continue;
                     else
                     {
-                        if (varLine.Contains("commit")) continue;//去掉事务。
+                        if (varLine.TrimEnd(';').Trim().Equals("commit", StringComparison.OrdinalIgnoreCase)) continue;//去掉事务。
                         lastIndex = varLine.LastIndexOf(';');
                         if (lastIndex == (varLine.Length - 1))
                         {
@@ -114,6 +114,8 @@ namespace PELRILOR.Common
                     }
                 }
                 varSReader.Close();
+                if (varSqlCommand.Trim().Length > 0)
+                    varRtnLst.Add(varSqlCommand);
             }
             return varRtnLst;
         }
