@@ -41,7 +41,7 @@ namespace PELRILOR.Common
                 ms.Seek(0, SeekOrigin.Begin);
                 using (StreamReader sr = new StreamReader(ms, Encoding.Default))
                 {
-                    result = sr.ReadToEnd();
+                    result = Convert.ToBase64String(ms.ToArray());
                 }
                 return result;
             }
@@ -115,7 +115,7 @@ namespace PELRILOR.Common
         public static T ObjectStringDeserialize<T>(string data)
         {
             T result = default(T);
-            byte[] bb = Encoding.Default.GetBytes(data);
+            byte[] bb = Convert.FromBase64String(data);
             using (MemoryStream ms = new MemoryStream(bb))
             {
                 BinaryFormatter bf = new BinaryFormatter();
@@ -335,6 +335,7 @@ namespace PELRILOR.Common
                         throw new WarningException(String.Join(";", msgLst.ToArray()));
 
                     }
+                    writer.Flush();
                     result = stringWriter.ToString();
                     return result;
                 }
