@@ -190,7 +190,7 @@ namespace PELRILOR.DataAccess.DBUtility
                     break;
 
                 case OpSignType.下周:
-                    strSql.Append("DATEPART(wk," + fieldName + ") = DATEPART(wk,GETDATE()) + 1");
+                    strSql.Append("DATEPART(wk," + fieldName + ") = DATEPART(wk,DATEADD(wk,1,GETDATE()))");
                     break;
 
                 case OpSignType.本周:
@@ -198,11 +198,11 @@ namespace PELRILOR.DataAccess.DBUtility
                     break;
 
                 case OpSignType.上周:
-                    strSql.Append("DATEPART(wk," + fieldName + ") = DATEPART(wk,GETDATE()) - 1");
+                    strSql.Append("DATEPART(wk," + fieldName + ") = DATEPART(wk,DATEADD(wk,-1,GETDATE()))");
                     break;
 
                 case OpSignType.下月:
-                    strSql.Append("MONTH(" + fieldName + ") = MONTH(GETDATE()) + 1");
+                    strSql.Append("MONTH(" + fieldName + ") = MONTH(DATEADD(mm,1,GETDATE()))");
                     break;
 
                 case OpSignType.本月:
@@ -210,11 +210,11 @@ namespace PELRILOR.DataAccess.DBUtility
                     break;
 
                 case OpSignType.上月:
-                    strSql.Append("MONTH(" + fieldName + ") = MONTH(GETDATE()) - 1");
+                    strSql.Append("MONTH(" + fieldName + ") = MONTH(DATEADD(mm,-1,GETDATE()))");
                     break;
 
                 case OpSignType.下季度:
-                    strSql.Append("DATEPART(q," + fieldName + ") = DATEPART(q,GETDATE()) + 1");
+                    strSql.Append("DATEPART(q," + fieldName + ") = DATEPART(q,DATEADD(q,1,GETDATE()))");
                     break;
 
                 case OpSignType.本季度:
@@ -222,7 +222,7 @@ namespace PELRILOR.DataAccess.DBUtility
                     break;
 
                 case OpSignType.上季度:
-                    strSql.Append("DATEPART(q," + fieldName + ") = DATEPART(q,GETDATE()) - 1");
+                    strSql.Append("DATEPART(q," + fieldName + ") = DATEPART(q,DATEADD(q,-1,GETDATE()))");
                     break;
 
                 case OpSignType.明年:
