@@ -18,13 +18,16 @@ namespace PELRILOR.DataAccess
         public System.Data.DataTable Query(string sql)
         {
             System.Data.DataTable dt = null;
-            using (OracleConnection thisConnection = Conn)
+            try
             {
                 OracleCommand thisCommand = new OracleCommand(sql, Conn);
                 OracleDataAdapter thisAdapter = new OracleDataAdapter(thisCommand);
                 dt = new DataTable();
                 Conn.Open();
                 thisAdapter.Fill(dt);
+            }
+            finally
+            {
                 Conn.Close();
             }
 
@@ -34,13 +37,16 @@ namespace PELRILOR.DataAccess
         public DataSet Queries(string sql)
         {
             DataSet ds = null;
-            using (OracleConnection thisConnection = Conn)
+            try
             {
                 OracleCommand thisCommand = new OracleCommand(sql, Conn);
                 OracleDataAdapter thisAdapter = new OracleDataAdapter(thisCommand);
                 ds = new DataSet();
                 Conn.Open();
                 thisAdapter.Fill(ds);
+            }
+            finally
+            {
                 Conn.Close();
             }
 
