@@ -117,6 +117,7 @@ namespace PELRILOR.DataAccess
             if (m_factory != null)
             {
                 m_factory.Close();
+                m_factory = null;
             }
         }
 
