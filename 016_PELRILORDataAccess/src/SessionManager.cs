@@ -96,13 +96,14 @@ namespace PELRILOR.DataAccess
                 // The session is kept in the current web request, so each request gets its own and
                 // reuses it on later calls. A new one is created and stored only when none exists
                 // yet.
-                m_session = sessionManage.Get();
-                if (m_session == null)
+                NHibernate.ISession session = sessionManage.Get();
+                if (session == null)
                 {
-                    m_session = CreateSession();
-                    sessionManage.Set(m_session);
+                    session = CreateSession();
+                    sessionManage.Set(session);
                 }
-                return m_session;
+                m_session = session;
+                return session;
             }
         }
 
