@@ -30,14 +30,21 @@ namespace PELRILOR.DataAccess
         public DataTable Query(string sql)
         {
             DataTable dt = null;
-            using (SqlConnection thisConnection = Conn)
+            using (SqlConnection ownConnection = Conn == null ? new SqlConnection(strConn) : null)
             {
-                SqlCommand thisCommand = new SqlCommand(sql, Conn);
+                SqlConnection thisConnection = Conn ?? ownConnection;
+                SqlCommand thisCommand = new SqlCommand(sql, thisConnection);
                 SqlDataAdapter thisAdapter = new SqlDataAdapter(thisCommand);
                 dt = new DataTable();
-                Conn.Open();
-                thisAdapter.Fill(dt);
-                Conn.Close();
+                thisConnection.Open();
+                try
+                {
+                    thisAdapter.Fill(dt);
+                }
+                finally
+                {
+                    thisConnection.Close();
+                }
             }
             return dt;
         }
@@ -49,14 +56,21 @@ namespace PELRILOR.DataAccess
         public DataSet Queries(string sql)
         {
             DataSet ds = null;
-            using (SqlConnection thisConnection = Conn)
+            using (SqlConnection ownConnection = Conn == null ? new SqlConnection(strConn) : null)
             {
-                SqlCommand thisCommand = new SqlCommand(sql, Conn);
+                SqlConnection thisConnection = Conn ?? ownConnection;
+                SqlCommand thisCommand = new SqlCommand(sql, thisConnection);
                 SqlDataAdapter thisAdapter = new SqlDataAdapter(thisCommand);
                 ds = new DataSet();
-                Conn.Open();
-                thisAdapter.Fill(ds);
-                Conn.Close();
+                thisConnection.Open();
+                try
+                {
+                    thisAdapter.Fill(ds);
+                }
+                finally
+                {
+                    thisConnection.Close();
+                }
             }
             return ds;
         }
