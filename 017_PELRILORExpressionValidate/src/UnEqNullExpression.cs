@@ -23,8 +23,8 @@ namespace PELRILOR.ExpressionValidate
 
         public override bool Vailitate<T>(T a, T b)
         {
-            // True if a is non-default, or if a differs from b.
-            return !object.Equals(a, default(T)) || !object.Equals(a, b);
+            // True if a is non-default; the expected value is ignored.
+            return !object.Equals(a, default(T));
         }
     }
 }
