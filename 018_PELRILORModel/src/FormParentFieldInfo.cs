@@ -124,8 +124,8 @@ namespace PELRILOR.Model
 			get { return _operator; }
 			set
 			{
-				 // Unlike every other setter, Operator never sets the change flag, so editing only
-				 // the operator leaves IsChanged false.
+				 // Like every other setter, Operator sets the change flag when the value differs.
+				 _isChanged |= (_operator != value);
 				 _operator = value;
 			}
 		}
