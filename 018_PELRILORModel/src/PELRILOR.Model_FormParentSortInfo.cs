@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace PELRILOR.Model
 {
     /// <summary>
-    /// Record for a form sort group; its properties carry no DataMember attribute, unlike the other
+    /// Record for a form sort group; its properties carry DataMember attributes, like the other
     /// records in this set.
     /// </summary>
     [Serializable]
@@ -39,6 +39,7 @@ namespace PELRILOR.Model
 
         #endregion
 
+        [DataMember]
         public virtual Guid Id
         {
             get { return _id; }
@@ -49,6 +50,7 @@ namespace PELRILOR.Model
             }
         }
         
+        [DataMember]
         public virtual string Name
         {
             get { return _name; }
@@ -63,6 +65,7 @@ namespace PELRILOR.Model
             }
         }
         
+        [DataMember]
         public virtual short SortType
         {
             get { return _sorttype; }
