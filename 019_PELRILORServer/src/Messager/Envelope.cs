@@ -77,12 +77,12 @@ namespace PELRILOR.Server.Messager
         #endregion
 
         /// <summary>
-        /// A string concatenation is never null, so the comparison is always false. The result is
-        /// always message.Information, which throws if message is null.
+        /// Describes the sender and recipient, followed by message.Information when a message is
+        /// assigned.
         /// </summary>
         public override string ToString()
         {
-            return ("从 " + this.from + "到 " + this.to + "的信息:" + this.message) == null ? "" : message.Information;
+            return "从 " + this.from + "到 " + this.to + "的信息:" + (this.message == null ? "" : this.message.Information);
         }
     }
 }
