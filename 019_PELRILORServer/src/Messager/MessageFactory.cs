@@ -68,9 +68,8 @@ namespace PELRILOR.Server.Messager
             {
                 msgservers.Add(new SMS());
             }
-            // ReminderBox passes both this test and the first one, so that flag yields two Notify
-            // servers.
-            if ((type & MessageType.WorkBox) > 0 || (type & MessageType.ReminderBox) > 0)
+            // ReminderBox is handled by the first test, so this test covers the WorkBox flag only.
+            if ((type & MessageType.WorkBox) > 0)
             {
                 msgservers.Add(new Notify());
             }
