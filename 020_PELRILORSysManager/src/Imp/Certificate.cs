@@ -891,7 +891,10 @@ namespace PELRILOR.SysManager.Imp
             var restricttype = (RestrictType)Enum.Parse(typeof(RestrictType), rest.RestrictType);
             bool result = false;
             List<OrganizationInfo> orgs = new List<OrganizationInfo>();
-            orgs.Add(_person.PrimOrganization);
+            if (_person.PrimOrganization != null)
+            {
+                orgs.Add(_person.PrimOrganization);
+            }
             foreach (var item in _person.BelongGroup)
             {
                 orgs.Add(item);
