@@ -156,10 +156,10 @@ namespace PELRILOR.SysManager.Imp
                 foreach (var org in orgs)
                 {
                     restricts.AddRange(context.DataRestrictInfos.Where(a => a.Ownerid == org.Id && a.OwnerType == DataRestrictType.Organization.ToString()).ToList());
-                    IComponent<OrganizationInfo> node = Organization.OrganizationFullMap.Find(org);
-                    // Walks up the organization tree; the loop stops at the node without a parent,
-                    // so that node's own query is the one made for the org itself.
-                    while (node.Parent != null)
+                    IComponent<OrganizationInfo> node = Organization.OrganizationFullMap.Find(org).Parent;
+                    // Walks up the organization tree from the parent of the org up to and including
+                    // the topmost ancestor.
+                    while (node != null)
                     {
                         restricts.AddRange(context.DataRestrictInfos.Where(a => a.Ownerid == node.DataItem.Id && a.OwnerType == DataRestrictType.Organization.ToString() && a.WithChild == true).ToList());
                         node = node.Parent;
@@ -197,7 +197,7 @@ namespace PELRILOR.SysManager.Imp
                     var typeTest = Expression.Property(paramExpr, "OwnerType");
                     var expr2 = Expression.Equal(typeTest, typeExpr);
 
-                    temp = Expression.And(expr1, expr1);
+                    temp = Expression.And(expr1, expr2);
 
                     if (expr == null)
                     {
