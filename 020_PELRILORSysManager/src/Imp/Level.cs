@@ -56,10 +56,10 @@ namespace PELRILOR.SysManager.Imp
         {
             // Posts are detached and submitted before the level is deleted, so no post still
             // points at the removed level.
-            item.PostInfo.Load();
+            List<PostInfo> lpost = dao.PostInfo.Where(a => a.Levelid == item.Id).ToList();
             if (item.PostInfo != null)
             {
-                foreach (PostInfo pi in item.PostInfo)
+                foreach (PostInfo pi in lpost)
                 {
                     pi.Levelid = null;
                 }
