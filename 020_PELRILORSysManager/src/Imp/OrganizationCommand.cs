@@ -158,6 +158,7 @@ namespace PELRILOR.SysManager.Imp
             if (node == null) return;
 
             IDbComponent<RightInfo> nodeinstance = Right.RightMap.FindByDataId(node.DataItem.Id + Rights.OrganziationSetting.ToString()) as IDbComponent<RightInfo>;
+            if (nodeinstance != null) return;
             // If no ancestor has a branch the walk stops at the root, and setright then builds the
             // tree from there.
             while (nodeinstance == null && node.Parent != null)
