@@ -20,6 +20,12 @@ namespace PELRILOR.SysManager.Imp
         
         [NonSerialized]
         private SysPlatDataContext dao = DaoHelper.Context;
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void RestoreContext(System.Runtime.Serialization.StreamingContext context)
+        {
+            dao = DaoHelper.Context;
+        }
         public Person()
         { 
         }
@@ -164,14 +170,15 @@ namespace PELRILOR.SysManager.Imp
 
                     if (user != null&&user.Password==passwd&&user.UserLogin==loginId)
                     {
-                        _person = user;
+                        Initialize(user);
+                        return _person;
                     }
                 }
                 catch (Exception)
                 {
                     throw new WarningException("查询失败，用户不存在！");
                 }
-                return _person;
+                return null;
             }
         }
 
@@ -281,6 +288,7 @@ namespace PELRILOR.SysManager.Imp
                 }
                 catch (InvalidOperationException)
                 {
+                    _person = null;
                 }
                 catch (Exception ex)
                 {
