@@ -508,8 +508,8 @@ namespace PELRILOR.SysManager.Imp
                 Expression extTarget = null;
                 Expression itemProperty = null;
                 // For each code, a predicate Code == code & Flags == true is built and combined
-                // with And or Or depending on isAnd. For example, codes "A","B" with isAnd false
-                // give (Code=="A" & Flags) | (Code=="B" & Flags).
+                // with Or. For example, codes "A","B" give (Code=="A" & Flags) | (Code=="B" & Flags).
+                // With isAnd, only users holding every listed code are kept afterwards.
                 foreach (var item in rights)
                 {
                     extTarget = Expression.Constant(item, typeof(String));
@@ -527,7 +527,7 @@ namespace PELRILOR.SysManager.Imp
                     {
                         if (isAnd == true)
                         {
-                            exrProperty = Expression.And(exrProperty, itemProperty);
+                            exrProperty = Expression.Or(exrProperty, itemProperty);
                         }
                         else
                         {
@@ -539,7 +539,14 @@ namespace PELRILOR.SysManager.Imp
                 { param });
                 // Joined per matching UserRight row, so a person matching several rows appears
                 // once for each row.
-                var persons=from ur in dao.UserRights.Where(lambd1) from ps in dao.PersonInfo where ur.Userid == ps.Userid select ps;
+                IQueryable<UserRight> matched = dao.UserRights.Where(lambd1);
+                if (isAnd == true)
+                {
+                    int needed = rights.Distinct().Count();
+                    var ids = matched.GroupBy(u => u.Userid).Where(g => g.Select(u => u.Code).Distinct().Count() == needed).Select(g => g.Key).ToList();
+                    matched = matched.Where(u => ids.Contains(u.Userid));
+                }
+                var persons=from ur in matched from ps in dao.PersonInfo where ur.Userid == ps.Userid select ps;
                 return persons.ToList<PersonInfo>();
             }
         }
