@@ -76,7 +76,7 @@ namespace PELRILOR.SysManager
         /// </summary>
         public override bool Equals(object obj)
         {
-            if (object.Equals(this, obj))
+            if (object.ReferenceEquals(this, obj))
                 return true;
             if (obj == null || obj.GetType() != this.GetType())
                 return false;
