@@ -159,7 +159,7 @@ namespace PELRILOR.SysManager
         {
             using (SysPlatDataContext context = new SysPlatDataContext())
             {
-                return context.MenuInfo.Where<MenuInfo>(a => a.Parentid == parent.Id).OrderBy<MenuInfo, int>(a => a.Serial).OrderBy<MenuInfo, string>(a => a.Name).ToList<MenuInfo>();
+                return context.MenuInfo.Where<MenuInfo>(a => a.Parentid == parent.Id).OrderBy<MenuInfo, int>(a => a.Serial).ThenBy<MenuInfo, string>(a => a.Name).ToList<MenuInfo>();
             }
         }
 
