@@ -123,7 +123,7 @@ namespace PELRILOR.Workflows.Activities.Core
                 Condition(this, send);
             }
             bool endSend = send.EndSend;
-            if (WaitLength == new TimeSpan(0, 0, 0) || AlternateLength == new TimeSpan(0, 0, 0))
+            if (AlternateLength == new TimeSpan(0, 0, 0))
             {
                 if (!endSend)
                 {
