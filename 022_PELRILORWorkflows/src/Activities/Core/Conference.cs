@@ -80,8 +80,10 @@ namespace PELRILOR.Workflows.Activities.Core
                     log.Info("继续等待其他人执行流程");
                 }
             }
-            catch (InvalidOperationException)
+            catch (InvalidOperationException ex)
             {
+                log.Error("流程会签保存信息出错！", ex);
+                throw new ErrorException("流程会签保存信息出错！", ex);
             }
             catch (Exception ex)
             {
