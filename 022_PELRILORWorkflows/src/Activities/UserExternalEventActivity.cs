@@ -87,8 +87,8 @@ namespace PELRILOR.Workflows.Activities
 
         /// <summary>
         /// Does nothing unless Strategy.Create returns a strategy. Any exception is logged and not
-        /// rethrown, so the event still completes. Fields are cleared only on success, so after a
-        /// failure they keep their values until the next LoadProperty.
+        /// rethrown, so the event still completes. The fields are cleared on success and on
+        /// failure.
         /// </summary>
         private void doResult()
         {
@@ -138,6 +138,7 @@ namespace PELRILOR.Workflows.Activities
             catch(Exception er)
             {
                 log.Error("处理工作出错，" + er);
+                clearProperty();
             }
         }
 
