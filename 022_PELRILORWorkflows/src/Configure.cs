@@ -311,9 +311,9 @@ namespace PELRILOR.Workflows
                     // always lands on the previous Sunday, never on the same day.
                     int weekday = (int)now.DayOfWeek;
                     if (weekday == 0) weekday = 7;  //上周的周日
-                    // AddDays keeps now's clock time, so e.g. Wednesday 10:30 becomes the previous
-                    // Sunday 10:30, and the configured time is added on top of that clock time.
-                    past = now.AddDays(-weekday);   //转为1天
+                    // Starting from now's date drops the clock time, so e.g. Wednesday 10:30 becomes
+                    // the previous Sunday 00:00, and the configured time is added to midnight.
+                    past = now.Date.AddDays(-weekday);   //转为1天
                     past = past.AddDays(7 * num);   //计算差值
                     // After moving num weeks ahead, zoneIndex counts days from that Sunday, so 1
                     // means Monday and 7 means the next Sunday.
@@ -751,7 +751,7 @@ namespace PELRILOR.Workflows
         {
             int result = 57;
             // The hash uses the same three fields as Equals, so equal configurations hash alike.
-            result = 27 * result * _name.GetHashCode() * _ownerId.GetHashCode() * _configtype.GetHashCode();
+            result = 27 * result * (_name ?? string.Empty).GetHashCode() * (_ownerId ?? string.Empty).GetHashCode() * _configtype.GetHashCode();
             return result;
         }
 
