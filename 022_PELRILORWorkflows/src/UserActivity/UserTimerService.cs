@@ -27,17 +27,27 @@ namespace PELRILOR.Workflows.UserActivity
             // 2. Create a callback that will fire when the timer goes off
             TimerCallback callback = delegate(object o)
             {
-                WorkflowInstance instance = runtime.GetWorkflow(instanceId);
-                // When the timer fires, a null item is posted to the queue named by the timer id,
-                // which wakes an activity waiting on that queue.
-                instance.EnqueueItem(timerId, null, null, null);
+                try
+                {
+                    WorkflowInstance instance = runtime.GetWorkflow(instanceId);
+                    // When the timer fires, a null item is posted to the queue named by the timer id,
+                    // which wakes an activity waiting on that queue.
+                    instance.EnqueueItem(timerId, null, null, null);
+                }
+                catch (InvalidOperationException)
+                {
+                    // The instance or its queue no longer exists; nothing to wake.
+                }
             };
 
             // 3. Create a timer with this callback
             Timer timer = new Timer(callback, timerId, duration, new TimeSpan(-1));
 
             // 4. Add the timer to the list of timers
-            timers.Add(timerId, timer);
+            lock (timers)
+            {
+                timers.Add(timerId, timer);
+            }
         }
 
         /// <summary>
@@ -45,8 +55,11 @@ namespace PELRILOR.Workflows.UserActivity
         /// </summary>
         public override void CancelTimer(Guid timerId)
         {
-            timers[timerId].Dispose();
-            timers.Remove(timerId);
+            lock (timers)
+            {
+                timers[timerId].Dispose();
+                timers.Remove(timerId);
+            }
         }
     }
 }
