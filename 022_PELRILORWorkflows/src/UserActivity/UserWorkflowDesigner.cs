@@ -14,10 +14,10 @@ namespace PELRILOR.Workflows.UserActivity
     public class UserWorkflowDesigner: IWorkflowDesigner
     {
         /// <summary>
-        /// One shared context instance serves the save and delete methods, while the read methods
+        /// Each service instance has its own context for the save and delete methods, while the read methods
         /// open their own context inside a using block.
         /// </summary>
-        private WorkflowDataContext context = WorkflowDataContext.Singleton;
+        private WorkflowDataContext context = new WorkflowDataContext();
 
         public UserWorkflowDesigner()
         {
@@ -26,8 +26,6 @@ namespace PELRILOR.Workflows.UserActivity
 
         public void SaveDesigner(PELRILOR.Workflows.DataModel.WorkflowForms form)
         {
-            // Unlike the overload below, this does not submit, so the save only reaches the
-            // database when the shared context is next submitted.
             context.Save<WorkflowForms>(form);
         }
 
@@ -150,8 +148,6 @@ namespace PELRILOR.Workflows.UserActivity
             }
             try
             {
-                // No SubmitChanges is called here, so these deletes stay pending on the shared
-                // context until some later call submits it.
                 context.Delete<WorkflowConfigers>(context.WorkflowConfigers.Where(a => a.FormId == formId).ToList());
                 context.Delete<WorkflowForms>(context.WorkflowForms.Where(a => a.FormId == formId).ToList());
                 // Work items, assignments and tracking rows store the form id as a string in
