@@ -155,10 +155,10 @@ namespace PELRILOR.Workflows
                 }
                 return _assignments;
             }
-            // A value that is not a List<UserActivityAssignments> becomes null here. setAssignment
-            // and getAssignments create a new list again, but the getter returns null until one of
-            // them runs.
-            set { _assignments = value as List<UserActivityAssignments>; }
+            // A value that is not a List<UserActivityAssignments> is copied into a new list here.
+            // A null value leaves the field null until setAssignment or getAssignments creates a
+            // new list again.
+            set { _assignments = value as List<UserActivityAssignments> ?? (value != null ? value.ToList() : null); }
         }
 
         /// <summary>
