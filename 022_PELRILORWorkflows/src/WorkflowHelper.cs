@@ -302,6 +302,7 @@ namespace PELRILOR.Workflows
                 using (manager.CreateSession())
                 {
                     serializer.Serialize(manager, xmlWriter, workflow);
+                    xmlWriter.Flush();
                     // Any serialization error fails the whole call. All messages are joined with
                     // ";" into one WarningException.
                     if (manager.Errors.Count > 0)
