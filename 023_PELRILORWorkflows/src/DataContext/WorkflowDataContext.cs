@@ -21,6 +21,7 @@ namespace PELRILOR.Workflows.DataContext
     [System.Data.Linq.Mapping.Database(Name = "ECELL_zhjnew")]
     public class WorkflowDataContext : System.Data.Linq.DataContext, IContext
     {
+        [ThreadStatic]
         private static WorkflowDataContext _Singleton;
         private WorkflowDataContext context;
         /// <summary>
@@ -35,10 +36,10 @@ namespace PELRILOR.Workflows.DataContext
         private static MappingSource mappingSource = new AttributeMappingSource();
 
         /// <summary>
-        /// One instance per process, built by the default constructor and therefore on the
-        /// configured connection string. Every caller shares its connection, its object cache and
-        /// its pending changes, so a SubmitChanges from one caller also writes what another caller
-        /// has queued.
+        /// One instance per thread, built by the default constructor and therefore on the
+        /// configured connection string. Callers on the same thread share its connection, its
+        /// object cache and its pending changes, so a SubmitChanges from one of them also writes
+        /// what another has queued on that thread.
         /// </summary>
         public static WorkflowDataContext Singleton
         {
@@ -49,8 +50,8 @@ namespace PELRILOR.Workflows.DataContext
                 {
                     lock (key)
                     {
-                        // Checked again inside the lock. A thread that waited here while another
-                        // thread built the instance must not build a second one.
+                        // Checked again inside the lock. The field is per thread, so each thread
+                        // builds its own instance.
                         if (_Singleton == null)
                         {
                             _Singleton = new WorkflowDataContext();
@@ -58,7 +59,7 @@ namespace PELRILOR.Workflows.DataContext
                     }
                 }
                 // _Singleton is assigned only inside the lock above, so every read after the first
-                // returns the same instance.
+                // on the same thread returns the same instance.
                 return _Singleton;
             }
         }
