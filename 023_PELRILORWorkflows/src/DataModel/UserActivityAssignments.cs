@@ -48,8 +48,8 @@ namespace PELRILOR.Workflows.DataModel
         private EntityRef<UserActivities> _UserActivities;
 
         /// <summary>
-        /// Form name for Worktype, looked up on first read. Worktype is a nullable column. new Guid
-        /// throws ArgumentNullException on null and FormatException on text that is not a Guid.
+        /// Form name for Worktype, looked up on first read. Worktype is a nullable column; a null
+        /// Worktype gives null. new Guid throws FormatException on text that is not a Guid.
         /// </summary>
         public virtual string WorkRealName
         {
@@ -58,7 +58,7 @@ namespace PELRILOR.Workflows.DataModel
 
                 // A null or empty lookup result is not kept, so the lookup repeats on every read
                 // until it returns text.
-                if (string.IsNullOrEmpty(workRealName))
+                if (string.IsNullOrEmpty(workRealName) && this._Worktype != null)
                 {
                     workRealName = global::PELRILOR.BusinessPackage.BusinessHelper.GetFormName(new Guid(this._Worktype));
                 }
@@ -84,7 +84,7 @@ namespace PELRILOR.Workflows.DataModel
         {
             get
             {
-                if (string.IsNullOrEmpty(this._applyUserName))
+                if (string.IsNullOrEmpty(this._applyUserName) && this._Applyer != null)
                 {
                     this._applyUserName = SystemIdConverts.ToPersonName(new Guid(this._Applyer));
                 }
