@@ -36,11 +36,24 @@ namespace PELRILOR.Workflows.DataModel
         {
             get
             {
-                // Worktype is nullable, and a null or non-Guid value makes new Guid throw. An
+                // Worktype is nullable, and a null or non-Guid value yields no name. An
                 // empty lookup result is not kept and is retried on every read.
-                if (string.IsNullOrEmpty(workRealName))
+                if (string.IsNullOrEmpty(workRealName) && !string.IsNullOrEmpty(this._Worktype))
                 {
-                    workRealName = BusinessHelper.GetFormName(new Guid(this._Worktype));
+                    Guid worktypeId;
+                    try
+                    {
+                        worktypeId = new Guid(this._Worktype);
+                    }
+                    catch (FormatException)
+                    {
+                        return workRealName;
+                    }
+                    catch (OverflowException)
+                    {
+                        return workRealName;
+                    }
+                    workRealName = BusinessHelper.GetFormName(worktypeId);
                 }
                 return workRealName;
             }
