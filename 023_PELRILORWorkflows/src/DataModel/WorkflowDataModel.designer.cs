@@ -220,7 +220,7 @@ public class WorkItems : INotifyPropertyChanging, INotifyPropertyChanged
     public override int GetHashCode()
     {
         int hash = 57;
-        hash = 27 * hash * (this.WorkName.GetHashCode() + this.Worktype.GetHashCode());
+        hash = 27 * hash * ((this.WorkName == null ? 0 : this.WorkName.GetHashCode()) + (this.Worktype == null ? 0 : this.Worktype.GetHashCode()));
         return hash;
     }
 
