@@ -283,6 +283,20 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void OwnProfileIsSavedWithItsPosts()
+        {
+            SignedInSite site = SignedInSite.Get();
+            string dname = Unique("部门"), post = Unique("会计"), login;
+            Guid dept = site.NewUnit(dname, false);
+            WebHost c = site.SignIn(out login, dept);
+            Guid id = site.GivePost(login, dept, post);
+            string page = "/Person.aspx?updatemyself=1";
+            Response r = Back(c, page, c.Get(page), "txtName", login, "txtLogId", login, "btnSubmitperson", "保存");
+            Assert.Contains("alert('修改成功！')", r.Body);
+            Assert.Contains(">" + dname + "_" + post + "<", c.Get("/Person.aspx?type=post&id=" + id).Body);
+        }
+
+        [Fact]
         public void RightIsAddedToTheRightsTreeButNotWithoutAName()
         {
             string login, name = Unique("权限");
@@ -318,6 +332,17 @@ namespace Web.Tests
             Response r = c.Get(page);
             Back(c, page, Back(c, page, r, "__EVENTTARGET", "lbtnAdd", "__EVENTARGUMENT", ""), "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
             r = c.Get(page);
+            r = Back(c, page, Back(c, page, r, Click(r, "new Item")), "__EVENTTARGET", "lbtnDelete", "__EVENTARGUMENT", "");
+            Back(c, page, r, "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
+            Assert.DoesNotContain(">new Item<", c.Get(page).Body);
+        }
+
+        [Fact]
+        public void UnsavedMenuGroupIsDeleted()
+        {
+            string login, page = "/SysManage/SetMenuTree.aspx";
+            WebHost c = SignedInSite.Get().SignIn(out login);
+            Response r = Back(c, page, c.Get(page), "__EVENTTARGET", "lbtnAdd", "__EVENTARGUMENT", "");
             r = Back(c, page, Back(c, page, r, Click(r, "new Item")), "__EVENTTARGET", "lbtnDelete", "__EVENTARGUMENT", "");
             Back(c, page, r, "__EVENTTARGET", "lbtnSave", "__EVENTARGUMENT", "");
             Assert.DoesNotContain(">new Item<", c.Get(page).Body);
