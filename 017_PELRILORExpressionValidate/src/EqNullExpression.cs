@@ -23,8 +23,8 @@ namespace PELRILOR.ExpressionValidate
 
         public override bool Vailitate<T>(T a, T b)
         {
-            // True only when a is default and b equals it.
-            return object.Equals(a, default(T)) && object.Equals(a, b);
+            // True when a is default; b is ignored.
+            return object.Equals(a, default(T));
         }
     }
 }
