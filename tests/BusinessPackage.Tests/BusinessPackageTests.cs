@@ -136,6 +136,17 @@ namespace BusinessPackage.Tests
         }
 
         [Fact]
+        public void DistinctGridFillWithTopReadsItsColumn()
+        {
+            FormListInfo form = Db.NewBill(Db.NewPackage(), new[] { "Name" }, new[] { "文本" }, out fields);
+            BillFactory.Instance.CreateFormList().SetBillXML(form.Id, Db.BillXml(fields, "螺丝"), "", Db.User, "");
+
+            UserFunctionsInfo fun = new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = form.Id, Name = "名称表", FillType = 6, Source = 0, SourceId = fields[0].Tableid, IsQuery = 2, IsDistinct = 1, TopNum = 5 };
+            FunParameterInfo result = new FunParameterInfo { Id = Guid.NewGuid(), FunId = fun.Id, Name = "fanhui", IsReturn = 1, ParamType = 1, ParamValue = fields[0].Id.ToString() };
+            Assert.Equal("螺丝\r\n", Run(form.Id, fun, result));
+        }
+
+        [Fact]
         public void UnknownFunctionNameIsRefused()
         {
             WarningException ex = Assert.Throws<WarningException>(() => new FormList().ExeUserFunction(Guid.NewGuid(), Call("没有的函数"), null));
@@ -170,6 +181,20 @@ namespace BusinessPackage.Tests
             Assert.Contains("Name", texts);
             Assert.Contains("螺丝", texts);
             Assert.Contains("螺母", texts);
+        }
+
+        [Fact]
+        public void ReportWithoutStoredSettingSavedAgain()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 21, WebUse = 1, UpdTime = DateTime.Now };
+            Func<bool> save = () => new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => { }), bp, 0), new List<ReportrcInfo>(),
+                new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(), new List<ReportValueInfo>(), new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp }, new List<ReportCellInfo>());
+            save();
+            ReportSetDao.Instance.DeleteGetObject("Formid", report.Id);
+
+            save();
+            Assert.NotNull(ReportSetDao.Instance.GetByFormId(report.Id));
         }
 
         [Fact]
