@@ -147,6 +147,23 @@ namespace BusinessPackage.Tests
         }
 
         [Fact]
+        public void FunctionSortsFollowTheSpecificationSorts()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo form = Db.NewBill(bp, new[] { "Name", "Qty" }, new[] { "文本", "数字" }, out fields);
+            BillFactory.Instance.CreateFormList().SetBillXML(form.Id, Db.BillXml(fields, "螺丝", "5"), "", Db.User, "");
+            BillFactory.Instance.CreateFormList().SetBillXML(form.Id, Db.BillXml(fields, "垫片", "9"), "", Db.User, "");
+            ReferInfo refer = new ReferInfo { Id = Guid.NewGuid(), Name = Db.Unique("物料"), SourceType = 1, IdType = 1, Oid = bp, Formid = form.Id };
+            new Refer().Save(refer, new List<ReferTableInfo> { new ReferTableInfo { Id = Guid.NewGuid(), Referid = refer.Id, Tableid = fields[0].Tableid } }, new List<ReferDataSchemaInfo>(),
+                new List<ReferFilterInfo>(), new List<ReferSortInfo> { new ReferSortInfo { Id = Guid.NewGuid(), Referid = refer.Id, Field = fields[1].Id, SortType = 2, OrderNo = 1 } });
+
+            UserFunctionsInfo fun = new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = form.Id, Name = "物料名", FillType = 1, Source = 1, SourceId = refer.Id, IsQuery = 2 };
+            FunSortDao.Instance.AddItem(new FunSortInfo { Id = Guid.NewGuid(), FunId = fun.Id, FieldId = fields[0].Id, SortType = 1, OrderNo = 1 });
+            FunParameterInfo result = new FunParameterInfo { Id = Guid.NewGuid(), FunId = fun.Id, Name = "fanhui", IsReturn = 1, ParamType = 1, ParamValue = fields[0].Id.ToString() };
+            Assert.Equal("垫片\r\n\r\n螺丝", Run(form.Id, fun, result));
+        }
+
+        [Fact]
         public void UnknownFunctionNameIsRefused()
         {
             WarningException ex = Assert.Throws<WarningException>(() => new FormList().ExeUserFunction(Guid.NewGuid(), Call("没有的函数"), null));
