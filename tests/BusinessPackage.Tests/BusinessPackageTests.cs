@@ -242,6 +242,27 @@ namespace BusinessPackage.Tests
         }
 
         [Fact]
+        public void ValueFirstReportKeepsTheNestedRowsOfAnEmptyGroup()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo bill = Db.NewBill(bp, new[] { "数量", "规格", "名称" }, new[] { "数字", "文本", "文本" }, out fields);
+            BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, "5", "M6"), "", Db.User, "");
+            BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, "3", "M8", "螺丝"), "", Db.User, "");
+            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 22, WebUse = 1, UpdTime = DateTime.Now };
+            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp, 0),
+                new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[2].Id, Bpid = bp, OrderNo = 1, Total = "" }, new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[1].Id, Bpid = bp, OrderNo = 2, Total = "" } },
+                new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(),
+                new List<ReportValueInfo> { new ReportValueInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[0].Id, Bpid = bp, Total = "SUM({0})", OrderNo = 1 } },
+                new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp, DisplayWay = 1 }, new List<ReportCellInfo>());
+
+            AxCell cell = new AxCell();
+            cell.CreateControl();
+            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            string[] texts = (from r in Enumerable.Range(0, cell.GetRows(0)) from c in Enumerable.Range(0, cell.GetCols(0)) select cell.GetCellString(c, r, 0).Trim()).ToArray();
+            Assert.Contains("M6", texts);   // the row under the bill without 名称
+        }
+
+        [Fact]
         public void ReportFilterKeepsOnlyMatchingRows()
         {
             string[] texts = Report(new List<ReportFilterInfo> { new ReportFilterInfo { Id = Guid.NewGuid(), OperSign = (short)OpSignType.等于, Value1 = "螺丝", Value2 = "", V1Type = 0 } }, "螺丝", "螺母");
