@@ -1158,7 +1158,7 @@ namespace PELRILOR.BusinessPackage.Dao
                     }
                     else
                     {
-                        rowFilter2 += "[" + dtColumn.Columns[rowCount + colField - 1].ColumnName + "]='" + colItemValue.ToString() + "'";
+                        rowFilter2 += "[" + dtColumn.Columns[rowCount + colField - 1].ColumnName + "]='" + colItemValue.ToString().Replace("'", "''") + "'";
                     }
                     colStartCell = SetReportColValue(ref cell, dtColumn, colField, rowCount, colCount, calcCount, rowCol, rowFilter + rowFilter2, row, col, rowList, colList1, calcList, fromTable, whereField + strWhere, reportSet, ref endCol, bTotal, startRow);
                     col = col + colStartCell;
