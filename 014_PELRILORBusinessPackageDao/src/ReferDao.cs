@@ -235,7 +235,8 @@ namespace PELRILOR.BusinessPackage.Dao
             {
                 if (string.IsNullOrEmpty(list[i].ParentReferValue))
                 {
-                    ret += "<tree" + tree.ToString() + " dsp=\"" +list[i].ReferValue + "\" rtn=\"" + list[i].ReferValue + "\" chg=\"" + list[i].ReferValue + "\">\r\n";
+                    string value = System.Security.SecurityElement.Escape(list[i].ReferValue);
+                    ret += "<tree" + tree.ToString() + " dsp=\"" + value + "\" rtn=\"" + value + "\" chg=\"" + value + "\">\r\n";
                     ret += GetTreeChild(list,list[i].ReferValue);
                     ret += "</tree" + tree.ToString() + ">\r\n";
                     tree++;
@@ -252,7 +253,8 @@ namespace PELRILOR.BusinessPackage.Dao
             {
                 if (referValueSetList[i].ParentReferValue == parentValue)
                 {
-                    ret += "<subtree" + tree.ToString() + " dsp=\"" + referValueSetList[i].ReferValue + "\" rtn=\"" + referValueSetList[i].ReferValue + "\" chg=\"" + referValueSetList[i].ReferValue + "\">\r\n";
+                    string value = System.Security.SecurityElement.Escape(referValueSetList[i].ReferValue);
+                    ret += "<subtree" + tree.ToString() + " dsp=\"" + value + "\" rtn=\"" + value + "\" chg=\"" + value + "\">\r\n";
                     ret += GetTreeChild(referValueSetList, referValueSetList[i].ReferValue);
                     ret += "</subtree" + tree.ToString() + ">\r\n";
                     tree++;
