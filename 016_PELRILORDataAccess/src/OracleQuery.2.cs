@@ -7,13 +7,13 @@ using PELRILOR.Model;
 namespace PELRILOR.DataAccess
 {
     /// <summary>
-    /// OracleQuery的其余IQuery成员:连接串为空时使用构造时传入的连接
+    /// OracleQuery的其余IQuery成员:连接串为空时使用构造时传入连接的副本
     /// </summary>
     public partial class OracleQuery
     {
         private OracleConnection Open(string strDBConn)
         {
-            return string.IsNullOrEmpty(strDBConn) ? Conn : new OracleConnection(strDBConn);
+            return string.IsNullOrEmpty(strDBConn) ? (OracleConnection)((ICloneable)Conn).Clone() : new OracleConnection(strDBConn);
         }
 
         public DataTable UpdateDt(DataTable changedDT, string strSql) { return UpdateDt(changedDT, strSql, null); }
