@@ -242,6 +242,37 @@ namespace BusinessPackage.Tests
         }
 
         [Fact]
+        public void StatisticsReportTitlesEachColumnGroupOnce()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo bill = Db.NewBill(bp, new[] { "名称", "品牌", "颜色", "数量" }, new[] { "文本", "文本", "文本", "数字" }, out fields);
+            foreach (string[] b in new[] { new[] { "螺丝", "O&apos;Neil", "红", "1" }, new[] { "螺丝", "O&apos;Neil", "绿", "2" } })
+                BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, b), "", Db.User, "");
+            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 22, WebUse = 1, UpdTime = DateTime.Now };
+            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp, 0),
+                Enumerable.Range(0, 3).Select(i => new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[i].Id, Bpid = bp, RcType = (short)(i == 0 ? 0 : 1), OrderNo = (short)(i + 1), Total = "" }).ToList(),
+                new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(),
+                new List<ReportValueInfo> { new ReportValueInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[3].Id, Bpid = bp, Total = "SUM({0})", OrderNo = 1 } },
+                new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp }, new List<ReportCellInfo>());
+
+            AxCell cell = new AxCell();
+            cell.CreateControl();
+            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            Assert.Single(from r in Enumerable.Range(0, cell.GetRows(0)) from c in Enumerable.Range(0, cell.GetCols(0)) where cell.GetCellString(c, r, 0) == "O'Neil" select c);
+        }
+
+        [Fact]
+        public void NextAndLastPeriodFiltersCrossTheYear()
+        {
+            IMakeQuery query = MakeQuery.CreateMakeQuery(DataBaseType.MSSQL);
+            Func<OpSignType, string, bool> matches = (op, date) => PELRILOR.DataAccess.DataAccess.ExecuteQuery("SELECT 1 AS x WHERE " + query.MakeCondition(op, "", "", "", date, "datetime")).Rows.Count == 1;
+            Assert.True(matches(OpSignType.下月, "DATEADD(mm,1,GETDATE())"));
+            Assert.True(matches(OpSignType.上月, "DATEADD(mm,-1,GETDATE())"));
+            Assert.False(matches(OpSignType.下月, "DATEADD(mm,13,GETDATE())"));
+            Assert.True(matches(OpSignType.下季度, "DATEADD(mm,3,GETDATE())"));
+        }
+
+        [Fact]
         public void ValueFirstReportKeepsTheNestedRowsOfAnEmptyGroup()
         {
             Guid bp = Db.NewPackage();
