@@ -75,6 +75,22 @@ namespace Workflows.Tests
         }
 
         [Fact]
+        public void WeeklyDeadlineIsAtTheConfiguredTimeOfDay()
+        {
+            Configure step = WorkflowHelper.Designer.getConfiguer(form, "部门审批");
+            step.TimeLimit.Type = TimeLimit.LimitType.RelativePoint;
+            step.TimeLimit.RelativeZone = 1;
+            step.TimeLimit.RelativeZoneUnit = TimeUnit.Week;
+            step.TimeLimit.ZoneIndex = 1;
+            step.TimeLimit.ZoneDayTime = new TimeSpan(9, 0, 0); // 下周一 9:00
+            WorkflowHelper.Designer.SaveConfigure(form, "部门审批", step);
+
+            DateTime limit = Todo(manager, Submit(Bill(500))).LimitAt.Value;
+            Assert.Equal(DayOfWeek.Monday, limit.DayOfWeek);
+            Assert.Equal(new TimeSpan(9, 0, 0), limit.TimeOfDay);
+        }
+
+        [Fact]
         public void ApprovingASmallAmountEndsTheWorkflow()
         {
             WorkItems bill = Bill(500);
