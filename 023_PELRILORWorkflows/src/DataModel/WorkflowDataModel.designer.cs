@@ -185,7 +185,7 @@ public class WorkItems : INotifyPropertyChanging, INotifyPropertyChanged
     {
         get
         {
-            if (string.IsNullOrEmpty(this.workRealName))
+            if (string.IsNullOrEmpty(this.workRealName) && this._Worktype != null)
             {
                 this.workRealName = BusinessHelper.GetFormName(new Guid(this._Worktype));
             }
