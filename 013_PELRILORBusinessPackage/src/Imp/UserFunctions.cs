@@ -746,8 +746,8 @@ namespace PELRILOR.BusinessPackage.Imp
                             // The same field value is written to the display, return and change
                             // attributes. The element name carries a running counter, such as
                             // tree1, tree2 and so on.
-                            sbTree.Append("<tree" + htmlcounter + " dsp=\"" + Dal.GetDataRowColumnValue(Row[fieldStr])
-                                + "\" rtn=\"" + Dal.GetDataRowColumnValue(Row[fieldStr]) + "\" chg=\"" + Dal.GetDataRowColumnValue(Row[fieldStr]) + "\">\r\n");
+                            sbTree.Append("<tree" + htmlcounter + " dsp=\"" + System.Security.SecurityElement.Escape(Dal.GetDataRowColumnValue(Row[fieldStr]))
+                                + "\" rtn=\"" + System.Security.SecurityElement.Escape(Dal.GetDataRowColumnValue(Row[fieldStr])) + "\" chg=\"" + System.Security.SecurityElement.Escape(Dal.GetDataRowColumnValue(Row[fieldStr])) + "\">\r\n");
                             sbTree.Append(Dal.GetTreeChild(simpleTable, Row["id"].ToString()));
                             sbTree.Append("</tree" + htmlcounter + ">\r\n");
                             htmlcounter++;
@@ -761,8 +761,8 @@ namespace PELRILOR.BusinessPackage.Imp
                                 //查找没有父结点的结点
                                 if (simpleTable.AsEnumerable().Where(v => Row["ParentId"].Equals(v.Field<object>("id"))).Select(v => new { Id = v.Field<object>(0) }).ToList().Count == 0)
                                 {
-                                    sbTree.Append("<tree" + htmlcounter + " dsp=\"" + Dal.GetDataRowColumnValue(Row[fieldStr])
-                                        + "\" rtn=\"" + Dal.GetDataRowColumnValue(Row[fieldStr]) + "\" chg=\"" + Dal.GetDataRowColumnValue(Row[fieldStr]) + "\">\r\n");
+                                    sbTree.Append("<tree" + htmlcounter + " dsp=\"" + System.Security.SecurityElement.Escape(Dal.GetDataRowColumnValue(Row[fieldStr]))
+                                        + "\" rtn=\"" + System.Security.SecurityElement.Escape(Dal.GetDataRowColumnValue(Row[fieldStr])) + "\" chg=\"" + System.Security.SecurityElement.Escape(Dal.GetDataRowColumnValue(Row[fieldStr])) + "\">\r\n");
                                     sbTree.Append(Dal.GetTreeChild(simpleTable, Row["id"].ToString()));
                                     sbTree.Append("</tree" + htmlcounter + ">\r\n");
                                     htmlcounter++;
