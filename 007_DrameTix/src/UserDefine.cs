@@ -842,7 +842,7 @@ namespace DrameTix
             if (obj == null || obj.GetType() != this.GetType())
                 return false;
             OrganizationProxy item = obj as OrganizationProxy;
-            return item != null;
+            return item != null && object.Equals(_client, item._client) && _type == item._type && object.Equals(_info, item._info);
 
         }
         public override int GetHashCode()
