@@ -83,6 +83,17 @@ namespace SysManager.Tests
         }
 
         [Fact]
+        public void AReminderReachesTheInboxOnce()
+        {
+            string from = Sys.Unique("a"), to = Sys.Unique("b");
+            IEnvelopeBulider builder = MessageFactory.Singleton.CreateEnvelopeBulider(from);
+            builder.Title = Sys.Unique("提醒");
+            builder.AddReceiver(to);
+            MessageFactory.Singleton.CreateMessageBox(from, MessageType.ReminderBox).Send(builder.GetEnvelope().Single());
+            Assert.Single(MessageFactory.Singleton.CreateMessageBox(to, MessageType.ReminderBox).Receives);
+        }
+
+        [Fact]
         public void OnlinesCountSessionsByClientType()
         {
             SystemPlat a = Sys.SignedIn(Sys.NewPerson()), b = Sys.SignedIn(Sys.NewPerson()), w = Sys.SignedIn(Sys.NewPerson(), ClientType.WindowForm);
