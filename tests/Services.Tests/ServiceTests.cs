@@ -80,6 +80,16 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void SaveCustomReferKeepsItsTreeNodes()
+        {
+            SystemPlatServiceClient c = Client(new MelveTor.SystemPlatService());
+            ReferInfo refer = new ReferInfo { Id = Guid.NewGuid(), Name = "参照" + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            ReferTreeInfo node = new ReferTreeInfo(Guid.NewGuid(), Guid.NewGuid(), refer.Id, Guid.NewGuid(), Guid.Empty, Guid.NewGuid());
+            c.SaveCustomRefer(refer, new List<ReferTableInfo>(), new List<ReferDataSchemaInfo>(), new List<ReferFilterInfo>(), new List<ReferSortInfo>(), new List<ReferTreeInfo> { node });
+            Assert.Equal(node.Id, Assert.Single(PELRILOR.BusinessPackage.Dao.ReferTreeDao.Instance.GetListByReferId(refer.Id)).Id);
+        }
+
+        [Fact]
         public void EachClientKeepsItsOwnSignIn()
         {
             EndpointAddress a = Svc.Host<MelveTor.ISystemPlatService>(typeof(MelveTor.SystemPlatService));
@@ -168,6 +178,15 @@ namespace Services.Tests
             IRightService c = Svc.Client<IRightService>(new RightService());
             RightInfo right = c.getAllRight().First(r => r.Parentid != null);
             Assert.Equal(right.Name, c.getRightByCode(right.Code).Name);
+        }
+
+        [Fact]
+        public void AddingARightWhoseParentIsMissingFails()
+        {
+            IRightService c = Svc.Client<IRightService>(new RightService());
+            string code = "r" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.ThrowsAny<FaultException>(() => c.Add(new[] { new RightInfo { Code = code, Name = code, Parentid = "p" + code } }));
+            Assert.Null(c.getRightByCode(code));
         }
 
         [Fact]
