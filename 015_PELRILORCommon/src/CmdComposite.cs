@@ -335,6 +335,8 @@ namespace PELRILOR.Common
                 else
                 {
                     DbExecuteHelper.DoUpdate<T>(GetRoot(), ListGui);
+                    ClearPendingDeletes();
+                    Initialize(DataState.Normal);
                 }
 
             }
@@ -483,6 +485,7 @@ namespace PELRILOR.Common
                     comps[comps.IndexOf(this)] = newcomp;//得到新的一套组件
                     (newcomp as CmdComponent<T>).Parent = Parent;
                     Parent.UpdateDepth();
+                    newcomp.UpdateDepth();
                     newcomp.Initialize(DataState.Normal);
                 }
                 
