@@ -166,7 +166,9 @@ namespace PELRILOR.Common
             {
                 var childs = Parent.Child;
                 childs[childs.IndexOf(this)] = childnode;
+                (childnode as CmdComponent<T>).Parent = Parent;
                 Parent.UpdateDepth();
+                childnode.UpdateDepth();
             }
 
             Initialize(DataState.Normal);
