@@ -250,7 +250,9 @@ namespace PELRILOR.Common
                     // The rebuilt node takes this node's slot, keeping sibling order; depths are
                     // then recomputed from the parent down.
                     slist[i] = tmpComponent;
+                    (tmpComponent as DbComponent<T>).Parent = this.Parent;
                     this.Parent.UpdateDepth();
+                    tmpComponent.UpdateDepth();
                 }
             }
             // This runs even after a swap, so it resets this detached node's item; the new node's
