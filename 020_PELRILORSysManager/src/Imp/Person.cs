@@ -282,19 +282,19 @@ namespace PELRILOR.SysManager.Imp
         {
             using (SysPlatDataContext dao = new SysPlatDataContext())
             {
+                PersonInfo found = null;
                 try
                 {
-                    _person = dao.PersonInfo.Where(a => a.Userid == (Guid)Userid).Single();
+                    found = dao.PersonInfo.Where(a => a.Userid == (Guid)Userid).Single();
                 }
                 catch (InvalidOperationException)
                 {
-                    _person = null;
                 }
                 catch (Exception ex)
                 {
                     throw ex;
                 }
-                Initialize(_person);
+                Initialize(found);
                 return _person;
             }
         }
