@@ -32,6 +32,7 @@ namespace SysManager.Tests
             string changed = SecurityUtil.MD5Encrypt("new");
             Assert.False(person.ChangePassword(p.UserLogin, changed, changed));
             Assert.True(person.ChangePassword(p.UserLogin, p.Password, changed));
+            Assert.Null(person.Login(p.UserLogin, p.Password));
             Assert.Null(Sys.Factory.CreatPerson().Login(p.UserLogin, p.Password));
             Assert.Equal(p.Userid, Sys.Factory.CreatPerson().Login(p.UserLogin, changed).Userid);
         }
@@ -63,6 +64,19 @@ namespace SysManager.Tests
             Assert.Contains(p, dept.PersonCollection);
             Assert.Equal(sub.Id, Sys.Factory.CreatPerson(p.Userid).PrimOrganization.Id);
             Assert.Equal(dept.CurrentInstanceInfo.Name, Sys.Factory.CreatConvert().ToDeptementName(sub.Id));
+        }
+
+        [Fact]
+        public void AMovedUnitKeepsItsNewName()
+        {
+            DepartementInfo a = NewDepartment(), b = NewDepartment();
+            DepartementInfo a1 = NewDepartment(a.Id);
+            // as the organisation service (010) saves a unit that the client moved and renamed
+            DepartementInfo moved = new DepartementInfo { Id = a1.Id, Name = Sys.Unique("部门"), Parentid = b.Id };
+            Organization.OrganizationFullMap.SetOrMoveItem(moved);
+            Organization.OrganizationFullMap.Find(moved).Update();
+            OrganizationInfo stored = Sys.Factory.CreatOrganization(OrganizationType.Departement, a1.Id).CurrentInstanceInfo;
+            Assert.Equal(new object[] { moved.Name, b.Id }, new object[] { stored.Name, stored.Parentid });
         }
 
         [Fact]
