@@ -381,6 +381,9 @@ namespace ECellDesigner
 
         void updateUI()
         {
+            // The item handlers ignore the sync, so the tree's tri-state cascade adds no ids to
+            // _dals.
+            _bSelectingAll = true;
             foreach (Telerik.WinControls.UI.RadTreeNode tn in this.radTreeView1.Nodes)
             {
                 Guid id = __getDeptId(tn);
@@ -393,6 +396,7 @@ namespace ECellDesigner
                 DataListBoxItem2 dlbi = ri as DataListBoxItem2;
                 dlbi.Checked = _existGroup(dlbi.Id);
             }
+            _bSelectingAll = false;
         }
 
         void ___updateSubTree(Telerik.WinControls.UI.RadTreeNodeCollection radTreeNodeCollection)
