@@ -175,6 +175,18 @@ namespace ECellDesigner.Tests
         }
 
         [Fact]
+        public void ChosenParentDepartmentIsShownWithoutChoosingItsChild()
+        {
+            PostInfo post;
+            OrganizationInfo dept = deptAndPost(out post);
+            ServerHelper.Instance.SystemServer.AddOrganizations(new List<OrganizationInfo> { new DepartementInfo { Id = Guid.NewGuid(), Name = dept.Name + "下级", Parentid = dept.Id, OrgType = "Departement" } });
+            DeptAndStationSet set = new DeptAndStationSet();
+            set.DeptList.Add(dept.Id);
+            Designer.Do(() => { DeptAndStationControl c = new DeptAndStationControl(); c.Load(); c.UpdateUI(set); });   // 再打开：上级部门勾着
+            Assert.Equal(new[] { dept.Id }, set.DeptList);
+        }
+
+        [Fact]
         public void FormRuntimeBlanksOnlyHiddenCells()
         {
             // 工作流节点的单元格权限：可编辑 Edit、只读 ReadOnely、可见 Visiable、隐藏 Hide（ConfigureDlg 的四个列表）
