@@ -115,6 +115,19 @@ namespace ECellDesigner.Tests
         }
 
         [Fact]
+        public void BusinessLookupFunctionsAreAllLoadedAgain()
+        {
+            Assert.NotNull(Designer.Form);
+            Guid refId = Guid.NewGuid();
+            List<UserFunctionsInfo> funs = new[] { "甲", "乙" }.Select(n => new UserFunctionsInfo { Id = Guid.NewGuid(), FormId = refId, Name = n + refId.ToString("N").Substring(0, 8), FillType = (short)ParameterEnumInfo.Refer, Source = 0, SourceId = Guid.NewGuid(), IsQuery = (short)FilterConditionEnumInfo.Refer }).ToList();
+            ServerHelper.Instance.BillServer.SaveFunByRefer(refId, funs, funs.Select(f => new FunParameterInfo(Guid.NewGuid(), f.Id, "数量", 1, 1, "", "", 1, "")).ToList(),
+                new List<FunFilterInfo>(), new List<FunSortInfo>(), new List<ParamRangeInfo>());
+            ConditionUserFun c = new ConditionUserFun();
+            typeof(ConditionUserFun).GetMethod("LoadRef", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { refId });   // 重新打开业务数据规范
+            Assert.Equal(funs.Select(f => f.Id).OrderBy(g => g), c.UserFunInfo.FunParamList.Select(p => p.FunId).OrderBy(g => g));   // 保存时写回的是这些
+        }
+
+        [Fact]
         public void UserDefinedLookupRefusesAnEmptyNameAndListsItsSourcesFields()
         {
             Guid bp = Designer.Bp();
