@@ -55,6 +55,9 @@ namespace ECellDesigner
             this._dis = dis;
             this._bodv = bodv;
             this.initTree(bodv);
+            // The handlers stay muted while the stored set is shown, so the tree's tri-state cascade
+            // adds or removes no ids in _dis.
+            this._bInitTree = true;
             foreach (RadTreeNode rootNode in this.radTreeView1.Nodes)
             {
                 rootNode.Checked = this._dis.SelectAll;
@@ -69,6 +72,7 @@ namespace ECellDesigner
                     }
                 }
             }
+            this._bInitTree = false;
             // Only left from the first call and bottom from the second are used, so the popup
             // opens just below the cell, flush with its left edge.
             int left = 0;
