@@ -57,5 +57,18 @@ namespace ECellDesigner.Tests
             Assert.Equal(t.Id, ServerHelper.Instance.BillServer.GetListReferByBusinessPackage(bp).Single(x => x.Name == t.Name).Id);
             Assert.Equal(new[] { "华东|", "上海|华东", "华北|" }, ServerHelper.Instance.BillServer.GetListReferValueSet(t.Id).Select(v => v.ReferValue + "|" + v.ParentReferValue));
         }
+
+        [Fact]
+        public void TreeWithAChildNamedLikeItsParentOpens()
+        {
+            Assert.NotNull(Designer.Form);
+            string values = null;
+            Designer.Wait(Designer.Form.BeginInvoke(new Action(() =>
+            {
+                using (RefFixedTreeDlg d = new RefFixedTreeDlg(true) { ReferValues = new[] { "华东|", "华东|华东" }.Select(v => new ReferValueSetInfo { ReferValue = v.Split('|')[0], ParentReferValue = v.Split('|')[1] }).ToList() })
+                    values = string.Join(",", d.ReferValues.Select(v => v.ReferValue + "|" + v.ParentReferValue));
+            })));
+            Assert.Equal("华东|,华东|华东", values);                                   // 子节点与父节点同名：树照存时的样子建回
+        }
     }
 }
