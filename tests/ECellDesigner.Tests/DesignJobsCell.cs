@@ -336,5 +336,14 @@ namespace ECellDesigner.Tests
             Assert.Equal(rule.Id, Designer.Get(() => ((IECellType)v2).GetAutoSNToCell()));
             Designer.Do(() => v2.Close());
         }
+
+        [Fact]
+        public void FunctionDetailLeavesTheFunctionsRemark()
+        {
+            var info = new UserFunInfo();
+            info.UserFunList.Add(new UserFunctionsInfo { Id = Guid.NewGuid(), Name = "取数1", Remark = "月报" });
+            Assert.NotNull(Designer.Get(() => info.ToFunctionDetail("取数1")));
+            Assert.Equal("月报", info.UserFunList[0].Remark);                    // 保存本页函数时存的就是它
+        }
     }
 }
