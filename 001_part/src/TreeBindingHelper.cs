@@ -9,7 +9,7 @@ public class TreeBindingHelper
     /// Resolves an entry's identifier by trying the property names "Id", "ID", "id" and then
     /// "Userid" on whatever object type the generic trees carry.
     /// </summary>
-    static readonly PELRILOR.Common.EntryHelper Idpuck = new PELRILOR.Common.EntryHelper("Id|ID|id|Userid");
+    static readonly PELRILOR.Common.EntryHelper IdPicker = new PELRILOR.Common.EntryHelper("Id|ID|id|Userid");
     //type==0是人员，1是岗位
     public static void BindingTree(ISystem sys, Telerik.WebControls.RadTreeView tree, int type)
     {
@@ -105,7 +105,7 @@ public class TreeBindingHelper
         Telerik.WebControls.RadTreeNode rootnode = new Telerik.WebControls.RadTreeNode();
         if (treedata == null) return;
         rootnode.Text = EntryHelper.GetObjectName(treedata.DataItem);
-        rootnode.Value = Convert.ToString( Idpuck.GetValue(treedata.DataItem));
+        rootnode.Value = Convert.ToString( IdPicker.GetValue(treedata.DataItem));
         CreatTreeNode<T>(treedata, rootnode);
         // With isWoods the root itself is dropped and its direct children become the tree's
         // top-level nodes, which shows the hierarchy as several separate trees.
@@ -303,7 +303,7 @@ public class TreeBindingHelper
          {
              Telerik.WebControls.RadTreeNode rootnode = new Telerik.WebControls.RadTreeNode();
              rootnode.Text = EntryHelper.GetObjectName(loi.DataItem);
-             rootnode.Value = Convert.ToString(Idpuck.GetValue(loi.DataItem));
+             rootnode.Value = Convert.ToString(IdPicker.GetValue(loi.DataItem));
              node.Nodes.Add(rootnode);
              CreatTreeNode<T>(loi, rootnode);
              // A node is expanded only when it received children, so leaves stay collapsed.

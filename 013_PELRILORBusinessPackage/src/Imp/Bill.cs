@@ -170,10 +170,10 @@ namespace PELRILOR.BusinessPackage.Imp
                                      where
                                      (fm.Bpid == item.Id && fm.FormType >= int.Parse(formType[1]) - 10 && fm.FormType < short.Parse(formType[1]) )
                                      select fm;
-                        foreach (FormListInfo itemFick in bpTree)
+                        foreach (FormListInfo itemForm in bpTree)
                         {
-                            listMenu.Add(new TreeInfo(itemFick.Id, itemFick.Id.ToString(),
-                            itemFick.FormName, itemMenu.Id, itemFick.FormType));
+                            listMenu.Add(new TreeInfo(itemForm.Id, itemForm.Id.ToString(),
+                            itemForm.FormName, itemMenu.Id, itemForm.FormType));
                         }
                     }
 
