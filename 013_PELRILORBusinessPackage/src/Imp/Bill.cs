@@ -477,8 +477,8 @@ namespace PELRILOR.BusinessPackage.Imp
             for (int i = row; i < (cell.GetRows(0)); i++)
             {
                 string str = cell.GetCellString(dataSource, i, 0); //数据项
-                cell.S(i - row + 1, 0, (int)0, str);
-                cell.SetCellNote(i - row + 1, 0, 0, cell.GetCellNote(dataSource, (int)i, (int)0));
+                cell.S(i - row + 1, 0, 0, str);
+                cell.SetCellNote(i - row + 1, 0, 0, cell.GetCellNote(dataSource, i, 0));
             }
 
             for (int i = row; i < (cell.GetRows(0)); i++)
@@ -2625,7 +2625,7 @@ namespace PELRILOR.BusinessPackage.Imp
                 FormListDao.Instance.CellLogin(ref cell);
 
                 int sheet = 0;
-                ReportDao.Instance.ResetCellArea(ref cell, (int)sheet);
+                ReportDao.Instance.ResetCellArea(ref cell, sheet);
 
                 string region = FormCellDao.Instance.GetSavePath();
 
