@@ -168,7 +168,7 @@ namespace PELRILOR.BusinessPackage
                                     for (int i = 0; i < items.Count; i++)
                                     {
                                         int f = 1;
-                                        if (items[i].FormType == 2 || items[i].FormType == 3)
+                                        if (items[i].FormType == (short)FormBaseType.TreeBaseData || items[i].FormType == (short)FormBaseType.SubjectBaseData)
                                             f = 2;
                                         PELRILOR.SysManager.Model.MenuInfo tree = new TreeInfo(items[i].Id, items[i].Id.ToString(), items[i].FormName, parent.Id, items[i].FormType, 3, f, f);
                                         childlist.Add(tree);

@@ -124,7 +124,7 @@ namespace PELRILOR.BusinessPackage.Dao
             field = "[" + _tableMap.TrueName + "]";
             if (fields.IndexOf(field) == -1)
             {
-                if (_tableMap.DefineType == 22)
+                if (_tableMap.DefineType == (short)EnumTableDefineType.CustomQuery)
                 {
                     throw new WarningException("层次集成数据在此不能使用！");
                 }
@@ -331,7 +331,7 @@ namespace PELRILOR.BusinessPackage.Dao
             tableName = "[" + _tableMap.TrueName + "]";
             if (fields.IndexOf(tableName) == -1)
             {
-                if (_tableMap.DefineType == 22)
+                if (_tableMap.DefineType == (short)EnumTableDefineType.CustomQuery)
                 {
                     throw new WarningException("层次集成数据在此不能使用！");
                 }

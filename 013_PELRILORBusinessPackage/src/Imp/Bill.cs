@@ -766,7 +766,7 @@ namespace PELRILOR.BusinessPackage.Imp
                     }
                 }
                 //如果为集成表，自动生成视图
-                if (formList.FormType == 2)
+                if (formList.FormType == (short)FormBaseType.TreeBaseData)
                 {
                     AutoSaveView(formList);
                     AutoSaveQuery(formList);
@@ -1057,7 +1057,7 @@ namespace PELRILOR.BusinessPackage.Imp
                         if (TableMapDao.Instance.ExistTableName(modelTableMap.TrueName))
                             throw new WarningException("保存检查未成功！原因：实际表名已存在；");
                         // 保存主表项
-                        if (modelTableMap.OtherType == 11)
+                        if (modelTableMap.OtherType == (int)TableDefineType.FromMandM)
                         {
                             FieldMapDao.Instance.MainTableField(modelTableMap.Id, ref fieldMapList);//如果是主表，追加序号和人员信息两个数据项
                         }
@@ -1070,7 +1070,7 @@ namespace PELRILOR.BusinessPackage.Imp
                     else
                     {
                         // 保存子表项
-                        if (modelTableMap.OtherType == 11)
+                        if (modelTableMap.OtherType == (int)TableDefineType.FromMandM)
                         {
                             FieldMapDao.Instance.AppendMainTableField(modelTableMap, ref fieldMapList);//主表追加
                         }
@@ -1354,7 +1354,7 @@ namespace PELRILOR.BusinessPackage.Imp
                         {
                             if ((tableMap.ParentId == null) || tableMap.ParentId == Guid.Empty)
                             {
-                                if (tableMap.OtherType == 11)
+                                if (tableMap.OtherType == (int)TableDefineType.FromMandM)
                                 {
                                     FieldMapDao.Instance.MainTableField(tableMap.Id, ref addFieldMapList);
                                 }
@@ -1366,7 +1366,7 @@ namespace PELRILOR.BusinessPackage.Imp
                             }
                             else
                             {
-                                if (tableMap.OtherType == 11)
+                                if (tableMap.OtherType == (int)TableDefineType.FromMandM)
                                 {
                                     FieldMapDao.Instance.AppendMainTableField(tableMap, ref addFieldMapList);
                                 }
@@ -3203,7 +3203,7 @@ namespace PELRILOR.BusinessPackage.Imp
         public MessageInfo ConvertDropDownListType(UserFunctionsInfo userFun, DropDownListType ddlType)
         {
             MessageInfo message = new MessageInfo();
-            if (userFun.Source == 0) //数据表
+            if (userFun.Source == (short)FromItemSourceType.Table) //数据表
             {
                 TableMapInfo tm = TableMapDao.Instance.Get(userFun.SourceId);
                 if (tm == null)
@@ -3246,7 +3246,7 @@ namespace PELRILOR.BusinessPackage.Imp
                         }
                         break;
                     case DropDownListType.TreeToOneList:
-                        if (refer.SourceType == 0 && refer.DefineType != 0)
+                        if (refer.SourceType == (short)EnumDataUnionSourceType.FixedReference && refer.DefineType != 0)
                         {
                             message.WarnNo = 2;
                             message.WarnContent = "数据源为固定树型业务规范不能转为列表型！";

@@ -393,7 +393,7 @@ namespace PELRILOR.BusinessPackage.Imp
                 {
                     return fieldMapList;
                 }
-                if (tableMap.DefineType == 22)
+                if (tableMap.DefineType == (short)EnumTableDefineType.CustomQuery)
                 {
                     fieldMapList = FieldMapDao.Instance.GetListByTableId2(tableMap.ParentId);
                 }
