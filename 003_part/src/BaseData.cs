@@ -62,7 +62,7 @@ public partial class BaseData : CellPage {
         }
         IFormList formBusiness = new PELRILOR.BusinessPackage.Imp.FormList();
         FormListInfo form = formBusiness.getInstance(new Guid(Id));
-        if (form != null && form.FormType == 2)//如果是树状结构，生成树
+        if (form != null && form.FormType == (short)FormBaseType.TreeBaseData)//如果是树状结构，生成树
         {
             DataTable dt = formBusiness.GetBaseDataTree(new Guid(Id));
             RadTreeView1.Nodes.Clear();
@@ -520,7 +520,7 @@ public partial class BaseData : CellPage {
     protected void LinkButton1_Click(object sender, EventArgs e)
     {
         FormListInfo base0 = (new PELRILOR.BusinessPackage.Imp.FormList()).getInstance(new Guid(Request.QueryString["id"]));
-        if (base0 != null && base0.FormType == 2)
+        if (base0 != null && base0.FormType == (short)FormBaseType.TreeBaseData)
         {
             //树
             SaveTree();

@@ -332,7 +332,7 @@ public class Person : CellPage, System.Web.SessionState.IRequiresSessionState
                 pi.Email = txtEmail.Text;
                 pi.Code = txtCode.Text;
                 pi.CreateDate = System.DateTime.Now;
-                pi.MenuShowType = (short)1;
+                pi.MenuShowType = (short)MenuType.ByGuoup;
                 pi.Manages = string.Empty; // PersonInfo.Manages 不可为空(CanBeNull=false)
                 pi.MobilePhone = txtMobilePhone.Text;
                 pi.Password = SecurityUtil.MD5Encrypt(txtPwd.Text);

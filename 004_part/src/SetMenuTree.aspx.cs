@@ -142,7 +142,7 @@ public partial class SetMenuTree : CellPage
             {
                 foreach (RadTreeNode childnode in node.Nodes)
                 {
-                    if (childnode.Attributes[EDIT_STATE] != "0")
+                    if (childnode.Attributes[EDIT_STATE] != NEW_STATE)
                     {
                         childnode.Attributes[EDIT_STATE] = DEL_STATE;
                         childnode.Visible = false;
@@ -163,7 +163,7 @@ public partial class SetMenuTree : CellPage
                 }
             }
             //如果不是新建的节点,则直接删除
-            if (node.Attributes[EDIT_STATE] != "0")
+            if (node.Attributes[EDIT_STATE] != NEW_STATE)
             {
                 node.Attributes[EDIT_STATE] = DEL_STATE;
                 node.Visible = false;
@@ -252,7 +252,7 @@ public partial class SetMenuTree : CellPage
                 IComponent<MenuInfo> _newNode = _temprootMenu.FindByDataId(new Guid(subnode.Parent.Value));
                 if (_newNode != null)
                 {
-                    if (subnode.Attributes[EDIT_STATE] == "0")
+                    if (subnode.Attributes[EDIT_STATE] == NEW_STATE)
                     {
                         _newNode.Add(subinfo, false);
                     }
@@ -434,7 +434,7 @@ public partial class SetMenuTree : CellPage
             // checked.
             if (node.Parent != null)
             {
-                if (node.Attributes[EDIT_STATE] != "0")
+                if (node.Attributes[EDIT_STATE] != NEW_STATE)
                 {
                     node.Attributes[EDIT_STATE] = DEL_STATE;
                     node.Visible = false;
