@@ -3,5 +3,3 @@ namespace PELRILOR.SysManager.Utility { }
 namespace PELRILOR.BusinessPackage.DbTableManager.Imp { }
 namespace PELRILOR.Forms { }
 namespace PELRILOR.Workflows.Messaging.Messages { }
-namespace System.Workflows.SchemaModel { }
-namespace System.Workflows.Runtime.Configuration { }

@@ -18,10 +18,10 @@ using System.Linq;
 
 using PELRILOR.Workflows;
 using static PELRILOR.Workflows.WorkflowHelper;
-using System.Workflows.SchemaModel;
+using System.Workflow.ComponentModel;
 using PELRILOR.Workflows.DataModel;
 using PELRILOR.Factory;
-using System.Workflows.Runtime.Configuration;
+using System.Workflow.Runtime.Configuration;
 
 public partial class ViewBill : CellPage
 {
