@@ -57,9 +57,8 @@ namespace PELRILOR.Workflows.UserActivity
         /// <returns></returns>
         public bool CanUserWorkOnActivity(Guid activityGuid, string userGuid)
         {
-            using (var context = new WorkflowDataContext())
+            using (var wdc = new WorkflowDataContext())
             {
-                WorkflowDataContext wdc = context;
                 return wdc.UserActivityAssignments.Count(a => a.ActivityGuid == activityGuid && a.AssignedUser == userGuid) > 0;
             }
         }
@@ -70,9 +69,8 @@ namespace PELRILOR.Workflows.UserActivity
         /// <returns></returns>
         public bool ActivityIsIncomplete(Guid activityGuid)
         {
-            using (var context = new WorkflowDataContext())
+            using (var wdc = new WorkflowDataContext())
             {
-                WorkflowDataContext wdc = context;
                 return wdc.UserActivities.Count(a => a.ActivityGuid == activityGuid && a.Status == "Closed") > 0;
             }
         }
@@ -83,9 +81,8 @@ namespace PELRILOR.Workflows.UserActivity
         /// <returns></returns>
         public IList<UserActivityAssignments> GetUsersAssingemnets(string userGuid)
         {
-            using (var context = new WorkflowDataContext())
+            using (var wdc = new WorkflowDataContext())
             {
-                WorkflowDataContext wdc = context;
                 var results = from b in wdc.UserActivityAssignments
                               where (from a in wdc.UserActivities
                                      where a.ActivityGuid == b.ActivityGuid
@@ -183,9 +180,8 @@ namespace PELRILOR.Workflows.UserActivity
         /// <returns></returns>
         public UserActivityAssignments getUserAssingemnetsInWorkflows(Guid workflowId, string userGuid)
         {
-            using (var context = new WorkflowDataContext())
+            using (var wdc = new WorkflowDataContext())
             {
-                WorkflowDataContext wdc = context;
                 UserActivityAssignments result = null;
 
                 // This returns the first open assignment for the user anywhere in the workflow, or
@@ -731,9 +727,8 @@ namespace PELRILOR.Workflows.UserActivity
         /// <returns>分派记录</returns>
         public UserActivityAssignments GetUserAssignWork(Guid workflowId, Guid activityId, string userGuid)
         {
-            using (var context = new WorkflowDataContext())
+            using (var wdc = new WorkflowDataContext())
             {
-                WorkflowDataContext wdc = context;
 
                 var assinge = wdc.UserActivityAssignments.Where(a => a.WorkflowGuid == workflowId && a.ActivityGuid == activityId && a.AssignedUser == userGuid).FirstOrDefault();
 
@@ -749,9 +744,8 @@ namespace PELRILOR.Workflows.UserActivity
         /// <returns></returns>
         public bool HasUserDoneWork(Guid workflowId, Guid activityId,string userId)
         {
-            using (var context = new WorkflowDataContext())
+            using (var wdc = new WorkflowDataContext())
             {
-                WorkflowDataContext wdc = context;
                 return wdc.UserActivityWorkItemTracking.Count(a => a.WorkflowGuid == workflowId && a.ActivityGuid == activityId 
                     && a.Auditor == userId 
                     && (a.AuditOption != string.Empty &&a.AuditOption !=null)) > 0;
@@ -767,9 +761,8 @@ namespace PELRILOR.Workflows.UserActivity
         public List<WorkItems> getWorks(Guid WorkflowGuid,Guid ActivityGuid)
         {
             List<WorkItems> result = new List<WorkItems>();
-            using (var context = new WorkflowDataContext())
+            using (var dc = new WorkflowDataContext())
             {
-                WorkflowDataContext dc = context;
                 // A Guid is a value type, so these checks are always true. Both lists are
                 // appended, and an item found through both the workflow and the activity appears
                 // twice.
@@ -817,18 +810,16 @@ namespace PELRILOR.Workflows.UserActivity
 
         public IList<WorkItemsTracking> GetTrackWorks(Guid tackId)
         {
-            using (var context = new WorkflowDataContext())
+            using (var dc = new WorkflowDataContext())
             {
-                WorkflowDataContext dc = context;
                 return dc.WorkItemsTrackings.Where(a => a.TrackId == tackId).ToList();
             }
         }
 
         public string GetWorkApplyer(string workname)
         {
-            using (var context = new WorkflowDataContext())
+            using (var wdc = new WorkflowDataContext())
             {
-                WorkflowDataContext wdc = context;
                 var primarywork = wdc.PrimaryWorks.FirstOrDefault(a => a.WorkName == workname);
                 if (primarywork != null)
                     return primarywork.Applyer;
