@@ -75,7 +75,7 @@ namespace PELRILOR.Workflows.UserActivity
                     WorkflowConfigers result1 = context.WorkflowConfigers.Single(a => a.FormId == formId && a.ActivityName == stateActicityName);
                     if (result1 != null)
                     { 
-                        result =   SerializerUtil.ObjectDeserialize<Configure>(((Binary)(result1.Configure)).ToArray());
+                        result =   SerializerUtil.ObjectDeserialize<Configure>(result1.Configure.ToArray());
                     }
                 }
                 catch (InvalidOperationException ex)
@@ -111,7 +111,7 @@ namespace PELRILOR.Workflows.UserActivity
                     WorkflowConfigers result1 = context.WorkflowConfigers.Single(a => a.FormId == formId && a.ActivityName == WorkflowHelper.StarWorkflowName);
                     if (result1 != null)
                     {
-                        result = SerializerUtil.ObjectDeserialize<Configure>(((Binary)(result1.Configure)).ToArray());
+                        result = SerializerUtil.ObjectDeserialize<Configure>(result1.Configure.ToArray());
                     }
                 }
                 catch (InvalidOperationException ex)

@@ -501,7 +501,7 @@ namespace PELRILOR.Workflows.UserActivity
                     // Each work item that was tracked with this step is rolled back on its form.
                     // It is written under the operator's current person info and signature, using
                     // the writing function from the restored configuration.
-                    formList.UnSetBillXML(new Guid(aworks.Worktype), aworks.Conclusion, aworks.WorkName, ((IState<PersonInfo>)((SysFactory)SystemFactory.Instance).CreatPerson(new Guid(opertor))).CurrentInstanceInfo, sign, config.WrittingFun);
+                    formList.UnSetBillXML(new Guid(aworks.Worktype), aworks.Conclusion, aworks.WorkName, SystemFactory.Instance.CreatPerson(new Guid(opertor)).CurrentInstanceInfo, sign, config.WrittingFun);
                 }
             
             }
