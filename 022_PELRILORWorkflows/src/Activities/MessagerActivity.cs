@@ -59,14 +59,14 @@ namespace PELRILOR.Workflows.Activities
             log.Info("判断是否结束自动发送流程。");
 
             // A null envelope returns early and leaves the event args as they came.
-            Envelope vote = e.Envelope;
-            if (vote == null)
+            Envelope envelope = e.Envelope;
+            if (envelope == null)
                 return;
 
-            // The check is per recipient (vote.To) and per step (Messages.ActivityId) of the approval
+            // The check is per recipient (envelope.To) and per step (Messages.ActivityId) of the approval
             // flow (Messages.InstanceId, not this reminder's own). EndSend follows it, so resending
             // stops once that user has done the work.
-            bool isdone = WorkflowHelper.UserWorkflowApp.HasUserDoneWork(Messages.InstanceId, Messages.ActivityId, vote.To);
+            bool isdone = WorkflowHelper.UserWorkflowApp.HasUserDoneWork(Messages.InstanceId, Messages.ActivityId, envelope.To);
 
             e.EndSend = isdone;
 
@@ -79,14 +79,14 @@ namespace PELRILOR.Workflows.Activities
         void OnSending(object sender, AutoSendingEventArgs e)
         {
 
-            Envelope vote = e.Envelope;
-            if (vote == null)
+            Envelope envelope = e.Envelope;
+            if (envelope == null)
                 return;
 
-            IMessageBox mbox = MessageFactory.Singleton.CreateMessageBox(vote.From, (MessageType)vote.Message.MessageType);
-            mbox.Send(vote);
+            IMessageBox mbox = MessageFactory.Singleton.CreateMessageBox(envelope.From, (MessageType)envelope.Message.MessageType);
+            mbox.Send(envelope);
             // The result comes from the box's record for this message id, not from Send returning.
-            e.HasSended = mbox.HasSended(vote.Message.MessagerId);
+            e.HasSended = mbox.HasSended(envelope.Message.MessagerId);
 
         }
 

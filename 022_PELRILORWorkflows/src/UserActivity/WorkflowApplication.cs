@@ -445,16 +445,16 @@ namespace PELRILOR.Workflows.UserActivity
             var act = GetCurrentStateActitvity(workflowId);
             if (act == null)
                 throw new WarningException("当前流程状态出错，未能撤消退回处理。");
-            UserActivityWorkItemTracking db = null;
+            UserActivityWorkItemTracking track = null;
             using (var context = new WorkflowDataContext())
             {
                 // The newest completed dowork row of this flow for a different activity is used, one that has
                 // both an auditor and an assigning user, meaning the step that handed work into
                 // the current one.
-                db= context.UserActivityWorkItemTracking.Where(a => a.WorkflowGuid == workflowId && a.ActivityGuid != act.ActivityGuid && a.EventName == ResultType.dowork.ToString()
+                track= context.UserActivityWorkItemTracking.Where(a => a.WorkflowGuid == workflowId && a.ActivityGuid != act.ActivityGuid && a.EventName == ResultType.dowork.ToString()
                     && a.Auditor != "" && a.AssigningUser != "" && a.CompleteAt.HasValue).OrderByDescending(a => a.TrackedAt).FirstOrDefault();
             }
-            withdrawalit(db,opertor,sign);
+            withdrawalit(track,opertor,sign);
         }
         /// <summary>
         /// 撤消退回工作，返回到上一阶进行再处理
@@ -463,39 +463,39 @@ namespace PELRILOR.Workflows.UserActivity
         public void Withdrawal(Guid workflowId, string stateName,string opertor,string sign)
         {
             log.Info("撤消退回处理中。。。");
-            UserActivityWorkItemTracking db = null;
+            UserActivityWorkItemTracking track = null;
             using (var context = new WorkflowDataContext())
             {
                 // This picks the newest completed dowork row for the named state, rather than one
                 // found from the current activity.
-                db = context.UserActivityWorkItemTracking.Where(a => a.StateName == stateName && a.EventName == ResultType.dowork.ToString()
+                track = context.UserActivityWorkItemTracking.Where(a => a.StateName == stateName && a.EventName == ResultType.dowork.ToString()
                     && a.Auditor != "" && a.AssigningUser != "" && a.CompleteAt.HasValue).OrderByDescending(a => a.TrackedAt).FirstOrDefault();
             }
-            withdrawalit(db, opertor, sign);
+            withdrawalit(track, opertor, sign);
         }
 
-        private void withdrawalit(UserActivityWorkItemTracking tack, string opertor, string sign)
+        private void withdrawalit(UserActivityWorkItemTracking track, string opertor, string sign)
         {
-            if (tack == null)
+            if (track == null)
                 throw new WarningException("没有退回的步骤，未能撤消退回处理。");
             // This moves the instance back to the state recorded on the tracking row, then runs it
             // at once so the state's activity is created before reassignment.
-            WorkflowHelper.SetState(tack.WorkflowGuid, tack.StateName);
-            WorkflowHelper.SchedulerService.RunWorkflow(tack.WorkflowGuid);
-            Configure config = SerializerUtil.ObjectDeserialize<Configure>(tack.Config.ToArray());
+            WorkflowHelper.SetState(track.WorkflowGuid, track.StateName);
+            WorkflowHelper.SchedulerService.RunWorkflow(track.WorkflowGuid);
+            Configure config = SerializerUtil.ObjectDeserialize<Configure>(track.Config.ToArray());
             // This forces a runtime assignment, so the work goes back to the single user who
             // originally assigned it and is not worked out again from the stored scheme.
             config.ActivityScheme.AssignType = AssigneScheme.AssigneType.Runtime;
-            this.AssigneWork(tack.WorkflowGuid, config, "", opertor, sign, new List<string>() {  tack.AssigningUser}, null);
+            this.AssigneWork(track.WorkflowGuid, config, "", opertor, sign, new List<string>() {  track.AssigningUser}, null);
             // The tracking row is marked as undone only after the reassignment succeeds. Done-work
             // queries leave out applying rows with HasUndo set.
-            tack.HasUndo = true;
-            WorkflowHelper.UserStateActivityService.SaveWorkItemTracking(tack);
+            track.HasUndo = true;
+            WorkflowHelper.UserStateActivityService.SaveWorkItemTracking(track);
 
             IFormList formList = BillFactory.Instance.CreateFormList();
             using (var context = new WorkflowDataContext())
             {
-                var acworks = context.WorkItemsTrackings.Where(a => a.TrackId == tack.TrackId);
+                var acworks = context.WorkItemsTrackings.Where(a => a.TrackId == track.TrackId);
                 foreach (var aworks in acworks)
                 {
                     // Each work item that was tracked with this step is rolled back on its form.
@@ -506,7 +506,7 @@ namespace PELRILOR.Workflows.UserActivity
             
             }
 
-            log.Info(tack.WorkflowGuid.ToString() + "状态已迁移到" + tack.StateName);
+            log.Info(track.WorkflowGuid.ToString() + "状态已迁移到" + track.StateName);
         }
 
         /// <summary>
