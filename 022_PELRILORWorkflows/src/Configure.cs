@@ -536,7 +536,7 @@ namespace PELRILOR.Workflows
                 PELRILOR.Common.IComponent<PostInfo> parentpost = PELRILOR.SysManager.Imp.Post.PostMap.Find(postinfo);
                 if (parentpost != null)
                 {
-                        IList<PostInfo> parents = null;
+                        IList<PostInfo> juniorPosts = null;
                         switch (leveltype)
                         {
                             case AssigneScheme.LevelType.Superior: //上级
@@ -554,26 +554,26 @@ namespace PELRILOR.Workflows
                                 }
                                 break;
                             case AssigneScheme.LevelType.Equal://平级
-                                List<PersonInfo> equaos = PELRILOR.SysManager.Imp.Post.getPostPersons(postinfo.Id) as List<PersonInfo>;
+                                List<PersonInfo> peers = PELRILOR.SysManager.Imp.Post.getPostPersons(postinfo.Id) as List<PersonInfo>;
                                 // Peers are the other holders of the same post; the current person
                                 // is removed from that list.
-                                equaos.Remove(currentPerson.CurrentInstanceInfo);
-                                persons.AddRange(equaos);
+                                peers.Remove(currentPerson.CurrentInstanceInfo);
+                                persons.AddRange(peers);
                                 break;
                             case AssigneScheme.LevelType.Junior://下级
                                 // Junior covers only direct child posts.
-                                parents = parentpost.ChildToList();
-                                foreach (PostInfo post in parents)
+                                juniorPosts = parentpost.ChildToList();
+                                foreach (PostInfo post in juniorPosts)
                                 {
                                     persons.AddRange(PELRILOR.SysManager.Imp.Post.getPostPersons(post.Id));
                                 }
                                 break;
                             case AssigneScheme.LevelType.AllJunior://所有下级
-                                parents = parentpost.ToList();
+                                juniorPosts = parentpost.ToList();
                                 // AllJunior takes the whole subtree but drops the person's own
                                 // post, so its holders are not counted as their own juniors.
-                                parents.Remove(postinfo);
-                                foreach (PostInfo post in parents)
+                                juniorPosts.Remove(postinfo);
+                                foreach (PostInfo post in juniorPosts)
                                 {
                                     persons.AddRange(PELRILOR.SysManager.Imp.Post.getPostPersons(post.Id));
                                 }
@@ -630,17 +630,17 @@ namespace PELRILOR.Workflows
                 if (hasorg && haspost && haslevel)
                 {
                     //查找岗位级别
-                    IList<PostInfo> assedList = PELRILOR.SysManager.Imp.Post.GetOrganizationPostsById((Guid)ass.Organization);
+                    IList<PostInfo> postList = PELRILOR.SysManager.Imp.Post.GetOrganizationPostsById((Guid)ass.Organization);
                     // The post must belong to the given organization; a post ID from another
                     // organization selects nobody.
-                    postinfo = assedList.Where(a => a.Id == ass.Post.Value).FirstOrDefault();
+                    postinfo = postList.Where(a => a.Id == ass.Post.Value).FirstOrDefault();
                     if (postinfo != null && postinfo.Levelid == ass.Level) //与岗位级别ID匹配
                         list.AddRange(PELRILOR.SysManager.Imp.Post.getPostPersons(ass.Post.Value));
                 }
                 else if (hasorg && haspost)
                 {
-                    IList<PostInfo> assedList = PELRILOR.SysManager.Imp.Post.GetOrganizationPostsById((Guid)ass.Organization);
-                    postinfo = assedList.Where(a => a.Id == ass.Post.Value).FirstOrDefault();
+                    IList<PostInfo> postList = PELRILOR.SysManager.Imp.Post.GetOrganizationPostsById((Guid)ass.Organization);
+                    postinfo = postList.Where(a => a.Id == ass.Post.Value).FirstOrDefault();
                     if (postinfo != null)
                     {
                         list.AddRange(PELRILOR.SysManager.Imp.Post.getPostPersons(ass.Post.Value));
@@ -649,8 +649,8 @@ namespace PELRILOR.Workflows
                 }
                 else if (hasorg && haslevel)
                 {
-                    IList<PostInfo> assedList = PELRILOR.SysManager.Imp.Post.GetOrganizationPostsById((Guid)ass.Organization);
-                    foreach (PostInfo postinfo1 in assedList)
+                    IList<PostInfo> postList = PELRILOR.SysManager.Imp.Post.GetOrganizationPostsById((Guid)ass.Organization);
+                    foreach (PostInfo postinfo1 in postList)
                     {
                         if (postinfo1.Levelid == ass.Level)
                         {
