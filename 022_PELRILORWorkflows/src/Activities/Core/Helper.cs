@@ -162,11 +162,11 @@ namespace PELRILOR.Workflows.Activities.Core
             IList<IList<Guid>> guids = BillFactory.Instance.CreateBill().CopyData(setting.WorkItems[0].Worktype, setting.WorkNames, num);
             log.Info("调用实际复制了" + guids.Count + "份");
             var list = new List<WorksSetting>();
-            WorksSetting newsting = null;
+            WorksSetting newSetting = null;
             foreach (var gs in guids)
             {
                 var i = 0;
-                newsting = new WorksSetting(setting.Applyer);
+                newSetting = new WorksSetting(setting.Applyer);
                 foreach (var g in gs)
                 {
                     log.Info("复制的工作ID为："+g.ToString());
@@ -175,7 +175,7 @@ namespace PELRILOR.Workflows.Activities.Core
                     if (setting.WorkItems != null && setting.WorkItems.Count >= 1 && i < setting.WorkItems.Count)
                     {
                         var wk = setting.WorkItems[i];
-                        newsting.Add(new WorkItems()
+                        newSetting.Add(new WorkItems()
                         {
                             Description = wk.Description,
                             Reason = wk.Reason,
@@ -187,7 +187,7 @@ namespace PELRILOR.Workflows.Activities.Core
                         i++;
                     }
                 }
-                list.Add(newsting);
+                list.Add(newSetting);
             }
             return list;
         }

@@ -47,18 +47,18 @@ namespace PELRILOR.Workflows.Activities.Core
             {
                 if (theSelectUser.OptionId != null && theSelectUser.AuditOption != null && theSelectUser.AuditOption!="")
                 {
-                    IList<UserActivityAssignments> ssigns = actitity.Assignes.Assignments;
+                    IList<UserActivityAssignments> assignments = actitity.Assignes.Assignments;
                     // With one assignee or none, nothing is cancelled or copied, but the state is
                     // still saved and the step closed.
-                    if (ssigns.Count > 1)
+                    if (assignments.Count > 1)
                     {
                         // Takes the first assignment out of the shared Assignments list in place,
                         // so only the remaining assignees are cancelled and copied into parallel
                         // branches; the activity's own list is changed too.
-                        ssigns.Remove(ssigns[0]);
-                        WorkflowHelper.UserStateActivityService.CancelAssigne(ssigns);//清除其他人环节
+                        assignments.Remove(assignments[0]);
+                        WorkflowHelper.UserStateActivityService.CancelAssigne(assignments);//清除其他人环节
                         log.Info("开始流程并发中……");
-                        Helper.CopySubsequen(actitity.WorkflowGuid, actitity.FormID.Value, actitity.Assignes.Assigninguer, actitity._Signature, actitity.Works, ssigns, actitity.Assignes.Notes);
+                        Helper.CopySubsequen(actitity.WorkflowGuid, actitity.FormID.Value, actitity.Assignes.Assigninguer, actitity._Signature, actitity.Works, assignments, actitity.Assignes.Notes);
                         log.Info("开始流程并发复制完成");
                     }
                     // Saving the state happens before the Closed status is returned, whether or
