@@ -270,311 +270,311 @@ namespace AxCELLWEB50Lib
         }
         
         /// <summary>
-        /// Invokes a with sender and e unchanged, but only when a is not null. With nothing stored
-        /// in a, the call is dropped and no error is raised. Every Raise method below follows this
-        /// pattern with its own field.
+        /// Invokes the event's handlers with sender and e unchanged, but only when one is attached.
+        /// With none attached, the call is dropped and no error is raised. Every Raise method below
+        /// follows this pattern with its own event.
         /// </summary>
         internal void RaiseOnDropCellSelected(object sender, _DCellWebEvents_DropCellSelectedEvent e)
         {
-            if (this.a != null)
+            if (this.DropCellSelected != null)
             {
-                a(sender, e);
+                DropCellSelected(sender, e);
             }
         }
         
         internal void RaiseOnCheckCellChanged(object sender, _DCellWebEvents_CheckCellChangedEvent e)
         {
-            if (this.b != null)
+            if (this.CheckCellChanged != null)
             {
-                b(sender, e);
+                CheckCellChanged(sender, e);
             }
         }
         
         internal void RaiseOnAllowMove(object sender, _DCellWebEvents_AllowMoveEvent e)
         {
-            if (this.c != null)
+            if (this.AllowMove != null)
             {
-                c(sender, e);
+                AllowMove(sender, e);
             }
         }
         
         internal void RaiseOnAllowSizeCol(object sender, _DCellWebEvents_AllowSizeColEvent e)
         {
-            if (this.d != null)
+            if (this.AllowSizeCol != null)
             {
-                d(sender, e);
+                AllowSizeCol(sender, e);
             }
         }
         
         internal void RaiseOnAllowInputFormula(object sender, _DCellWebEvents_AllowInputFormulaEvent e)
         {
-            if (this.f != null)
+            if (this.AllowInputFormula != null)
             {
-                f(sender, e);
+                AllowInputFormula(sender, e);
             }
         }
         
         internal void RaiseOnAllowEditCell(object sender, _DCellWebEvents_AllowEditCellEvent e)
         {
-            if (this.g != null)
+            if (this.AllowEditCell != null)
             {
-                g(sender, e);
+                AllowEditCell(sender, e);
             }
         }
         
         internal void RaiseOnAllowDelCell(object sender, _DCellWebEvents_AllowDelCellEvent e)
         {
-            if (this.i != null)
+            if (this.AllowDelCell != null)
             {
-                i(sender, e);
+                AllowDelCell(sender, e);
             }
         }
         
         internal void RaiseOnAllowChartGuide(object sender, _DCellWebEvents_AllowChartGuideEvent e)
         {
-            if (this.j != null)
+            if (this.AllowChartGuide != null)
             {
-                j(sender, e);
+                AllowChartGuide(sender, e);
             }
         }
         
         internal void RaiseOnLeftColChange(object sender, _DCellWebEvents_LeftColChangeEvent e)
         {
-            if (this.k != null)
+            if (this.LeftColChange != null)
             {
-                k(sender, e);
+                LeftColChange(sender, e);
             }
         }
         
         internal void RaiseOnTopRowChange(object sender, _DCellWebEvents_TopRowChangeEvent e)
         {
-            if (this.l != null)
+            if (this.TopRowChange != null)
             {
-                l(sender, e);
+                TopRowChange(sender, e);
             }
         }
         
         internal void RaiseOnMouseLClick(object sender, _DCellWebEvents_MouseLClickEvent e)
         {
-            if (this.m != null)
+            if (this.MouseLClick != null)
             {
-                m(sender, e);
+                MouseLClick(sender, e);
             }
         }
         
         internal void RaiseOnMouseRClick(object sender, _DCellWebEvents_MouseRClickEvent e)
         {
-            if (this.n != null)
+            if (this.MouseRClick != null)
             {
-                n(sender, e);
+                MouseRClick(sender, e);
             }
         }
         
         internal void RaiseOnMouseDClick(object sender, _DCellWebEvents_MouseDClickEvent e)
         {
-            if (this.o != null)
+            if (this.MouseDClick != null)
             {
-                o(sender, e);
+                MouseDClick(sender, e);
             }
         }
         
         internal void RaiseOnMouseMoving(object sender, _DCellWebEvents_MouseMovingEvent e)
         {
-            if (this.p != null)
+            if (this.MouseMoving != null)
             {
-                p(sender, e);
+                MouseMoving(sender, e);
             }
         }
         
         internal void RaiseOnEditFinish(object sender, _DCellWebEvents_EditFinishEvent e)
         {
-            if (this.q != null)
+            if (this.EditFinish != null)
             {
-                q(sender, e);
+                EditFinish(sender, e);
             }
         }
         
         internal void RaiseOnAllowSizeRow(object sender, _DCellWebEvents_AllowSizeRowEvent e)
         {
-            if (this.r != null)
+            if (this.AllowSizeRow != null)
             {
-                r(sender, e);
+                AllowSizeRow(sender, e);
             }
         }
         
         internal void RaiseOnSheetChanged(object sender, _DCellWebEvents_SheetChangedEvent e)
         {
-            if (this.s != null)
+            if (this.SheetChanged != null)
             {
-                s(sender, e);
+                SheetChanged(sender, e);
             }
         }
         
         internal void RaiseOnInputFormula(object sender, _DCellWebEvents_InputFormulaEvent e)
         {
-            if (this.t != null)
+            if (this.InputFormula != null)
             {
-                t(sender, e);
+                InputFormula(sender, e);
             }
         }
         
         internal void RaiseOnSpinCellScrolled(object sender, _DCellWebEvents_SpinCellScrolledEvent e)
         {
-            if (this.u != null)
+            if (this.SpinCellScrolled != null)
             {
-                u(sender, e);
+                SpinCellScrolled(sender, e);
             }
         }
         
         internal void RaiseOnStartPrintDoc(object sender, _DCellWebEvents_StartPrintDocEvent e)
         {
-            if (this.v != null)
+            if (this.StartPrintDoc != null)
             {
-                v(sender, e);
+                StartPrintDoc(sender, e);
             }
         }
         
         internal void RaiseOnEndPrintDoc(object sender, _DCellWebEvents_EndPrintDocEvent e)
         {
-            if (this.z != null)
+            if (this.EndPrintDoc != null)
             {
-                z(sender, e);
+                EndPrintDoc(sender, e);
             }
         }
         
         internal void RaiseOnRadioCellChanged(object sender, _DCellWebEvents_RadioCellChangedEvent e)
         {
-            if (this.aa != null)
+            if (this.RadioCellChanged != null)
             {
-                aa(sender, e);
+                RadioCellChanged(sender, e);
             }
         }
         
         internal void RaiseOnSelChanged(object sender, _DCellWebEvents_SelChangedEvent e)
         {
-            if (this.ab != null)
+            if (this.SelChanged != null)
             {
-                ab(sender, e);
+                SelChanged(sender, e);
             }
         }
         
         internal void RaiseOnPrintFromPreview(object sender, _DCellWebEvents_PrintFromPreviewEvent e)
         {
-            if (this.ac != null)
+            if (this.PrintFromPreview != null)
             {
-                ac(sender, e);
+                PrintFromPreview(sender, e);
             }
         }
         
         internal void RaiseOnMenuStart(object sender, _DCellWebEvents_MenuStartEvent e)
         {
-            if (this.ad != null)
+            if (this.MenuStart != null)
             {
-                ad(sender, e);
+                MenuStart(sender, e);
             }
         }
         
         internal void RaiseOnMenuCommand(object sender, _DCellWebEvents_MenuCommandEvent e)
         {
-            if (this.ae != null)
+            if (this.MenuCommand != null)
             {
-                ae(sender, e);
+                MenuCommand(sender, e);
             }
         }
         
         internal void RaiseOnQueryFuncGuide(object sender, _DCellWebEvents_QueryFuncGuideEvent e)
         {
-            if (this.af != null)
+            if (this.QueryFuncGuide != null)
             {
-                af(sender, e);
+                QueryFuncGuide(sender, e);
             }
         }
         
         internal void RaiseOnFuncGuide(object sender, _DCellWebEvents_FuncGuideEvent e)
         {
-            if (this.ag != null)
+            if (this.FuncGuide != null)
             {
-                ag(sender, e);
+                FuncGuide(sender, e);
             }
         }
         
         internal void RaiseOnCalcFunc(object sender, _DCellWebEvents_CalcFuncEvent e)
         {
-            if (this.ah != null)
+            if (this.CalcFunc != null)
             {
-                ah(sender, e);
+                CalcFunc(sender, e);
             }
         }
         
         internal void RaiseOnButtonCellClicked(object sender, _DCellWebEvents_ButtonCellClickedEvent e)
         {
-            if (this.ai != null)
+            if (this.ButtonCellClicked != null)
             {
-                ai(sender, e);
+                ButtonCellClicked(sender, e);
             }
         }
         
         internal void RaiseOnAllowMerge(object sender, _DCellWebEvents_AllowMergeEvent e)
         {
-            if (this.aj != null)
+            if (this.AllowMerge != null)
             {
-                aj(sender, e);
+                AllowMerge(sender, e);
             }
         }
         
         internal void RaiseOnAllowDropEvent(object sender, _DCellWebEvents_AllowDropEvent e)
         {
-            if (this.ak != null)
+            if (this.AllowDropEvent != null)
             {
-                ak(sender, e);
+                AllowDropEvent(sender, e);
             }
         }
         
         internal void RaiseOnAllowEditSheetLabel(object sender, _DCellWebEvents_AllowEditSheetLabelEvent e)
         {
-            if (this.al != null)
+            if (this.AllowEditSheetLabel != null)
             {
-                al(sender, e);
+                AllowEditSheetLabel(sender, e);
             }
         }
         
         internal void RaiseOnChangeCell(object sender, _DCellWebEvents_ChangeCellEvent e)
         {
-            if (this.am != null)
+            if (this.ChangeCell != null)
             {
-                am(sender, e);
+                ChangeCell(sender, e);
             }
         }
         
         internal void RaiseOnCompageExpanded(object sender, _DCellWebEvents_CompageExpandedEvent e)
         {
-            if (this.an != null)
+            if (this.CompageExpanded != null)
             {
-                an(sender, e);
+                CompageExpanded(sender, e);
             }
         }
         
         internal void RaiseOnChartItemActived(object sender, _DCellWebEvents_ChartItemActivedEvent e)
         {
-            if (this.ao != null)
+            if (this.ChartItemActived != null)
             {
-                ao(sender, e);
+                ChartItemActived(sender, e);
             }
         }
         
         internal void RaiseOnChartSeriesActived(object sender, _DCellWebEvents_ChartSeriesActivedEvent e)
         {
-            if (this.ap != null)
+            if (this.ChartSeriesActived != null)
             {
-                ap(sender, e);
+                ChartSeriesActived(sender, e);
             }
         }
         
         internal void RaiseOnOnBeforePrintOnePage(object sender, _DCellWebEvents_OnBeforePrintOnePageEvent e)
         {
-            if (this.aq != null)
+            if (this.OnBeforePrintOnePage != null)
             {
-                aq(sender, e);
+                OnBeforePrintOnePage(sender, e);
             }
         }
         
@@ -585,81 +585,81 @@ namespace AxCELLWEB50Lib
         /// </summary>
         internal void RaiseOnOnAfterPrintOnePage(object sender, System.EventArgs e)
         {
-            if (this.ar != null)
+            if (this.OnAfterPrintOnePage != null)
             {
-                ar(sender, e);
+                OnAfterPrintOnePage(sender, e);
             }
         }
         
         internal void RaiseOnCalcFuncEx(object sender, _DCellWebEvents_CalcFuncExEvent e)
         {
-            if (this.at != null)
+            if (this.CalcFuncEx != null)
             {
-                at(sender, e);
+                CalcFuncEx(sender, e);
             }
         }
 
         internal void RaiseOnKeyDownEvent(object sender, _DCellWebEvents_KeyDownEvent e)
         {
-            if (this.au != null)
+            if (this.KeyDownEvent != null)
             {
-                au(sender, e);
+                KeyDownEvent(sender, e);
             }
         }
         
         internal void RaiseOnFormulaEdit(object sender, _DCellWebEvents_FormulaEditEvent e)
         {
-            if (this.av != null)
+            if (this.FormulaEdit != null)
             {
-                av(sender, e);
+                FormulaEdit(sender, e);
             }
         }
         
         internal void RaiseOnDroptreeItemSelected(object sender, _DCellWebEvents_DroptreeItemSelectedEvent e)
         {
-            if (this.aw != null)
+            if (this.DroptreeItemSelected != null)
             {
-                aw(sender, e);
+                DroptreeItemSelected(sender, e);
             }
         }
         
         internal void RaiseOnOnAddFloatImage(object sender, _DCellWebEvents_OnAddFloatImageEvent e)
         {
-            if (this.ax != null)
+            if (this.OnAddFloatImage != null)
             {
-                ax(sender, e);
+                OnAddFloatImage(sender, e);
             }
         }
         
         internal void RaiseOnOnSelectFloatImage(object sender, _DCellWebEvents_OnSelectFloatImageEvent e)
         {
-            if (this.ay != null)
+            if (this.OnSelectFloatImage != null)
             {
-                ay(sender, e);
+                OnSelectFloatImage(sender, e);
             }
         }
         
         internal void RaiseOnOnDelFloatImage(object sender, _DCellWebEvents_OnDelFloatImageEvent e)
         {
-            if (this.az != null)
+            if (this.OnDelFloatImage != null)
             {
-                az(sender, e);
+                OnDelFloatImage(sender, e);
             }
         }
         
         internal void RaiseOnInputCellFormula(object sender, _DCellWebEvents_InputCellFormulaEvent e)
         {
-            if (this.ba != null)
+            if (this.InputCellFormula != null)
             {
-                ba(sender, e);
+                InputCellFormula(sender, e);
             }
         }
         
         internal void RaiseOnChartItemSelected(object sender, _DCellWebEvents_ChartItemSelectedEvent e)
         {
-            if (this.bb != null)
+            if (this.ChartItemSelected != null)
             {
-                bb(sender, e);
+                ChartItemSelected(sender, e);
             }
         }
     }
