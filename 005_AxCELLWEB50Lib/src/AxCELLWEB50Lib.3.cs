@@ -408,7 +408,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetVarJ", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double num = (double)this.ocx.GetVarJ(name, pos);
+            double num = this.ocx.GetVarJ(name, pos);
             return num;
         }
 

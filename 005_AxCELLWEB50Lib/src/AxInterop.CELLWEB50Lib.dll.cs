@@ -10,31 +10,30 @@ namespace AxCELLWEB50Lib {
         /// </summary>
         public virtual void SetTopRow(int row) {
             // ocx stays null until the underlying control has been created, so any call made
-            // before then ends here. Casting to object makes this a plain reference test, whatever
-            // the declared type of ocx. Throwing InvalidActiveXStateException with the member name
+            // before then ends here. Throwing InvalidActiveXStateException with the member name
             // and MethodInvoke gives a message that names the failed call. Without the check, the
             // next line would fail with a bare NullReferenceException.
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetTopRow", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetTopRow(row);
         }
         public virtual int GetCurrentCol() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCurrentCol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCurrentCol();
             return retVal;
         }
         public virtual int GetCurrentRow() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCurrentRow", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCurrentRow();
             return retVal;
         }
         public virtual void MoveToCell(int col, int row) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MoveToCell", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.MoveToCell(col, row);
@@ -44,13 +43,13 @@ namespace AxCELLWEB50Lib {
         /// to the control as is.
         /// </summary>
         public virtual void SetCurSheet(int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCurSheet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCurSheet(sheet);
         }
         public virtual int GetCurSheet() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCurSheet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCurSheet();
@@ -62,13 +61,13 @@ namespace AxCELLWEB50Lib {
         /// SelectRange, MergeCells, UnmergeCells and PrintRange.
         /// </summary>
         public virtual void CopyRange(int col1, int row1, int col2, int row2) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CopyRange", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.CopyRange(col1, row1, col2, row2);
         }
         public virtual void CutRange(int col1, int row1, int col2, int row2) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CutRange", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.CutRange(col1, row1, col2, row2);
@@ -78,13 +77,13 @@ namespace AxCELLWEB50Lib {
         /// or bools happens here.
         /// </summary>
         public virtual void Paste(int col, int row, int type, int samesize, int skipblank) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Paste", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.Paste(col, row, type, samesize, skipblank);
         }
         public virtual void SelectRange(int col1, int row1, int col2, int row2) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SelectRange", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SelectRange(col1, row1, col2, row2);
@@ -94,7 +93,7 @@ namespace AxCELLWEB50Lib {
         /// cast or convert each one after the call.
         /// </summary>
         public virtual void GetSelectRange(ref object startcol, ref object startrow, ref object endCol, ref object endRow) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSelectRange", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The references go straight to the control, so whatever it stores in them is what the
@@ -102,7 +101,7 @@ namespace AxCELLWEB50Lib {
             this.ocx.GetSelectRange(ref startcol, ref startrow, ref endCol, ref endRow);
         }
         public virtual void ClearSelection() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ClearSelection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.ClearSelection();
@@ -112,7 +111,7 @@ namespace AxCELLWEB50Lib {
         /// wrapper maps nothing.
         /// </summary>
         public virtual int IsCellSelected(int col, int row) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsCellSelected", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.IsCellSelected(col, row);
@@ -123,20 +122,20 @@ namespace AxCELLWEB50Lib {
         /// formula was accepted has to check it.
         /// </summary>
         public virtual int SetFormula(int col, int row, int sheet, string text) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetFormula", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.SetFormula(col, row, sheet, text);
             return retVal;
         }
         public virtual void CalculateAll() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CalculateAll", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.CalculateAll();
         }
         public virtual void CalculateSheet(int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CalculateSheet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.CalculateSheet(sheet);
@@ -145,7 +144,7 @@ namespace AxCELLWEB50Lib {
         /// Like IsCellSelected, this returns the control's int unchanged rather than a bool.
         /// </summary>
         public virtual int IsFormulaCell(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsFormulaCell", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.IsFormulaCell(col, row, sheet);
@@ -156,7 +155,7 @@ namespace AxCELLWEB50Lib {
         /// Read it after the call with a cast.
         /// </summary>
         public virtual string CalcStrFormula(string text, int col, int row, int sheet, ref object type) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CalcStrFormula", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string retVal = this.ocx.CalcStrFormula(text, col, row, sheet, ref type);
@@ -167,7 +166,7 @@ namespace AxCELLWEB50Lib {
         /// the number.
         /// </summary>
         public virtual double CalcNumFormula(string text, int col, int row, int sheet, ref object type) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CalcNumFormula", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The cast only fixes the static type as double. No rounding or range check happens
@@ -176,13 +175,13 @@ namespace AxCELLWEB50Lib {
             return retVal;
         }
         public virtual void MergeCells(int col1, int row1, int col2, int row2) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MergeCells", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.MergeCells(col1, row1, col2, row2);
         }
         public virtual void UnmergeCells(int col1, int row1, int col2, int row2) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UnmergeCells", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.UnmergeCells(col1, row1, col2, row2);
@@ -192,14 +191,14 @@ namespace AxCELLWEB50Lib {
         /// GetSelectRange, and they are separate from the int result. Read both after the call.
         /// </summary>
         public virtual int GetMergeRange(int col, int row, ref object startcol, ref object startrow, ref object endCol, ref object endRow) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetMergeRange", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetMergeRange(col, row, ref startcol, ref startrow, ref endCol, ref endRow);
             return retVal;
         }
         public virtual string GetOcxFileName() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetOcxFileName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string retVal = this.ocx.GetOcxFileName();
@@ -211,7 +210,7 @@ namespace AxCELLWEB50Lib {
         /// succeeded. fileurl, port, user and password are forwarded as given.
         /// </summary>
         public virtual int ImportFTPFile(string fileurl, int port, string user, string password) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ImportFTPFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.ImportFTPFile(fileurl, port, user, password);
@@ -222,7 +221,7 @@ namespace AxCELLWEB50Lib {
         /// check.
         /// </summary>
         public virtual int ExportFTPFile(string fileurl, int port, string user, string password) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ExportFTPFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.ExportFTPFile(fileurl, port, user, password);
@@ -233,7 +232,7 @@ namespace AxCELLWEB50Lib {
         /// empty included.
         /// </summary>
         public virtual int OpenFile(string filename, string password) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.OpenFile(filename, password);
@@ -244,7 +243,7 @@ namespace AxCELLWEB50Lib {
         /// exists. Callers check it themselves.
         /// </summary>
         public virtual int SaveFile() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.SaveFile();
@@ -255,19 +254,19 @@ namespace AxCELLWEB50Lib {
         /// and valuesheet the same way.
         /// </summary>
         public virtual void PrintSheet(int withdlg, int valuesheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSheet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintSheet(withdlg, valuesheet);
         }
         public virtual void PrintPreview(int pageset, int valuesheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintPreview", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintPreview(pageset, valuesheet);
         }
         public virtual void PrintPageSetup() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintPageSetup", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintPageSetup();
@@ -277,14 +276,14 @@ namespace AxCELLWEB50Lib {
         /// inspected here.
         /// </summary>
         public virtual int PrintSetPaper(int papersize) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSetPaper", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.PrintSetPaper(papersize);
             return retVal;
         }
         public virtual int PrintGetPaper() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintGetPaper", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.PrintGetPaper();
@@ -294,111 +293,111 @@ namespace AxCELLWEB50Lib {
         /// scale is a double passed as given. No lower or upper bound is applied here.
         /// </summary>
         public virtual void PrintSetScale(double scale) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSetScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintSetScale(scale);
         }
         public virtual double PrintGetScale() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintGetScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             double retVal = ((double)(this.ocx.PrintGetScale()));
             return retVal;
         }
         public virtual void PrintSetOrient(int orient) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSetOrient", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintSetOrient(orient);
         }
         public virtual int PrintGetOrient() {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintGetOrient", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.PrintGetOrient();
             return retVal;
         }
         public virtual void PrintSetHead(string left, string mid, string right) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSetHead", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintSetHead(left, mid, right);
         }
         public virtual void PrintSetFoot(string left, string mid, string right) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSetFoot", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintSetFoot(left, mid, right);
         }
         public virtual void SetPrinter(string printername) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetPrinter", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetPrinter(printername);
         }
         public virtual void PrintRange(int col1, int row1, int col2, int row2) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintRange", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintRange(col1, row1, col2, row2);
         }
         public virtual void PrintSetAlign(int horiz, int vert) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSetAlign", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintSetAlign(horiz, vert);
         }
         public virtual void PrintSetHeaderFont(int font, int size, int style, int color) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSetHeaderFont", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintSetHeaderFont(font, size, style, color);
         }
         public virtual void PrintSetMargin(int top, int left, int bottom, int right) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSetMargin", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintSetMargin(top, left, bottom, right);
         }
         public virtual void PrintSetTopTitle(int startrow, int endRow) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSetTopTitle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintSetTopTitle(startrow, endRow);
         }
         public virtual void PrintSetBottomTitle(int startrow, int endRow) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintSetBottomTitle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.PrintSetBottomTitle(startrow, endRow);
         }
         public virtual void S(int col, int row, int sheet, string str) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("S", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.S(col, row, sheet, str);
         }
         public virtual void SetCellString(int col, int row, int sheet, string strValue) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellString", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellString(col, row, sheet, strValue);
         }
         public virtual void D(int col, int row, int sheet, double value) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("D", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.D(col, row, sheet, value);
         }
         public virtual void SetCellDouble(int col, int row, int sheet, double dblValue) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellDouble", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellDouble(col, row, sheet, dblValue);
         }
         public virtual void H(int col, int row, int sheet, string text, string url) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("H", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.H(col, row, sheet, text, url);
@@ -408,26 +407,26 @@ namespace AxCELLWEB50Lib {
         /// go to the control as given. SetRows behaves the same way.
         /// </summary>
         public virtual void SetCols(int cols, int sheetindex) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCols", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCols(cols, sheetindex);
         }
         public virtual int GetCols(int sheetindex) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCols", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCols(sheetindex);
             return retVal;
         }
         public virtual void SetRows(int rows, int sheetindex) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetRows", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetRows(rows, sheetindex);
         }
         public virtual int GetRows(int sheetindex) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetRows", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetRows(sheetindex);
@@ -438,25 +437,25 @@ namespace AxCELLWEB50Lib {
         /// is the control's to handle. InsertRow, DeleteCol and DeleteRow behave the same way.
         /// </summary>
         public virtual void InsertCol(int startcol, int count, int sheetindex) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InsertCol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.InsertCol(startcol, count, sheetindex);
         }
         public virtual void InsertRow(int startrow, int count, int sheetindex) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InsertRow", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.InsertRow(startrow, count, sheetindex);
         }
         public virtual void DeleteCol(int startcol, int count, int sheetindex) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteCol", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.DeleteCol(startcol, count, sheetindex);
         }
         public virtual void DeleteRow(int startrow, int count, int sheetindex) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteRow", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.DeleteRow(startrow, count, sheetindex);
@@ -466,33 +465,33 @@ namespace AxCELLWEB50Lib {
         /// forwarded unchanged, with no bounds check against the current number of sheets.
         /// </summary>
         public virtual void InsertSheet(int start, int counts) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InsertSheet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.InsertSheet(start, counts);
         }
         public virtual void DeleteSheet(int start, int count) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DeleteSheet", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.DeleteSheet(start, count);
         }
         public virtual string GetCellString(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellString", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             string retVal = this.ocx.GetCellString(col, row, sheet);
             return retVal;
         }
         public virtual double GetCellDouble(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellDouble", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             double retVal = ((double)(this.ocx.GetCellDouble(col, row, sheet)));
             return retVal;
         }
         public virtual int GetCellDataType(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellDataType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellDataType(col, row, sheet);
@@ -503,143 +502,143 @@ namespace AxCELLWEB50Lib {
         /// wrapper neither validates nor caches it, so every Get asks the control again.
         /// </summary>
         public virtual void SetCellAlign(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellAlign", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellAlign(col, row, sheet, para);
         }
         public virtual int GetCellAlign(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellAlign", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellAlign(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellTextStyle(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellTextStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellTextStyle(col, row, sheet, para);
         }
         public virtual int GetCellTextStyle(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellTextStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellTextStyle(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellNumType(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellNumType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellNumType(col, row, sheet, para);
         }
         public virtual int GetCellNumType(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellNumType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellNumType(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellDigital(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellDigital", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellDigital(col, row, sheet, para);
         }
         public virtual int GetCellDigital(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellDigital", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellDigital(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellHideZero(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellHideZero", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellHideZero(col, row, sheet, para);
         }
         public virtual int GetCellHideZero(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellHideZero", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellHideZero(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellSeparator(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellSeparator", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellSeparator(col, row, sheet, para);
         }
         public virtual int GetCellSeparator(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellSeparator", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellSeparator(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellMinus(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellMinus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellMinus(col, row, sheet, para);
         }
         public virtual int GetCellMinus(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellMinus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellMinus(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellCurrency(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellCurrency", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellCurrency(col, row, sheet, para);
         }
         public virtual int GetCellCurrency(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellCurrency", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellCurrency(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellDateStyle(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellDateStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellDateStyle(col, row, sheet, para);
         }
         public virtual int GetCellDateStyle(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellDateStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellDateStyle(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellTimeStyle(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellTimeStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellTimeStyle(col, row, sheet, para);
         }
         public virtual int GetCellTimeStyle(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellTimeStyle", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellTimeStyle(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellSpecial(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellSpecial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellSpecial(col, row, sheet, para);
         }
         public virtual int GetCellSpecial(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellSpecial", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellSpecial(col, row, sheet);
@@ -651,26 +650,26 @@ namespace AxCELLWEB50Lib {
         /// GetCellBackColor.
         /// </summary>
         public virtual void SetCellTextColor(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellTextColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellTextColor(col, row, sheet, para);
         }
         public virtual int GetCellTextColor(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellTextColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellTextColor(col, row, sheet);
             return retVal;
         }
         public virtual void SetCellBackColor(int col, int row, int sheet, int para) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCellBackColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetCellBackColor(col, row, sheet, para);
         }
         public virtual int GetCellBackColor(int col, int row, int sheet) {
-            if ((object)this.ocx == null) {
+            if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellBackColor", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int retVal = this.ocx.GetCellBackColor(col, row, sheet);
