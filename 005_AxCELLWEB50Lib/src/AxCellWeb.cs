@@ -748,7 +748,7 @@ namespace AxCELLWEB50Lib
             }
             // The result is cast to double explicitly, so a return value of a different type is
             // converted at this point.
-            double pRetVal = (double)(this.ocx.GetCellDoubleEx(filename,col,row,sheet));
+            double pRetVal = this.ocx.GetCellDoubleEx(filename,col,row,sheet);
             return(pRetVal);
         }
 

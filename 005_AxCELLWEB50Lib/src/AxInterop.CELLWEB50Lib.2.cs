@@ -123,7 +123,7 @@ namespace AxCELLWEB50Lib
             }
             // The explicit cast fixes the result type to float, matching the parameter of
             // SetCellFontSize. No scaling is applied here.
-            float pRet = ((float)(this.ocx.GetCellFontSize(col, row, sheet)));
+            float pRet = this.ocx.GetCellFontSize(col, row, sheet);
             return pRet;
         }
         

@@ -378,7 +378,7 @@ namespace AxCELLWEB50Lib {
             // The explicit cast to double unboxes or converts the component's return value. If the
             // component returns a value that cannot convert, the cast throws here instead of
             // passing a wrong type upward.
-            double ret = ((double)(this.ocx.GetFuncDoublePara(index, ref isdefault)));
+            double ret = this.ocx.GetFuncDoublePara(index, ref isdefault);
             return ret;
         }
 

@@ -171,7 +171,7 @@ namespace AxCELLWEB50Lib {
             }
             // The cast only fixes the static type as double. No rounding or range check happens
             // here.
-            double retVal = ((double)(this.ocx.CalcNumFormula(text, col, row, sheet, ref type)));
+            double retVal = this.ocx.CalcNumFormula(text, col, row, sheet, ref type);
             return retVal;
         }
         public virtual void MergeCells(int col1, int row1, int col2, int row2) {
@@ -302,7 +302,7 @@ namespace AxCELLWEB50Lib {
             if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PrintGetScale", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double retVal = ((double)(this.ocx.PrintGetScale()));
+            double retVal = this.ocx.PrintGetScale();
             return retVal;
         }
         public virtual void PrintSetOrient(int orient) {
@@ -487,7 +487,7 @@ namespace AxCELLWEB50Lib {
             if (this.ocx == null) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCellDouble", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double retVal = ((double)(this.ocx.GetCellDouble(col, row, sheet)));
+            double retVal = this.ocx.GetCellDouble(col, row, sheet);
             return retVal;
         }
         public virtual int GetCellDataType(int col, int row, int sheet) {
