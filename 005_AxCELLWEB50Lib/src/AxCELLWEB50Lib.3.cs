@@ -26,8 +26,7 @@ namespace AxCELLWEB50Lib
             }
             // The int is returned exactly as the control reports it. No value is treated as
             // failure here, so callers must interpret it themselves.
-            int num = this.ocx.SetFloatImageOrder(sheet, srcname, dstname, flag);
-            return num;
+            return this.ocx.SetFloatImageOrder(sheet, srcname, dstname, flag);
         }
 
         public virtual int ChangeFloatImageName(int sheet, string srcname, string dstname)
@@ -36,8 +35,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeFloatImageName", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ChangeFloatImageName(sheet, srcname, dstname);
-            return num;
+            return this.ocx.ChangeFloatImageName(sheet, srcname, dstname);
         }
 
         /// <summary>
@@ -50,8 +48,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("MoveFloatImageToCell", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.MoveFloatImageToCell(sheet, name, col, row, width, height);
-            return num;
+            return this.ocx.MoveFloatImageToCell(sheet, name, col, row, width, height);
         }
         
         /// <summary>
@@ -73,8 +70,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetFloatImageAttribute", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetFloatImageAttribute(sheet, name, attribute);
-            return num;
+            return this.ocx.GetFloatImageAttribute(sheet, name, attribute);
         }
 
         /// <summary>
@@ -87,8 +83,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("AutoFill", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AutoFill(col1, row1, col2, row2, type);
-            return num;
+            return this.ocx.AutoFill(col1, row1, col2, row2, type);
         }
         
         /// <summary>
@@ -110,8 +105,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("IsWorkbookCalcAsDisplayed", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.IsWorkbookCalcAsDisplayed();
-            return flag;
+            return this.ocx.IsWorkbookCalcAsDisplayed();
         }
 
         public virtual void SetNoteExtended(bool bExtended)
@@ -147,8 +141,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetRangeData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag2 = this.ocx.GetRangeData(sheet, col1, row1, col2, row2, ref data, flag);
-            return flag2;
+            return this.ocx.GetRangeData(sheet, col1, row1, col2, row2, ref data, flag);
         }
 
         public virtual void EnableFormulaNearRangeAjust(bool bEnable)
@@ -170,8 +163,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("SetRangeData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag2 = this.ocx.SetRangeData(sheet, startcol, startrow, data, flag);
-            return flag2;
+            return this.ocx.SetRangeData(sheet, startcol, startrow, data, flag);
         }
 
         public virtual void PrintSetPageMode(int mode)
@@ -189,8 +181,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectedFloatImage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetSelectedFloatImage(sheet);
-            return str;
+            return this.ocx.GetSelectedFloatImage(sheet);
         }
 
         public virtual void ShowCurPageInFormulaBar(bool bShow)
@@ -221,8 +212,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetVersionStr", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetVersionStr();
-            return str;
+            return this.ocx.GetVersionStr();
         }
 
         public virtual bool IsSheetVisible(int sheet)
@@ -231,8 +221,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("IsSheetVisible", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.IsSheetVisible(sheet);
-            return flag;
+            return this.ocx.IsSheetVisible(sheet);
         }
 
         public virtual bool SetSheetLabelAlias(int sheet, string alias)
@@ -241,8 +230,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("SetSheetLabelAlias", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.SetSheetLabelAlias(sheet, alias);
-            return flag;
+            return this.ocx.SetSheetLabelAlias(sheet, alias);
         }
 
         /// <summary>
@@ -255,8 +243,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("ShowSheetLabelAlias", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.ShowSheetLabelAlias(bShow);
-            return flag;
+            return this.ocx.ShowSheetLabelAlias(bShow);
         }
 
         public virtual string GetSheetLabelAlias(int sheet)
@@ -265,8 +252,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSheetLabelAlias", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetSheetLabelAlias(sheet);
-            return str;
+            return this.ocx.GetSheetLabelAlias(sheet);
         }
 
         /// <summary>
@@ -287,8 +273,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("IsShowSheetLableAlias", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.IsShowSheetLableAlias();
-            return flag;
+            return this.ocx.IsShowSheetLableAlias();
         }
 
         public virtual void PrintSetMergedCellMode(int lmode)
@@ -306,8 +291,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("ExportHtmlFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ExportHtmlFile(filename);
-            return num;
+            return this.ocx.ExportHtmlFile(filename);
         }
 
         public virtual string PrintGetPaperSource()
@@ -316,8 +300,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintGetPaperSource", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.PrintGetPaperSource();
-            return str;
+            return this.ocx.PrintGetPaperSource();
         }
 
         public virtual bool PrintSetPaperSource(string source)
@@ -326,8 +309,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintSetPaperSource", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.PrintSetPaperSource(source);
-            return flag;
+            return this.ocx.PrintSetPaperSource(source);
         }
 
         public virtual string PrintGetAllPaperSource()
@@ -336,8 +318,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintGetAllPaperSource", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.PrintGetAllPaperSource();
-            return str;
+            return this.ocx.PrintGetAllPaperSource();
         }
 
         public virtual string GetAllFormulas()
@@ -346,8 +327,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAllFormulas", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetAllFormulas();
-            return str;
+            return this.ocx.GetAllFormulas();
         }
 
         /// <summary>
@@ -360,8 +340,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("SetAllFormulas", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.SetAllFormulas(source, bfile);
-            return str;
+            return this.ocx.SetAllFormulas(source, bfile);
         }
         
         /// <summary>
@@ -374,8 +353,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("SetChartDataArea2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.SetChartDataArea2(col1, row1, col2, row2, areasheet, chartIndex, chartsheet);
-            return flag;
+            return this.ocx.SetChartDataArea2(col1, row1, col2, row2, areasheet, chartIndex, chartsheet);
         }
 
         /// <summary>
@@ -389,8 +367,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetChartDataArea2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.GetChartDataArea2(ref col1, ref row1, ref col2, ref row2, ref areasheet, chartIndex, chartsheet);
-            return flag;
+            return this.ocx.GetChartDataArea2(ref col1, ref row1, ref col2, ref row2, ref areasheet, chartIndex, chartsheet);
         }
 
         public virtual void InsertCleanCol(int startcol, int count, int sheetindex)
@@ -408,8 +385,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetVarJ", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            double num = this.ocx.GetVarJ(name, pos);
-            return num;
+            return this.ocx.GetVarJ(name, pos);
         }
 
         public virtual string GetStringVarJ(string name)
@@ -418,8 +394,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetStringVarJ", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetStringVarJ(name);
-            return str;
+            return this.ocx.GetStringVarJ(name);
         }
 
         public virtual string EnumVarJ(int index)
@@ -428,8 +403,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("EnumVarJ", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.EnumVarJ(index);
-            return str;
+            return this.ocx.EnumVarJ(index);
         }
 
         public virtual int SetBase64codeImage(int imageindex, string base64code)
@@ -438,8 +412,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("SetBase64codeImage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.SetBase64codeImage(imageindex, base64code);
-            return num;
+            return this.ocx.SetBase64codeImage(imageindex, base64code);
         }
 
         public virtual string GetBase64codeImage(int imageindex)
@@ -448,8 +421,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetBase64codeImage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetBase64codeImage(imageindex);
-            return str;
+            return this.ocx.GetBase64codeImage(imageindex);
         }
 
         public virtual void AutoLenUseMergedCells(bool buse)
@@ -483,8 +455,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("SaveToXML", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.SaveToXML(strCommonXML);
-            return str;
+            return this.ocx.SaveToXML(strCommonXML);
         }
 
         public virtual bool ReadFromXML(string strXML)
@@ -493,8 +464,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("ReadFromXML", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.ReadFromXML(strXML);
-            return flag;
+            return this.ocx.ReadFromXML(strXML);
         }
 
         public virtual int GetVarType(string name)
@@ -503,8 +473,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetVarType", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetVarType(name);
-            return num;
+            return this.ocx.GetVarType(name);
         }
 
         public virtual void SetCurSheetEx(string sheetName)
@@ -522,8 +491,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSheetIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetSheetIndex(sheetName);
-            return num;
+            return this.ocx.GetSheetIndex(sheetName);
         }
 
         /// <summary>
@@ -536,8 +504,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("InsertSheetFromFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.InsertSheetFromFile(filename, start, count, intStart);
-            return num;
+            return this.ocx.InsertSheetFromFile(filename, start, count, intStart);
         }
 
         /// <summary>
@@ -550,8 +517,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("InsertSheetToFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.InsertSheetToFile(start, count, filename, intStart);
-            return num;
+            return this.ocx.InsertSheetToFile(start, count, filename, intStart);
         }
 
         public virtual int AppendSheetToFile(int start, int count, string filename)
@@ -560,8 +526,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("AppendSheetToFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AppendSheetToFile(start, count, filename);
-            return num;
+            return this.ocx.AppendSheetToFile(start, count, filename);
         }
 
         /// <summary>
@@ -574,8 +539,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("CopySheetFromFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.CopySheetFromFile(filename, sheetFrom, sheetTo);
-            return flag;
+            return this.ocx.CopySheetFromFile(filename, sheetFrom, sheetTo);
         }
 
         public virtual void SetGridCursor(int section, int typeCursor)
@@ -593,8 +557,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCellTip", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetCellTip(col, row, sheet);
-            return str;
+            return this.ocx.GetCellTip(col, row, sheet);
         }
 
         public virtual void SetCellTip(int col, int row, int sheet, string strTip)
@@ -621,8 +584,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("CopySheetToFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.CopySheetToFile(filename, sheetFrom, sheetTo);
-            return flag;
+            return this.ocx.CopySheetToFile(filename, sheetFrom, sheetTo);
         }
 
         /// <summary>
@@ -635,8 +597,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectRangeJ", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetSelectRangeJ(tagSide);
-            return num;
+            return this.ocx.GetSelectRangeJ(tagSide);
         }
 
         public virtual void SetCellActive(int col, int row, int sheet, int active)
@@ -657,8 +618,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("UploadFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.UploadFile(serverURL);
-            return num;
+            return this.ocx.UploadFile(serverURL);
         }
 
         public virtual bool SaveImageFile(int imageindex, string imagefile)
@@ -667,8 +627,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("SaveImageFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.SaveImageFile(imageindex, imagefile);
-            return flag;
+            return this.ocx.SaveImageFile(imageindex, imagefile);
         }
 
         /// <summary>
@@ -690,8 +649,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetFixedLinesState", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetFixedLinesState(sheet);
-            return num;
+            return this.ocx.GetFixedLinesState(sheet);
         }
 
         /// <summary>
@@ -704,8 +662,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintSetDefautPrinter", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.PrintSetDefautPrinter();
-            return flag;
+            return this.ocx.PrintSetDefautPrinter();
         }
 
         public virtual string GetDefaultFontName()
@@ -714,8 +671,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDefaultFontName", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetDefaultFontName();
-            return str;
+            return this.ocx.GetDefaultFontName();
         }
 
         public virtual int GetDefaultFontSize()
@@ -724,8 +680,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDefaultFontSize", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetDefaultFontSize();
-            return num;
+            return this.ocx.GetDefaultFontSize();
         }
 
         public virtual int GetCellImageIndex(int col, int row, int sheet)
@@ -734,8 +689,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCellImageIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetCellImageIndex(col, row, sheet);
-            return num;
+            return this.ocx.GetCellImageIndex(col, row, sheet);
         }
 
         public virtual string SaveToExcelXML()
@@ -744,8 +698,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("SaveToExcelXML", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.SaveToExcelXML();
-            return str;
+            return this.ocx.SaveToExcelXML();
         }
 
         public virtual int PrintGetHAlign(int sheet)
@@ -754,8 +707,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintGetHAlign", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.PrintGetHAlign(sheet);
-            return num;
+            return this.ocx.PrintGetHAlign(sheet);
         }
 
         public virtual int PrintGetVAlign(int sheet)
@@ -764,8 +716,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintGetVAlign", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.PrintGetVAlign(sheet);
-            return num;
+            return this.ocx.PrintGetVAlign(sheet);
         }
 
         public virtual int PrintGetPaperStartNo(int sheet)
@@ -774,8 +725,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintGetPaperStartNo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.PrintGetPaperStartNo(sheet);
-            return num;
+            return this.ocx.PrintGetPaperStartNo(sheet);
         }
 
         public virtual int PrintGetPageBreak(int sheet)
@@ -784,8 +734,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintGetPageBreak", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.PrintGetPageBreak(sheet);
-            return num;
+            return this.ocx.PrintGetPageBreak(sheet);
         }
 
         /// <summary>
@@ -798,8 +747,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintGetPrintArea", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.PrintGetPrintArea(tagSide, sheet);
-            return num;
+            return this.ocx.PrintGetPrintArea(tagSide, sheet);
         }
 
         public virtual int PrintGetAdjustPageLen(int sheet)
@@ -808,8 +756,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintGetAdjustPageLen", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.PrintGetAdjustPageLen(sheet);
-            return num;
+            return this.ocx.PrintGetAdjustPageLen(sheet);
         }
 
         public virtual bool ReadDBFFile(string filename)
@@ -818,8 +765,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("ReadDBFFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.ReadDBFFile(filename);
-            return flag;
+            return this.ocx.ReadDBFFile(filename);
         }
 
         public virtual int PrintGetPaperWidth(int sheet)
@@ -828,8 +774,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintGetPaperWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.PrintGetPaperWidth(sheet);
-            return num;
+            return this.ocx.PrintGetPaperWidth(sheet);
         }
 
         public virtual int PrintGetPaperHeight(int sheet)
@@ -838,8 +783,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("PrintGetPaperHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.PrintGetPaperHeight(sheet);
-            return num;
+            return this.ocx.PrintGetPaperHeight(sheet);
         }
 
         /// <summary>
@@ -865,8 +809,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("AppendSheetFromFileEx", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AppendSheetFromFileEx(filename, password, start, count);
-            return num;
+            return this.ocx.AppendSheetFromFileEx(filename, password, start, count);
         }
 
         public virtual int AppendSheetToFileEx(int start, int count, string filename, string password)
@@ -875,8 +818,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("AppendSheetToFileEx", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AppendSheetToFileEx(start, count, filename, password);
-            return num;
+            return this.ocx.AppendSheetToFileEx(start, count, filename, password);
         }
 
         /// <summary>
@@ -889,8 +831,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("InsertSheetFromFileEx", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.InsertSheetFromFileEx(filename, password, start, count, intStart);
-            return num;
+            return this.ocx.InsertSheetFromFileEx(filename, password, start, count, intStart);
         }
 
         /// <summary>
@@ -903,8 +844,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("InsertSheetToFileEx", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.InsertSheetToFileEx(start, count, filename, password, intStart);
-            return num;
+            return this.ocx.InsertSheetToFileEx(start, count, filename, password, intStart);
         }
 
         public virtual bool CopySheetFromFileEx(string filename, string password, int sheetFrom, int sheetTo)
@@ -913,8 +853,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("CopySheetFromFileEx", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.CopySheetFromFileEx(filename, password, sheetFrom, sheetTo);
-            return flag;
+            return this.ocx.CopySheetFromFileEx(filename, password, sheetFrom, sheetTo);
         }
 
         public virtual bool CopySheetToFileEx(string filename, string password, int sheetFrom, int sheetTo)
@@ -923,8 +862,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("CopySheetToFileEx", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool flag = this.ocx.CopySheetToFileEx(filename, password, sheetFrom, sheetTo);
-            return flag;
+            return this.ocx.CopySheetToFileEx(filename, password, sheetFrom, sheetTo);
         }
 
         /// <summary>
@@ -946,8 +884,7 @@ namespace AxCELLWEB50Lib
             {
                 throw new AxHost.InvalidActiveXStateException("GetCellString2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetCellString2(col, row, sheet);
-            return str;
+            return this.ocx.GetCellString2(col, row, sheet);
         }
     }
 }
