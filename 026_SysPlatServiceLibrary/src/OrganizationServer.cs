@@ -228,7 +228,7 @@ namespace SysPlatServiceLibrary
 
         public IList<PostInfo> getBelongPost()
         {
-           return ((IOrganization)Org).BelongPost;
+           return Org.BelongPost;
         }
 
         public IList<PersonInfo> getPersonCollection()
@@ -238,7 +238,7 @@ namespace SysPlatServiceLibrary
 
         public IList<PersonInfo> getBelongPerson()
         {
-           return ((IOrganization)Org).BelongPerson;
+           return Org.BelongPerson;
         }
 
         public OrganizationType getInstanceType()
@@ -261,7 +261,7 @@ namespace SysPlatServiceLibrary
             else if(info is CompanyInfo)
                 _orgtype= OrganizationType.Company;
             _org = Organization.Create(_orgtype);
-             ((IState<OrganizationInfo>)_org).CurrentInstanceInfo =(OrganizationInfo)info;
+             _org.CurrentInstanceInfo =info;
         }
 
         public CompanyInfo getCompanyInfo()

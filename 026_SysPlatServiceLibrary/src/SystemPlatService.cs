@@ -17,7 +17,7 @@ namespace SysPlatServiceLibrary
     public class SystemPlatService:SystemPlat,ISystemPlatService
     {
         public SystemPlatService()
-            : base((ISystemFactory)SystemFactory.Instance)
+            : base(SystemFactory.Instance)
         {
         }
         #region ISystemPlatService Members
