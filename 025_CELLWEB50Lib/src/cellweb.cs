@@ -241,120 +241,119 @@ namespace CELLWEB50Lib
         }
 
         /// <summary>
-        /// Parameters are named a, b, c and so on, but they keep the interface's order. Here a is
-        /// the column, b is the row, and c is the approval VARIANT. Every forwarder below follows
-        /// the same positional mapping.
+        /// Parameters keep the interface's names and order. Here col is the column, row is the row,
+        /// and approve is the approval VARIANT. Every forwarder below follows the same positional
+        /// mapping.
         /// </summary>
-        public void AllowChartGuide(int a, int b, ref object c)
+        public void AllowChartGuide(int col, int row, ref object approve)
         {
             // The null check matters because calling an empty delegate throws
             // NullReferenceException, and that exception would surface inside the control's event
             // call. Every forwarder guards the same way.
             if (this.m_AllowChartGuideDelegate != null)
             {
-                // c is passed by ref, so whatever the handler stores reaches the control's
+                // approve is passed by ref, so whatever the handler stores reaches the control's
                 // VARIANT.
-                this.m_AllowChartGuideDelegate(a, b, ref c);
+                this.m_AllowChartGuideDelegate(col, row, ref approve);
             }
         }
 
-        public void AllowDelCell(int a, int b, ref object c)
+        public void AllowDelCell(int col, int row, ref object approve)
         {
             if (this.m_AllowDelCellDelegate != null)
             {
-                this.m_AllowDelCellDelegate(a, b, ref c);
+                this.m_AllowDelCellDelegate(col, row, ref approve);
             }
         }
 
         /// <summary>
-        /// The arguments are the source range (a, b)–(c, d), then the drop target (e, f), then the
-        /// approval g, in that order.
+        /// The arguments are the source range (col1, row1)–(col2, row2), then the drop target
+        /// (dropcol, droprow), then the approval, approve, in that order.
         /// </summary>
-        public void AllowDrop(int a, int b, int c, int d, int e, int f, ref object g)
+        public void AllowDrop(int col1, int row1, int col2, int row2, int dropcol, int droprow, ref object approve)
         {
             if (this.m_AllowDropDelegate != null)
             {
-                // g is forwarded by ref, so a handler's refusal reaches the control.
-                this.m_AllowDropDelegate(a, b, c, d, e, f, ref g);
+                // approve is forwarded by ref, so a handler's refusal reaches the control.
+                this.m_AllowDropDelegate(col1, row1, col2, row2, dropcol, droprow, ref approve);
             }
         }
 
-        public void AllowEditCell(int a, int b, ref object c)
+        public void AllowEditCell(int col, int row, ref object approve)
         {
             if (this.m_AllowEditCellDelegate != null)
             {
-                this.m_AllowEditCellDelegate(a, b, ref c);
+                this.m_AllowEditCellDelegate(col, row, ref approve);
             }
         }
 
-        public void AllowEditSheetLabel(int a, ref object b)
+        public void AllowEditSheetLabel(int sheet, ref object approve)
         {
             if (this.m_AllowEditSheetLabelDelegate != null)
             {
-                this.m_AllowEditSheetLabelDelegate(a, ref b);
+                this.m_AllowEditSheetLabelDelegate(sheet, ref approve);
             }
         }
 
-        public void AllowInputFormula(int a, int b, ref object c)
+        public void AllowInputFormula(int col, int row, ref object approve)
         {
             if (this.m_AllowInputFormulaDelegate != null)
             {
-                this.m_AllowInputFormulaDelegate(a, b, ref c);
+                this.m_AllowInputFormulaDelegate(col, row, ref approve);
             }
         }
 
         /// <summary>
-        /// The merge range corners arrive as (a, b) and (c, d).
+        /// The merge range corners arrive as (c1, r1) and (c2, r2).
         /// </summary>
-        public void AllowMerge(int a, int b, int c, int d, ref object e)
+        public void AllowMerge(int c1, int r1, int c2, int r2, ref object approve)
         {
             if (this.m_AllowMergeDelegate != null)
             {
-                this.m_AllowMergeDelegate(a, b, c, d, ref e);
+                this.m_AllowMergeDelegate(c1, r1, c2, r2, ref approve);
             }
         }
 
         /// <summary>
-        /// The old position arrives as (a, b) and the new one as (c, d), matching oldcol, oldrow,
-        /// newcol, newrow.
+        /// The old position arrives as (oldcol, oldrow) and the new one as (newcol, newrow).
         /// </summary>
-        public void AllowMove(int a, int b, int c, int d, ref object e)
+        public void AllowMove(int oldcol, int oldrow, int newcol, int newrow, ref object approve)
         {
             if (this.m_AllowMoveDelegate != null)
             {
-                this.m_AllowMoveDelegate(a, b, c, d, ref e);
+                this.m_AllowMoveDelegate(oldcol, oldrow, newcol, newrow, ref approve);
             }
         }
 
-        public void AllowSizeCol(int a, int b, ref object c)
+        public void AllowSizeCol(int col, int row, ref object approve)
         {
             if (this.m_AllowSizeColDelegate != null)
             {
-                this.m_AllowSizeColDelegate(a, b, ref c);
+                this.m_AllowSizeColDelegate(col, row, ref approve);
             }
         }
 
-        public void AllowSizeRow(int a, int b, ref object c)
+        public void AllowSizeRow(int col, int row, ref object approve)
         {
             if (this.m_AllowSizeRowDelegate != null)
             {
-                this.m_AllowSizeRowDelegate(a, b, ref c);
+                this.m_AllowSizeRowDelegate(col, row, ref approve);
             }
         }
 
-        public void ButtonCellClicked(int a, int b, int c)
+        public void ButtonCellClicked(int col, int row, int sheetindex)
         {
             if (this.m_ButtonCellClickedDelegate != null)
             {
-                this.m_ButtonCellClickedDelegate(a, b, c);
+                this.m_ButtonCellClickedDelegate(col, row, sheetindex);
             }
         }
 
-        public void CalcFunc(string a, int b, int c)
+        public void CalcFunc(string name, int rettype, int paranum)
         {
             if (this.m_CalcFuncDelegate != null)
             {
-                this.m_CalcFuncDelegate(a, b, c);
+                this.m_CalcFuncDelegate(name, rettype, paranum);
             }
         }
 
@@ -362,83 +361,83 @@ namespace CELLWEB50Lib
         /// The order is column, row, sheet, function name, return type and parameter count. Keep it
         /// aligned with CalcFuncEx on the interface.
         /// </summary>
-        public void CalcFuncEx(int a, int b, int c, string d, int e, int f)
+        public void CalcFuncEx(int col, int row, int sheet, string name, int rettype, int paramnum)
         {
             if (this.m_CalcFuncExDelegate != null)
             {
-                this.m_CalcFuncExDelegate(a, b, c, d, e, f);
+                this.m_CalcFuncExDelegate(col, row, sheet, name, rettype, paramnum);
             }
         }
 
-        public void ChangeCell(int a, int b, string c)
+        public void ChangeCell(int col, int row, string text)
         {
             if (this.m_ChangeCellDelegate != null)
             {
-                this.m_ChangeCellDelegate(a, b, c);
+                this.m_ChangeCellDelegate(col, row, text);
             }
         }
 
-        public void ChartItemActived(int a, int b, int c)
+        public void ChartItemActived(int col, int row, int sheet)
         {
             if (this.m_ChartItemActivedDelegate != null)
             {
-                this.m_ChartItemActivedDelegate(a, b, c);
+                this.m_ChartItemActivedDelegate(col, row, sheet);
             }
         }
 
         /// <summary>
-        /// d is a short here, unlike the int arguments around it, because the interface declares
-        /// the point index as short.
+        /// point is a short here, unlike the int arguments around it, because the interface
+        /// declares the point index as short.
         /// </summary>
-        public void ChartItemSelected(int a, int b, int c, short d)
+        public void ChartItemSelected(int page, int chartIndex, int series, short point)
         {
             if (this.m_ChartItemSelectedDelegate != null)
             {
-                this.m_ChartItemSelectedDelegate(a, b, c, d);
+                this.m_ChartItemSelectedDelegate(page, chartIndex, series, point);
             }
         }
 
-        public void ChartSeriesActived(int a, int b, int c, int d, int e)
+        public void ChartSeriesActived(int col1, int row1, int col2, int row2, int sheet)
         {
             if (this.m_ChartSeriesActivedDelegate != null)
             {
-                this.m_ChartSeriesActivedDelegate(a, b, c, d, e);
+                this.m_ChartSeriesActivedDelegate(col1, row1, col2, row2, sheet);
             }
         }
 
-        public void CheckCellChanged(int a, int b)
+        public void CheckCellChanged(int col, int row)
         {
             if (this.m_CheckCellChangedDelegate != null)
             {
-                this.m_CheckCellChangedDelegate(a, b);
+                this.m_CheckCellChangedDelegate(col, row);
             }
         }
 
-        public void CompageExpanded(int a, int b, int c, int d)
+        public void CompageExpanded(int type, int start, int end, int expand)
         {
             if (this.m_CompageExpandedDelegate != null)
             {
-                this.m_CompageExpandedDelegate(a, b, c, d);
+                this.m_CompageExpandedDelegate(type, start, end, expand);
             }
         }
 
-        public void DropCellSelected(int a, int b)
+        public void DropCellSelected(int col, int row)
         {
             if (this.m_DropCellSelectedDelegate != null)
             {
-                this.m_DropCellSelectedDelegate(a, b);
+                this.m_DropCellSelectedDelegate(col, row);
             }
         }
 
         /// <summary>
-        /// e carries the control's bAccepted int unchanged. This forwarder does not convert it to a
+        /// bAccepted carries the control's int unchanged. This forwarder does not convert it to a
         /// bool.
         /// </summary>
-        public void DroptreeItemSelected(int a, int b, int c, string d, int e)
+        public void DroptreeItemSelected(int col, int row, int sheet, string szItemData, int bAccepted)
         {
             if (this.m_DroptreeItemSelectedDelegate != null)
             {
-                this.m_DroptreeItemSelectedDelegate(a, b, c, d, e);
+                this.m_DroptreeItemSelectedDelegate(col, row, sheet, szItemData, bAccepted);
             }
         }
 
@@ -446,129 +445,130 @@ namespace CELLWEB50Lib
         /// Both arguments are forwarded by ref. Dropping ref here would hide the handler's new text
         /// and its approval from the control.
         /// </summary>
-        public void EditFinish(ref string a, ref object b)
+        public void EditFinish(ref string text, ref object approve)
         {
             if (this.m_EditFinishDelegate != null)
             {
-                this.m_EditFinishDelegate(ref a, ref b);
+                this.m_EditFinishDelegate(ref text, ref approve);
             }
         }
 
-        public void EndPrintDoc(int a)
+        public void EndPrintDoc(int dc)
         {
             if (this.m_EndPrintDocDelegate != null)
             {
-                this.m_EndPrintDocDelegate(a);
+                this.m_EndPrintDocDelegate(dc);
             }
         }
 
-        public void FormulaEdit(int a, int b, string c)
+        public void FormulaEdit(int col, int row, string formula)
         {
             if (this.m_FormulaEditDelegate != null)
             {
-                this.m_FormulaEditDelegate(a, b, c);
+                this.m_FormulaEditDelegate(col, row, formula);
             }
         }
 
-        public void FuncGuide(int a, string b)
+        public void FuncGuide(int parentwnd, string name)
         {
             if (this.m_FuncGuideDelegate != null)
             {
-                this.m_FuncGuideDelegate(a, b);
+                this.m_FuncGuideDelegate(parentwnd, name);
             }
         }
 
-        public void InputCellFormula(int a, int b, int c, string d)
+        public void InputCellFormula(int col, int row, int sheet, string formula)
         {
             if (this.m_InputCellFormulaDelegate != null)
             {
-                this.m_InputCellFormulaDelegate(a, b, c, d);
+                this.m_InputCellFormulaDelegate(col, row, sheet, formula);
             }
         }
 
         /// <summary>
-        /// c is forwarded by ref, so the handler's processed flag returns to the control.
+        /// processed is forwarded by ref, so the handler's flag returns to the control.
         /// </summary>
-        public void InputFormula(int a, int b, ref int c)
+        public void InputFormula(int col, int row, ref int processed)
         {
             if (this.m_InputFormulaDelegate != null)
             {
-                this.m_InputFormulaDelegate(a, b, ref c);
+                this.m_InputFormulaDelegate(col, row, ref processed);
             }
         }
 
         /// <summary>
-        /// a is forwarded by ref so that a key code changed by the handler reaches the control.
+        /// KeyCode is forwarded by ref so that a key code changed by the handler reaches the
+        /// control.
         /// </summary>
-        public void KeyDown(ref short a, short b)
+        public void KeyDown(ref short KeyCode, short Shift)
         {
             if (this.m_KeyDownDelegate != null)
             {
-                this.m_KeyDownDelegate(ref a, b);
+                this.m_KeyDownDelegate(ref KeyCode, Shift);
             }
         }
 
-        public void LeftColChange(int a, int b)
+        public void LeftColChange(int oldcol, int newcol)
         {
             if (this.m_LeftColChangeDelegate != null)
             {
-                this.m_LeftColChangeDelegate(a, b);
+                this.m_LeftColChangeDelegate(oldcol, newcol);
             }
         }
 
-        public void MenuCommand(int a, int b, int c)
+        public void MenuCommand(int col, int row, int itemid)
         {
             if (this.m_MenuCommandDelegate != null)
             {
-                this.m_MenuCommandDelegate(a, b, c);
+                this.m_MenuCommandDelegate(col, row, itemid);
             }
         }
 
-        public void MenuStart(int a, int b, int c)
+        public void MenuStart(int col, int row, int Section)
         {
             if (this.m_MenuStartDelegate != null)
             {
-                this.m_MenuStartDelegate(a, b, c);
+                this.m_MenuStartDelegate(col, row, Section);
             }
         }
 
-        public void MouseDClick(int a, int b)
+        public void MouseDClick(int col, int row)
         {
             if (this.m_MouseDClickDelegate != null)
             {
-                this.m_MouseDClickDelegate(a, b);
+                this.m_MouseDClickDelegate(col, row);
             }
         }
 
-        public void MouseLClick(int a, int b, int c)
+        public void MouseLClick(int col, int row, int updn)
         {
             if (this.m_MouseLClickDelegate != null)
             {
-                this.m_MouseLClickDelegate(a, b, c);
+                this.m_MouseLClickDelegate(col, row, updn);
             }
         }
 
-        public void MouseMoving(int a, int b, int c, int d, int e)
+        public void MouseMoving(int nFlags, int col, int row, int x, int y)
         {
             if (this.m_MouseMovingDelegate != null)
             {
-                this.m_MouseMovingDelegate(a, b, c, d, e);
+                this.m_MouseMovingDelegate(nFlags, col, row, x, y);
             }
         }
 
-        public void MouseRClick(int a, int b, int c)
+        public void MouseRClick(int col, int row, int updn)
         {
             if (this.m_MouseRClickDelegate != null)
             {
-                this.m_MouseRClickDelegate(a, b, c);
+                this.m_MouseRClickDelegate(col, row, updn);
             }
         }
 
-        public void OnAddFloatImage(int a, string b, int c)
+        public void OnAddFloatImage(int sheet, string name, int imgindex)
         {
             if (this.m_OnAddFloatImageDelegate != null)
             {
-                this.m_OnAddFloatImageDelegate(a, b, c);
+                this.m_OnAddFloatImageDelegate(sheet, name, imgindex);
             }
         }
 
@@ -584,104 +584,104 @@ namespace CELLWEB50Lib
             }
         }
 
-        public void OnBeforePrintOnePage(int a, int b)
+        public void OnBeforePrintOnePage(int PageNo, int TotalPages)
         {
             if (this.m_OnBeforePrintOnePageDelegate != null)
             {
-                this.m_OnBeforePrintOnePageDelegate(a, b);
+                this.m_OnBeforePrintOnePageDelegate(PageNo, TotalPages);
             }
         }
 
-        public void OnDelFloatImage(int a, string b, int c)
+        public void OnDelFloatImage(int sheet, string name, int imgindex)
         {
             if (this.m_OnDelFloatImageDelegate != null)
             {
-                this.m_OnDelFloatImageDelegate(a, b, c);
+                this.m_OnDelFloatImageDelegate(sheet, name, imgindex);
             }
         }
 
-        public void OnSelectFloatImage(int a, string b, int c)
+        public void OnSelectFloatImage(int sheet, string name, int imgindex)
         {
             if (this.m_OnSelectFloatImageDelegate != null)
             {
-                this.m_OnSelectFloatImageDelegate(a, b, c);
+                this.m_OnSelectFloatImageDelegate(sheet, name, imgindex);
             }
         }
 
         /// <summary>
-        /// a is forwarded by ref so the control can read the handler's processed value.
+        /// processed is forwarded by ref so the control can read the handler's value.
         /// </summary>
-        public void PrintFromPreview(ref object a)
+        public void PrintFromPreview(ref object processed)
         {
             if (this.m_PrintFromPreviewDelegate != null)
             {
-                this.m_PrintFromPreviewDelegate(ref a);
+                this.m_PrintFromPreviewDelegate(ref processed);
             }
         }
 
         /// <summary>
-        /// b is forwarded by ref. It stays at the control's value if no handler answers.
+        /// hasguide is forwarded by ref. It stays at the control's value if no handler answers.
         /// </summary>
-        public void QueryFuncGuide(string a, ref object b)
+        public void QueryFuncGuide(string name, ref object hasguide)
         {
             if (this.m_QueryFuncGuideDelegate != null)
             {
-                this.m_QueryFuncGuideDelegate(a, ref b);
+                this.m_QueryFuncGuideDelegate(name, ref hasguide);
             }
         }
 
-        public void RadioCellChanged(int a, int b)
+        public void RadioCellChanged(int col, int row)
         {
             if (this.m_RadioCellChangedDelegate != null)
             {
-                this.m_RadioCellChangedDelegate(a, b);
+                this.m_RadioCellChangedDelegate(col, row);
             }
         }
 
         /// <summary>
         /// The arguments are old column, old row, new column, new row, in that order.
         /// </summary>
-        public void SelChanged(int a, int b, int c, int d)
+        public void SelChanged(int oldcol, int oldrow, int newcol, int newrow)
         {
             if (this.m_SelChangedDelegate != null)
             {
-                this.m_SelChangedDelegate(a, b, c, d);
+                this.m_SelChangedDelegate(oldcol, oldrow, newcol, newrow);
             }
         }
 
-        public void SheetChanged(int a, int b)
+        public void SheetChanged(int oldsheet, int newsheet)
         {
             if (this.m_SheetChangedDelegate != null)
             {
-                this.m_SheetChangedDelegate(a, b);
+                this.m_SheetChangedDelegate(oldsheet, newsheet);
             }
         }
 
-        public void SpinCellScrolled(int a, int b)
+        public void SpinCellScrolled(int col, int row)
         {
             if (this.m_SpinCellScrolledDelegate != null)
             {
-                this.m_SpinCellScrolledDelegate(a, b);
+                this.m_SpinCellScrolledDelegate(col, row);
             }
         }
 
         /// <summary>
-        /// a is the dc value the control passes as an int. It is forwarded without any conversion,
+        /// dc is the value the control passes as an int. It is forwarded without any conversion,
         /// as is EndPrintDoc's.
         /// </summary>
-        public void StartPrintDoc(int a)
+        public void StartPrintDoc(int dc)
         {
             if (this.m_StartPrintDocDelegate != null)
             {
-                this.m_StartPrintDocDelegate(a);
+                this.m_StartPrintDocDelegate(dc);
             }
         }
 
-        public void TopRowChange(int a, int b)
+        public void TopRowChange(int oldrow, int newrow)
         {
             if (this.m_TopRowChangeDelegate != null)
             {
-                this.m_TopRowChangeDelegate(a, b);
+                this.m_TopRowChangeDelegate(oldrow, newrow);
             }
         }
     }
