@@ -6,15 +6,15 @@ using System.Security;
 namespace CELLWEB50Lib
 {
 	/// <summary>
-	/// Every call on this interface goes through IDispatch, because InterfaceType(2) is
+	/// Every call on this interface goes through IDispatch, because its interface type is
 	/// ComInterfaceType.InterfaceIsIDispatch. The runtime looks each member up by its DispId, not
 	/// by its position in the declaration. Declaration order can therefore change freely, but each
 	/// DispId must keep matching the control's type library, or calls reach the wrong member.
-	/// TypeLibType(0x1010) combines the hidden and dispatchable type-library flags.
+	/// TypeLibType combines the hidden and dispatchable type-library flags.
 	/// </summary>
 	[ComImport]
-	[InterfaceType(2)]
-	[TypeLibType(0x1010)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	[Guid("7AE5825D-0F2C-4833-928D-C91B9606E7F8")]
 	public partial interface _DCellWeb
 	{
@@ -711,12 +711,12 @@ namespace CELLWEB50Lib
 		void CloseRowset();
 
 		/// <summary>
-		/// TypeLibFunc(64) marks this member hidden in the type library. It is still callable
+		/// TypeLibFuncFlags.FHidden marks this member hidden in the type library. It is still callable
 		/// through this interface.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(192)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		void Localize([MarshalAs(UnmanagedType.BStr), In] string language);
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
