@@ -83,20 +83,20 @@ namespace MelveTor
         {
             if (data == null) return;
 
-            IComponent<MenuInfo> tin = null;
+            IComponent<MenuInfo> node = null;
             foreach (MenuInfo info in data)
             {
                 if ((object)info != null)
                 {
-                    tin = null;
-                    tin = menu.Find(info);
-                    if (tin == null)
+                    node = null;
+                    node = menu.Find(info);
+                    if (node == null)
                     {
-                        tin = menu.FindByDataId(info.Parentid);
-                        if (tin != null)
+                        node = menu.FindByDataId(info.Parentid);
+                        if (node != null)
                         {
                             info.DataState |= DataState.New;
-                            tin.Add(new CmdComposite<MenuInfo>(info, this.CreateMenu(ownerType, ownerId, type).Command));
+                            node.Add(new CmdComposite<MenuInfo>(info, this.CreateMenu(ownerType, ownerId, type).Command));
                         }
                     }
                     else
@@ -121,14 +121,14 @@ namespace MelveTor
         private void Add(DataRestrictType ownerType, Guid ownerId, UserDefineType type, IComponent<MenuInfo> menu, IEnumerable<MenuInfo> data)
         {
             if (data == null) return;
-            IComponent<MenuInfo> tin = null;
+            IComponent<MenuInfo> node = null;
             foreach (MenuInfo info in data)
             {
-                tin = menu.FindByDataId(info.Parentid);
-                if (tin != null)
+                node = menu.FindByDataId(info.Parentid);
+                if (node != null)
                 {
                     info.DataState |= DataState.New;
-                    tin.Add(new CmdComposite<MenuInfo>(info, this.CreateMenu(ownerType, ownerId, type).Command));
+                    node.Add(new CmdComposite<MenuInfo>(info, this.CreateMenu(ownerType, ownerId, type).Command));
                 }
             }
             menu.Update();
@@ -269,10 +269,10 @@ namespace MelveTor
 
         public MenuInfo CreateMenuRoot(MenuInfo root, MenuType type)
         {
-            IComponent<MenuInfo> tin = getMap(type).Find(root);
-            if (tin != null)
+            IComponent<MenuInfo> node = getMap(type).Find(root);
+            if (node != null)
             {
-                return tin.DataItem;
+                return node.DataItem;
             }
             return null;
         }
@@ -280,10 +280,10 @@ namespace MelveTor
         public IList<MenuInfo> getMenuChilds(MenuType type, MenuInfo info)
         {
             IList<MenuInfo> res = new List<MenuInfo>();
-            IComponent<MenuInfo> tin = getMap(type).Find(info);
-            if (tin != null)
+            IComponent<MenuInfo> node = getMap(type).Find(info);
+            if (node != null)
             {
-                res = tin.ChildToList();
+                res = node.ChildToList();
             }
             return res;
         }
@@ -292,10 +292,10 @@ namespace MelveTor
         public IList<MenuInfo> getMenuBelongChilds(MenuType type, MenuInfo info)
         {
             IList<MenuInfo> res = new List<MenuInfo>();
-            IComponent<MenuInfo> tin = getMap(type).Find(info);
-            if (tin != null)
+            IComponent<MenuInfo> node = getMap(type).Find(info);
+            if (node != null)
             {
-                res = tin.ToList();
+                res = node.ToList();
             }
             return res;
         }
@@ -376,10 +376,10 @@ namespace MelveTor
 
         public MenuInfo CreateMenuRoot(MenuInfo root, DataRestrictType ownerType, Guid ownerId, UserDefineType type)
         {
-            IComponent<MenuInfo> tin = getMap(ownerType, ownerId, type, root);
-            if (tin != null)
+            IComponent<MenuInfo> node = getMap(ownerType, ownerId, type, root);
+            if (node != null)
             {
-                return tin.DataItem;
+                return node.DataItem;
             }
             return null;
         }
@@ -387,10 +387,10 @@ namespace MelveTor
         public IList<MenuInfo> getMenuChilds(DataRestrictType ownerType, Guid ownerId, UserDefineType type, MenuInfo parent)
         {
             IList<MenuInfo> res = new List<MenuInfo>();
-            IComponent<MenuInfo> tin = getMap(ownerType, ownerId, type).Find(parent);
-            if (tin != null)
+            IComponent<MenuInfo> node = getMap(ownerType, ownerId, type).Find(parent);
+            if (node != null)
             {
-                res = tin.ChildToList();
+                res = node.ChildToList();
             }
             return res;
         }
@@ -398,10 +398,10 @@ namespace MelveTor
         public IList<MenuInfo> getMenuBelongChilds(DataRestrictType ownerType, Guid ownerId, UserDefineType type, MenuInfo parent)
         {
             IList<MenuInfo> res = new List<MenuInfo>();
-            IComponent<MenuInfo> tin = getMap(ownerType, ownerId, type).Find(parent);
-            if (tin != null)
+            IComponent<MenuInfo> node = getMap(ownerType, ownerId, type).Find(parent);
+            if (node != null)
             {
-                res = tin.ToList();
+                res = node.ToList();
             }
             return res;
         }
@@ -486,20 +486,20 @@ namespace MelveTor
 
         public IList<MenuInfo> getMenuChilds(DataRestrictType ownerType, Guid ownerId, UserDefineType type, MenuInfo root, MenuInfo parent)
         {
-            IComponent<MenuInfo> tin = getMap(ownerType, ownerId, type, root).Find(parent);
-            if (tin != null)
+            IComponent<MenuInfo> node = getMap(ownerType, ownerId, type, root).Find(parent);
+            if (node != null)
             {
-                return tin.ChildToList();
+                return node.ChildToList();
             }
             return new List<MenuInfo>();
         }
 
         public IList<MenuInfo> getMenuBelongChilds(DataRestrictType ownerType, Guid ownerId, UserDefineType type, MenuInfo root, MenuInfo parent)
         {
-            IComponent<MenuInfo> tin = getMap(ownerType, ownerId, type, root).Find(parent);
-            if (tin != null)
+            IComponent<MenuInfo> node = getMap(ownerType, ownerId, type, root).Find(parent);
+            if (node != null)
             {
-                return tin.ToList();
+                return node.ToList();
             }
             return new List<MenuInfo>();
         }

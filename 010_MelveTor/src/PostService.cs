@@ -32,17 +32,17 @@ namespace MelveTor
         {
             if (data == null) return;
 
-            IComponent<PostInfo> tin = null;
+            IComponent<PostInfo> node = null;
             foreach (PostInfo info in data)
             {
-                tin = PostMap.Find(info);
-                if (tin == null)
+                node = PostMap.Find(info);
+                if (node == null)
                 {
-                    tin = PostMap.FindByDataId(info.Parentid);
-                    if (tin != null)
+                    node = PostMap.FindByDataId(info.Parentid);
+                    if (node != null)
                     {
                         info.DataState |= DataState.New;
-                        tin.Add(new CmdComposite<PostInfo>(info, _post.Command));
+                        node.Add(new CmdComposite<PostInfo>(info, _post.Command));
                     }
                 }
                 else
@@ -58,14 +58,14 @@ namespace MelveTor
         {
             if (data == null) return;
 
-            IComponent<PostInfo> tin = null;
+            IComponent<PostInfo> node = null;
             foreach (PostInfo info in data)
             {
-                tin = PostMap.FindByDataId(info.Parentid);
-                if (tin != null)
+                node = PostMap.FindByDataId(info.Parentid);
+                if (node != null)
                 {
                     info.DataState |= DataState.New;
-                    tin.Add(new CmdComposite<PostInfo>(info, _post.Command));
+                    node.Add(new CmdComposite<PostInfo>(info, _post.Command));
                 }
             }
             PostMap.Update();
@@ -111,21 +111,21 @@ namespace MelveTor
 
         public PostInfo CreatePostRoot(PostInfo info)
         {
-            IComponent<PostInfo> tin = PostMap.Find(info);
-            if (tin != null)
+            IComponent<PostInfo> node = PostMap.Find(info);
+            if (node != null)
             {
-                return tin.DataItem;
+                return node.DataItem;
             }
             return null;
         }
 
         public IList<PostInfo> getPostChilds(PostInfo info)
         {
-            IComponent<PostInfo> tin = PostMap.Find(info);
+            IComponent<PostInfo> node = PostMap.Find(info);
             List<PostInfo> res = new List<PostInfo>();
-            if (tin != null)
+            if (node != null)
             {
-                res.AddRange(tin.ChildToList());
+                res.AddRange(node.ChildToList());
             }
             return res;
         }
@@ -134,11 +134,11 @@ namespace MelveTor
 
         public IList<PostInfo> getPostBelongChilds(PostInfo info)
         {
-            IComponent<PostInfo> tin = PostMap.Find(info);
+            IComponent<PostInfo> node = PostMap.Find(info);
             List<PostInfo> res = new List<PostInfo>();
-            if (tin != null)
+            if (node != null)
             {
-                res.AddRange(tin.ToList());
+                res.AddRange(node.ToList());
             }
             return res;
         }
