@@ -86,7 +86,7 @@ namespace MelveTor
             IComponent<MenuInfo> node = null;
             foreach (MenuInfo info in data)
             {
-                if ((object)info != null)
+                if (info != null)
                 {
                     node = null;
                     node = menu.Find(info);

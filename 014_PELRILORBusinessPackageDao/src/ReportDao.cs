@@ -171,7 +171,7 @@ namespace PELRILOR.BusinessPackage.Dao
                                 if (colField == col)
                                 {
                                     endNextCol = startCol + item2.OrderNo - 1;
-                                    SetReportValue(ref cell, new CellVar(endNextCol, beginRow, sheet, (object)dataReport.Rows[r][col], "", item2.CellType));
+                                    SetReportValue(ref cell, new CellVar(endNextCol, beginRow, sheet, dataReport.Rows[r][col], "", item2.CellType));
                                     break;
                                 }
                             }
@@ -199,7 +199,7 @@ namespace PELRILOR.BusinessPackage.Dao
                                     if (colField == col)
                                     {
                                         endNextCol = startCol + item3.OrderNo - 1;
-                                        SetReportValue(ref cell, new CellVar(endNextCol, beginRow, sheet, (object)dataReport.Rows[r][col], "", item3.CellType));
+                                        SetReportValue(ref cell, new CellVar(endNextCol, beginRow, sheet, dataReport.Rows[r][col], "", item3.CellType));
                                         break;
                                     }
                                     colField++;

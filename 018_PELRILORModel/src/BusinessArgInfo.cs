@@ -83,7 +83,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (20))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： IdComposite_ArgName", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： IdComposite_ArgName", value, value.ToString());
 				 _isChanged |= _idComposite_argname != value;
 				 _idComposite_argname = value;
 			}
@@ -96,7 +96,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (20))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： ArgValue", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： ArgValue", value, value.ToString());
 				 _isChanged |= _argvalue != value;
 				 _argvalue = value;
 			}
@@ -109,7 +109,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (100))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： Remark", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： Remark", value, value.ToString());
 				 _isChanged |= _remark != value;
 				 _remark = value;
 			}

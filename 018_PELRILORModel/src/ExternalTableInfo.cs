@@ -103,7 +103,7 @@ namespace PELRILOR.Model
 				// Tid, TableName and TableAlias are each capped at 50 characters and Remark at
 				// 200. Null passes the check and is stored.
 				if (value != null && value.Length > (50))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： Tid", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： Tid", value, value.ToString());
 				 _isChanged |= _tid != value;
 				 _tid = value;
 			}
@@ -116,7 +116,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (50))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： TableName", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： TableName", value, value.ToString());
 				 _isChanged |= _tablename != value;
 				 _tablename = value;
 			}
@@ -129,7 +129,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (50))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： TableAlias", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： TableAlias", value, value.ToString());
 				 _isChanged |= _tablealias != value;
 				 _tablealias = value;
 			}
@@ -153,7 +153,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (200))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： Remark", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： Remark", value, value.ToString());
 				 _isChanged |= _remark != value;
 				 _remark = value;
 			}

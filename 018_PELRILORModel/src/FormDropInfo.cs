@@ -99,7 +99,7 @@ namespace PELRILOR.Model
 				// LinkGroup allows at most 20 characters; a longer value throws and nothing is
 				// changed.
 				if (value != null && value.Length > (20))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： LinkGroup", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： LinkGroup", value, value.ToString());
 				 _isChanged |= _linkgroup != value;
 				 _linkgroup = value;
 			}

@@ -101,7 +101,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (30))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： Name", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： Name", value, value.ToString());
 				 _isChanged |= _name != value;
 				 _name = value;
 			}
@@ -113,7 +113,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (50))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： Value", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： Value", value, value.ToString());
 				 _isChanged |= _value != value;
 				 _value = value;
 			}
@@ -136,7 +136,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (20))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： DataType", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： DataType", value, value.ToString());
 				 _isChanged |= _datatype != value;
 				 _datatype = value;
 			}
@@ -159,7 +159,7 @@ namespace PELRILOR.Model
 			{
 				// Value2 shares the 50-character cap, but its exception message names Value.
 				if (value != null && value.Length > (50))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： Value", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： Value", value, value.ToString());
 				 _isChanged |= _value2 != value;
 				 _value2 = value;
 			}

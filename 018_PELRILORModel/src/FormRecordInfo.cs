@@ -214,7 +214,7 @@ namespace PELRILOR.Model
 				// The length caps on the string setters (50 here) throw before the flag or the
 				// field is touched, so a rejected value leaves the object unchanged.
 				if (value != null && value.Length > (50))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： CreDeptName", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： CreDeptName", value, value.ToString());
 				 _isChanged |= _credeptname != value;
 				 _credeptname = value;
 			}
@@ -227,7 +227,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (50))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： CreUserName", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： CreUserName", value, value.ToString());
 				 _isChanged |= _creusername != value;
 				 _creusername = value;
 			}
@@ -240,7 +240,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (2000))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： FrIndex", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： FrIndex", value, value.ToString());
 				 _isChanged |= _frindex != value;
 				 _frindex = value;
 			}
@@ -255,7 +255,7 @@ namespace PELRILOR.Model
 				// 1073741823 is int.MaxValue / 2 (2^30 - 1), so in practice this cap does not
 				// limit the XML.
 				if (value != null && value.Length > (1073741823))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： CellXml", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： CellXml", value, value.ToString());
 				 _isChanged |= _cellxml != value;
 				 _cellxml = value;
 			}
@@ -279,7 +279,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (50))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： UpdateUserName", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： UpdateUserName", value, value.ToString());
 				 _isChanged |= _updateusername != value;
 				 _updateusername = value;
 			}
@@ -314,7 +314,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (50))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： OpenUserName", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： OpenUserName", value, value.ToString());
 				 _isChanged |= _openusername != value;
 				 _openusername = value;
 			}
@@ -360,7 +360,7 @@ namespace PELRILOR.Model
             set
             {
                 if (value != null && value.Length > (1073741823))
-                    throw new ArgumentOutOfRangeException("无效的值或不正确： Signature", (object)value, value.ToString());
+                    throw new ArgumentOutOfRangeException("无效的值或不正确： Signature", value, value.ToString());
                 _isChanged |= _signature != value;
                 _signature = value;
             }

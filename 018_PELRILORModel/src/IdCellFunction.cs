@@ -47,7 +47,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if(value!=null&& value.Length>(20))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： Name", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： Name", value, value.ToString());
 				_isChanged |= (this._name != value); this._name = value;
 			}
 		}

@@ -118,7 +118,7 @@ namespace PELRILOR.Model
             { 
                 // KeyId2 and FieldValue are limited to 50 characters each; null skips the check.
                 if( value != null && value.Length > 50)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： KeyId2", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： KeyId2", value, value.ToString() );
 
                 _isChanged |= (_keyid2 != value);
                 _keyid2 = value;
@@ -143,7 +143,7 @@ namespace PELRILOR.Model
             set 
             { 
                 if( value != null && value.Length > 50)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： FieldValue", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： FieldValue", value, value.ToString() );
 
                 _isChanged |= (_fieldvalue != value);
                 _fieldvalue = value;

@@ -118,7 +118,7 @@ namespace PELRILOR.Model
                 // RuleName allows at most 20 characters; a 21-character name throws
                 // ArgumentOutOfRangeException and the old value stays.
                 if( value != null && value.Length > 20)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： RuleName", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： RuleName", value, value.ToString() );
 
                 _isChanged |= (_rulename != value);
                 _rulename = value;
@@ -133,7 +133,7 @@ namespace PELRILOR.Model
             { 
                 // Pre is the tightest text limit in this record, at 10 characters.
                 if( value != null && value.Length > 10)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Pre", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Pre", value, value.ToString() );
 
                 _isChanged |= (_pre != value);
                 _pre = value;
@@ -249,7 +249,7 @@ namespace PELRILOR.Model
             { 
                 // Remark allows up to 100 characters; null passes unchecked.
                 if( value != null && value.Length > 100)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Remark", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Remark", value, value.ToString() );
 
                 _isChanged |= (_remark != value);
                 _remark = value;

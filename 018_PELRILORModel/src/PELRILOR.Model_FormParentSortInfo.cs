@@ -58,7 +58,7 @@ namespace PELRILOR.Model
             { 
                 // Name allows at most 30 characters.
                 if( value != null && value.Length > 30)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Name", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Name", value, value.ToString() );
 
                 _isChanged |= (_name != value);
                 _name = value;

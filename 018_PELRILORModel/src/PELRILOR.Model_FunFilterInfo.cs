@@ -118,7 +118,7 @@ namespace PELRILOR.Model
                 // FieldValue allows up to 100 characters; longer input throws and leaves the field
                 // unchanged.
                 if( value != null && value.Length > 100)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： FieldValue", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： FieldValue", value, value.ToString() );
 
                 _isChanged |= (_fieldvalue != value);
                 _fieldvalue = value;

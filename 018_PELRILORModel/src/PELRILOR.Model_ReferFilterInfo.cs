@@ -123,7 +123,7 @@ namespace PELRILOR.Model
             { 
                 // The limit here is 100 characters, twice the limit on the report filter values.
                 if( value != null && value.Length > 100)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Value1", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Value1", value, value.ToString() );
 
                 // The flag is sticky; it is set on any differing value, including a change from
                 // null to the empty string.
@@ -139,7 +139,7 @@ namespace PELRILOR.Model
             set 
             { 
                 if( value != null && value.Length > 100)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Value2", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Value2", value, value.ToString() );
 
                 _isChanged |= (_value2 != value);
                 _value2 = value;

@@ -96,7 +96,7 @@ namespace PELRILOR.Model
             { 
                 // Name allows at most 50 characters.
                 if( value != null && value.Length > 50)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Name", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Name", value, value.ToString() );
 
                 _isChanged |= (_name != value);
                 _name = value;
@@ -144,7 +144,7 @@ namespace PELRILOR.Model
             { 
                 // 1073741823 is 2^30 - 1; this limit is effectively unbounded for ordinary input.
                 if( value != null && value.Length > 1073741823)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Expression", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Expression", value, value.ToString() );
 
                 // String != compares by value, so assigning an identical expression does not set
                 // the flag.

@@ -58,7 +58,7 @@ namespace PELRILOR.Model
             { 
                 // ReferValue and ParentReferValue allow up to 50 characters; null is allowed.
                 if( value != null && value.Length > 50)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： ReferValue", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： ReferValue", value, value.ToString() );
 
                 _isChanged |= (_refervalue != value);
                 _refervalue = value;
@@ -72,7 +72,7 @@ namespace PELRILOR.Model
             set 
             { 
                 if( value != null && value.Length > 50)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： ParentReferValue", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： ParentReferValue", value, value.ToString() );
 
                 _isChanged |= (_parentrefervalue != value);
                 _parentrefervalue = value;

@@ -137,7 +137,7 @@ namespace PELRILOR.Model
                 // Null is accepted and skips the length check; a string of 51 or more characters
                 // throws before any field is touched.
                 if( value != null && value.Length > 50)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Value1", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Value1", value, value.ToString() );
 
                 _isChanged |= (_value1 != value);
                 _value1 = value;
@@ -151,7 +151,7 @@ namespace PELRILOR.Model
             set 
             { 
                 if( value != null && value.Length > 50)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Value2", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Value2", value, value.ToString() );
 
                 _isChanged |= (_value2 != value);
                 _value2 = value;
@@ -198,7 +198,7 @@ namespace PELRILOR.Model
             set 
             { 
                 if( value != null && value.Length > 50)
-                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Alias", (object)value, value.ToString() );
+                 throw new ArgumentOutOfRangeException( "无效的值或不正确： Alias", value, value.ToString() );
 
                 _isChanged |= (_alias != value);
                 _alias = value;

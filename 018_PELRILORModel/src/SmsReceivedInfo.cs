@@ -80,7 +80,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (20))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： Id", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： Id", value, value.ToString());
 				 _isChanged |= _id != value;
 				 _id = value;
 			}
@@ -106,7 +106,7 @@ namespace PELRILOR.Model
 				// MobilePhone allows at most 15 characters; only the length is checked, not the
 				// format.
 				if (value != null && value.Length > (15))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： MobilePhone", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： MobilePhone", value, value.ToString());
 				 _isChanged |= _mobilephone != value;
 				 _mobilephone = value;
 			}
@@ -119,7 +119,7 @@ namespace PELRILOR.Model
 			set
 			{
 				if (value != null && value.Length > (20))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： ReceiveTime", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： ReceiveTime", value, value.ToString());
 				 _isChanged |= _receivetime != value;
 				 _receivetime = value;
 			}
@@ -144,7 +144,7 @@ namespace PELRILOR.Model
 			{
 				// The message body is capped at 300 characters.
 				if (value != null && value.Length > (300))
-					throw new ArgumentOutOfRangeException("无效的值或不正确： SmsMessage", (object)value, value.ToString());
+					throw new ArgumentOutOfRangeException("无效的值或不正确： SmsMessage", value, value.ToString());
 				 _isChanged |= _smsmessage != value;
 				 _smsmessage = value;
 			}
