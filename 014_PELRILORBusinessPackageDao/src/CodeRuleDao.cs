@@ -164,11 +164,11 @@ namespace PELRILOR.BusinessPackage.Dao
 
             // For these two combinations of numbering style and operation, no code is issued and
             // an empty string is returned.
-            if (codeRule.NewNum == 1 && oper == (short)Model.FunType.Del_UnUse_Num)
+            if (codeRule.NewNum == (short)CodeRulesEnum.NewNumStyle.Old && oper == (short)Model.FunType.Del_UnUse_Num)
             {
                 return "";
             }
-            if (codeRule.NewNum == 0 && oper == (short)Model.FunType.Add)
+            if (codeRule.NewNum == (short)CodeRulesEnum.NewNumStyle.New && oper == (short)Model.FunType.Add)
             {
                 return "";
             }
