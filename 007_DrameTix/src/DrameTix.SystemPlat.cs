@@ -270,9 +270,7 @@ namespace DrameTix
 
         public override int GetHashCode()
         {
-            int result = 57;
-            result = 27 * result * _client.GetHashCode();
-            return result;
+            return 27 * 57 * _client.GetHashCode();
         }
     }
 

@@ -181,12 +181,10 @@ namespace DrameTix
             }
             public override int GetHashCode()
             {
-                int hash = 57;
                 // The hash combines the client, menu type, owner type, owner id and root by
                 // summing their hashes and scaling by 27 * 57 = 1539; unchecked int arithmetic
                 // lets the product wrap instead of throwing.
-                hash = 27 * hash * (_client.GetHashCode() + _type.GetHashCode() + _ownerType.GetHashCode() + _ownerId.GetHashCode() + (_root == null ? 0 : _root.GetHashCode()));
-                return hash;
+                return 27 * 57 * (_client.GetHashCode() + _type.GetHashCode() + _ownerType.GetHashCode() + _ownerId.GetHashCode() + (_root == null ? 0 : _root.GetHashCode()));
             }
         }
 
@@ -847,9 +845,7 @@ namespace DrameTix
         }
         public override int GetHashCode()
         {
-            int hash = 57;
-            hash = 27 * hash * _client.GetHashCode();
-            return hash;
+            return 27 * 57 * _client.GetHashCode();
         }
         
         #endregion Methods

@@ -205,11 +205,9 @@ namespace PELRILOR.Model
         /// </returns>
         public override int GetHashCode()
         {
-            int hash = 57;
             // The hash uses _id only, consistent with Equals. The key must not change while the
             // entity is stored in a hashed collection.
-            hash = 27 * hash * _id.GetHashCode();
-            return hash;
+            return 27 * 57 * _id.GetHashCode();
         }
     }
 }

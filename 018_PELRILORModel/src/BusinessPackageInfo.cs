@@ -326,9 +326,7 @@ namespace PELRILOR.Model
 		{
 			// With unchecked int arithmetic the result is 1539 * Id hash, wrapping on overflow.
 			// Equal Ids always give equal hashes, which keeps it consistent with Equals.
-			int hash = 57; 
-			hash = 27 * hash * this._id.GetHashCode();
-			return hash;
+			return 27 * 57 * this._id.GetHashCode();
 		}
 		#endregion
 

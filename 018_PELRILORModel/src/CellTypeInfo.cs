@@ -133,13 +133,10 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            var hashCode = 57;
             // The hash uses only Id, matching Equals. For example 27*57 = 1539, which is then
             // multiplied by the Guid hash; overflow wraps silently in the default unchecked
             // context.
-            hashCode = 27*hashCode*_id.GetHashCode();
-
-            return hashCode;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

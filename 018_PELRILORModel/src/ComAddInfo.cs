@@ -181,10 +181,8 @@ namespace PELRILOR.Model
 		/// <returns>The hash code</returns>
 		public override int GetHashCode()
 		{
-			int hash = 57; 
 			// Equal Ids hash alike: 1539 times the Guid hash, wrapping silently on overflow.
-			hash = 27 * hash * this._id.GetHashCode();
-			return hash;
+			return 27 * 57 * this._id.GetHashCode();
 		}
 		#endregion
 

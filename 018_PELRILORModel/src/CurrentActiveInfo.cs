@@ -260,10 +260,8 @@ namespace PELRILOR.Model
         public override int GetHashCode()
         {
 
-            int hash = 57;
             // A null Id throws NullReferenceException here, although Equals accepts null Ids.
-            hash = 27 * hash * _id.GetHashCode();
-            return hash;
+            return 27 * 57 * _id.GetHashCode();
         }
         #endregion
     }

@@ -298,11 +298,9 @@ namespace PELRILOR.Model
 		
 		public override int GetHashCode()
 		{
-			int hash = 57;
 			// Works out to 1539 times the Id's hash, wrapping on overflow; it uses the same key as
 			// Equals, so equal records hash alike.
-			hash = 27 * hash  * _id.GetHashCode();
-			return hash;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		
 		#endregion		

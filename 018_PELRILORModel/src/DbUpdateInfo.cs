@@ -143,10 +143,8 @@ namespace PELRILOR.Model
 		/// <returns>The hash code</returns>
 		public override int GetHashCode()
 		{
-			int hash = 57; 
 			// This requires a non-null SysName: 1539 times the string hash, wrapping on overflow.
-			hash = 27 * hash * this._sysname.GetHashCode();
-			return hash;
+			return 27 * 57 * this._sysname.GetHashCode();
 		}
 		#endregion
 

@@ -175,10 +175,8 @@ namespace PELRILOR.Model
 
 		public override int GetHashCode()
 		{
-			int result = 57;
 			// The hash is 57 * 27 * the Id hash, matching the Id-only Equals.
-			result = 27 * result * _id.GetHashCode();
-			return result;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		#endregion
 

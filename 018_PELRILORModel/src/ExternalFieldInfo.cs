@@ -297,12 +297,9 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            var hashCode = 57;
             // The hash is built from Id alone, so it stays consistent with Equals. The fixed
             // factor is 27*57 = 1539, multiplied by the Guid hash with unchecked wraparound.
-            hashCode = 27*hashCode*_id.GetHashCode();
-
-            return hashCode;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

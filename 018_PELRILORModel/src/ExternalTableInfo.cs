@@ -194,10 +194,8 @@ namespace PELRILOR.Model
 		
 		public override int GetHashCode()
 		{
-			int hash = 57; 
 			// The hash is 1539 * Id.GetHashCode() and wraps on overflow. An empty Id gives 0.
-			hash = 27 * hash * this.Id.GetHashCode();
-			return hash;
+			return 27 * 57 * this.Id.GetHashCode();
 		}
 
 		#endregion

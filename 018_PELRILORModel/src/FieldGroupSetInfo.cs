@@ -177,10 +177,8 @@ namespace PELRILOR.Model
 
 		public override int GetHashCode()
 		{       
-			int hashcode = 57;
             // 1539 times the Guid hash, wrapping on overflow.
-            hashcode = 27 * hashcode * (_fieldgroupid.GetHashCode());
-			return hashcode;
+            return 27 * 57 * (_fieldgroupid.GetHashCode());
 		}
 	}
 }

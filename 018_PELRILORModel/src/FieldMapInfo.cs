@@ -386,10 +386,8 @@ namespace PELRILOR.Model
 		/// <returns>The hash code</returns>
 		public override int GetHashCode()
 		{
-			int hash = 57; 
 			// The hash is 1539 * Id hash, wrapping on overflow, and consistent with Equals.
-			hash = 27 * hash * this._id.GetHashCode();
-			return hash;
+			return 27 * 57 * this._id.GetHashCode();
 		}
 		#endregion
 

@@ -277,10 +277,8 @@ namespace PELRILOR.Model
         public override int GetHashCode()
         {
 
-            int hash = 57;
             // Multiplication makes the hash 0 whenever the Id hashes to 0.
-            hash = 27 * hash * _id.GetHashCode();
-            return hash;
+            return 27 * 57 * _id.GetHashCode();
         }
         #endregion
     }

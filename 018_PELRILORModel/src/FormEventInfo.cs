@@ -131,10 +131,8 @@ namespace PELRILOR.Model
 
 		public override int GetHashCode()
 		{
-			int result = 57;
 			// The hash is 1539 times the Id hash.
-			result = 27 * result * _id.GetHashCode();
-			return result;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		#endregion
 

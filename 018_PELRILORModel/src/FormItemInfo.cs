@@ -198,11 +198,8 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            var hashCode = 57;
             // The hash uses Id only: 1539 times the Guid hash, wrapping on overflow.
-            hashCode = 27*hashCode*_id.GetHashCode();
-
-            return hashCode;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

@@ -387,11 +387,9 @@ namespace PELRILOR.Model
 		/// <returns>The hash code</returns>
 		public override int GetHashCode()
 		{
-			int hash = 57; 
 			// The result is 1539 * Id hash in unchecked arithmetic, so two different Ids may
 			// collide.
-			hash = 27 * hash * this._id.GetHashCode();
-			return hash;
+			return 27 * 57 * this._id.GetHashCode();
 		}
 		#endregion
 

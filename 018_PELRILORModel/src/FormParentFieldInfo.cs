@@ -198,9 +198,7 @@ namespace PELRILOR.Model
 		
 		public override int GetHashCode()
 		{
-			int hash = 57; 
-			hash = 27 * hash * this.Id.GetHashCode();
-			return hash;
+			return 27 * 57 * this.Id.GetHashCode();
 		}
 
 		#endregion

@@ -396,11 +396,9 @@ namespace PELRILOR.Model
 		
 		public override int GetHashCode()
 		{
-			int hash = 57; 
 			// Multiplication is not addition: 27 * 57 * h. Every Guid.Empty record hashes to 0,
 			// and the result wraps silently under default unchecked arithmetic.
-			hash = 27 * hash * this.Id.GetHashCode();
-			return hash;
+			return 27 * 57 * this.Id.GetHashCode();
 		}
 
 		#endregion

@@ -167,12 +167,9 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            var hashCode = 57;
             // The hash is derived from Id only, matching Equals: 27*57 = 1539, then multiplied by
             // the Guid hash, wrapping on overflow.
-            hashCode = 27*hashCode*_id.GetHashCode();
-
-            return hashCode;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

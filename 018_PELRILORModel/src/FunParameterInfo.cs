@@ -195,9 +195,7 @@ namespace PELRILOR.Model
 
 		public override int GetHashCode()
 		{
-			int result = 57;
-			result = 27 * result * _id.GetHashCode();
-			return result;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		#endregion
 

@@ -151,12 +151,9 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            var hashCode = 57;
             // The hash depends on Id alone, which keeps it consistent with Equals: 1539 times the
             // Guid hash, with unchecked overflow.
-            hashCode = 27*hashCode*_id.GetHashCode();
-
-            return hashCode;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

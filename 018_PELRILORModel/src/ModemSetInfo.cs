@@ -266,11 +266,9 @@ namespace PELRILOR.Model
 		
 		public override int GetHashCode()
 		{
-			int hash = 57;
 			// Calls GetHashCode on the name string, giving 1539 times the string hash with
 			// wraparound. It uses the same key as Equals.
-			hash = 27 * hash  * _modemname.GetHashCode();
-			return hash;
+			return 27 * 57 * _modemname.GetHashCode();
 		}
 		
 		#endregion		

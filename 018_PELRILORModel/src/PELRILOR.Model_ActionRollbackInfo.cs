@@ -190,11 +190,8 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            int result = 57;
             // int.GetHashCode returns the value itself, so an Id of 2 hashes to 1539 * 2 = 3078.
-            result = 27 * result * _id.GetHashCode();
-
-            return result;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

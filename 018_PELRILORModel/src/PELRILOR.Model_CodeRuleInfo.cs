@@ -309,12 +309,9 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            int result = 57;
             // Unchecked multiply of 1539 by the Guid hash; the result can wrap to a negative
             // value, which is still valid for hashing.
-            result = 27 * result * _id.GetHashCode();
-
-            return result;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

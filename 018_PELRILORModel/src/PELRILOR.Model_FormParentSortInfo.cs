@@ -117,11 +117,8 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            int result = 57;
             // The hash follows Id only, consistent with Equals.
-            result = 27 * result * _id.GetHashCode();
-
-            return result;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

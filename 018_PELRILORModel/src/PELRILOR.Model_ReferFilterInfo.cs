@@ -208,12 +208,9 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            int result = 57;
             // 27 * 57 = 1539 times the Guid hash, in wrapping int arithmetic; this keeps equal Ids
             // hashing alike.
-            result = 27 * result * _id.GetHashCode();
-
-            return result;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

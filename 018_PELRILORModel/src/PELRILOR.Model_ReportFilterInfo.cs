@@ -250,13 +250,10 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            int result = 57;
             // Depends only on _id, consistent with Equals. For example, an Id hash of 2 gives 27 *
             // 57 * 2 = 3078; the multiplication wraps silently on overflow in the default
             // unchecked context.
-            result = 27 * result * _id.GetHashCode();
-
-            return result;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

@@ -377,9 +377,7 @@ namespace PELRILOR.Model
         {
             // The hash depends only on _id, matching Equals. Changing Id while the entity is in a
             // HashSet or dictionary strands it.
-            int hash = 57;
-            hash = 27 * hash * _id.GetHashCode();
-            return hash;
+            return 27 * 57 * _id.GetHashCode();
         }
     }
 }

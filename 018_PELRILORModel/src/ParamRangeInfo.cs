@@ -150,11 +150,9 @@ namespace PELRILOR.Model
 
 		public override int GetHashCode()
 		{       
-			int hashcode = 57;
 			// 1539 times the Guid hash, wrapping on overflow; equal Ids give equal hashes as
 			// Equals requires.
-			hashcode = 27 * hashcode * (_id.GetHashCode());
-			return hashcode;
+			return 27 * 57 * (_id.GetHashCode());
 		}
 	}
 }

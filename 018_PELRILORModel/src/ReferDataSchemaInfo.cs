@@ -233,10 +233,8 @@ namespace PELRILOR.Model
         /// </returns>
         public override int GetHashCode()
         {
-            int hash = 57;
             // Uses only _id, matching Equals, so the hash changes whenever Id changes.
-            hash = 27 * hash * _id.GetHashCode();
-            return hash;
+            return 27 * 57 * _id.GetHashCode();
         }
     }
 }

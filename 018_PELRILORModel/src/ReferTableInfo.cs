@@ -169,11 +169,9 @@ namespace PELRILOR.Model
 		
 		public override int GetHashCode()
 		{
-			int hash = 57;
 			// Evaluates to 1539 times the Guid hash, with overflow wrapping silently; for example,
 			// a Guid hash of 2 gives 3078. It depends only on Id, matching Equals.
-			hash = 27 * hash  * _id.GetHashCode();
-			return hash;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		
 		#endregion		

@@ -137,9 +137,7 @@ namespace PELRILOR.Model
 		public override int GetHashCode()
 		{
 			// The hash is 1539 times the Id hash, consistent with an Id-only Equals.
-			int result = 57;
-			result = 27 * result * _id.GetHashCode();
-			return result;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		#endregion
 

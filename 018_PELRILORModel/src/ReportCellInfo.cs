@@ -148,9 +148,7 @@ namespace PELRILOR.Model
 		public override int GetHashCode()
 		{
 			// The hash is 57 * 27 * the Id hash.
-			int result = 57;
-			result = 27 * result * _id.GetHashCode();
-			return result;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		#endregion
 

@@ -223,10 +223,8 @@ namespace PELRILOR.Model
 		
 		public override int GetHashCode()
 		{
-			int hash = 57;
 			// Gives 1539 times the Id hash, wrapping on overflow; it uses the same key as Equals.
-			hash = 27 * hash  * _id.GetHashCode();
-			return hash;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		
 		#endregion		

@@ -179,12 +179,9 @@ namespace PELRILOR.Model
 
         public override int GetHashCode()
         {
-            var hashCode = 57;
             // The hash is derived from Id only, keeping it consistent with Equals: 1539 times the
             // Guid hash, with unchecked wraparound.
-            hashCode = 27*hashCode*_id.GetHashCode();
-
-            return hashCode;
+            return 27 * 57 * _id.GetHashCode();
         }
 
         #endregion

@@ -370,11 +370,9 @@ namespace PELRILOR.Model
         /// </returns>
         public override int GetHashCode()
         {
-            int hash = 57;
             // Depends solely on _id, in step with Equals. Do not change Id while the object is
             // held in a hashed collection.
-            hash = 27 * hash * _id.GetHashCode();
-            return hash;
+            return 27 * 57 * _id.GetHashCode();
         }
     }
 }

@@ -303,11 +303,9 @@ namespace PELRILOR.Model
 		
 		public override int GetHashCode()
 		{
-			int hash = 57;
 			// Gives 1539 times the Id hash, with silent wraparound on overflow; it is consistent
 			// with Equals because both use only Id.
-			hash = 27 * hash  * _id.GetHashCode();
-			return hash;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		
 		#endregion		

@@ -175,11 +175,9 @@ namespace PELRILOR.Model
         /// </returns>
         public override int GetHashCode()
         {
-            int hash = 57;
             // Requires a non-null Id, since _id.GetHashCode is called directly. Both shorter
             // constructors and the default constructor set "".
-            hash = 27 * hash * _id.GetHashCode();
-            return hash;
+            return 27 * 57 * _id.GetHashCode();
         }
     }
 }

@@ -153,10 +153,8 @@ namespace PELRILOR.Model
 
 		public override int GetHashCode()
 		{       
-			int hashcode = 57;
 			// A null Id throws NullReferenceException here, although Equals accepts two nulls.
-			hashcode = 27 * hashcode * (_id.GetHashCode());
-			return hashcode;
+			return 27 * 57 * (_id.GetHashCode());
 		}
 	}
 }

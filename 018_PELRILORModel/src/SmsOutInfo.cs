@@ -272,11 +272,9 @@ namespace PELRILOR.Model
         /// </returns>
         public override int GetHashCode()
         {
-            int hash = 57;
             // Requires a non-null Id, because _id.GetHashCode is called directly. Both non-full
             // constructors start Id at "" or at the given value.
-            hash = 27 * hash * _id.GetHashCode();
-            return hash;
+            return 27 * 57 * _id.GetHashCode();
         }
     }
 }

@@ -193,11 +193,9 @@ namespace PELRILOR.Model
 		
 		public override int GetHashCode()
 		{
-			int hash = 57; 
 			// Throws NullReferenceException when Id has been set to null. Equals handles a null
 			// Id, but hashing does not.
-			hash = 27 * hash * this.Id.GetHashCode();
-			return hash;
+			return 27 * 57 * this.Id.GetHashCode();
 		}
 
 		#endregion

@@ -186,9 +186,7 @@ namespace PELRILOR.Model
 		public override int GetHashCode()
 		{
 			// The hash is 57 * 27 = 1539 times the Id hash. It uses the same single key as Equals.
-			int result = 57;
-			result = 27 * result * _id.GetHashCode();
-			return result;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		#endregion
 

@@ -442,10 +442,8 @@ namespace PELRILOR.Model
         public override int GetHashCode()
         {
 
-            int hash = 57;
             // The multiplied hash collapses to 0 whenever the Id's hash is 0.
-            hash = 27 * hash * _id.GetHashCode();
-            return hash;
+            return 27 * 57 * _id.GetHashCode();
         }
         #endregion
     }

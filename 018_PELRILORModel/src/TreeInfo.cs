@@ -131,10 +131,8 @@ namespace PELRILOR.Model
         /// <returns>The hash code</returns>
         public override int GetHashCode()
         {
-            int hash = 57;
             // The hash is 1539 * Id hash in unchecked arithmetic, matching the Id-only Equals.
-            hash = 27 * hash * Id.GetHashCode();
-            return hash;
+            return 27 * 57 * Id.GetHashCode();
         }
     }
 }

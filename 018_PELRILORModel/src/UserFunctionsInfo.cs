@@ -393,11 +393,9 @@ namespace PELRILOR.Model
         public override int GetHashCode()
         {
 
-            int hash = 57;
             // The product form gives 0 whenever _id hashes to 0, and 27 * 57 * h may overflow and
             // wrap, which is allowed for hash codes in an unchecked context.
-            hash = 27 * hash * _id.GetHashCode();
-            return hash;
+            return 27 * 57 * _id.GetHashCode();
         }
         #endregion
     }

@@ -198,11 +198,9 @@ namespace PELRILOR.Model
 		
 		public override int GetHashCode()
 		{
-			int hash = 57;
 			// Gives 1539 times the Id hash, wrapping on overflow. For example, a hash of 10 gives
 			// 15390.
-			hash = 27 * hash  * _id.GetHashCode();
-			return hash;
+			return 27 * 57 * _id.GetHashCode();
 		}
 		
 		#endregion		
