@@ -99,17 +99,17 @@ namespace PELRILOR.Common
 
             if (componenet == null)
                 return;
-            object parentid = ParentIdpucker.GetValue(item);
-            if (parentid == null || Equals(ParentIdpucker.GetValue(componenet.DataItem), parentid))
+            object parentid = ParentIdPicker.GetValue(item);
+            if (parentid == null || Equals(ParentIdPicker.GetValue(componenet.DataItem), parentid))
             {
                 componenet.DataItem = item;
             }
-            else if (!Equals(ParentIdpucker.GetValue(componenet.DataItem), parentid))
+            else if (!Equals(ParentIdPicker.GetValue(componenet.DataItem), parentid))
             {
                 // A blank record carrying only the parent id serves as the lookup key for the new
                 // parent node.
                 T parentitem = new T();
-                Idpucker.SetValue(parentitem, ParentIdpucker.GetValue(item));
+                IdPicker.SetValue(parentitem, ParentIdPicker.GetValue(item));
                 // The node is detached before the new parent is looked up; if no parent matches,
                 // the node stays detached from the tree.
                 if (componenet.Parent != null)

@@ -36,11 +36,11 @@ namespace PELRILOR.Common
                     return;
                 }
                 T NewParentId = DbExecuteHelper.Replace(ref data, value);
-                Component<T>.ParentIdpucker.SetValue(NewParentId, Component<T>.ParentIdpucker.GetValue(data));
+                Component<T>.ParentIdPicker.SetValue(NewParentId, Component<T>.ParentIdPicker.GetValue(data));
 
                 foreach (ICmdComponent<T> icComponent in _childlist)
                 {
-                    Component<T>.ParentIdpucker.SetValue(icComponent.DataItem, Component<T>.Idpucker.GetValue(data));
+                    Component<T>.ParentIdPicker.SetValue(icComponent.DataItem, Component<T>.IdPicker.GetValue(data));
                 }
 
                 if((data.DataState &DataState.Delete)>0)
@@ -67,7 +67,7 @@ namespace PELRILOR.Common
             }
             CmdComponent<T> child = null;
             data.DataState |= DataState.New;
-            Component<T>.ParentIdpucker.SetValue(data, Component<T>.Idpucker.GetValue(DataItem));
+            Component<T>.ParentIdPicker.SetValue(data, Component<T>.IdPicker.GetValue(DataItem));
             if (isleaf)
             {
                 child = new CmdLeaf<T>(data, _command);
@@ -95,7 +95,7 @@ namespace PELRILOR.Common
             foreach (T data in datalist)
             {
                 data.DataState |= DataState.New;
-                Component<T>.ParentIdpucker.SetValue(data, Component<T>.Idpucker.GetValue(DataItem));
+                Component<T>.ParentIdPicker.SetValue(data, Component<T>.IdPicker.GetValue(DataItem));
                 if (isleaf)
                 {
                     child = new CmdLeaf<T>(data, _command);
@@ -133,7 +133,7 @@ namespace PELRILOR.Common
            
             (item as CmdComponent<T>).Parent = this;
             item.UpdateDepth();
-            Component<T>.ParentIdpucker.SetValue(item.DataItem, Component<T>.Idpucker.GetValue(DataItem));
+            Component<T>.ParentIdPicker.SetValue(item.DataItem, Component<T>.IdPicker.GetValue(DataItem));
             _childlist.Add(item as CmdComponent<T>);
         }
 
@@ -184,7 +184,7 @@ namespace PELRILOR.Common
         {
             if (object.Equals(this.data, data))
             {
-                log.Info("已经找到包含数据id为" + Convert.ToString(Component<T>.Idpucker.GetValue(data)) + "的节点。");
+                log.Info("已经找到包含数据id为" + Convert.ToString(Component<T>.IdPicker.GetValue(data)) + "的节点。");
                 return this;
             }
             IComponent<T> item = null;
@@ -200,7 +200,7 @@ namespace PELRILOR.Common
 
         public override IComponent<T> FindByDataId(object Id)
         {
-            if (object.Equals(Component<T>.Idpucker.GetValue(data), Id))
+            if (object.Equals(Component<T>.IdPicker.GetValue(data), Id))
                 return this;
             IComponent<T> item = null;
             if (_childlist == null ) return null;

@@ -42,7 +42,7 @@ namespace PELRILOR.Common
                 if (!_readonly)
                 {
                     T newitem = DbExecuteHelper.Replace(ref data, value);
-                    ParentIdpucker.SetValue(newitem, ParentIdpucker.GetValue(data));
+                    ParentIdPicker.SetValue(newitem, ParentIdPicker.GetValue(data));
                     if ((data.DataState & DataState.Delete) > 0)
                     {
                         if (_pendingdeletes.ContainsKey(Command))
@@ -65,7 +65,7 @@ namespace PELRILOR.Common
 
         public override IComponent<T> FindByDataId(object Id)
         {
-            if (Equals(Idpucker.GetValue(data), Id))
+            if (Equals(IdPicker.GetValue(data), Id))
                 return this;
             return null;
         }

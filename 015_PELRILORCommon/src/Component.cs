@@ -13,8 +13,8 @@ namespace PELRILOR.Common
         /// <summary>
         /// 取/设数据项的ID与父ID（按属性名依次尝试；权限以Code为ID）
         /// </summary>
-        public static readonly EntryHelper Idpucker = new EntryHelper("Id|ID|id|Userid|Code");
-        public static readonly EntryHelper ParentIdpucker = new EntryHelper("Parentid|ParentId|ParentID|Pid");
+        public static readonly EntryHelper IdPicker = new EntryHelper("Id|ID|id|Userid|Code");
+        public static readonly EntryHelper ParentIdPicker = new EntryHelper("Parentid|ParentId|ParentID|Pid");
 
         protected T data;
         protected bool _readonly;
@@ -56,10 +56,10 @@ namespace PELRILOR.Common
         public virtual void SetOrMoveItem(T item)
         {
             IComponent<T> root = GetRoot();
-            IComponent<T> node = root.FindByDataId(Idpucker.GetValue(item));
+            IComponent<T> node = root.FindByDataId(IdPicker.GetValue(item));
             if (node == null) return;
             node.DataItem = item;
-            IComponent<T> parent = root.FindByDataId(ParentIdpucker.GetValue(item));
+            IComponent<T> parent = root.FindByDataId(ParentIdPicker.GetValue(item));
             if (parent != null && node.Parent != null && parent != node.Parent)
             {
                 node.Parent.Child.Remove(node);

@@ -176,7 +176,7 @@ namespace PELRILOR.Common
 
         public override IComponent<T> FindByDataId(object Id)
         {
-            if (object.Equals(Idpucker.GetValue(data), Id))
+            if (object.Equals(IdPicker.GetValue(data), Id))
                 return this;
 
             IComponent<T> item = null;

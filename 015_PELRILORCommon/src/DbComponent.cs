@@ -66,16 +66,16 @@ namespace PELRILOR.Common
             IComponent<T> root = GetRoot();
             IComponent<T> orgitem = root.Find(item);
             if (orgitem == null) return;
-            object pid = Component<T>.ParentIdpucker.GetValue(item);
-            if (pid == null || Object.Equals(Component<T>.ParentIdpucker.GetValue(orgitem.DataItem), pid))
+            object pid = Component<T>.ParentIdPicker.GetValue(item);
+            if (pid == null || Object.Equals(Component<T>.ParentIdPicker.GetValue(orgitem.DataItem), pid))
             {
                 orgitem.DataItem = item;
                 return;
             }
-            if (!Object.Equals(Component<T>.ParentIdpucker.GetValue(orgitem.DataItem), pid))
+            if (!Object.Equals(Component<T>.ParentIdPicker.GetValue(orgitem.DataItem), pid))
             {
                 T tem = new T();
-                Component<T>.Idpucker.SetValue(tem, Component<T>.ParentIdpucker.GetValue(item));
+                Component<T>.IdPicker.SetValue(tem, Component<T>.ParentIdPicker.GetValue(item));
                 orgitem.DataItem = item;
                 if (orgitem.Parent != null)
                 {

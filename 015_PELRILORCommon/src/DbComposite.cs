@@ -58,13 +58,13 @@ namespace PELRILOR.Common
                 T tmpvalue = DbExecuteHelper.Replace(ref this.data, value);
                 // The replacement keeps the old item's parent id, so the node stays under the same
                 // parent record.
-                Component<T>.ParentIdpucker.SetValue(tmpvalue, Component<T>.ParentIdpucker.GetValue(this.data));
+                Component<T>.ParentIdPicker.SetValue(tmpvalue, Component<T>.ParentIdPicker.GetValue(this.data));
                 //1.修改子节点的父数据项ID
                 foreach (IDbComponent<T> item in _childlist)
                 {
                     // Children are pointed at the replacement's id, so a changed primary key keeps
                     // its children linked to it.
-                    Component<T>.ParentIdpucker.SetValue(item.DataItem, Component<T>.Idpucker.GetValue(tmpvalue));
+                    Component<T>.ParentIdPicker.SetValue(item.DataItem, Component<T>.IdPicker.GetValue(tmpvalue));
                 }
                 //如果data本身被删除，则将其加入待删列表中
                 if ((data.DataState & DataState.Delete) > 0)
@@ -97,7 +97,7 @@ namespace PELRILOR.Common
             //1、设置默认状态
             data.DataState = data.DataState | DataState.New;
             //2、设置父节点ID
-            Component<T>.ParentIdpucker.SetValue(data, Component<T>.Idpucker.GetValue(this.DataItem));
+            Component<T>.ParentIdPicker.SetValue(data, Component<T>.IdPicker.GetValue(this.DataItem));
             //3、构造子树的节点，并添加至列表中
             if (isleaf)
             {
@@ -134,7 +134,7 @@ namespace PELRILOR.Common
             foreach (T item in datalist)
             {
                 item.DataState = item.DataState | DataState.New;
-                Component<T>.ParentIdpucker.SetValue(item, Component<T>.Idpucker.GetValue(this.DataItem));
+                Component<T>.ParentIdPicker.SetValue(item, Component<T>.IdPicker.GetValue(this.DataItem));
                 if (isleaf)
                 {
                     tmpdata = new DbLeaf<T>(item, _command);
@@ -191,7 +191,7 @@ namespace PELRILOR.Common
             // The parent is set first because UpdateDepth reads Parent.Depth; swapping the two
             // lines would measure depth from the old parent.
             item.UpdateDepth();
-            Component<T>.ParentIdpucker.SetValue((item as DbComponent<T>).DataItem, Component<T>.Idpucker.GetValue(this.DataItem));
+            Component<T>.ParentIdPicker.SetValue((item as DbComponent<T>).DataItem, Component<T>.IdPicker.GetValue(this.DataItem));
             _childlist.Add(item as DbComponent<T>);
         }
 
@@ -276,7 +276,7 @@ namespace PELRILOR.Common
             // overrides Equals.
             if (object.Equals(this.data, data))
             {
-                id = Component<T>.Idpucker.GetValue(data);
+                id = Component<T>.IdPicker.GetValue(data);
                 log.Info("已经找到包含数据id为" + Convert.ToString(id) + "的节点。");
                 return this;
             }
@@ -303,7 +303,7 @@ namespace PELRILOR.Common
         /// <returns></returns>
         public override IComponent<T> FindByDataId(object Id)
         {
-            if (object.Equals(Component<T>.Idpucker.GetValue(this.data), Id))
+            if (object.Equals(Component<T>.IdPicker.GetValue(this.data), Id))
             {
                 return this;
             }

@@ -15,7 +15,7 @@ namespace PELRILOR.Common
         public static T Replace<T>(ref T data, T value) where T : class, IDbState
         {
             bool stored = (data.DataState & DataState.New) == 0;
-            if (!ReferenceEquals(data, value) && !Equals(Component<T>.Idpucker.GetValue(data), Component<T>.Idpucker.GetValue(value)))
+            if (!ReferenceEquals(data, value) && !Equals(Component<T>.IdPicker.GetValue(data), Component<T>.IdPicker.GetValue(value)))
             {
                 if (stored) data.DataState |= DataState.Delete;
                 value.DataState = DataState.New;

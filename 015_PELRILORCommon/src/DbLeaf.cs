@@ -54,7 +54,7 @@ namespace PELRILOR.Common
                 T tmpvalue = DbExecuteHelper.Replace(ref this.data, value);
                 // The replacement inherits the parent id of the item it replaces, so the node
                 // stays linked to the same parent record.
-                Component<T>.ParentIdpucker.SetValue(tmpvalue, Component<T>.ParentIdpucker.GetValue(this.data));
+                Component<T>.ParentIdPicker.SetValue(tmpvalue, Component<T>.ParentIdPicker.GetValue(this.data));
                 //如果data本身被删除，则将其加入待删列表中
                 if ((data.DataState & DataState.Delete) > 0)
                 {
@@ -92,7 +92,7 @@ namespace PELRILOR.Common
 		}
 		public override IComponent<T> FindByDataId(object Id)
 		{
-			if (object.Equals(Component<T>.Idpucker.GetValue(this.data), Id))
+			if (object.Equals(Component<T>.IdPicker.GetValue(this.data), Id))
 			{
 				return this;
 			}

@@ -10,7 +10,7 @@ namespace PELRILOR.Common
     public class EntryHelper
     {
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        private static readonly EntryHelper NamePucker = new EntryHelper("Name|name|RealName|Title|Text");
+        private static readonly EntryHelper NamePicker = new EntryHelper("Name|name|RealName|Title|Text");
 
         private readonly string[] _propertyNames;
         private readonly Type _type;
@@ -82,7 +82,7 @@ namespace PELRILOR.Common
         public static string GetObjectName(object entry)
         {
             if (entry == null) return "";
-            return Convert.ToString(NamePucker.GetValue(entry) ?? entry);
+            return Convert.ToString(NamePicker.GetValue(entry) ?? entry);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace PELRILOR.Common
 
         public override IComponent<T> FindByDataId(object Id)
         {
-            return object.Equals(Idpucker.GetValue(data), Id) ? this : null;
+            return object.Equals(IdPicker.GetValue(data), Id) ? this : null;
         }
 
         public override void Remove()
