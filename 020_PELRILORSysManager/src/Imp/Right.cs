@@ -129,9 +129,9 @@ namespace PELRILOR.SysManager.Imp
                 if (obj == null || obj.GetType() != this.GetType())
                     return false;
 
-                RightCommand duster = (RightCommand)obj;
+                RightCommand other = (RightCommand)obj;
 
-                if (duster == null)
+                if (other == null)
                     return false;
 
                 return true;
