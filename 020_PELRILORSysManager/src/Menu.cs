@@ -382,8 +382,7 @@ namespace PELRILOR.SysManager
 
             public override int GetHashCode()
             {
-                int num = 0x39;
-                return ((0x1b * num) * this.dao.GetHashCode());
+                return 27 * 57 * this.dao.GetHashCode();
             }
 
             public void Add(MenuInfo item)

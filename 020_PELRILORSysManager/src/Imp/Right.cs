@@ -144,9 +144,7 @@ namespace PELRILOR.SysManager.Imp
             /// </summary>
             public override int GetHashCode()
             {
-                int num = 57;
-                num = 27 * num * this.dao.GetHashCode();
-                return num;
+                return 27 * 57 * this.dao.GetHashCode();
             }
 
             #endregion
