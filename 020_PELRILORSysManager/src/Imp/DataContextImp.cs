@@ -41,7 +41,7 @@ namespace PELRILOR.SysManager.Imp
         {
             using (SysPlatDataContext dao = new SysPlatDataContext())
             {
-                this._viewInfo = dao.RightDesignViewInfos.Where(a => a.FormId == (Guid)Id).FirstOrDefault();
+                this._viewInfo = dao.RightDesignViewInfos.Where(a => a.FormId == Id).FirstOrDefault();
             }
             return _viewInfo;
         }

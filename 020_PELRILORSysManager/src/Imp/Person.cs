@@ -285,7 +285,7 @@ namespace PELRILOR.SysManager.Imp
                 PersonInfo found = null;
                 try
                 {
-                    found = dao.PersonInfo.Where(a => a.Userid == (Guid)Userid).Single();
+                    found = dao.PersonInfo.Where(a => a.Userid == Userid).Single();
                 }
                 catch (InvalidOperationException)
                 {
