@@ -109,10 +109,10 @@ namespace PELRILOR.SysManager.Imp
             if (item == null)
                 return;
 
-            Person hr = new Person();
-            hr.Remove(dao.PersonInfo.Where(a => a.Deptid == item.Id).ToList());
-            foreach (PostInfo hri in dao.PostInfo.Where(a => a.Orgid == item.Id).ToList())
-                Post.PostMap.RemoveDataItem(hri);
+            Person people = new Person();
+            people.Remove(dao.PersonInfo.Where(a => a.Deptid == item.Id).ToList());
+            foreach (PostInfo post in dao.PostInfo.Where(a => a.Orgid == item.Id).ToList())
+                Post.PostMap.RemoveDataItem(post);
             // The post map is updated once, after every post of this department has been removed
             // from it.
             Post.PostMap.Update();
@@ -129,13 +129,13 @@ namespace PELRILOR.SysManager.Imp
             if (data == null || data.Count() < 1)
                 return;
 
-            Person hs;
+            Person people;
             foreach (OrganizationInfo item in data)
             {
-                hs = new Person();
-                hs.Remove(dao.PersonInfo.Where(a => a.Deptid == item.Id).ToList());
-                foreach (PostInfo hri in dao.PostInfo.Where(a => a.Orgid == item.Id).ToList())
-                    Post.PostMap.RemoveDataItem(hri);
+                people = new Person();
+                people.Remove(dao.PersonInfo.Where(a => a.Deptid == item.Id).ToList());
+                foreach (PostInfo post in dao.PostInfo.Where(a => a.Orgid == item.Id).ToList())
+                    Post.PostMap.RemoveDataItem(post);
                 // The post map is updated once per department here, not once for the whole batch.
                 Post.PostMap.Update();
                 dao.Delete(dao.OrgRights.Where(a => a.OrgId == item.Id).ToList());
@@ -220,9 +220,9 @@ namespace PELRILOR.SysManager.Imp
                 if (_belongperson == null)
                 {
                     _belongperson = new List<PersonInfo>();
-                    IList<OrganizationInfo> hs = getBelongOrganization();
-                    foreach (OrganizationInfo h in hs)
-                        ((List<PersonInfo>)_belongperson).AddRange(new Person().GetDetpementPerson(h));
+                    IList<OrganizationInfo> organizations = getBelongOrganization();
+                    foreach (OrganizationInfo organization in organizations)
+                        ((List<PersonInfo>)_belongperson).AddRange(new Person().GetDetpementPerson(organization));
                 }
                 return _belongperson;
             }
