@@ -347,7 +347,7 @@ namespace PELRILOR.SysManager.Imp
                 }
                 // Each post is paired with its own level (lst follows the order of posts), then grouped
                 // by level order number and the maximum post of each group is taken.
-                var query = posts.Zip(lst,(post, lev) => new cq<PostInfo,LevelInfo>(post, lev))
+                var query = posts.Zip(lst,(post, lev) => new PostLevelPair<PostInfo,LevelInfo>(post, lev))
                     .GroupBy(a => a.lev.OrderNo,a=>a.post).Select(gr=>gr.Max());
                 tops = query.ToList();
             }
