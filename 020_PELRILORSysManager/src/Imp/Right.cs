@@ -163,10 +163,9 @@ namespace PELRILOR.SysManager.Imp
         private IDataRestrict _DataRestrict = new DataRestrict();
 
         /// <summary>
-        /// Lock object for the process-wide right map. It is unrelated to the bool flag parameters
-        /// of the query methods.
+        /// Lock object for the process-wide right map.
         /// </summary>
-        private static object flag = new object();
+        private static object key = new object();
         private static IComponent<RightInfo> _staticRightMap;
 
         /// <summary>
@@ -922,7 +921,7 @@ namespace PELRILOR.SysManager.Imp
             {
                 if (_staticRightMap == null)
                 {
-                    lock (flag)
+                    lock (key)
                     {
                         if (_staticRightMap == null)
                         {
@@ -943,7 +942,7 @@ namespace PELRILOR.SysManager.Imp
         {
             if (_staticRightMap != null)
             {
-                lock (flag)
+                lock (key)
                 {
                     _staticRightMap = null;
                 }
