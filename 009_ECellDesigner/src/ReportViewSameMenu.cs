@@ -21,10 +21,10 @@ namespace ECellDesigner
             this._blankLineMenu = this.createDropDownMenu("空行");
             Telerik.WinControls.UI.RadMenuItem item = this.createMenuItem("在每个项目后插入空行");
             Telerik.WinControls.UI.RadMenuItem item2 = this.createMenuItem("删除每个项目后的空行");
-            ((Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._blankLineMenu).Items).Add((Telerik.WinControls.RadItem)item2);
-            ((Telerik.WinControls.RadItem)item2).Click += new EventHandler(this.delete_Click);
-            ((Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._blankLineMenu).Items).Add((Telerik.WinControls.RadItem)item);
-            ((Telerik.WinControls.RadItem)item).Click += new EventHandler(this.insert_Click);
+            this._blankLineMenu.Items.Add(item2);
+            item2.Click += new EventHandler(this.delete_Click);
+            this._blankLineMenu.Items.Add(item);
+            item.Click += new EventHandler(this.insert_Click);
             // Subtotal menu: items are added none, top, bottom, giving indexes 0, 1, 2 to match
             // SubTotal 0, 1, 2. item4 and item5 are created in the other order, but only the order
             // of the Add calls counts.
@@ -32,12 +32,12 @@ namespace ECellDesigner
             Telerik.WinControls.UI.RadMenuItem item3 = this.createMenuItem("不显示分类小计");
             Telerik.WinControls.UI.RadMenuItem item4 = this.createMenuItem("在组的底部显示分类小计");
             Telerik.WinControls.UI.RadMenuItem item5 = this.createMenuItem("在组的顶部显示分类小计");
-            ((Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._gatherMenu).Items).Add((Telerik.WinControls.RadItem)item3);
-            ((Telerik.WinControls.RadItem)item3).Click += new EventHandler(this.nodisplay_Click);
-            ((Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._gatherMenu).Items).Add((Telerik.WinControls.RadItem)item5);
-            ((Telerik.WinControls.RadItem)item5).Click += new EventHandler(this.top_Click);
-            ((Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._gatherMenu).Items).Add((Telerik.WinControls.RadItem)item4);
-            ((Telerik.WinControls.RadItem)item4).Click += new EventHandler(this.bottom_Click);
+            this._gatherMenu.Items.Add(item3);
+            item3.Click += new EventHandler(this.nodisplay_Click);
+            this._gatherMenu.Items.Add(item5);
+            item5.Click += new EventHandler(this.top_Click);
+            this._gatherMenu.Items.Add(item4);
+            item4.Click += new EventHandler(this.bottom_Click);
         }
 
         /// <summary>
@@ -48,19 +48,19 @@ namespace ECellDesigner
         {
             Telerik.WinControls.UI.RadDropDownMenu radDropDownMenu = new Telerik.WinControls.UI.RadDropDownMenu();
             ((System.ComponentModel.ISupportInitialize)radDropDownMenu).BeginInit();
-            ((Telerik.WinControls.UI.RadPopupControl)radDropDownMenu).AnimationEnabled = false;
-            ((Telerik.WinControls.UI.RadPopupControl)radDropDownMenu).AnimationFrames = 4;
-            ((Telerik.WinControls.UI.RadPopupControl)radDropDownMenu).EasingType = Telerik.WinControls.RadEasingType.Default;
-            ((System.Windows.Forms.Control)radDropDownMenu).Location = new System.Drawing.Point(-141, -1269);
-            ((Telerik.WinControls.UI.RadPopupControl)radDropDownMenu).Maximum = new System.Drawing.Size(0, 0);
-            ((Telerik.WinControls.UI.RadPopupControl)radDropDownMenu).Minimum = new System.Drawing.Size(0, 0);
-            ((System.Windows.Forms.Control)radDropDownMenu).Name = strName;
-            ((Telerik.WinControls.RadElement)((Telerik.WinControls.RadControl)radDropDownMenu).RootElement).AutoSizeMode = Telerik.WinControls.RadAutoSizeMode.WrapAroundChildren;
-            ((Telerik.WinControls.RadElement)((Telerik.WinControls.RadControl)radDropDownMenu).RootElement).Visibility = Telerik.WinControls.ElementVisibility.Hidden;
-            ((System.Windows.Forms.Control)radDropDownMenu).Size = new System.Drawing.Size(2, 2);
-            ((System.Windows.Forms.Control)radDropDownMenu).TabIndex = 0;
-            ((System.Windows.Forms.Control)radDropDownMenu).Text = strName;
-            ((System.Windows.Forms.Control)radDropDownMenu).Visible = false;
+            radDropDownMenu.AnimationEnabled = false;
+            radDropDownMenu.AnimationFrames = 4;
+            radDropDownMenu.EasingType = Telerik.WinControls.RadEasingType.Default;
+            radDropDownMenu.Location = new System.Drawing.Point(-141, -1269);
+            radDropDownMenu.Maximum = new System.Drawing.Size(0, 0);
+            radDropDownMenu.Minimum = new System.Drawing.Size(0, 0);
+            radDropDownMenu.Name = strName;
+            radDropDownMenu.RootElement.AutoSizeMode = Telerik.WinControls.RadAutoSizeMode.WrapAroundChildren;
+            radDropDownMenu.RootElement.Visibility = Telerik.WinControls.ElementVisibility.Hidden;
+            radDropDownMenu.Size = new System.Drawing.Size(2, 2);
+            radDropDownMenu.TabIndex = 0;
+            radDropDownMenu.Text = strName;
+            radDropDownMenu.Visible = false;
             ((System.ComponentModel.ISupportInitialize)radDropDownMenu).EndInit();
             return radDropDownMenu;
         }
@@ -71,11 +71,11 @@ namespace ECellDesigner
         private Telerik.WinControls.UI.RadMenuItem createMenuItem(string str)
         {
             Telerik.WinControls.UI.RadMenuItem item = new Telerik.WinControls.UI.RadMenuItem();
-            ((Telerik.WinControls.RadElement)item).Class = "RadMenuItem";
-            ((Telerik.WinControls.UI.RadMenuItemBase)item).HasTwoColumnDropDown = false;
-            ((Telerik.WinControls.UI.RadMenuItemBase)item).IsMainMenuItem = false;
-            ((Telerik.WinControls.RadItem)item).Text = str;
-            ((Telerik.WinControls.UI.RadButtonItem)item).TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            item.Class = "RadMenuItem";
+            item.HasTwoColumnDropDown = false;
+            item.IsMainMenuItem = false;
+            item.Text = str;
+            item.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             item.ToggleState = Telerik.WinControls.Enumerations.ToggleState.Off;
             return item;
         }
@@ -115,15 +115,15 @@ namespace ECellDesigner
         {
             get
             {
-                foreach (Telerik.WinControls.UI.RadMenuItem item in (Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._blankLineMenu).Items)
+                foreach (Telerik.WinControls.UI.RadMenuItem item in this._blankLineMenu.Items)
                 {
                     item.ToggleState = Telerik.WinControls.Enumerations.ToggleState.Off;
                 }
                 // A negative or too-large BlankLine leaves every item unchecked instead of
                 // throwing.
-                if ((this._rv.ReportSet.BlankLine >= 0) && ((this._rv.ReportSet.BlankLine < ((System.Collections.CollectionBase)((Telerik.WinControls.RadItemsControl)this._blankLineMenu).Items).Count) && (((Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._blankLineMenu).Items)[this._rv.ReportSet.BlankLine] is Telerik.WinControls.UI.RadMenuItem)))
+                if ((this._rv.ReportSet.BlankLine >= 0) && ((this._rv.ReportSet.BlankLine < this._blankLineMenu.Items.Count) && (this._blankLineMenu.Items[this._rv.ReportSet.BlankLine] is Telerik.WinControls.UI.RadMenuItem)))
                 {
-                    Telerik.WinControls.UI.RadMenuItem item = (Telerik.WinControls.UI.RadMenuItem)((Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._blankLineMenu).Items)[this._rv.ReportSet.BlankLine];
+                    Telerik.WinControls.UI.RadMenuItem item = (Telerik.WinControls.UI.RadMenuItem)this._blankLineMenu.Items[this._rv.ReportSet.BlankLine];
                     item.ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
                 }
                 return this._blankLineMenu;
@@ -138,13 +138,13 @@ namespace ECellDesigner
         {
             get
             {
-                foreach (Telerik.WinControls.UI.RadMenuItem item in (Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._gatherMenu).Items)
+                foreach (Telerik.WinControls.UI.RadMenuItem item in this._gatherMenu.Items)
                 {
                     item.ToggleState = Telerik.WinControls.Enumerations.ToggleState.Off;
                 }
-                if ((this._rv.ReportSet.SubTotal >= 0) && ((this._rv.ReportSet.SubTotal < ((System.Collections.CollectionBase)((Telerik.WinControls.RadItemsControl)this._gatherMenu).Items).Count) && (((Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._gatherMenu).Items)[this._rv.ReportSet.SubTotal] is Telerik.WinControls.UI.RadMenuItem)))
+                if ((this._rv.ReportSet.SubTotal >= 0) && ((this._rv.ReportSet.SubTotal < this._gatherMenu.Items.Count) && (this._gatherMenu.Items[this._rv.ReportSet.SubTotal] is Telerik.WinControls.UI.RadMenuItem)))
                 {
-                    Telerik.WinControls.UI.RadMenuItem item = (Telerik.WinControls.UI.RadMenuItem)((Telerik.WinControls.RadItemCollection)((Telerik.WinControls.RadItemsControl)this._gatherMenu).Items)[this._rv.ReportSet.SubTotal];
+                    Telerik.WinControls.UI.RadMenuItem item = (Telerik.WinControls.UI.RadMenuItem)this._gatherMenu.Items[this._rv.ReportSet.SubTotal];
                     item.ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
                 }
                 return this._gatherMenu;
