@@ -39,7 +39,7 @@ namespace ECellDesigner
             this.radMenuItem11.Click += new System.EventHandler(this.GridLineType_Click);
             this.radMenuItem20.Class = "RadMenuItem";
             this.radMenuItem20.DescriptionText = "";
-            this.radMenuItem20.DisplayStyle = ((Telerik.WinControls.DisplayStyle)(2));
+            this.radMenuItem20.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
             this.radMenuItem20.HasTwoColumnDropDown = false;
             this.radMenuItem20.Image = global::ECellDesigner.Properties.Resources.gridlinetype6;
             this.radMenuItem20.IsMainMenuItem = false;
@@ -50,7 +50,7 @@ namespace ECellDesigner
             this.radMenuItem20.Click += new System.EventHandler(this.GridLineType_Click);
             this.radMenuItem21.Class = "RadMenuItem";
             this.radMenuItem21.DescriptionText = "";
-            this.radMenuItem21.DisplayStyle = ((Telerik.WinControls.DisplayStyle)(2));
+            this.radMenuItem21.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
             this.radMenuItem21.HasTwoColumnDropDown = false;
             this.radMenuItem21.Image = global::ECellDesigner.Properties.Resources.gridlinetype7;
             this.radMenuItem21.IsMainMenuItem = false;
@@ -61,7 +61,7 @@ namespace ECellDesigner
             this.radMenuItem21.Click += new System.EventHandler(this.GridLineType_Click);
             this.radMenuItem22.Class = "RadMenuItem";
             this.radMenuItem22.DescriptionText = "";
-            this.radMenuItem22.DisplayStyle = ((Telerik.WinControls.DisplayStyle)(2));
+            this.radMenuItem22.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
             this.radMenuItem22.HasTwoColumnDropDown = false;
             this.radMenuItem22.Image = global::ECellDesigner.Properties.Resources.gridlinetype8;
             this.radMenuItem22.IsMainMenuItem = false;
@@ -72,7 +72,7 @@ namespace ECellDesigner
             this.radMenuItem22.Click += new System.EventHandler(this.GridLineType_Click);
             this.radMenuItem23.Class = "RadMenuItem";
             this.radMenuItem23.DescriptionText = "";
-            this.radMenuItem23.DisplayStyle = ((Telerik.WinControls.DisplayStyle)(2));
+            this.radMenuItem23.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
             this.radMenuItem23.HasTwoColumnDropDown = false;
             this.radMenuItem23.Image = global::ECellDesigner.Properties.Resources.gridlinetype9;
             this.radMenuItem23.IsMainMenuItem = false;
@@ -83,7 +83,7 @@ namespace ECellDesigner
             this.radMenuItem23.Click += new System.EventHandler(this.GridLineType_Click);
             this.radMenuItem24.Class = "RadMenuItem";
             this.radMenuItem24.DescriptionText = "";
-            this.radMenuItem24.DisplayStyle = ((Telerik.WinControls.DisplayStyle)(2));
+            this.radMenuItem24.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
             this.radMenuItem24.HasTwoColumnDropDown = false;
             this.radMenuItem24.Image = global::ECellDesigner.Properties.Resources.gridlinetype10;
             this.radMenuItem24.IsMainMenuItem = false;
@@ -94,7 +94,7 @@ namespace ECellDesigner
             this.radMenuItem24.Click += new System.EventHandler(this.GridLineType_Click);
             this.radMenuItem25.Class = "RadMenuItem";
             this.radMenuItem25.DescriptionText = "";
-            this.radMenuItem25.DisplayStyle = ((Telerik.WinControls.DisplayStyle)(2));
+            this.radMenuItem25.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
             this.radMenuItem25.HasTwoColumnDropDown = false;
             this.radMenuItem25.Image = global::ECellDesigner.Properties.Resources.gridlinetype11;
             this.radMenuItem25.IsMainMenuItem = false;
@@ -105,7 +105,7 @@ namespace ECellDesigner
             this.radMenuItem25.Click += new System.EventHandler(this.GridLineType_Click);
             this.radMenuItem26.Class = "RadMenuItem";
             this.radMenuItem26.DescriptionText = "";
-            this.radMenuItem26.DisplayStyle = ((Telerik.WinControls.DisplayStyle)(2));
+            this.radMenuItem26.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
             this.radMenuItem26.HasTwoColumnDropDown = false;
             this.radMenuItem26.Image = global::ECellDesigner.Properties.Resources.gridlinetype12;
             this.radMenuItem26.IsMainMenuItem = false;
@@ -638,7 +638,7 @@ namespace ECellDesigner
             this.chartDesignTabItem,
             this.chartFormatTabItem});
             this.contextualTabGroup7.Text = "图表工具";
-            this.radBtnHelp.DisplayStyle = ((Telerik.WinControls.DisplayStyle)(3));
+            this.radBtnHelp.DisplayStyle = Telerik.WinControls.DisplayStyle.ImageAndText;
             this.radBtnHelp.Image = global::ECellDesigner.Properties.Resources.help;
             this.radBtnHelp.ImageAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             this.radBtnHelp.ImeMode = System.Windows.Forms.ImeMode.Hangul;
@@ -651,7 +651,7 @@ namespace ECellDesigner
             this.radBtnHelp.ThemeName = "Plain";
             this.radBtnHelp.Click += new System.EventHandler(this.radBtnHelp_Click);
             this.saveButtonElement.CanFocus = true;
-            this.saveButtonElement.DisplayStyle = ((Telerik.WinControls.DisplayStyle)(2));
+            this.saveButtonElement.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
             this.saveButtonElement.Image = global::ECellDesigner.Properties.Resources.save;
             this.saveButtonElement.MaxSize = new System.Drawing.Size(0, 18);
             this.saveButtonElement.Padding = new System.Windows.Forms.Padding(2, 1, 2, 2);
