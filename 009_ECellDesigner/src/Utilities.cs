@@ -728,15 +728,15 @@ namespace ECellDesigner
                         }
                         else if (varType == 3)
                         {
-                            int num5 = -2147483648;
-                            int num6 = -2147483648;
-                            int num7 = -2147483648;
-                            int num8 = -2147483648;
-                            int num9 = -2147483648;
-                            cell.GetAreaVar(varName, ref num5, ref num6, ref num7, ref num8, ref num9);
+                            int startCol = -2147483648;
+                            int startRow = -2147483648;
+                            int endCol = -2147483648;
+                            int endRow = -2147483648;
+                            int sheet = -2147483648;
+                            cell.GetAreaVar(varName, ref startCol, ref startRow, ref endCol, ref endRow, ref sheet);
                             // Written as the first corner's label, a colon, then the second
                             // corner's label. The fifth value is not used.
-                            info.ParamValue = cell.CellToLabel(num5, num6) + ":" + cell.CellToLabel(num7, num8);
+                            info.ParamValue = cell.CellToLabel(startCol, startRow) + ":" + cell.CellToLabel(endCol, endRow);
                         }
                     }
                 }
