@@ -714,25 +714,25 @@ namespace ECellDesigner
                 {
                     string varName = string.Empty;
                     // int.MinValue is only a starting value; EnumVar fills both by ref.
-                    int varType = -2147483648;
+                    int varType = int.MinValue;
                     cell.EnumVar(i, ref varName, ref varType);
                     if (info.Name == varName)
                     {
                         if (varType == 2)
                         {
-                            int col = -2147483648;
-                            int row = -2147483648;
-                            int sheet = -2147483648;
+                            int col = int.MinValue;
+                            int row = int.MinValue;
+                            int sheet = int.MinValue;
                             cell.GetCellVar(varName, ref col, ref row, ref sheet);
                             info.ParamValue = cell.CellToLabel(col, row);
                         }
                         else if (varType == 3)
                         {
-                            int startCol = -2147483648;
-                            int startRow = -2147483648;
-                            int endCol = -2147483648;
-                            int endRow = -2147483648;
-                            int sheet = -2147483648;
+                            int startCol = int.MinValue;
+                            int startRow = int.MinValue;
+                            int endCol = int.MinValue;
+                            int endRow = int.MinValue;
+                            int sheet = int.MinValue;
                             cell.GetAreaVar(varName, ref startCol, ref startRow, ref endCol, ref endRow, ref sheet);
                             // Written as the first corner's label, a colon, then the second
                             // corner's label. The fifth value is not used.
