@@ -479,7 +479,7 @@ namespace ECellDesigner
         protected override void OnBoundsChanged(RadPropertyChangedEventArgs e)
         {
             base.OnBoundsChanged(e);
-            SizeF ef = SizeF.Empty;
+            SizeF textSize = SizeF.Empty;
             string text = this._realText;
             if (string.IsNullOrEmpty(this._realText))
             {
@@ -487,16 +487,16 @@ namespace ECellDesigner
                 this._realText = this.Text;
             }
             Graphics graphics = TelerikPaintHelper.CreateMeasurementGraphics();
-            ef = Size.Ceiling(graphics.MeasureString(text, this.Font));
-            bool flag = true;
+            textSize = Size.Ceiling(graphics.MeasureString(text, this.Font));
+            bool fits = true;
             int width = base.Parent.Parent.Parent.Bounds.Width;
             width -= (this.FrontSpaceWidth + this.BackSpaceWidth) + this.Indent;
             // Drops one character per pass and measures with "..." appended. For example,
             // "Customer name" would be tried as "Customer nam...", then "Customer na...", until it
             // fits.
-            while (ef.Width > width)
+            while (textSize.Width > width)
             {
-                flag = false;
+                fits = false;
                 // When one character is left it is kept and the loop stops, even if it still does
                 // not fit.
                 int index = text.Length - 1;
@@ -509,10 +509,10 @@ namespace ECellDesigner
                     text = text.Substring(0, 1);
                     break;
                 }
-                ef = Size.Ceiling(graphics.MeasureString(text + "...", this.Font));
+                textSize = Size.Ceiling(graphics.MeasureString(text + "...", this.Font));
             }
-            // flag stays true when the whole text fits, so no ellipsis is added.
-            if (!flag)
+            // fits stays true when the whole text fits, so no ellipsis is added.
+            if (!fits)
             {
                 text = text + "...";
             }
