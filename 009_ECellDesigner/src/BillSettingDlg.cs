@@ -211,14 +211,14 @@ namespace ECellDesigner
             {
                 BillName = _bodv.BillCell.Detail.FormName;
             }
-            int int32 = (int)_billRTRight.WriteRight.Type;
+            int rightType = (int)_billRTRight.WriteRight.Type;
             // S_FindByTag returns -1 when the right's type has no item with that tag. The combo
             // then has no selection, and its change handler returns early.
-            radComboBox1.SelectedIndex = S_FindByTag(radComboBox1.Items, int32.ToString());
-            int32 = (int)_billRTRight.LookOverRight.Type;
-            radComboBox2.SelectedIndex = S_FindByTag(radComboBox2.Items, int32.ToString());
-            int32 = (int)_billRTRight.ModifyRight.Type;
-            radComboBox3.SelectedIndex = S_FindByTag(radComboBox3.Items, int32.ToString());
+            radComboBox1.SelectedIndex = S_FindByTag(radComboBox1.Items, rightType.ToString());
+            rightType = (int)_billRTRight.LookOverRight.Type;
+            radComboBox2.SelectedIndex = S_FindByTag(radComboBox2.Items, rightType.ToString());
+            rightType = (int)_billRTRight.ModifyRight.Type;
+            radComboBox3.SelectedIndex = S_FindByTag(radComboBox3.Items, rightType.ToString());
             radTabStrip1.SelectedTab = tabItem1;
             timer1.Start();
 
