@@ -87,7 +87,7 @@ namespace ECellDesigner
             foreach (IComponent<PELRILOR.SysManager.Model.MenuInfo> child in i.Child)
             {
                 // Items whose DefineType is 22 are skipped.
-                if ((child.DataItem as TreeInfo).DefineType != 22)
+                if ((child.DataItem as TreeInfo).DefineType != (int)MetaDataDefineType.反射)
                 {
                     if (child.DataItem.Id == _currentBillId)
                     {

@@ -67,7 +67,7 @@ namespace ECellDesigner
             {
                 // Children whose DefineType is 22 are left out. Each child's DataItem must be a
                 // TreeInfo for this check.
-                if ((sItem.DataItem as TreeInfo).DefineType != 22)
+                if ((sItem.DataItem as TreeInfo).DefineType != (int)MetaDataDefineType.反射)
                 {
                     addLevel3(l, sItem);
                 }

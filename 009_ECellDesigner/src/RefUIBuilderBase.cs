@@ -144,7 +144,7 @@ namespace ECellDesigner
             {
                 // Every child's DataItem must be a TreeInfo, or the read of DefineType throws;
                 // DefineType 22 entries are left out.
-                if ((item.DataItem as TreeInfo).DefineType != 22)
+                if ((item.DataItem as TreeInfo).DefineType != (int)MetaDataDefineType.反射)
                 {
                     addLevel3(l, item);
                 }

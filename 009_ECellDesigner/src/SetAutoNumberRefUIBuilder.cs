@@ -86,7 +86,7 @@ namespace ECellDesigner
             {
                 // Each child's DataItem must be a TreeInfo, because the cast result is used
                 // without a check. Children with DefineType 22 are never listed.
-                if ((item.DataItem as TreeInfo).DefineType != 22)
+                if ((item.DataItem as TreeInfo).DefineType != (int)MetaDataDefineType.反射)
                 {
                     if (item.Child != null && item.Child.Count() > 0)
                     {

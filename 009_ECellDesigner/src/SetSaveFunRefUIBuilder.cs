@@ -66,7 +66,7 @@ namespace ECellDesigner
             foreach (IComponent<MenuInfo> sItem in i.Child)
             {
                 // Children with DefineType 22 are left out of the left list.
-                if ((sItem.DataItem as TreeInfo).DefineType != 22)
+                if ((sItem.DataItem as TreeInfo).DefineType != (int)MetaDataDefineType.反射)
                 {
                     addLevel3(l, sItem);
                 }

@@ -93,7 +93,7 @@ namespace ECellDesigner
         {
             foreach (IComponent<MenuInfo> sItem in i.Child)
             {
-                if ((sItem.DataItem as TreeInfo).DefineType != 22)
+                if ((sItem.DataItem as TreeInfo).DefineType != (int)MetaDataDefineType.反射)
                 {
                     // Items are added straight to the left list box through AddLeftListBoxItem
                     // instead of the addLevel3 helper used by the other builders. Children with
