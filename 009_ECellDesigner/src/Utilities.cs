@@ -43,9 +43,9 @@ namespace ECellDesigner
             // LostFocus is hooked on the form, the tree and both scrollbars so a click anywhere
             // else closes the popup. The handler ignores focus moving to a scrollbar.
             this.LostFocus += new EventHandler(this.DataItemListDlg_LostFocus);
-            ((Control)this.radTreeView1).LostFocus += new EventHandler(this.DataItemListDlg_LostFocus);
-            ((Control)this.radTreeView1.VScrollBar).LostFocus += new EventHandler(this.DataItemListDlg_LostFocus);
-            ((Control)this.radTreeView1.HScrollBar).LostFocus += new EventHandler(this.DataItemListDlg_LostFocus);
+            this.radTreeView1.LostFocus += new EventHandler(this.DataItemListDlg_LostFocus);
+            this.radTreeView1.VScrollBar.LostFocus += new EventHandler(this.DataItemListDlg_LostFocus);
+            this.radTreeView1.HScrollBar.LostFocus += new EventHandler(this.DataItemListDlg_LostFocus);
         }
 
         public void ShowDlg(AxCell cell, int col, int row, DataItemSet dis, BillOfDocumentView bodv)
@@ -239,18 +239,18 @@ namespace ECellDesigner
             this.groupBox1.Size = new Size(0xff, 0x16a);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
-            ((Control)this.radTreeView1).AccessibleName = "RadTreeView";
-            ((Control)this.radTreeView1).AccessibleRole = AccessibleRole.List;
+            this.radTreeView1.AccessibleName = "RadTreeView";
+            this.radTreeView1.AccessibleRole = AccessibleRole.List;
             this.radTreeView1.BackColor = Color.Transparent;
             this.radTreeView1.CheckBoxes = true;
-            ((Control)this.radTreeView1).Dock = DockStyle.Fill;
-            ((Control)this.radTreeView1).Font = new Font("Tahoma", 8.6f);
-            ((Control)this.radTreeView1).Location = new Point(3, 0x11);
-            ((Control)this.radTreeView1).Name = "radTreeView1";
+            this.radTreeView1.Dock = DockStyle.Fill;
+            this.radTreeView1.Font = new Font("Tahoma", 8.6f);
+            this.radTreeView1.Location = new Point(3, 0x11);
+            this.radTreeView1.Name = "radTreeView1";
             this.radTreeView1.ShowLines = true;
-            ((Control)this.radTreeView1).Size = new Size(0xf9, 0x155);
-            ((Control)this.radTreeView1).TabIndex = 0;
-            ((Control)this.radTreeView1).Text = "radTreeView1";
+            this.radTreeView1.Size = new Size(0xf9, 0x155);
+            this.radTreeView1.TabIndex = 0;
+            this.radTreeView1.Text = "radTreeView1";
             this.radTreeView1.TriStateMode = true;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
