@@ -156,8 +156,8 @@ namespace ECellDesigner
             {
                 if (this.existTable(table.Id))
                 {
-                    IList<DataItem> list2 = table.DataItems;
-                    if ((from p in list2
+                    IList<DataItem> dataItems = table.DataItems;
+                    if ((from p in dataItems
                         where p.Id == itemid
                         select p).Count<DataItem>() > 0)
                     {
