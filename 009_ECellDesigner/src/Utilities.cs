@@ -539,11 +539,11 @@ namespace ECellDesigner
             Graphics graphics2 = (Graphics) graphics.UnderlayGraphics;
             Matrix matrix = graphics2.Transform;
             graphics2.Transform = new Matrix();
-            RadListBoxElement element = (RadListBoxElement) ((RadListBoxItem) this).Parent.Parent.Parent;
+            RadListBoxElement element = (RadListBoxElement) this.Parent.Parent.Parent;
             Rectangle rect = this.Bounds;
             // The scroll value counts items, not pixels. For example, a value of 3 with height 16
             // shifts the item up 48 pixels.
-            rect.Y -= ((RadScrollViewer) element).VerticalScrollBar.Value * this.Bounds.Height;
+            rect.Y -= element.VerticalScrollBar.Value * this.Bounds.Height;
             Color color = Color.Black;
             Color end = Color.FromArgb(0xff, 0xea, 0xaf);
             Color start = Color.White;
@@ -560,7 +560,7 @@ namespace ECellDesigner
             brush.Dispose();
             graphics2.DrawRectangle(new Pen(end), rect);
             // The text is drawn 2 pixels below the top edge of the item.
-            graphics2.DrawString(this.Text, this.Font, new SolidBrush(color), new PointF((float) rect.Location.X, (float) (rect.Location.Y + 2)));
+            graphics2.DrawString(this.Text, this.Font, new SolidBrush(color), new PointF(rect.Location.X, rect.Location.Y + 2));
             graphics2.Transform = matrix;
         }
 
