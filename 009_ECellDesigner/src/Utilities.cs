@@ -536,9 +536,9 @@ namespace ECellDesigner
         /// </summary>
         protected override void PaintOverride(IGraphics graphics, Rectangle clipRectangle, float angle, SizeF scale, bool useRelativeTransformation)
         {
-            Graphics graphics2 = (Graphics) graphics.UnderlayGraphics;
-            Matrix matrix = graphics2.Transform;
-            graphics2.Transform = new Matrix();
+            Graphics underlay = (Graphics) graphics.UnderlayGraphics;
+            Matrix matrix = underlay.Transform;
+            underlay.Transform = new Matrix();
             RadListBoxElement element = (RadListBoxElement) this.Parent.Parent.Parent;
             Rectangle rect = this.Bounds;
             // The scroll value counts items, not pixels. For example, a value of 3 with height 16
@@ -556,12 +556,12 @@ namespace ECellDesigner
                 end = s_SelectedColor;
             }
             LinearGradientBrush brush = new LinearGradientBrush(rect, start, end, 90f);
-            graphics2.FillRectangle(brush, rect);
+            underlay.FillRectangle(brush, rect);
             brush.Dispose();
-            graphics2.DrawRectangle(new Pen(end), rect);
+            underlay.DrawRectangle(new Pen(end), rect);
             // The text is drawn 2 pixels below the top edge of the item.
-            graphics2.DrawString(this.Text, this.Font, new SolidBrush(color), new PointF(rect.Location.X, rect.Location.Y + 2));
-            graphics2.Transform = matrix;
+            underlay.DrawString(this.Text, this.Font, new SolidBrush(color), new PointF(rect.Location.X, rect.Location.Y + 2));
+            underlay.Transform = matrix;
         }
 
         public static void S_CopyProperty(DragListBoxItem copy, DragListBoxItem src)
