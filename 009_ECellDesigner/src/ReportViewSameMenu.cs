@@ -19,25 +19,25 @@ namespace ECellDesigner
             // Blank-line menu: "delete" is added first (index 0) and "insert" second (index 1),
             // matching BlankLine 0 and 1.
             this._blankLineMenu = this.createDropDownMenu("空行");
-            Telerik.WinControls.UI.RadMenuItem item = this.createMenuItem("在每个项目后插入空行");
-            Telerik.WinControls.UI.RadMenuItem item2 = this.createMenuItem("删除每个项目后的空行");
-            this._blankLineMenu.Items.Add(item2);
-            item2.Click += new EventHandler(this.delete_Click);
-            this._blankLineMenu.Items.Add(item);
-            item.Click += new EventHandler(this.insert_Click);
+            Telerik.WinControls.UI.RadMenuItem insertItem = this.createMenuItem("在每个项目后插入空行");
+            Telerik.WinControls.UI.RadMenuItem deleteItem = this.createMenuItem("删除每个项目后的空行");
+            this._blankLineMenu.Items.Add(deleteItem);
+            deleteItem.Click += new EventHandler(this.delete_Click);
+            this._blankLineMenu.Items.Add(insertItem);
+            insertItem.Click += new EventHandler(this.insert_Click);
             // Subtotal menu: items are added none, top, bottom, giving indexes 0, 1, 2 to match
-            // SubTotal 0, 1, 2. item4 and item5 are created in the other order, but only the order
-            // of the Add calls counts.
+            // SubTotal 0, 1, 2. bottomItem and topItem are created in the other order, but only
+            // the order of the Add calls counts.
             this._gatherMenu = this.createDropDownMenu("分类小计");
-            Telerik.WinControls.UI.RadMenuItem item3 = this.createMenuItem("不显示分类小计");
-            Telerik.WinControls.UI.RadMenuItem item4 = this.createMenuItem("在组的底部显示分类小计");
-            Telerik.WinControls.UI.RadMenuItem item5 = this.createMenuItem("在组的顶部显示分类小计");
-            this._gatherMenu.Items.Add(item3);
-            item3.Click += new EventHandler(this.nodisplay_Click);
-            this._gatherMenu.Items.Add(item5);
-            item5.Click += new EventHandler(this.top_Click);
-            this._gatherMenu.Items.Add(item4);
-            item4.Click += new EventHandler(this.bottom_Click);
+            Telerik.WinControls.UI.RadMenuItem noSubtotalItem = this.createMenuItem("不显示分类小计");
+            Telerik.WinControls.UI.RadMenuItem bottomItem = this.createMenuItem("在组的底部显示分类小计");
+            Telerik.WinControls.UI.RadMenuItem topItem = this.createMenuItem("在组的顶部显示分类小计");
+            this._gatherMenu.Items.Add(noSubtotalItem);
+            noSubtotalItem.Click += new EventHandler(this.nodisplay_Click);
+            this._gatherMenu.Items.Add(topItem);
+            topItem.Click += new EventHandler(this.top_Click);
+            this._gatherMenu.Items.Add(bottomItem);
+            bottomItem.Click += new EventHandler(this.bottom_Click);
         }
 
         /// <summary>
