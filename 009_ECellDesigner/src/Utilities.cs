@@ -406,7 +406,7 @@ namespace ECellDesigner
 
         public DragListBoxItem()
         {
-            ((RadListBoxItem) this).AutoSize = false;
+            this.AutoSize = false;
             // Fixed 150x16 bounds with AutoSize off. PaintOverride relies on every item having the
             // same height when it offsets by the scroll value.
             this.Bounds = new Rectangle(0, 0, 150, 0x10);
@@ -416,7 +416,7 @@ namespace ECellDesigner
 
         public DragListBoxItem(Guid id)
         {
-            ((RadListBoxItem) this).AutoSize = false;
+            this.AutoSize = false;
             this.Bounds = new Rectangle(0, 0, 150, 0x10);
             this.Id = id;
         }
@@ -427,7 +427,7 @@ namespace ECellDesigner
         public DragListBoxItem(string text, string realtext) : base(text)
         {
             this._realText = realtext;
-            ((RadListBoxItem) this).AutoSize = false;
+            this.AutoSize = false;
             this.Bounds = new Rectangle(0, 0, 150, 0x10);
         }
 
