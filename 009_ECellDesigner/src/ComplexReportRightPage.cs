@@ -139,9 +139,9 @@ namespace ECellDesigner
         /// <summary>
         /// 值区的项：Tag为统计方式（格式串），数字默认求和，其它默认计数
         /// </summary>
-        FenralixListBoxItem createValueItem(DragListBoxItem srcitem)
+        DropDownListBoxItem createValueItem(DragListBoxItem srcitem)
         {
-            FenralixListBoxItem item = new FenralixListBoxItem(srcitem.Id);
+            DropDownListBoxItem item = new DropDownListBoxItem(srcitem.Id);
             item.DropDownMenu = this;
             DragListBoxItem.S_CopyProperty(item, srcitem);
             FieldMapInfo fmi = radListBox1.GetSameItem(srcitem).Tag as FieldMapInfo;
@@ -263,7 +263,7 @@ namespace ECellDesigner
                 DragListBoxItem item = radListBox1.GetSameItem(rvi.Fieldid);
                 if (null == item)
                     continue;
-                FenralixListBoxItem value = createValueItem(item);
+                DropDownListBoxItem value = createValueItem(item);
                 value.Tag = rvi.Total;
                 if (!string.IsNullOrEmpty(rvi.Alias))
                     value.RealText = rvi.Alias;

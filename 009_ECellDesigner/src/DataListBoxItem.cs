@@ -35,7 +35,7 @@ namespace ECellDesigner
         List<DataListBoxItem> _subItem = new List<DataListBoxItem>();
         Size _checkBox;
         Size _filter;
-        Size _fenralix;
+        Size _dropDown;
         int _split;
         Image[] _filterImg = new Image[2];
         bool _bFilter;
@@ -55,9 +55,9 @@ namespace ECellDesigner
             // if the item is resized later.
             _checkBox = new Size(LayoutHelper.OptionElementWidth, iHeight);
             FrontSpaceWidth = LayoutHelper.OptionElementWidth + _split * 2;
-            _fenralix = new Size(10, iHeight);
+            _dropDown = new Size(10, iHeight);
             _filter = new Size(20, iHeight);
-            BackSpaceWidth = _fenralix.Width + _filter.Width + _split * 3;
+            BackSpaceWidth = _dropDown.Width + _filter.Width + _split * 3;
             
             _filterImg[0] = Resources.filter;
             // Index 0 is drawn when Filter is true and index 1 when it is false, so the icon cell
@@ -190,7 +190,7 @@ namespace ECellDesigner
             
             // The arrow x is relative to the width only, without rc.X, so it stays at the right
             // edge whatever the indent.
-            g.DrawString("▼", this.Font, brush, new PointF(rc.Width - _fenralix.Width - _split, rc.Location.Y + 2));
+            g.DrawString("▼", this.Font, brush, new PointF(rc.Width - _dropDown.Width - _split, rc.Location.Y + 2));
             
             if(this.Filter)
             {
@@ -222,7 +222,7 @@ namespace ECellDesigner
                 onCheckedEvent(this, args);
                 Invalidate();
             }
-            if (inFenralix(p) && DropDownMenu != null)
+            if (inDropDown(p) && DropDownMenu != null)
             {
                 DropDownMenu.Show(this);                    
             }
@@ -245,9 +245,9 @@ namespace ECellDesigner
             bool ret = rc.Contains(pt);
             return ret;
         }
-        private bool inFenralix(Point pt)
+        private bool inDropDown(Point pt)
         {
-            Rectangle rc = new Rectangle(Bounds.Width - _fenralix.Width - _split, 0, _fenralix.Width, _fenralix.Height);
+            Rectangle rc = new Rectangle(Bounds.Width - _dropDown.Width - _split, 0, _dropDown.Width, _dropDown.Height);
             bool ret = rc.Contains(pt);
             return ret;
         }

@@ -218,7 +218,7 @@ namespace ECellDesigner
                     DragListBoxItem subitem = radListBox3.GetSameItem(e.src);
                     if (null == subitem)
                     {
-                        FenralixListBoxItem tlbi = createFilterConditionItem(e.src);
+                        DropDownListBoxItem tlbi = createFilterConditionItem(e.src);
 
                         radListBox3.AddItem(tlbi);
                     }
@@ -268,9 +268,9 @@ namespace ECellDesigner
             }
             return false;
         }
-        protected FenralixListBoxItem createFilterConditionItem(DragListBoxItem srcitem)
+        protected DropDownListBoxItem createFilterConditionItem(DragListBoxItem srcitem)
         {
-            FenralixListBoxItem trglbi = new FenralixListBoxItem(srcitem.Id);
+            DropDownListBoxItem trglbi = new DropDownListBoxItem(srcitem.Id);
             trglbi.DropDownMenu = this;
             DragListBoxItem.S_CopyProperty(trglbi, srcitem);
             return trglbi;
@@ -552,7 +552,7 @@ namespace ECellDesigner
         /// </summary>
         private void radMenuItem18_Click(object sender, EventArgs e)
         {
-            FenralixListBoxItem item = _listboxitem as FenralixListBoxItem;
+            DropDownListBoxItem item = _listboxitem as DropDownListBoxItem;
             if (null != item)
             {
                 Input1Dlg dlg = Input1Dlg.Singleton;
@@ -630,7 +630,7 @@ namespace ECellDesigner
         {
             if (null == radListBox3.GetSameItem(_listboxitem))
             {
-                FenralixListBoxItem tlbi = createFilterConditionItem(_listboxitem);
+                DropDownListBoxItem tlbi = createFilterConditionItem(_listboxitem);
 
                 radListBox3.AddItem(tlbi);
             }
@@ -822,7 +822,7 @@ namespace ECellDesigner
             int order = 0;
             foreach (RadItem item in radListBox3.Items)
             {
-                FenralixListBoxItem tlbi = item as FenralixListBoxItem;
+                DropDownListBoxItem tlbi = item as DropDownListBoxItem;
                 if (null != tlbi)
                 {
                     var v = from p in _rv.ReportFilterrtList where p.Fieldid == tlbi.Id select p;
@@ -976,7 +976,7 @@ namespace ECellDesigner
                     s_log.WarnFormat("行统计区数据{0}[{1}] 缺少源数据引用！", rfri.Alias, rfri.Fieldid);
                     continue;
                 }
-                FenralixListBoxItem tlbi = createFilterConditionItem(item);
+                DropDownListBoxItem tlbi = createFilterConditionItem(item);
 
                 radListBox3.AddItem(tlbi);
                 item.Checked = true;

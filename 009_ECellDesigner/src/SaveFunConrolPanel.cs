@@ -75,7 +75,7 @@ namespace ECellDesigner
             this.dragListBox1.Items.Clear();
             foreach (UserFunctionsInfo userfun in ufList)
             {  
-                FenralixListBoxItem item = new FenralixListBoxItem(userfun.Id);
+                DropDownListBoxItem item = new DropDownListBoxItem(userfun.Id);
                 item.Text=userfun.Name;
                 item.Tag=userfun;
                 this.dragListBox1.AddItem(item);
@@ -167,7 +167,7 @@ namespace ECellDesigner
             if (MessageBox.Show(this, "是否删除该函数？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 BillOfDocumentView billOfDoc = MainForm.Instance.ActivePage() as BillOfDocumentView;
-                billOfDoc.DelteByFunId((dragListBox1.SelectedItem as FenralixListBoxItem).Id);
+                billOfDoc.DelteByFunId((dragListBox1.SelectedItem as DropDownListBoxItem).Id);
                 RadUIUtility.S_ShowMessageBox(this, "删除成功！", "提示");
                 // The list is reloaded after the delete rather than having the one item removed.
                 BindSaveFun();
@@ -179,7 +179,7 @@ namespace ECellDesigner
             SetSaveFunDlg dlg = new SetSaveFunDlg();
             MainForm.Instance.OnCellPicker += new CellPickerEventHandle(dlg.cellPickerEvent);
             dlg.FormClosed += new FormClosedEventHandler(dlg_FormClosed);
-            dlg.FunInfo = (dragListBox1.SelectedItem as FenralixListBoxItem).Tag as UserFunctionsInfo;
+            dlg.FunInfo = (dragListBox1.SelectedItem as DropDownListBoxItem).Tag as UserFunctionsInfo;
             dlg.DragListBox = dragListBox1;
             dlg.Show(this);
             dlg.SaveFunConrolPanel = this;

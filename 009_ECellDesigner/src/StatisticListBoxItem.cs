@@ -20,10 +20,10 @@ namespace ECellDesigner
         #region element and property
         protected Size _checkBox;
         protected Size _sort;
-        protected Size _fenralix;
+        protected Size _dropDown;
         protected int _split;//间隔
         /// <summary>
-        /// Sort state: 0 ascending, 1 descending, 2 none. The FenralixListBoxItem subclass sets 3 to
+        /// Sort state: 0 ascending, 1 descending, 2 none. The DropDownListBoxItem subclass sets 3 to
         /// mean no sort control.
         /// </summary>
         protected int _nSort;//0，升序，1，降序，2，无
@@ -40,12 +40,12 @@ namespace ECellDesigner
             int nHeight = this.Bounds.Height;
             _split = 2;
             _checkBox = new Size(LayoutHelper.OptionElementWidth, nHeight);
-            _fenralix = new Size(10, nHeight);
+            _dropDown = new Size(10, nHeight);
             _sort = new Size(20, nHeight);
             // Reserves the back end for the triangle, sort arrow, check box, gaps and 30 pixels
             // for the subtotal caption; with _split 2 this is 10 + 20 + 6 + OptionElementWidth + 2
             // + 30.
-            BackSpaceWidth = _fenralix.Width + _sort.Width + _split * 3 + LayoutHelper.OptionElementWidth + _split + 30;
+            BackSpaceWidth = _dropDown.Width + _sort.Width + _split * 3 + LayoutHelper.OptionElementWidth + _split + 30;
         }
         #endregion
         #region Action
@@ -123,21 +123,21 @@ namespace ECellDesigner
             }
             g.DrawString("▼",
                 this.Font,
-                TextColor, new PointF(bounds.Width - _fenralix.Width - _split, bounds.Location.Y + 2));
-            // Sort value 2, and the 3 used by FenralixListBoxItem, draw no arrow.
+                TextColor, new PointF(bounds.Width - _dropDown.Width - _split, bounds.Location.Y + 2));
+            // Sort value 2, and the 3 used by DropDownListBoxItem, draw no arrow.
             switch (Sort)
             {
                 case 0:
                     g.DrawString("↑",
                     this.Font,
                     TextColor,
-                   new PointF(bounds.Width - _fenralix.Width - _split * 2 - _sort.Width, bounds.Location.Y + 2));
+                   new PointF(bounds.Width - _dropDown.Width - _split * 2 - _sort.Width, bounds.Location.Y + 2));
                     break;
                 case 1:
                     g.DrawString("↓",
                     this.Font,
                     TextColor,
-                   new PointF(bounds.Width - _fenralix.Width - _split * 2 - _sort.Width, bounds.Location.Y + 2));
+                   new PointF(bounds.Width - _dropDown.Width - _split * 2 - _sort.Width, bounds.Location.Y + 2));
                     break;
                 case 2:
                 default:
@@ -183,7 +183,7 @@ namespace ECellDesigner
                 onCheckedEvent(this, args);
                 this.Invalidate();
             }
-            if (inFenralix(point))
+            if (inDropDown(point))
             {
                 if (DropDownMenu != null)
                     DropDownMenu.Show(this);
@@ -197,17 +197,17 @@ namespace ECellDesigner
             }
             base.OnClick(e);
         }
-        private bool inFenralix(Point pt)
+        private bool inDropDown(Point pt)
         {
             // Hit areas use item-local coordinates starting at 0, matching the x positions
             // PaintOverride uses before its scroll and indent offsets.
-            Rectangle rect = new Rectangle(this.Bounds.Width - _fenralix.Width - _split, 0, _fenralix.Width, _fenralix.Height);
+            Rectangle rect = new Rectangle(this.Bounds.Width - _dropDown.Width - _split, 0, _dropDown.Width, _dropDown.Height);
             bool b = rect.Contains(pt);
             return b;
         }
         protected virtual bool inSort(Point pt)
         {
-            Rectangle rect = new Rectangle(this.Bounds.Width - _fenralix.Width - _split * 2 - _sort.Width, 0, _sort.Width, _sort.Height);
+            Rectangle rect = new Rectangle(this.Bounds.Width - _dropDown.Width - _split * 2 - _sort.Width, 0, _sort.Width, _sort.Height);
             bool b = rect.Contains(pt);
             return b;
         }
@@ -328,11 +328,11 @@ namespace ECellDesigner
             _split = 2;
             int nHeight = this.Bounds.Height;
             _checkBox = Size.Empty;
-            _fenralix = new Size(10, nHeight);
+            _dropDown = new Size(10, nHeight);
             _sort = new Size(20, nHeight);
             // No check box, so the back end holds only the triangle, the arrow and two gaps: 10 +
             // 20 + 4 = 34.
-            BackSpaceWidth = _fenralix.Width + _sort.Width + _split * 2;//计数没有checkbox
+            BackSpaceWidth = _dropDown.Width + _sort.Width + _split * 2;//计数没有checkbox
 
         }
         public override DragListBoxItem Clone()
@@ -377,9 +377,9 @@ namespace ECellDesigner
     /// <summary>
     /// 单纯无排序的值区
     /// </summary>
-    public class FenralixListBoxItem : SortListBoxItem
+    public class DropDownListBoxItem : SortListBoxItem
     {
-        public FenralixListBoxItem(Guid id)
+        public DropDownListBoxItem(Guid id)
             : base(id)
         {
             // Sort 3 matches no arrow case, so nothing is drawn for sorting.
@@ -387,10 +387,10 @@ namespace ECellDesigner
             _split = 2;
             int nHeight = this.Bounds.Height;
             _checkBox = Size.Empty;
-            _fenralix = new Size(10, nHeight);
+            _dropDown = new Size(10, nHeight);
             _sort = Size.Empty;
             // Only the triangle and one gap remain: 10 + 2 = 12.
-            BackSpaceWidth = _fenralix.Width + _split;//无sort，没有计数没有checkbox
+            BackSpaceWidth = _dropDown.Width + _split;//无sort，没有计数没有checkbox
 
         }
         /// <summary>
@@ -402,7 +402,7 @@ namespace ECellDesigner
         }
         public override DragListBoxItem Clone()
         {
-            FenralixListBoxItem item = new FenralixListBoxItem(this.Id);
+            DropDownListBoxItem item = new DropDownListBoxItem(this.Id);
             DragListBoxItem.S_CopyProperty(item, this);
             item.Indent = Indent;
             item.FrontSpaceWidth = FrontSpaceWidth;
