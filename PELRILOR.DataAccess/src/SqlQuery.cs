@@ -29,23 +29,8 @@ namespace PELRILOR.DataAccess
         /// <returns></returns>
         public DataTable Query(string sql)
         {
-            DataTable dt = null;
-            using (SqlConnection ownConnection = Conn == null ? new SqlConnection(strConn) : null)
-            {
-                SqlConnection thisConnection = Conn ?? ownConnection;
-                SqlCommand thisCommand = new SqlCommand(sql, thisConnection);
-                SqlDataAdapter thisAdapter = new SqlDataAdapter(thisCommand);
-                dt = new DataTable();
-                thisConnection.Open();
-                try
-                {
-                    thisAdapter.Fill(dt);
-                }
-                finally
-                {
-                    thisConnection.Close();
-                }
-            }
+            DataTable dt = new DataTable();
+            Fill(sql, adapter => adapter.Fill(dt));
             return dt;
         }
         /// <summary>
@@ -55,24 +40,31 @@ namespace PELRILOR.DataAccess
         /// <returns></returns>
         public DataSet Queries(string sql)
         {
-            DataSet ds = null;
+            DataSet ds = new DataSet();
+            Fill(sql, adapter => adapter.Fill(ds));
+            return ds;
+        }
+
+        /// <summary>
+        /// Runs sql through fill on the connection given to the constructor or, without one, on a connection of its own
+        /// that is disposed afterwards; the connection is closed again when fill throws.
+        /// </summary>
+        private void Fill(string sql, Action<SqlDataAdapter> fill)
+        {
             using (SqlConnection ownConnection = Conn == null ? new SqlConnection(strConn) : null)
             {
                 SqlConnection thisConnection = Conn ?? ownConnection;
-                SqlCommand thisCommand = new SqlCommand(sql, thisConnection);
-                SqlDataAdapter thisAdapter = new SqlDataAdapter(thisCommand);
-                ds = new DataSet();
+                SqlDataAdapter thisAdapter = new SqlDataAdapter(new SqlCommand(sql, thisConnection));
                 thisConnection.Open();
                 try
                 {
-                    thisAdapter.Fill(ds);
+                    fill(thisAdapter);
                 }
                 finally
                 {
                     thisConnection.Close();
                 }
             }
-            return ds;
         }
 
         /// <summary>
