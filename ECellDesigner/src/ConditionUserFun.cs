@@ -212,24 +212,12 @@ namespace ECellDesigner
 
 
         /// <summary>
-        /// The detail lists are reset and then filled with the data of every function, so after
-        /// the loop they hold all functions' data. With no functions, the detail lists are empty.
+        /// Loads the form's right functions and their details through loadFunctions.
         /// </summary>
         internal void LoadRightFun(Guid formid)
         {
             List<UserFunctionsInfo> rfvfunlist = ServerHelper.Instance.BillServer.GetRightUserFunList(formid);
-            this.UserFunInfo.UserFunList = rfvfunlist;
-            this.UserFunInfo.FunFilterList = new List<FunFilterInfo>();
-            this.UserFunInfo.FunParamList = new List<FunParameterInfo>();
-            this.UserFunInfo.FunParaRangeList = new List<ParamRangeInfo>();
-            this.UserFunInfo.FunSortList = new List<FunSortInfo>();
-            foreach (UserFunctionsInfo rfvfun in this.UserFunInfo.UserFunList)
-            {                
-                this.UserFunInfo.FunFilterList.AddRange(ServerHelper.Instance.BillServer.GetFunFilterList(rfvfun.Id));
-                this.UserFunInfo.FunParamList.AddRange(ServerHelper.Instance.BillServer.GetFunParamList(rfvfun.Id));
-                this.UserFunInfo.FunParaRangeList.AddRange(ServerHelper.Instance.BillServer.GetParamRangeList(rfvfun.Id));
-                this.UserFunInfo.FunSortList.AddRange(ServerHelper.Instance.BillServer.GetFunSortList(rfvfun.Id));
-            }
+            loadFunctions(rfvfunlist);
 
         }
 
@@ -239,18 +227,7 @@ namespace ECellDesigner
         internal void LoadRef(Guid refid)
         {
             List<UserFunctionsInfo> rfvfunlist = ServerHelper.Instance.BillServer.GetReferUserFunList(refid);
-            this.UserFunInfo.UserFunList = rfvfunlist;
-            this.UserFunInfo.FunFilterList = new List<FunFilterInfo>();
-            this.UserFunInfo.FunParamList = new List<FunParameterInfo>();
-            this.UserFunInfo.FunParaRangeList = new List<ParamRangeInfo>();
-            this.UserFunInfo.FunSortList = new List<FunSortInfo>();
-            foreach (UserFunctionsInfo rfvfun in this.UserFunInfo.UserFunList)
-            {
-                this.UserFunInfo.FunFilterList.AddRange(ServerHelper.Instance.BillServer.GetFunFilterList(rfvfun.Id));
-                this.UserFunInfo.FunParamList.AddRange(ServerHelper.Instance.BillServer.GetFunParamList(rfvfun.Id));
-                this.UserFunInfo.FunParaRangeList.AddRange(ServerHelper.Instance.BillServer.GetParamRangeList(rfvfun.Id));
-                this.UserFunInfo.FunSortList.AddRange(ServerHelper.Instance.BillServer.GetFunSortList(rfvfun.Id));
-            }
+            loadFunctions(rfvfunlist);
         }
 
         /// <summary>
@@ -259,7 +236,16 @@ namespace ECellDesigner
         public  void LoadReport(Guid formid)
         {
             List<UserFunctionsInfo> rfvfunlist = ServerHelper.Instance.BillServer.GetRFVUserFunList(formid);
-            this.UserFunInfo.UserFunList = rfvfunlist;
+            loadFunctions(rfvfunlist);
+        }
+
+        /// <summary>
+        /// The detail lists are reset and then filled with the data of every function, so after the loop they hold all
+        /// functions' data. With no functions, the detail lists are empty.
+        /// </summary>
+        private void loadFunctions(List<UserFunctionsInfo> functions)
+        {
+            this.UserFunInfo.UserFunList = functions;
             this.UserFunInfo.FunFilterList = new List<FunFilterInfo>();
             this.UserFunInfo.FunParamList = new List<FunParameterInfo>();
             this.UserFunInfo.FunParaRangeList = new List<ParamRangeInfo>();
