@@ -144,6 +144,31 @@ namespace ECellDesigner
         }
 
         /// <summary>
+        /// The row's LookOverAndModifyRightSet. A row may hold none yet: the matching set for the current mode is created
+        /// on first use and stored back on the row.
+        /// </summary>
+        private LookOverAndModifyRightSet rightSetOf(int index)
+        {
+            LookOverAndModifyRightSet rs = this._orglist[index].RightSet as LookOverAndModifyRightSet;
+            if (rs == null)
+            {
+                //当前行没有记录权限的LookOverAndModifyRightSet对象，升级到真实的对象
+                if (_modifyMode)
+                {
+                    //如果是修改模式，则升级为修改权限
+                    rs = new ModifyRightSet();
+                }
+                else
+                {
+                    //查看模式，则升级为查看权限
+                    rs = new LookOverRightSet();
+                }
+                this._orglist[index].RightSet = rs;
+            }
+            return rs;
+        }
+
+        /// <summary>
         /// 鼠标单击表格
         /// </summary>
         /// <param name="sender"></param>
@@ -160,24 +185,7 @@ namespace ECellDesigner
             if (e.updn == 1 && (e.col != 1) && e.row > 0)
             {
                 //选择了一个表单后，和这一个表单对应，并不是针对一个组织的
-                LookOverAndModifyRightSet rs = this._orglist[e.row - 1].RightSet as LookOverAndModifyRightSet;
-                // A row may hold no LookOverAndModifyRightSet yet. The matching set for the
-                // current mode is created on first use and stored back on the row.
-                if (rs == null)
-                {
-                    //当前行没有记录权限的LookOverAndModifyRightSet对象，升级到真实的对象
-                    if (_modifyMode)
-                    {
-                        //如果是修改模式，则升级为修改权限
-                        rs = new ModifyRightSet();
-                    }
-                    else
-                    {
-                        //查看模式，则升级为查看权限
-                        rs = new LookOverRightSet();
-                    }
-                    this._orglist[e.row - 1].RightSet = rs;
-                }
+                LookOverAndModifyRightSet rs = rightSetOf(e.row - 1);
 
                 if (e.col == 3)
                 {
@@ -297,22 +305,7 @@ namespace ECellDesigner
             }
             else if (e.col == 4)
             {
-                LookOverAndModifyRightSet rs = this._orglist[e.row - 1].RightSet as LookOverAndModifyRightSet;
-                if (rs == null)
-                {
-                    //当前行没有记录权限的LookOverAndModifyRightSet对象，升级到真实的对象
-                    if (_modifyMode)
-                    {
-                        //如果是修改模式，则升级为修改权限
-                        rs = new ModifyRightSet();
-                    }
-                    else
-                    {
-                        //查看模式，则升级为查看权限
-                        rs = new LookOverRightSet();
-                    }
-                    this._orglist[e.row - 1].RightSet = rs;
-                }
+                LookOverAndModifyRightSet rs = rightSetOf(e.row - 1);
 
                 BillDataContextDlg bdc = new BillDataContextDlg();
                 bdc.BillView = this._bodv;
@@ -355,22 +348,7 @@ namespace ECellDesigner
                 // The drop-list key is the integer value of a RelationshipType. A key that is not
                 // numeric makes int.Parse throw.
                 int intValue = int.Parse(keyValueString);
-                LookOverAndModifyRightSet rs = this._orglist[e.row - 1].RightSet as LookOverAndModifyRightSet;
-                if (rs == null)
-                {
-                    //当前行没有记录权限的LookOverAndModifyRightSet对象，升级到真实的对象
-                    if (_modifyMode)
-                    {
-                        //如果是修改模式，则升级为修改权限
-                        rs = new ModifyRightSet();
-                    }
-                    else
-                    {
-                        //查看模式，则升级为查看权限
-                        rs = new LookOverRightSet();
-                    }
-                    this._orglist[e.row - 1].RightSet = rs;
-                }
+                LookOverAndModifyRightSet rs = rightSetOf(e.row - 1);
                 rs.Relationship.Type = (Relationship.RelationshipType)intValue;
                 if (rs.Relationship.Type == Relationship.RelationshipType.查看指定组织填报的数据)
                 {
