@@ -38,21 +38,9 @@ namespace PELRILOR.Workflows.DataModel
             {
                 // Worktype is nullable, and a null or non-Guid value yields no name. An
                 // empty lookup result is not kept and is retried on every read.
-                if (string.IsNullOrEmpty(workRealName) && !string.IsNullOrEmpty(this._Worktype))
+                Guid worktypeId;
+                if (string.IsNullOrEmpty(workRealName) && Guid.TryParse(this._Worktype, out worktypeId))
                 {
-                    Guid worktypeId;
-                    try
-                    {
-                        worktypeId = new Guid(this._Worktype);
-                    }
-                    catch (FormatException)
-                    {
-                        return workRealName;
-                    }
-                    catch (OverflowException)
-                    {
-                        return workRealName;
-                    }
                     workRealName = BusinessHelper.GetFormName(worktypeId);
                 }
                 return workRealName;
