@@ -23,12 +23,12 @@ namespace PELRILOR.ExpressionValidate
 
         public override bool Vailitate<T>(T a, T b)
         {
-            // Two defaults pass as greater-than, the same as the other ordering operators.
+            // Two defaults are equal, so neither is greater; one default alone fails too.
             if (object.Equals(a, default(T)))
             {
                 if (object.Equals(b, default(T)))
                 {
-                    return true;
+                    return false;
                 }
             }
             if (object.Equals(a, default(T)) || object.Equals(b, default(T)))

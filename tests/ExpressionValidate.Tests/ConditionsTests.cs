@@ -51,6 +51,14 @@ namespace ExpressionValidate.Tests
             Assert.Null(Route(form));
         }
 
+        // Two default values are equal, so they pass the non-strict comparisons and fail the strict ones.
+        [Fact]
+        public void EqualDefaultsAreNotStrictlyOrdered()
+        {
+            Assert.True(Expression.Create(">=").Vailitate(0, 0));
+            Assert.False(Expression.Create(">").Vailitate(0, 0));
+        }
+
         [Fact]
         public void DuplicateKeyIsRefused()
         {
