@@ -23,13 +23,12 @@ namespace PELRILOR.ExpressionValidate
 
         public override bool Vailitate<T>(T a, T b)
         {
-            // Two defaults count as less-than here, matching the other ordering operators; one
-            // default alone gives false.
+            // Two defaults are equal, so neither is less; one default alone gives false too.
             if (object.Equals(a, default(T)))
             {
                 if (object.Equals(b, default(T)))
                 {
-                    return true;
+                    return false;
                 }
             }
             if (object.Equals(a, default(T)) || object.Equals(b, default(T)))

@@ -57,6 +57,7 @@ namespace ExpressionValidate.Tests
         {
             Assert.True(Expression.Create(">=").Vailitate(0, 0));
             Assert.False(Expression.Create(">").Vailitate(0, 0));
+            Assert.False(Expression.Create("<").Vailitate(0, 0));
         }
 
         [Fact]
