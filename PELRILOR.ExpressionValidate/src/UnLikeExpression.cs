@@ -27,12 +27,12 @@ namespace PELRILOR.ExpressionValidate
         {
             try
             {
-                // Two default values count as "not containing" each other, returning true.
+                // Two default values contain each other, as LikeExpression says, so this is false.
                 if (object.Equals(a, default(T)))
                 {
                     if (object.Equals(b, default(T)))
                     {
-                        return true;
+                        return false;
                     }
                 }
                 if (object.Equals(a, default(T)) || object.Equals(b, default(T)))

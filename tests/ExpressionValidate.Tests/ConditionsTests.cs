@@ -51,13 +51,15 @@ namespace ExpressionValidate.Tests
             Assert.Null(Route(form));
         }
 
-        // Two default values are equal, so they pass the non-strict comparisons and fail the strict ones.
+        // Two default values are equal and contain each other, so they pass the non-strict comparisons and 包含, and fail the rest.
         [Fact]
-        public void EqualDefaultsAreNotStrictlyOrdered()
+        public void EqualDefaultsFailOnlyTheStrictAndNegatedOperators()
         {
             Assert.True(Expression.Create(">=").Vailitate(0, 0));
             Assert.False(Expression.Create(">").Vailitate(0, 0));
             Assert.False(Expression.Create("<").Vailitate(0, 0));
+            Assert.True(Expression.Create("包含").Vailitate(0, 0));
+            Assert.False(Expression.Create("不包含").Vailitate(0, 0));
         }
 
         [Fact]
