@@ -27,7 +27,7 @@ namespace ECellDesigner
         /// <summary>
         /// 表下的字段集合
         /// </summary>
-        private IList<PELRILOR.Model.ExternalFieldInfo> _fieldInfos;
+        private IList<PELRILOR.Model.ExternalFieldInfo> _fieldInfos = new List<PELRILOR.Model.ExternalFieldInfo>();
 
         /// <summary>
         /// 字段Cell
@@ -372,8 +372,8 @@ namespace ECellDesigner
             }
 
             this.changeTablesState();
-            // changeRowsState reads _fieldInfos, which only the table grid's SelChanged handler
-            // assigns, so a table row must already have been selected by this point.
+            // changeRowsState reads _fieldInfos, which the table grid's SelChanged handler
+            // assigns; until a table is selected it is empty, so the field counts show 0.
             this.changeRowsState();
         }
         /// <summary>

@@ -134,5 +134,18 @@ namespace ECellDesigner.Tests
             Assert.Contains(Server.GetListTableByDs(ds.Id), t => t.Id == et.Id && t.Name == "DataSource");
             Assert.Contains(Server.GetTableField(et), f => f.FieldName == "DsName" && f.FieldType == "nvarchar");
         }
+
+        [Fact]
+        public void DataSourceWithoutTablesOpensWithNoFields()
+        {
+            Assert.NotNull(Designer.Form);
+            DataSourceInfo ds = new DataSourceInfo { Id = Guid.NewGuid(), DsName = "接口" + Guid.NewGuid().ToString("N").Substring(0, 8), Server = "127.0.0.1",
+                Port = int.Parse(Environment.GetEnvironmentVariable("ECELL_SQL_PORT") ?? "14330"), Db = "master", Loginid = "sa", LoginPwd = "sa" };
+            Server.SaveDataSource(ds);
+            Assert.Empty(Server.GetDataBaseTable(ds));                                     // master 库里没有表：也就没有选中的表
+            DataInterfaceSettingView v = Designer.Get(() => new DataInterfaceSettingView(ds.Id));
+            Assert.Equal("总数  0  个", Designer.Get(() => Designer.Of<Control>(v, "lblRowsTotal").Text));
+            Designer.Do(() => v.Dispose());
+        }
     }
 }
