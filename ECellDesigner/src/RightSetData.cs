@@ -271,8 +271,8 @@ namespace ECellDesigner
                     }
                     else
                         this.HideSet.ToDataRestrictInfo(derlist, edri, r, false);
-                    FunctionTree.ToDataRestrictInfo(derlist, edri, rl);
                 }
+                FunctionTree.ToDataRestrictInfo(derlist, edri, rl);
 
             }
 
@@ -336,8 +336,8 @@ namespace ECellDesigner
                     }
                     else
                         this.HideSet.ToDataRestrictInfo(derlist, edri, r, false);
-                    FunctionTree.ToDataRestrictInfo(derlist, edri, rl);
                 }
+                FunctionTree.ToDataRestrictInfo(derlist, edri, rl);
             }
 
         }

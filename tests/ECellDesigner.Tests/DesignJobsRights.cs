@@ -224,6 +224,18 @@ namespace ECellDesigner.Tests
             Assert.Equal("", shown(CellRight.RightType.Hide));
         }
 
+        [Fact]
+        public void LookOverAndModifyRightsGiveOneRecordPerChosenFunction()
+        {
+            foreach (LookOverAndModifyRightSet rs in new LookOverAndModifyRightSet[] { new LookOverRightSet(), new ModifyRightSet() })
+            {
+                rs.FunctionTree.FunctionList.AddRange(new[] { FunctionEnum.查看, FunctionEnum.打印 });                   // 两个功能点
+                List<DBExchangeRightInfo> derlist = new List<DBExchangeRightInfo>();
+                rs.ToDataRestrictInfo(derlist, new DBExchangeRightInfo(new DataRestrictInfo { Code = "X", Ownerid = Guid.NewGuid(), OwnerType = "Post", Flags = true }));
+                Assert.Equal(new[] { "X" + Rights.FormPrint, "X" + Rights.FormView }, derlist.Where(d => d.DRI != null).Select(d => d.DRI.Code).OrderBy(c => c));
+            }
+        }
+
         static IEnumerable<RadTreeNode> all(RadTreeNodeCollection nodes) { return nodes.Cast<RadTreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes))); }
     }
 }
