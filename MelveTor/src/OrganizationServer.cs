@@ -102,7 +102,7 @@ namespace MelveTor
                     if (composite == null)
                     {
                         if (item.Parentid == null)
-                            return;
+                            continue;
                         composite = tryfandnode(item.Parentid.Value);
                         if (composite != null)
                         {
@@ -142,7 +142,7 @@ namespace MelveTor
             IComponent<OrganizationInfo> composite;
             foreach (OrganizationInfo item in data)
             {
-                // Unlike Save, a missing parent skips only that item. A null element throws here
+                // As in Save, a missing parent skips only that item. A null element throws here
                 // because there is no null check.
                 if (item.Parentid != null)
                 {

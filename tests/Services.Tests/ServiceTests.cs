@@ -124,6 +124,15 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void SaveOrganizationsSkipsOnlyAnItemWithoutParent()
+        {
+            IOrganizationServer c = Svc.Client<IOrganizationServer>(new OrganizationServer());
+            DepartementInfo dept = new DepartementInfo { Id = Guid.NewGuid(), Name = "部" + Guid.NewGuid().ToString("N").Substring(0, 6), Parentid = c.getCompanyInfo().Id };
+            c.Save(new OrganizationInfo[] { dept, new DepartementInfo { Id = Guid.NewGuid(), Name = "无上级" } });
+            Assert.Contains(c.getAllOrganization(OrganizationType.Departement), o => o.Id == dept.Id);
+        }
+
+        [Fact]
         public void AddOrgPersonsMovesPeopleIntoADepartmentAndTheCompany()
         {
             IOrganizationServer c = Svc.Client<IOrganizationServer>(new OrganizationServer());
