@@ -88,14 +88,17 @@ namespace PELRILOR.Common
         }
 
         /// <summary>
-        /// Adds without checking for an existing key, so a second call on a Deleted record throws
-        /// because the command is already a key.
+        /// Queues a Deleted record under this node's command once, beside any record the setter
+        /// queued there, so asking again neither throws nor lists it twice.
         /// </summary>
         public override Dictionary<ILinqCommand<T>, List<T>> ToPendingDeletes()
         {
             if ((data.DataState & DataState.Delete) > 0)
             {
-                _pendingdeletes.Add(Command, new List<T>() { data });
+                if (!_pendingdeletes.ContainsKey(Command))
+                    _pendingdeletes.Add(Command, new List<T>() { data });
+                else if (!_pendingdeletes[Command].Contains(data))
+                    _pendingdeletes[Command].Add(data);
             }
             return _pendingdeletes;
         }

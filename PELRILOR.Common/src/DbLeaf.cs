@@ -127,11 +127,15 @@ namespace PELRILOR.Common
 
 		public override System.Collections.Generic.Dictionary<IDoubleCommand<T>, System.Collections.Generic.List<T>> ToPendingDeletes()
 		{
-			// Unlike the setter, this adds with Add rather than appending, so a second call while
-			// the item is still deleted meets an existing command key and throws.
+			// A deleted item is queued under its command once, beside any item the setter queued
+			// there, so asking again neither throws nor lists it twice.
 			if ((data.DataState & DataState.Delete) > 0)//被删除的数据
-				_pendingdeletes.Add(Command, new System.Collections.Generic.List<T> {				            
-				        this.data});
+			{
+				if (!_pendingdeletes.ContainsKey(Command))
+					_pendingdeletes.Add(Command, new System.Collections.Generic.List<T> { this.data });
+				else if (!_pendingdeletes[Command].Contains(this.data))
+					_pendingdeletes[Command].Add(this.data);
+			}
 
 			return _pendingdeletes;
 		}

@@ -42,6 +42,16 @@ namespace Common.Tests
         public void Remove(IEnumerable<Node> data) { Write("Remove", data); }
     }
 
+    // The LINQ form of the recorder, as the system parts' trees take it.
+    class LinqRecorder : Recorder, ILinqCommand<Node>
+    {
+        public System.Data.Linq.DataContext Context { get { return null; } }
+        public void Save(Node item) { Save(new[] { item }); }
+        public void Add(Node item) { Add(new[] { item }); }
+        public void Update(Node item) { Update(new[] { item }); }
+        public void Remove(Node item) { Remove(new[] { item }); }
+    }
+
     // Stores an entry as a link row, as a person's posts are stored as person-post rows.
     class LinkConvertor : IConvertor<Node, Node>
     {
@@ -88,6 +98,19 @@ namespace Common.Tests
 
             Assert.Equal(new[] { "Add:人事部,招聘组", "Update:财务中心", "Remove:招聘组,人事部" }, cmd.Log);
             Assert.Equal(new[] { "公司", "财务中心", "出纳组" }, Names(tree));
+        }
+
+        [Fact]
+        public void LeafListsItsDeleteOnceHoweverOftenAsked()
+        {
+            Node gone = Node.Of("人事部");
+            gone.DataState |= DataState.Delete;
+            DbLeaf<Node> db = new DbLeaf<Node>(gone, new Recorder());
+            db.ToPendingDeletes();
+            Assert.Equal(new[] { gone }, db.ToPendingDeletes().Values.Single());
+            CmdLeaf<Node> cmd = new CmdLeaf<Node>(gone, new LinqRecorder());
+            cmd.ToPendingDeletes();
+            Assert.Equal(new[] { gone }, cmd.ToPendingDeletes().Values.Single());
         }
 
         [Fact]
