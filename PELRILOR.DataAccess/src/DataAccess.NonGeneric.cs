@@ -181,13 +181,11 @@ namespace PELRILOR.DataAccess
     }
 
     /// <summary>
-    /// Every Create call builds a new query object and stores it in one static field shared by all
-    /// callers.
+    /// Every Create call returns a new query object of its own (null for SQLite or any other
+    /// connection type), held in a local so concurrent callers never share one.
     /// </summary>
     internal class QueryFactory
     {
-        private static IQuery query;
-
         /// <summary>
         /// 创建查询对象--SqlServer,Oracle
         /// </summary>
@@ -196,6 +194,7 @@ namespace PELRILOR.DataAccess
         public static IQuery Create(IDbConnection conn)
         {
             // The query class is chosen from the runtime type of conn.
+            IQuery query = null;
             if (conn is SqlConnection)
             {
                 query = new SqlQuery(conn);
@@ -214,6 +213,7 @@ namespace PELRILOR.DataAccess
         /// <returns></returns>
         public static IQuery Create(DataBaseType dBType)
         {
+            IQuery query = null;
             switch (dBType)
             {
                 case DataBaseType.MSSQL: query = new SqlQuery(); break;
