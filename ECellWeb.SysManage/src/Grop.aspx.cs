@@ -178,6 +178,12 @@ public partial class Grop : CellPage
             return;
         if (string.IsNullOrEmpty(this.RadTreeView1.SelectedNode.Value))
             return;
+        // Only a user who may edit the selected group (its "canadd" right) removes people from it.
+        if (!this.SystemPlat.Certificate.hasOrgRight(new Guid(this.RadTreeView1.SelectedNode.Value), Rights.OrganziationModify))
+        {
+            RadAjaxManager1.ResponseScripts.Add("alert('您没有修改此群组的权限！');");
+            return;
+        }
 
         PELRILOR.SysManager.IOrganization org = this.SystemPlat.Factory.CreatOrganization(OrganizationType.Groups, new Guid(this.RadTreeView1.SelectedNode.Value));
         PELRILOR.SysManager.IPerson p = SystemPlat.Factory.CreatPerson(new Guid(GridView1.DataKeys[GridView1.SelectedIndex].Values[0].ToString()));

@@ -80,6 +80,12 @@ namespace Web.Tests
             return unit.Id;
         }
 
+        /// <summary>Gives the person the right of the code, as the rights page gives it.</summary>
+        public void Grant(string login, string code)
+        {
+            new Right().AssignRight(SystemFactory.Instance.CreatPerson().Login(login, SecurityUtil.MD5Encrypt("pw")), new RightInfo { Code = code }, true);
+        }
+
         /// <summary>A post of the department (added as the post service adds it) given to the person (as the person service gives it); answers the person's id.</summary>
         public Guid GivePost(string login, Guid dept, string name)
         {
@@ -229,6 +235,7 @@ namespace Web.Tests
             string dname = Unique("部门"), gname = Unique("群组"), login;
             Guid dept = site.NewUnit(dname, false), group = site.NewUnit(gname, true);
             WebHost c = site.SignIn(out login);
+            site.Grant(login, group + "OrganziationModify");   // 可修改群组，才能移出其人员
             foreach (string member in new[] { site.NewPerson(dept), site.NewPerson(dept) })   // 部门和群组里都是这两人
                 PutInGroup(c, group, member);
             foreach (string page in new[] { "/Grop.aspx", "/Org.aspx" })
@@ -241,6 +248,21 @@ namespace Web.Tests
                 r = Back(c, page, r, "__EVENTTARGET", "LinkButton2", "__EVENTARGUMENT", "");   // 删除人员（移出群组）后选中下一个人员
                 Assert.Contains("uid='" + next.Groups[1].Value + "';alert('删除成功！')", r.Body);
             }
+        }
+
+        [Fact]
+        public void PersonIsNotRemovedFromAGroupTheUserMayNotEdit()
+        {
+            SignedInSite site = SignedInSite.Get();
+            string gname = Unique("群组"), login, member = site.NewPerson(null);
+            Guid group = site.NewUnit(gname, true);
+            WebHost c = site.SignIn(out login);
+            PutInGroup(c, group, member);
+            Response r = c.Get("/Grop.aspx");
+            r = Back(c, "/Grop.aspx", Back(c, "/Grop.aspx", r, Click(r, gname)), "__EVENTTARGET", "GridView1", "__EVENTARGUMENT", "Select$0");
+            r = Back(c, "/Grop.aspx", r, "__EVENTTARGET", "LinkButton2", "__EVENTARGUMENT", "");
+            Assert.Contains("alert('您没有修改此群组的权限！')", r.Body);
+            Assert.Contains(">" + member + "</td>", Back(c, "/Grop.aspx", r, "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "").Body);
         }
 
         [Fact]
