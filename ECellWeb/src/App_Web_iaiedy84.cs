@@ -167,6 +167,12 @@ public class Org : CellPage
 
         PELRILOR.SysManager.IPerson person = PELRILOR.Factory.SystemFactory.Instance.CreatPerson(rowguid);
         string personname = person.CurrentInstanceInfo.RealName;
+        // Only a user who may add people to the person's department (its "canadd" right) deletes them.
+        if (!SystemPlat.Certificate.hasOrgRight(person.CurrentInstanceInfo.Deptid.GetValueOrDefault(), Rights.OrganziationAdd))
+        {
+            RadAjaxManager1.ResponseScripts.Add("alert('您没有删除此人员的权限！');");
+            return;
+        }
         help.DeleteById(this.GridView1.DataKeys[this.GridView1.SelectedIndex].Values[0].ToString(), SystemPlat);
         SystemPlat.OperateLog.Info("运行端-组织结构-删除人员", "删除人员" + personname + "成功");
         int row = this.GridView1.SelectedIndex;

@@ -236,6 +236,7 @@ namespace Web.Tests
             Guid dept = site.NewUnit(dname, false), group = site.NewUnit(gname, true);
             WebHost c = site.SignIn(out login);
             site.Grant(login, group + "OrganziationModify");   // 可修改群组，才能移出其人员
+            site.Grant(login, dept + "OrganziationAdd");   // 可在部门添加人员，才能删除其人员
             foreach (string member in new[] { site.NewPerson(dept), site.NewPerson(dept) })   // 部门和群组里都是这两人
                 PutInGroup(c, group, member);
             foreach (string page in new[] { "/Grop.aspx", "/Org.aspx" })
@@ -251,18 +252,22 @@ namespace Web.Tests
         }
 
         [Fact]
-        public void PersonIsNotRemovedFromAGroupTheUserMayNotEdit()
+        public void PersonIsNotRemovedByAUserWhoMayNotEditTheUnit()
         {
             SignedInSite site = SignedInSite.Get();
-            string gname = Unique("群组"), login, member = site.NewPerson(null);
-            Guid group = site.NewUnit(gname, true);
+            string dname = Unique("部门"), gname = Unique("群组"), login;
+            Guid dept = site.NewUnit(dname, false), group = site.NewUnit(gname, true);
+            string member = site.NewPerson(dept);
             WebHost c = site.SignIn(out login);
             PutInGroup(c, group, member);
-            Response r = c.Get("/Grop.aspx");
-            r = Back(c, "/Grop.aspx", Back(c, "/Grop.aspx", r, Click(r, gname)), "__EVENTTARGET", "GridView1", "__EVENTARGUMENT", "Select$0");
-            r = Back(c, "/Grop.aspx", r, "__EVENTTARGET", "LinkButton2", "__EVENTARGUMENT", "");
-            Assert.Contains("alert('您没有修改此群组的权限！')", r.Body);
-            Assert.Contains(">" + member + "</td>", Back(c, "/Grop.aspx", r, "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "").Body);
+            foreach (string page in new[] { "/Grop.aspx", "/Org.aspx" })
+            {
+                Response r = c.Get(page);
+                r = Back(c, page, Back(c, page, r, Click(r, page == "/Org.aspx" ? dname : gname)), "__EVENTTARGET", "GridView1", "__EVENTARGUMENT", "Select$0");
+                r = Back(c, page, r, "__EVENTTARGET", "LinkButton2", "__EVENTARGUMENT", "");
+                Assert.Contains(page == "/Org.aspx" ? "alert('您没有删除此人员的权限！')" : "alert('您没有修改此群组的权限！')", r.Body);
+                Assert.Contains(">" + member + "</td>", Back(c, page, r, "__EVENTTARGET", "LinkButton1", "__EVENTARGUMENT", "").Body);
+            }
         }
 
         [Fact]
