@@ -73,6 +73,7 @@ namespace SysManager.Tests
             Assert.True(outbox.HasSended(id));
             MessageBox inbox = MessageFactory.Singleton.CreateMessageBox(to, MessageType.WorkBox);
             Assert.Equal(new[] { id }, inbox.UnCheckings.Select(r => r.MessagerId));
+            Assert.Empty(MessageFactory.Singleton.CreateMessageBox(to, MessageType.WorkBox).Receives);
             Assert.Equal("你有一条待办事项", inbox.Checking(id).Information);
             Assert.Empty(inbox.UnCheckings);
             Assert.Equal(from, inbox.Receives.Single().MsgFrom);
@@ -90,7 +91,7 @@ namespace SysManager.Tests
             builder.Title = Sys.Unique("提醒");
             builder.AddReceiver(to);
             MessageFactory.Singleton.CreateMessageBox(from, MessageType.ReminderBox).Send(builder.GetEnvelope().Single());
-            Assert.Single(MessageFactory.Singleton.CreateMessageBox(to, MessageType.ReminderBox).Receives);
+            Assert.Single(MessageFactory.Singleton.CreateMessageBox(to, MessageType.ReminderBox).UnCheckings);
         }
 
         [Fact]

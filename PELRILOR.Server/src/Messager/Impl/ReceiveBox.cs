@@ -101,8 +101,10 @@ namespace PELRILOR.Server.Messager.Impl
                 // to the constructor. For example, a box built with a type whose value is 2
                 // returns entries for message types 0, 1 and 2. The cross join plus the MessagerId
                 // test acts as an inner join, so entries with no matching message are dropped.
+                // Only entries already marked as checked are kept.
                 return (from a in dao.ReceiveBoxInfo
                         where a.MsgTo == userId
+                        &&a.hasCheck.Value==true
                          from rbox in
                              (
                                  from msg in dao.MessagerInfo
@@ -123,8 +125,8 @@ namespace PELRILOR.Server.Messager.Impl
         {
             using (SysPlatDataContext dao = new SysPlatDataContext())
             {
-                // Same message-type limit as HasReceives, further narrowed to entries not yet
-                // marked as checked.
+                // Same message-type limit as HasReceives, but keeps the entries not yet marked
+                // as checked.
                 return (from a in dao.ReceiveBoxInfo
                         where a.MsgTo == userId 
                         &&a.hasCheck.Value!=true
