@@ -120,6 +120,11 @@ namespace SysManager.Tests
             Assert.Equal(high.Name, Sys.Factory.CreatConvert().ToLevelName(high.Id));
             Assert.Contains(levels.getLevels(8, false), l => l.Id == high.Id);
             Assert.DoesNotContain(levels.getLevels(8, true), l => l.Id == high.Id);
+            IPost emptied = Sys.Factory.CreatPost(post.Id);
+            Assert.NotEmpty(emptied.PersonCollection);
+            emptied.CurrentInstanceInfo = null;
+            Assert.Empty(emptied.PersonCollection);
+            Assert.Null(Sys.Factory.CreatPost(Guid.NewGuid()).CurrentInstanceInfo);
         }
     }
 }

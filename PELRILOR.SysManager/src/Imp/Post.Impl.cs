@@ -98,14 +98,14 @@ namespace PELRILOR.SysManager.Imp
         {
             // Reassigning the same post only refreshes the data; the cached member list is kept
             // because it still belongs to this post id.
-            if (postId == post.Id)
+            if (post != null && postId == post.Id)
             {
                 _postinfo = post;
                 return;
             }
             else
             {
-                postId = post.Id;
+                postId = post == null ? Guid.Empty : post.Id;
                 _postinfo = post;
                 // A different post invalidates the cached member list so PersonCollection reloads
                 // it for the new id.
