@@ -86,6 +86,21 @@ namespace BusinessPackage.Tests
         }
 
         [Fact]
+        public void RuleListCountsEachFreedCodeOnce()
+        {
+            CodeRuleInfo rule = new CodeRuleInfo { Id = Guid.NewGuid(), RuleName = Db.Unique("单号"), Pre = "PO", YmdStyle = 4, OrderNo = 3, InitNum = 1, StepLength = 1, Bpid = Db.NewPackage() };
+            CodeRule codes = new CodeRule();
+            codes.Save(rule);
+            CodeMaxDao.Instance.AddItem(new CodeMaxInfo(new IdCodeMax(rule.Id, DateTime.Today.AddDays(-1)), "PO000"));   // codes issued yesterday
+            codes.GenerateId(rule.RuleName);                                                                            // and today
+            foreach (string code in new[] { "PO001", "PO002" })
+                CodeUnUseDao.Instance.AddItem(new CodeUnUseInfo(new IdCodeUnUse(rule.Id, code), DateTime.Now, DateTime.Today.Year, (short)DateTime.Today.Month, (short)DateTime.Today.Day));
+
+            DataRow row = Assert.Single(codes.GetByBusinessPackage(rule.Bpid).Rows.Cast<DataRow>());
+            Assert.Equal(2, Convert.ToInt32(row["unuse"]));
+        }
+
+        [Fact]
         public void SavedBillsDrawSuccessiveCodes()
         {
             Guid bp = Db.NewPackage();

@@ -258,7 +258,7 @@ namespace PELRILOR.BusinessPackage.Imp
                 +"+cast(coderule.initNum as nvarchar(10)),len(initNum)+1,coderule.OrderNo)) as initNum"
                 + ",RIGHT(IsNull(Max(codemax.maxcode),SUBSTRING(REPLICATE('0', CodeRule.OrderNo) + CAST(CodeRule.InitNum AS nvarchar(10)), "
                 + " LEN(CodeRule.InitNum) + 1, CodeRule.OrderNo)),coderule.OrderNo)+'/'+replicate('9',coderule.OrderNo) "
-                + " as maxcode,count(CodeUnUse.UseCode) as unuse "
+                + " as maxcode,count(DISTINCT CodeUnUse.UseCode) as unuse "
                 + "FROM coderule LEFT JOIN codemax ON coderule.id = codemax.ruleid "
                 + "LEFT JOIN CodeUnUse ON coderule.id = codeunuse.ruleid "
                 + "WHERE coderule.bpid='" + bpid.ToString() + "' GROUP BY coderule.id,coderule.ruleName,coderule.remark,coderule.OrderNo,coderule.initNum,coderule.pre,coderule.YmdStyle ";
