@@ -1761,7 +1761,7 @@ namespace PELRILOR.BusinessPackage.Dao
                     string groupName = (item.Name ?? "").Replace("'", "''");
                     if (item.GroupType == 1)
                     {
-                        sb.Append("WHEN " + fieldName + " IN (" + item.Value1 + ") THEN '" + groupName + "' ");
+                        sb.Append("WHEN " + fieldName + " IN ('" + item.Value1.Replace("'", "''").Replace(",", "','") + "') THEN '" + groupName + "' ");
                     }
                     else
                     {

@@ -277,6 +277,28 @@ namespace BusinessPackage.Tests
         }
 
         [Fact]
+        public void StatisticsReportGroupsByAListedValue()
+        {
+            Guid bp = Db.NewPackage();
+            FormListInfo bill = Db.NewBill(bp, new[] { "品牌", "数量" }, new[] { "文本", "数字" }, out fields);
+            foreach (string[] b in new[] { new[] { "O&apos;Neil", "3" }, new[] { "Smith", "4" }, new[] { "Lee", "5" } })
+                BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, b), "", Db.User, "");
+            FieldGroupInfo group = new FieldGroupInfo { Id = Guid.NewGuid(), Name = Db.Unique("G"), Fieldid = fields[0].Id, Oid = bp };
+            FieldGroupDao.Instance.Save(group, new List<FieldGroupSetInfo> { new FieldGroupSetInfo { Id = group.Id, Name = "欧", GroupType = 1, Value1 = "O'Neil,Smith", Value2 = "" } });
+            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 22, WebUse = 1, UpdTime = DateTime.Now };
+            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp, 0),
+                new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[0].Id, FieldGroupid = group.Id, Bpid = bp, OrderNo = 1, Total = "" } }, new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(),
+                new List<ReportValueInfo> { new ReportValueInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[1].Id, Bpid = bp, Total = "SUM({0})", OrderNo = 1 } },
+                new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp }, new List<ReportCellInfo>());
+
+            AxCell cell = new AxCell();
+            cell.CreateControl();
+            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            string[] sums = Enumerable.Range(0, cell.GetRows(0)).Select(r => cell.GetCellString(2, r, 0)).ToArray();
+            Assert.True(sums.Contains("7") && sums.Contains("5"), string.Join(",", sums));   // O'Neil and Smith in the group, Lee outside it
+        }
+
+        [Fact]
         public void NextAndLastPeriodFiltersCrossTheYear()
         {
             IMakeQuery query = MakeQuery.CreateMakeQuery(DataBaseType.MSSQL);
