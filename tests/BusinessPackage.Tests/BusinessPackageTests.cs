@@ -294,8 +294,8 @@ namespace BusinessPackage.Tests
             AxCell cell = new AxCell();
             cell.CreateControl();
             cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
-            string[] sums = Enumerable.Range(0, cell.GetRows(0)).Select(r => cell.GetCellString(2, r, 0)).ToArray();
-            Assert.True(sums.Contains("7") && sums.Contains("5"), string.Join(",", sums));   // O'Neil and Smith in the group, Lee outside it
+            string[] rows = Enumerable.Range(0, cell.GetRows(0)).Select(r => cell.GetCellString(1, r, 0) + ":" + cell.GetCellString(2, r, 0)).ToArray();
+            Assert.True(rows.Contains("欧:7") && rows.Contains(":5"), string.Join(",", rows));   // O'Neil and Smith in the group, Lee outside it
         }
 
         [Fact]

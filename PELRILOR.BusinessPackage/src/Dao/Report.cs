@@ -150,7 +150,7 @@ namespace PELRILOR.BusinessPackage.Dao
                 }
                 if (rc.FieldGroupid != Guid.Empty)
                 {
-                    selectItemList.Add(new ReportColumn(curColId, ReportDao.Instance.GetFieldGroup(rc.FieldGroupid, rc.Fieldid, fullname), CellDataType.Null, rc.Fieldid, rc.Id));
+                    selectItemList.Add(new ReportColumn(curColId, ReportDao.Instance.GetFieldGroup(rc.FieldGroupid, rc.Fieldid, fullname), CellDataType.文本, rc.Fieldid, rc.Id));
                 }
                 else
                 {
@@ -360,7 +360,7 @@ namespace PELRILOR.BusinessPackage.Dao
 
                 if (rc.FieldGroupid != Guid.Empty)
                 {
-                    selectTotalItemList.Add(new ReportColumn(optColId, ReportDao.Instance.GetFieldGroup(rc.FieldGroupid, rc.Fieldid, columnName), CellDataType.Null, rc.Fieldid, rc.Id));
+                    selectTotalItemList.Add(new ReportColumn(optColId, ReportDao.Instance.GetFieldGroup(rc.FieldGroupid, rc.Fieldid, columnName), CellDataType.文本, rc.Fieldid, rc.Id));
                 }
                 else
                 {
@@ -382,7 +382,7 @@ namespace PELRILOR.BusinessPackage.Dao
                 }
                 if (rc.FieldGroupid != Guid.Empty)
                 {
-                    selectTotalColList.Add(new ReportColumn(optColId, ReportDao.Instance.GetFieldGroup(rc.FieldGroupid, rc.Fieldid, columnName), rc.SortType, CellDataType.Null, rc.Fieldid, rc.Id));
+                    selectTotalColList.Add(new ReportColumn(optColId, ReportDao.Instance.GetFieldGroup(rc.FieldGroupid, rc.Fieldid, columnName), rc.SortType, CellDataType.文本, rc.Fieldid, rc.Id));
                 }
                 else if (fieldMap.IsCalculate == 1 || fieldMap.IsCalculate == 3)
                 {
