@@ -206,6 +206,21 @@ namespace BusinessPackage.Tests
             return (from r in Enumerable.Range(0, cell.GetRows(0)) from c in Enumerable.Range(0, cell.GetCols(0)) select cell.GetCellString(c, r, 0)).ToArray();
         }
 
+        /// <summary>A statistics report in the package (details area 明细表区域) with the row and column fields that rcs gives for
+        /// the report's id, the SUM of the value field and the display way; returns the filled sheet.</summary>
+        static AxCell StatisticsReport(Guid bp, Guid valueField, short displayWay, Func<Guid, List<ReportrcInfo>> rcs)
+        {
+            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 22, WebUse = 1, UpdTime = DateTime.Now };
+            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp, 0),
+                rcs(report.Id), new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(),
+                new List<ReportValueInfo> { new ReportValueInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = valueField, Bpid = bp, Total = "SUM({0})", OrderNo = 1 } },
+                new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp, DisplayWay = displayWay }, new List<ReportCellInfo>());
+            AxCell cell = new AxCell();
+            cell.CreateControl();
+            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            return cell;
+        }
+
         [Fact]
         public void ReportFilled()
         {
@@ -243,15 +258,7 @@ namespace BusinessPackage.Tests
             FormListInfo bill = Db.NewBill(bp, new[] { "名称", "数量" }, new[] { "文本", "数字" }, out fields);
             foreach (string[] b in new[] { new[] { "螺丝", "10" }, new[] { "螺母", "3" }, new[] { "垫片", "8" }, new[] { "螺丝", "7" } })
                 BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, b), "", Db.User, "");
-            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 22, WebUse = 1, UpdTime = DateTime.Now };
-            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp, 0),
-                new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[0].Id, Bpid = bp, OrderNo = 1, Total = "" } }, new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(),
-                new List<ReportValueInfo> { new ReportValueInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[1].Id, Bpid = bp, Total = "SUM({0})", OrderNo = 1 } },
-                new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp }, new List<ReportCellInfo>());
-
-            AxCell cell = new AxCell();
-            cell.CreateControl();
-            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            AxCell cell = StatisticsReport(bp, fields[1].Id, 0, report => new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report, Fieldid = fields[0].Id, Bpid = bp, OrderNo = 1, Total = "" } });
             string[] rows = Enumerable.Range(0, cell.GetRows(0)).Select(r => cell.GetCellString(1, r, 0) + ":" + cell.GetCellString(2, r, 0)).ToArray();
             Assert.Equal(new[] { "垫片:8", "螺丝:17", "螺母:3" }, rows.Where(r => r.Contains("螺") || r.Contains("垫")));
         }
@@ -263,16 +270,8 @@ namespace BusinessPackage.Tests
             FormListInfo bill = Db.NewBill(bp, new[] { "名称", "品牌", "颜色", "数量" }, new[] { "文本", "文本", "文本", "数字" }, out fields);
             foreach (string[] b in new[] { new[] { "螺丝", "O&apos;Neil", "红", "1" }, new[] { "螺丝", "O&apos;Neil", "绿", "2" } })
                 BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, b), "", Db.User, "");
-            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 22, WebUse = 1, UpdTime = DateTime.Now };
-            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp, 0),
-                Enumerable.Range(0, 3).Select(i => new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[i].Id, Bpid = bp, RcType = (short)(i == 0 ? 0 : 1), OrderNo = (short)(i + 1), Total = "" }).ToList(),
-                new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(),
-                new List<ReportValueInfo> { new ReportValueInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[3].Id, Bpid = bp, Total = "SUM({0})", OrderNo = 1 } },
-                new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp }, new List<ReportCellInfo>());
-
-            AxCell cell = new AxCell();
-            cell.CreateControl();
-            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            AxCell cell = StatisticsReport(bp, fields[3].Id, 0, report =>
+                Enumerable.Range(0, 3).Select(i => new ReportrcInfo { Id = Guid.NewGuid(), Formid = report, Fieldid = fields[i].Id, Bpid = bp, RcType = (short)(i == 0 ? 0 : 1), OrderNo = (short)(i + 1), Total = "" }).ToList());
             Assert.Single(from r in Enumerable.Range(0, cell.GetRows(0)) from c in Enumerable.Range(0, cell.GetCols(0)) where cell.GetCellString(c, r, 0) == "O'Neil" select c);
         }
 
@@ -285,15 +284,7 @@ namespace BusinessPackage.Tests
                 BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, b), "", Db.User, "");
             FieldGroupInfo group = new FieldGroupInfo { Id = Guid.NewGuid(), Name = Db.Unique("G"), Fieldid = fields[0].Id, Oid = bp };
             FieldGroupDao.Instance.Save(group, new List<FieldGroupSetInfo> { new FieldGroupSetInfo { Id = group.Id, Name = "欧", GroupType = 1, Value1 = "O'Neil,Smith", Value2 = "" } });
-            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 22, WebUse = 1, UpdTime = DateTime.Now };
-            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp, 0),
-                new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[0].Id, FieldGroupid = group.Id, Bpid = bp, OrderNo = 1, Total = "" } }, new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(),
-                new List<ReportValueInfo> { new ReportValueInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[1].Id, Bpid = bp, Total = "SUM({0})", OrderNo = 1 } },
-                new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp }, new List<ReportCellInfo>());
-
-            AxCell cell = new AxCell();
-            cell.CreateControl();
-            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            AxCell cell = StatisticsReport(bp, fields[1].Id, 0, report => new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report, Fieldid = fields[0].Id, FieldGroupid = group.Id, Bpid = bp, OrderNo = 1, Total = "" } });
             string[] rows = Enumerable.Range(0, cell.GetRows(0)).Select(r => cell.GetCellString(1, r, 0) + ":" + cell.GetCellString(2, r, 0)).ToArray();
             Assert.True(rows.Contains("欧:7") && rows.Contains(":5"), string.Join(",", rows));   // O'Neil and Smith in the group, Lee outside it
         }
@@ -316,16 +307,8 @@ namespace BusinessPackage.Tests
             FormListInfo bill = Db.NewBill(bp, new[] { "数量", "规格", "名称" }, new[] { "数字", "文本", "文本" }, out fields);
             BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, "5", "M6"), "", Db.User, "");
             BillFactory.Instance.CreateFormList().SetBillXML(bill.Id, Db.BillXml(fields, "3", "M8", "螺丝"), "", Db.User, "");
-            FormListInfo report = new FormListInfo { Id = Guid.NewGuid(), Bpid = bp, FormName = Db.Unique("R"), FormType = 22, WebUse = 1, UpdTime = DateTime.Now };
-            new Bill().SaveComplexReport(report, new FormCellInfo(Guid.NewGuid(), report.Id, null, "", "", Db.Sheet(c => c.DefineAreaVar("明细表区域", 1, 2, 1, 3, 0)), bp, 0),
-                new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[2].Id, Bpid = bp, OrderNo = 1, Total = "" }, new ReportrcInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[1].Id, Bpid = bp, OrderNo = 2, Total = "" } },
-                new List<ReportFilterInfo>(), new List<ReportFilterrtInfo>(),
-                new List<ReportValueInfo> { new ReportValueInfo { Id = Guid.NewGuid(), Formid = report.Id, Fieldid = fields[0].Id, Bpid = bp, Total = "SUM({0})", OrderNo = 1 } },
-                new ReportSetInfo { Id = Guid.NewGuid(), Formid = report.Id, Bpid = bp, DisplayWay = 1 }, new List<ReportCellInfo>());
-
-            AxCell cell = new AxCell();
-            cell.CreateControl();
-            cell.ReadFromBuffer(new FormList().GetReportCellBinary(report.Id, null, null));
+            AxCell cell = StatisticsReport(bp, fields[0].Id, 1, report =>
+                new List<ReportrcInfo> { new ReportrcInfo { Id = Guid.NewGuid(), Formid = report, Fieldid = fields[2].Id, Bpid = bp, OrderNo = 1, Total = "" }, new ReportrcInfo { Id = Guid.NewGuid(), Formid = report, Fieldid = fields[1].Id, Bpid = bp, OrderNo = 2, Total = "" } });
             string[] texts = (from r in Enumerable.Range(0, cell.GetRows(0)) from c in Enumerable.Range(0, cell.GetCols(0)) select cell.GetCellString(c, r, 0).Trim()).ToArray();
             Assert.Contains("M6", texts);   // the row under the bill without 名称
         }

@@ -14,14 +14,21 @@ namespace ECellDesigner.Tests
     {
         static DrameTix.SystemPlatReference.SystemPlatServiceClient Server { get { return ServerHelper.Instance.BillServer; } }
 
+        // 服务端保存的新数据接口，指向本机（ECELL_SQL_PORT）的数据库 db
+        static DataSourceInfo NewDataSource(string db)
+        {
+            DataSourceInfo ds = new DataSourceInfo { Id = Guid.NewGuid(), DsName = "接口" + Guid.NewGuid().ToString("N").Substring(0, 8), Server = "127.0.0.1",
+                Port = int.Parse(Environment.GetEnvironmentVariable("ECELL_SQL_PORT") ?? "14330"), Db = db, Loginid = "sa", LoginPwd = "sa" };
+            Server.SaveDataSource(ds);
+            return ds;
+        }
+
         [Fact]
         public void ViewOfTwoTablesWithAJoinIsSavedListedAndReopened()
         {
             Assert.NotNull(Designer.Form);
             // 准备：一个指向本库的数据接口，启用其中两张表（DataSource、ExternalTable），引用树随之刷新
-            DataSourceInfo ds = new DataSourceInfo { Id = Guid.NewGuid(), DsName = "接口" + Guid.NewGuid().ToString("N").Substring(0, 8), Server = "127.0.0.1",
-                Port = int.Parse(Environment.GetEnvironmentVariable("ECELL_SQL_PORT") ?? "14330"), Db = "ECell", Loginid = "sa", LoginPwd = "sa" };
-            Server.SaveDataSource(ds);
+            DataSourceInfo ds = NewDataSource("ECell");
             foreach (ExternalTableInfo t in Server.GetDataBaseTable(ds).Where(t => t.TableName == "DataSource" || t.TableName == "ExternalTable"))
             {
                 t.IsUse = 1;
@@ -139,9 +146,7 @@ namespace ECellDesigner.Tests
         public void DataSourceWithoutTablesOpensWithNoFields()
         {
             Assert.NotNull(Designer.Form);
-            DataSourceInfo ds = new DataSourceInfo { Id = Guid.NewGuid(), DsName = "接口" + Guid.NewGuid().ToString("N").Substring(0, 8), Server = "127.0.0.1",
-                Port = int.Parse(Environment.GetEnvironmentVariable("ECELL_SQL_PORT") ?? "14330"), Db = "master", Loginid = "sa", LoginPwd = "sa" };
-            Server.SaveDataSource(ds);
+            DataSourceInfo ds = NewDataSource("master");
             Assert.Empty(Server.GetDataBaseTable(ds));                                     // master 库里没有表：也就没有选中的表
             DataInterfaceSettingView v = Designer.Get(() => new DataInterfaceSettingView(ds.Id));
             Assert.Equal("总数  0  个", Designer.Get(() => Designer.Of<Control>(v, "lblRowsTotal").Text));
