@@ -109,15 +109,15 @@ namespace PELRILOR.Common
             return ret;
         }
         /// <summary>
-        /// New records are marked Deleted and queued on the parent, or written at once when there
-        /// is no parent. A node with a parent is then detached and disposed, while a root node
-        /// stays in place.
+        /// Stored (Normal) records are marked Deleted and queued on the parent, or written at once
+        /// when there is no parent. A node with a parent is then detached and disposed, while a
+        /// root node stays in place.
         /// </summary>
         public override void Remove()
         {
             if (_readonly)
                 return;
-            if (_syncdatabase && (data.DataState & DataState.New) > 0)
+            if (_syncdatabase && (data.DataState & DataState.Normal) > 0)
             { 
                 data.DataState |= DataState.Delete;
                 if (Parent != null)

@@ -101,6 +101,18 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void LinqTreeDeletesAStoredLeafThatIsRemoved()
+        {
+            LinqRecorder cmd = new LinqRecorder();
+            IDbComponent<Node> tree = (IDbComponent<Node>)new CmdComponentBuilder<Node>(cmd, new Creator(Node.Of("公司"))).DefaultTree();
+            tree.Add(Node.Of("人事部"), true);
+            tree.Update();
+            tree.Child[0].Remove();
+            tree.Update();
+            Assert.Equal(new[] { "Add:人事部", "Remove:人事部" }, cmd.Log);
+        }
+
+        [Fact]
         public void LeafListsItsDeleteOnceHoweverOftenAsked()
         {
             Node gone = Node.Of("人事部");
