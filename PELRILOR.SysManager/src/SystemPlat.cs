@@ -454,7 +454,8 @@ namespace PELRILOR.SysManager
         /// </summary>
         public void Logout()
         {
-            System.Web.SessionState.HttpSessionState session = this.LoginInfo.Session;
+            // A system built for a user id has no login record, so it has no session either.
+            System.Web.SessionState.HttpSessionState session = this.LoginInfo == null ? null : this.LoginInfo.Session;
             if (session != null)
             {
                 Onlines.Remove(session.SessionID);

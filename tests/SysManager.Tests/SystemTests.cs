@@ -109,6 +109,9 @@ namespace SysManager.Tests
             Onlines.Logout(w.LoginInfo.LogId, ClientType.WindowForm);
             Assert.False(w.HasLogin);
             Assert.Null(w.CurrentUser);
+            ISystem byId = Sys.Factory.CreatSystem(Sys.NewPerson().Userid);    // 按用户建的系统没有登录记录，也能注销
+            byId.Logout();
+            Assert.False(byId.HasLogin);
             Onlines.Remove(s + 3);
             Onlines.Remove(s + 1);
             Assert.Equal(designers, Onlines.WindowFormCount);
