@@ -154,6 +154,19 @@ namespace Workflows.Tests
         }
 
         [Fact]
+        public void WithdrawingToAStepMovesBackOnlyThatWorkflow()
+        {
+            WorkItems first = Bill(5000), later = Bill(5000);
+            Guid wf = Submit(first), other = Submit(later);
+            Flow.App.AuditWork(wf, Todo(manager, wf).AssigneID, null, manager, "签名", "同意", null, first);
+            Flow.App.AuditWork(other, Todo(manager, other).AssigneID, null, manager, "签名", "同意", null, later);
+
+            Flow.App.Withdrawal(wf, "部门审批", manager, "签名");
+            Assert.Equal("部门审批", Flow.App.GetCurrentStateActitvity(wf).ActivityName);
+            Assert.Equal("总监审批", Flow.App.GetCurrentStateActitvity(other).ActivityName);
+        }
+
+        [Fact]
         public void AssigningSendsTheHandlerANotice()
         {
             Flow.Design(form, Configure.ActivityType.LeadUp, remind: true);

@@ -466,9 +466,9 @@ namespace PELRILOR.Workflows.UserActivity
             UserActivityWorkItemTracking track = null;
             using (var context = new WorkflowDataContext())
             {
-                // This picks the newest completed dowork row for the named state, rather than one
-                // found from the current activity.
-                track = context.UserActivityWorkItemTracking.Where(a => a.StateName == stateName && a.EventName == ResultType.dowork.ToString()
+                // This picks this flow's newest completed dowork row for the named state, rather
+                // than one found from the current activity.
+                track = context.UserActivityWorkItemTracking.Where(a => a.WorkflowGuid == workflowId && a.StateName == stateName && a.EventName == ResultType.dowork.ToString()
                     && a.Auditor != "" && a.AssigningUser != "" && a.CompleteAt.HasValue).OrderByDescending(a => a.TrackedAt).FirstOrDefault();
             }
             withdrawalit(track, opertor, sign);
