@@ -309,13 +309,13 @@ namespace ECellDesigner
             var guid = this.axCellTables.GetCellNote(e.col, e.row, 0);
             var tableID = new Guid(guid);
 
-            this.setUsed(tableID, used);
+            this.setUsed(tableID, used, e.row);
         }
 
         /// <summary>
         /// 设置表启用状态
         /// </summary>
-        private void setUsed(Guid tableID, bool isUse)
+        private void setUsed(Guid tableID, bool isUse, int row)
         {
             var tableInfo = this._tables.Where(p => p.Id == tableID).ToList()[0];
             tableInfo.IsUse = (short)(isUse ? 1 : 0);
@@ -323,9 +323,8 @@ namespace ECellDesigner
             this._tables.Where(p => p.Id == tableID).ToList()[0].IsUse = (short)(isUse ? 1 : 0);
             this.UIEnabledEvent.Invoke(isUse ? (object)this : null, null);
             this.changeTablesState();
-            // The check value goes to the row of the current selection, so tableID must belong to
-            // the selected row.
-            this.axCellTables.SetCellDouble(1, this._cellWrapTables.GetSelectCells()[0].Y, 0, tableInfo.IsUse);
+            // The check value goes to the table's own row, which the caller passes with tableID.
+            this.axCellTables.SetCellDouble(1, row, 0, tableInfo.IsUse);
         }
 
         #endregion
@@ -499,7 +498,7 @@ namespace ECellDesigner
             // Acts on the row of the first selected cell.
             var tableIDStr = this.axCellTables.GetCellNote(1, this._cellWrapTables.GetSelectCells()[0].Y, 0);
             var tableID = new Guid(tableIDStr);
-            this.setUsed(tableID, used);
+            this.setUsed(tableID, used, this._cellWrapTables.GetSelectCells()[0].Y);
         }
 
         /// <summary>

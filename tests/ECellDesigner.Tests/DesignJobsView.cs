@@ -129,6 +129,19 @@ namespace ECellDesigner.Tests
                 tables.SelectRange(1, row, 1, row);
             });
             Assert.Contains("DsName", Designer.Get(() => Enumerable.Range(1, fields.GetRows(0) - 1).Select(i => fields.GetCellString(1, i, 0)).ToList()));
+            double[] checks = Designer.Get(() =>                                // 选中行不动，勾上另一行（ExternalTable）的启用框：勾留在那一行
+            {
+                Func<string, int> rowOf = name => Enumerable.Range(1, tables.GetRows(0) - 1).First(i => tables.GetCellString(2, i, 0) == name);
+                int other = rowOf("ExternalTable"), row = rowOf("DataSource");
+                tables.SetCellDouble(1, other, 0, 1);
+                ((Delegate)typeof(AxCell).GetField("CheckCellChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tables))
+                    .DynamicInvoke(tables, new _DCell2000Events_CheckCellChangedEvent(1, other));
+                double[] c = { tables.GetCellDouble(1, row, 0), tables.GetCellDouble(1, other, 0) };
+                tables.SelectRange(1, other, 1, other);                         // 再点回 DataSource 行
+                tables.SelectRange(1, row, 1, row);
+                return c;
+            });
+            Assert.Equal(new double[] { 0, 1 }, checks);
             Designer.Wait(Designer.Click("radImageButtonElement1"));    // 启用
             Designer.Shot("datasources");
             Designer.Do(() => { v.Close(); Designer.All(Designer.Form).OfType<DataInterfaceMgrView>().ToList().ForEach(x => x.Close()); });
