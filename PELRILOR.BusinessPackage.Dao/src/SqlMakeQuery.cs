@@ -269,31 +269,31 @@ namespace PELRILOR.BusinessPackage.Dao
                         strlogic.Append("(CONVERT(Varchar(12), " + sFieldName + ", 112) = CONVERT(Varchar(12), GETDATE() - 1, 112))");
                         break;
                     case OpSignType.下周:
-                        strlogic.Append("DATEPART(wk," + sFieldName + ") = DATEPART(wk,DATEADD(wk,1,GETDATE()))");
+                        strlogic.Append("DATEDIFF(wk, " + sFieldName + ", GETDATE()) = -1");
                         break;
                     case OpSignType.本周:
-                        strlogic.Append("DATEPART(wk," + sFieldName + ") = DATEPART(wk,GETDATE())");
+                        strlogic.Append("DATEDIFF(wk, " + sFieldName + ", GETDATE()) = 0");
                         break;
                     case OpSignType.上周:
-                        strlogic.Append("DATEPART(wk," + sFieldName + ") = DATEPART(wk,DATEADD(wk,-1,GETDATE()))");
+                        strlogic.Append("DATEDIFF(wk, " + sFieldName + ", GETDATE()) = 1");
                         break;
                     case OpSignType.下月:
                         strlogic.Append("DATEDIFF(mm, " + sFieldName + ", GETDATE()) = -1");
                         break;
                     case OpSignType.本月:
-                        strlogic.Append("MONTH(" + sFieldName + ") = MONTH(GETDATE())");
+                        strlogic.Append("DATEDIFF(mm, " + sFieldName + ", GETDATE()) = 0");
                         break;
                     case OpSignType.上月:
                         strlogic.Append("DATEDIFF(mm, " + sFieldName + ", GETDATE()) = 1");
                         break;
                     case OpSignType.下季度:
-                        strlogic.Append("DATEPART(q," + sFieldName + ") = DATEPART(q,DATEADD(mm,3,GETDATE()))");
+                        strlogic.Append("DATEDIFF(q, " + sFieldName + ", GETDATE()) = -1");
                         break;
                     case OpSignType.本季度:
-                        strlogic.Append("DATEPART(q," + sFieldName + ") = DATEPART(q,GETDATE())");
+                        strlogic.Append("DATEDIFF(q, " + sFieldName + ", GETDATE()) = 0");
                         break;
                     case OpSignType.上季度:
-                        strlogic.Append("DATEPART(q," + sFieldName + ") = DATEPART(q,DATEADD(mm,-3,GETDATE()))");
+                        strlogic.Append("DATEDIFF(q, " + sFieldName + ", GETDATE()) = 1");
                         break;
                     case OpSignType.明年:
                         strlogic.Append("YEAR(" + sFieldName + ") = YEAR(GETDATE()) + 1");
@@ -552,31 +552,31 @@ namespace PELRILOR.BusinessPackage.Dao
                         strlogic.Append("(CONVERT(Varchar(12), " + sDefaultField + ", 112) = CONVERT(Varchar(12), GETDATE() - 1, 112))");
                         break;
                     case OpSignType.下周:
-                        strlogic.Append("DATEPART(wk," + sDefaultField + ") = DATEPART(wk,DATEADD(wk,1,GETDATE()))");
+                        strlogic.Append("DATEDIFF(wk, " + sDefaultField + ", GETDATE()) = -1");
                         break;
                     case OpSignType.本周:
-                        strlogic.Append("DATEPART(wk," + sDefaultField + ") = DATEPART(wk,GETDATE())");
+                        strlogic.Append("DATEDIFF(wk, " + sDefaultField + ", GETDATE()) = 0");
                         break;
                     case OpSignType.上周:
-                        strlogic.Append("DATEPART(wk," + sDefaultField + ") = DATEPART(wk,DATEADD(wk,-1,GETDATE()))");
+                        strlogic.Append("DATEDIFF(wk, " + sDefaultField + ", GETDATE()) = 1");
                         break;
                     case OpSignType.下月:
                         strlogic.Append("DATEDIFF(mm, " + sDefaultField + ", GETDATE()) = -1");
                         break;
                     case OpSignType.本月:
-                        strlogic.Append("MONTH(" + sDefaultField + ") = MONTH(GETDATE())");
+                        strlogic.Append("DATEDIFF(mm, " + sDefaultField + ", GETDATE()) = 0");
                         break;
                     case OpSignType.上月:
                         strlogic.Append("DATEDIFF(mm, " + sDefaultField + ", GETDATE()) = 1");
                         break;
                     case OpSignType.下季度:
-                        strlogic.Append("DATEPART(q," + sDefaultField + ") = DATEPART(q,DATEADD(mm,3,GETDATE()))");
+                        strlogic.Append("DATEDIFF(q, " + sDefaultField + ", GETDATE()) = -1");
                         break;
                     case OpSignType.本季度:
-                        strlogic.Append("DATEPART(q," + sDefaultField + ") = DATEPART(q,GETDATE())");
+                        strlogic.Append("DATEDIFF(q, " + sDefaultField + ", GETDATE()) = 0");
                         break;
                     case OpSignType.上季度:
-                        strlogic.Append("DATEPART(q," + sDefaultField + ") = DATEPART(q,DATEADD(mm,-3,GETDATE()))");
+                        strlogic.Append("DATEDIFF(q, " + sDefaultField + ", GETDATE()) = 1");
                         break;
                     case OpSignType.明年:
                         strlogic.Append("YEAR(" + sDefaultField + ") = YEAR(GETDATE()) + 1");

@@ -29,6 +29,8 @@ CREATE FUNCTION datepart(text, timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS 
 CREATE FUNCTION datediff(text, timestamp, timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS $$
   SELECT CASE WHEN $1 IN ('year', 'yy') THEN datepart('year', $3) - datepart('year', $2)
     WHEN $1 IN ('month', 'mm') THEN (datepart('year', $3) - datepart('year', $2)) * 12 + datepart('month', $3) - datepart('month', $2)
+    WHEN $1 IN ('quarter', 'qq', 'q') THEN (datepart('year', $3) - datepart('year', $2)) * 4 + datepart('q', $3) - datepart('q', $2)
+    WHEN $1 IN ('week', 'wk', 'ww') THEN (($3::date - extract(dow FROM $3)::int) - ($2::date - extract(dow FROM $2)::int)) / 7   -- Sundays crossed
     WHEN $1 IN ('day', 'dd', 'd') THEN $3::date - $2::date
     ELSE floor(extract(epoch FROM date_trunc(CASE WHEN $1 IN ('hour', 'hh') THEN 'hour' WHEN $1 IN ('minute', 'mi') THEN 'minute' ELSE 'second' END, $3))
       - extract(epoch FROM date_trunc(CASE WHEN $1 IN ('hour', 'hh') THEN 'hour' WHEN $1 IN ('minute', 'mi') THEN 'minute' ELSE 'second' END, $2)))::int

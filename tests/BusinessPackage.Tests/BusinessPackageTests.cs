@@ -298,6 +298,8 @@ namespace BusinessPackage.Tests
             Assert.True(matches(OpSignType.上月, "DATEADD(mm,-1,GETDATE())"));
             Assert.False(matches(OpSignType.下月, "DATEADD(mm,13,GETDATE())"));
             Assert.True(matches(OpSignType.下季度, "DATEADD(mm,3,GETDATE())"));
+            foreach (OpSignType op in new[] { OpSignType.本周, OpSignType.本月, OpSignType.本季度 })    // 去年今日不在本周、本月、本季度
+                Assert.False(matches(op, "DATEADD(yy,-1,GETDATE())"), op.ToString());
         }
 
         [Fact]

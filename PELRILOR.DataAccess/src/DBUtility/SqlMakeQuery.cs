@@ -190,39 +190,39 @@ namespace PELRILOR.DataAccess.DBUtility
                     break;
 
                 case OpSignType.下周:
-                    strSql.Append("DATEPART(wk," + fieldName + ") = DATEPART(wk,DATEADD(wk,1,GETDATE()))");
+                    strSql.Append("DATEDIFF(wk, " + fieldName + ", GETDATE()) = -1");
                     break;
 
                 case OpSignType.本周:
-                    strSql.Append("DATEPART(wk," + fieldName + ") = DATEPART(wk,GETDATE())");
+                    strSql.Append("DATEDIFF(wk, " + fieldName + ", GETDATE()) = 0");
                     break;
 
                 case OpSignType.上周:
-                    strSql.Append("DATEPART(wk," + fieldName + ") = DATEPART(wk,DATEADD(wk,-1,GETDATE()))");
+                    strSql.Append("DATEDIFF(wk, " + fieldName + ", GETDATE()) = 1");
                     break;
 
                 case OpSignType.下月:
-                    strSql.Append("MONTH(" + fieldName + ") = MONTH(DATEADD(mm,1,GETDATE()))");
+                    strSql.Append("DATEDIFF(mm, " + fieldName + ", GETDATE()) = -1");
                     break;
 
                 case OpSignType.本月:
-                    strSql.Append("MONTH(" + fieldName + ") = MONTH(GETDATE())");
+                    strSql.Append("DATEDIFF(mm, " + fieldName + ", GETDATE()) = 0");
                     break;
 
                 case OpSignType.上月:
-                    strSql.Append("MONTH(" + fieldName + ") = MONTH(DATEADD(mm,-1,GETDATE()))");
+                    strSql.Append("DATEDIFF(mm, " + fieldName + ", GETDATE()) = 1");
                     break;
 
                 case OpSignType.下季度:
-                    strSql.Append("DATEPART(q," + fieldName + ") = DATEPART(q,DATEADD(q,1,GETDATE()))");
+                    strSql.Append("DATEDIFF(q, " + fieldName + ", GETDATE()) = -1");
                     break;
 
                 case OpSignType.本季度:
-                    strSql.Append("DATEPART(q," + fieldName + ") = DATEPART(q,GETDATE())");
+                    strSql.Append("DATEDIFF(q, " + fieldName + ", GETDATE()) = 0");
                     break;
 
                 case OpSignType.上季度:
-                    strSql.Append("DATEPART(q," + fieldName + ") = DATEPART(q,DATEADD(q,-1,GETDATE()))");
+                    strSql.Append("DATEDIFF(q, " + fieldName + ", GETDATE()) = 1");
                     break;
 
                 case OpSignType.明年:
