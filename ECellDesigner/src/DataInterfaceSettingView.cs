@@ -496,9 +496,10 @@ namespace ECellDesigner
         public void SetUsed(bool used)
         {
             // Acts on the row of the first selected cell.
-            var tableIDStr = this.axCellTables.GetCellNote(1, this._cellWrapTables.GetSelectCells()[0].Y, 0);
+            var row = this._cellWrapTables.GetSelectCells()[0].Y;
+            var tableIDStr = this.axCellTables.GetCellNote(1, row, 0);
             var tableID = new Guid(tableIDStr);
-            this.setUsed(tableID, used, this._cellWrapTables.GetSelectCells()[0].Y);
+            this.setUsed(tableID, used, row);
         }
 
         /// <summary>
