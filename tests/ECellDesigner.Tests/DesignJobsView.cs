@@ -123,15 +123,15 @@ namespace ECellDesigner.Tests
             });
             DataInterfaceSettingView v = Designer.Get(() => (DataInterfaceSettingView)Designer.Form.ActivePage());
             AxCell tables = Designer.Of<AxCell>(v, "axCellTables"), fields = Designer.Of<AxCell>(v, "axCellRows");
+            Func<string, int> rowOf = table => Enumerable.Range(1, tables.GetRows(0) - 1).First(i => tables.GetCellString(2, i, 0) == table);
             Designer.Do(() =>
             {
-                int row = Enumerable.Range(1, tables.GetRows(0) - 1).First(i => tables.GetCellString(2, i, 0) == "DataSource");
+                int row = rowOf("DataSource");
                 tables.SelectRange(1, row, 1, row);
             });
             Assert.Contains("DsName", Designer.Get(() => Enumerable.Range(1, fields.GetRows(0) - 1).Select(i => fields.GetCellString(1, i, 0)).ToList()));
             double[] checks = Designer.Get(() =>                                // 选中行不动，勾上另一行（ExternalTable）的启用框：勾留在那一行
             {
-                Func<string, int> rowOf = name => Enumerable.Range(1, tables.GetRows(0) - 1).First(i => tables.GetCellString(2, i, 0) == name);
                 int other = rowOf("ExternalTable"), row = rowOf("DataSource");
                 tables.SetCellDouble(1, other, 0, 1);
                 ((Delegate)typeof(AxCell).GetField("CheckCellChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tables))
